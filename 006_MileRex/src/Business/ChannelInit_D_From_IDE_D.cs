@@ -1,0 +1,16 @@
+using FoundationBase;
+using MileRex.FrameWork;
+using libData;
+namespace MileRex.Business
+{
+    /// <summary>
+    /// Nothing to set up; it always reports success.
+    /// </summary>
+    class ChannelInit_D_From_IDE_D: Factory_ChannelInit
+    {
+        public override bool creatChannel()
+        {
+            return true;
+        }
+    }
+}

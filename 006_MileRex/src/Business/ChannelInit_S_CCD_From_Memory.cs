@@ -1,0 +1,18 @@
+using MileRex.FrameWork;
+using FoundationBase;
+ 
+namespace MileRex.Business
+{
+    /// <summary>
+    /// Uses the base setup and always reports success.
+    /// </summary>
+    class ChannelInit_S_CCD_From_Memory: Factory_ChannelInit
+    {
+        public override bool creatChannel()
+        {
+            base.creatChannel();
+
+            return true;
+        }
+    }
+}

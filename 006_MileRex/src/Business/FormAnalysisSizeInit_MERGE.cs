@@ -1,0 +1,9 @@
+namespace MileRex.Business
+{
+    /// <summary>
+    /// This class declares no fields or methods and carries no state.
+    /// </summary>
+    class FormAnalysisSizeInit_MERGE
+    {
+    }
+}

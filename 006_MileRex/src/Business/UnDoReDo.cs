@@ -1,0 +1,12 @@
+namespace MileRex.Business
+{
+    /// <summary>
+    /// Holds no state or behaviour; it only has a parameterless constructor.
+    /// </summary>
+    internal class UnDoReDo
+    {
+        public UnDoReDo()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace MileRex.Data
+{
+    /// <summary>
+    /// Holds no state, and the constructor does nothing.
+    /// </summary>
+    class DataControl
+    {
+        public DataControl()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,4297 @@
+using MileRex.Analysis;
+using MileRex.Business;
+using MileRex.Component;
+using MileRex.CustomerControls;
+using MileRex.DataAccess;
+using MileRex.FrameWork;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace MileRex
+{
+	/// <summary>
+	/// One analysis window per channel. formIndex is the channel number passed to every
+	/// LanlaBex call, and dcl.playMode picks the source in creatChannel: 1 USB, 2 and 5
+	/// IDE, 3 and 4 network, 6 merge, 11 MELVIRIX.
+	/// </summary>
+	public class FormAnalysis : Form
+	{
+		public string formSn = "fAnalysis_formSn";
+
+		/// <summary>
+		/// Current frame number, kept in step with the slider; starts at 1.
+		/// </summary>
+		public int curFramCount = 1;
+
+		public DateTime currentTime = default(DateTime);
+
+		public bool repeatFlag = true;
+
+		/// <summary>
+		/// These are keys into the language tables of ds, not display text.
+		/// </summary>
+		private string satincorrectpath = "satincorrectpath;";
+
+		private string info = "info";
+
+		private string nospace = "nospace";
+
+		private string recording = "recording";
+
+		private string irproblem = "irproblem";
+
+		private string incorrectformat = "incorrectformat";
+
+		private string warning = "warning";
+
+		private string surestop = "surestop";
+
+		private string waitrec = "waitrec";
+
+		private string irabnormal = "irabnormal";
+
+		private string monitorwin = "monitorwin";
+
+		private string playwin = "playwin";
+
+		private string deleteall = "deleteall";
+
+		private string clickpalette = "clickpalette";
+
+		private string framesecond = "framesecond";
+
+		private string repeatoff = "repeatoff";
+
+		private string repeapon = "repeapon";
+
+		public float widthFactor = 1f;
+
+		public float heightFactor = 1f;
+
+		public float zoomFactorFree = -1f;
+
+		/// <summary>
+		/// Cleared by initMegerSubWin while it sets the size in code.
+		/// </summary>
+		public bool myPanelResizeFlag = true;
+
+		/// <summary>
+		/// True while temperature export is not running; the start and end menu items toggle it.
+		/// </summary>
+		public bool initStartRecord = true;
+
+		private IContainer components;
+
+		public BackGroundPanel panel_subwin;
+
+		public Panel panel_palleteScale;
+
+		public Panel panel_analysis;
+
+		public Label label_min_temp;
+
+		public Label label_max_temp;
+
+		public Panel panel_pallete;
+
+		public BackGroundPanel panel_scale;
+
+		public Timer timer_getTemp;
+
+		public ToolStrip toolStrip_shortCut_analysis_play;
+
+		private ToolStripSeparator toolSS1_shortCut_analysis_play;
+
+		public Timer timerDraw;
+
+		public Panel panel_shortCut;
+
+		public ToolStrip toolStrip_shortCut_record;
+
+		public ToolStripButton tSBtn_shortCut_op;
+
+		private ToolStripSeparator toolSS1_shortCut_record;
+
+		public ToolStripButton tSBtn_shortCut_record_recording;
+
+		public ToolStripButton tSBtn_shortCut_record_stop;
+
+		private ToolStripSeparator toolSS2_shortCut_record;
+
+		public ToolStripButton tSBtn_shortCut_record_snap;
+
+		public Panel panel_shortCut_playOp;
+
+		private ToolStripSeparator toolSS1_shortCut_analysis_playSpeed;
+
+		public ToolStripTextBox tSTBox_shortCut_analysis_speed;
+
+		private ToolStripSeparator toolStripSeparator1;
+
+		public ToolStripButton tSBtn_shortCut_record_setFocusFar;
+
+		public ToolStripButton tSBtn_shortCut_record_setFocusNear;
+
+		public ToolStripButton tSBtn_shortCut_record_setAuto;
+
+		public ToolStripButton tSBtn_shortCut_record_setAutoFocus;
+
+		private ToolStripSeparator toolStripSeparator2;
+
+		public ToolStripButton tSBtn_shortCut_analysis_snop;
+
+		public Panel panel_isotherm2;
+
+		public Panel panel_isotherm1;
+
+		public ToolStripButton tSBtn_shortCut_analysis_repeat;
+
+		public ToolStripComboBox tSBtn_shortCut_record_rate;
+
+		private ToolStripSeparator toolStripSeparator3;
+
+		private ToolStripSeparator toolStripSeparator4;
+
+		public ToolStripTextBox tSBtn_shortCut_record_setSpeed;
+
+		public ProgressBar progressBar_record;
+
+		public ToolStripComboBox tSBtn_shortCut_record_IP;
+
+		public ToolStripButton tSBtn_shortCut_record_connect;
+
+		public ToolStripButton tSBtn_shortCut_analysis_start;
+
+		public ToolStripButton tSBtn_shortCut_analysis_rw;
+
+		public ToolStripButton tSBtn_shortCut_analysis_play;
+
+		public ToolStripButton tSBtn_shortCut_analysis_pause;
+
+		public ToolStripButton tSBtn_shortCut_analysis_stop;
+
+		public ToolStripButton tSBtn_shortCut_analysis_off;
+
+		public ToolStripButton tSBtn_shortCut_analysis_end;
+
+		public ToolStripButton tSBtn_shortCut_record_speedOk;
+
+		public ToolStripButton tSTBox_shortCut_analysis_speedOk;
+
+		public ToolStripButton tSBtn_shortCut_analysis_avi;
+
+		public Timer timer_getCount;
+
+		public ToolStrip toolStrip_shortCut_net;
+
+		public ToolStripButton tSBtn_shortCut_net_setAutoFocus;
+
+		public ToolStripButton tSBtn_shortCut_net_setFocusNear;
+
+		public ToolStripButton tSBtn_shortCut_net_setFocusFar;
+
+		public ToolStripButton tSBtn_shortCut_net_setAuto;
+
+		private Panel panel_shortCut_playOp1;
+
+		public TrackBar trackBar_playState;
+
+		public ContextMenuStrip contextMenuStrip_menus;
+
+		public ToolStripMenuItem tSpMenuItem_pallete;
+
+		public ToolStripMenuItem tSpMenuItem_tempRange;
+
+		public ToolStripMenuItem tSpMenuItem_isotherm;
+
+		public ToolStripMenuItem tSpMenuItem_imageAdjust;
+
+		public ToolStripMenuItem tSpMenuItem_areaAdjust;
+
+		public ToolStripMenuItem tSpMenuItem_tempMark;
+
+		public ToolStripMenuItem tSpMenuItem_parameterOp;
+
+		public ToolStripMenuItem tSpMenuItem_history;
+
+		public ToolStripMenuItem tSpMenuItem_distributing;
+
+		public ToolStripMenuItem tSpMenuItem_clearAll;
+
+		public ToolStripMenuItem tSpMenuItem_trend;
+
+		public ToolStripSeparator tSpMenuItem_blank1;
+
+		public ToolStripSeparator tSpMenuItem_blank2;
+
+		public ToolStripSeparator tSpMenuItem_blank3;
+
+		public ToolStripSeparator tSpMenuItem_blank4;
+
+		public ToolStripMenuItem tSpMenuItem_addToMerge;
+
+		public Label label_unit;
+
+		public ToolStripMenuItem tSpMenuItem_wholeFrameTrend;
+
+		public ToolStripMenuItem tSpMenuItem_ChangeIR;
+
+		public ToolStripMenuItem tSpMenuItem_deleteIR;
+
+		private ToolStripButton tSBtn_shortCut_rew;
+
+		private ToolStripButton tSBtn_shortCut_ff;
+
+		public ToolStripMenuItem tSpMenuItem_Show3D;
+
+		public ToolStripSeparator tSpMenuItem_blank5;
+
+		public Timer timer_record;
+
+		public ToolStripButton tSBtn_shortCut_record_changeDataLoadbin;
+
+		public ToolStripMenuItem tSpMenuItem_saveImage;
+
+		public ToolStripMenuItem tSpMenuItem_layerAdjust;
+
+		public Panel panel_imageInfo;
+
+		public ToolStripMenuItem TSpMenuItem_closeForm;
+
+		public ToolStripMenuItem ToolStripMenuItem_copyImage;
+
+		public ToolStripMenuItem TSpMenuItem_dataExport;
+
+		public ToolStripMenuItem TSpMenuItem_startRecordTemp;
+
+		public ToolStripMenuItem TSpMenuItem_endRecordTempData;
+
+		public ToolStripButton tSBtn_shortCut_record_creatNUC;
+
+		public ToolStripButton tSBtn_shortCut_record_changeNUC;
+
+		public ToolStripMenuItem TSpMenuItem_distance;
+
+		public FormMain fm;
+
+		public FormCCDPLAY fCCDPlay;
+
+		public FormWholeTrend fWTrend;
+
+		public AnalysisChartPara chartPara;
+
+		public ChartAnalysis ca;
+
+		public Data.DataGraph dg;
+
+		public Data.DataCommon dcn;
+
+		public Data.DataChannel dcl;
+
+		public Data.DataFormMain dfm;
+
+		public DataSql ds;
+
+		public Data.DataControl dctl;
+
+		public bool disposedflag;
+
+		public int m_pannelWidth;
+
+		public int m_pannelHeight;
+
+		public InitFormAnalysis initFormAnalysis;
+
+		public Graphics gp;
+
+		public DrawGraph dwg;
+
+		public ChannelInit channelInit;
+
+		public AnalysisFunction aFunction;
+
+		public DragControl drgContorl;
+
+		public UserC_PlayToolStrip_fAnalysis playTStrip;
+
+		public UserC_RecordToolStrip_fAnalysis recordTStrip;
+
+		public bool formIRRunFlag;
+
+		public uint formIndex;
+
+		public ContextMenu popupMenu;
+
+		private string path;
+
+		public string recTimeStart;
+
+		public string recTimeEnd;
+
+		public string recTimeStop;
+
+		public int recDay;
+
+		public int recHour;
+
+		public int recMinte;
+
+		public int recSecond;
+
+		/// <summary>
+		/// Expected frame count of the running recording (record_max_time × speedNums).
+		/// </summary>
+		private float availabilityFrams;
+
+		public int recordCount;
+
+		public int lostCount;
+
+		private float channelMaxTemp;
+
+		private float channelMinTemp;
+
+		private float channelAveTemp;
+
+		public bool showChannelMaxTempData;
+
+		public bool showChannelMinTempData;
+
+		public bool showChannelCursoTempData;
+
+		public bool connectFlag;
+
+		private string chartSn;
+
+		public bool fMonReFlag;
+
+		public short selectChartState;
+
+		public int formWidth;
+
+		public int formHeight;
+
+		private int lastX;
+
+		private int lastY;
+
+		public int selectIndex;
+
+		private Bitmap image;
+
+		private Bitmap scaleImage;
+
+		private int m_scaleBackGrdImgWidth;
+
+		private int m_scaleBackGrdImgHegiht;
+
+		private DateTime endTime;
+
+		/// <summary>
+		/// Fast-forward and rewind steps: 0 when inactive, otherwise 1–4.
+		/// </summary>
+		private uint m_ff_clickCount;
+
+		private uint m_rew_clickCount;
+
+		public bool redoUndoDeleteFlag;
+
+		private FormprogressBar fBar;
+
+		/// <summary>
+		/// When false, FormAnalysis_FormClosing refuses to close while a merge window exists.
+		/// </summary>
+		public bool closeflag;
+
+		/// <summary>
+		/// True only between ResizeBegin and ResizeEnd.
+		/// </summary>
+		public bool resizeFlag;
+
+		/// <summary>
+		/// Border sizes are measured before any layout change: form size minus panel_analysis size,
+		/// plus 2. initIDESubWin adds them to the image size for a single-frame window that keeps
+		/// its border.
+		/// </summary>
+		public FormAnalysis(FormMain fm)
+		{
+			InitializeComponent();
+			this.fm = fm;
+			dfm = fm.dfm;
+			fm.dfm.form_border_width = base.Width - panel_analysis.Width + 2;
+			fm.dfm.form_border_hegiht = base.Height - panel_analysis.Height + 2;
+			ds = fm.ds;
+			dcl = new Data.DataChannel();
+			dcn = new Data.DataCommon();
+			aFunction = fm.aFunction;
+			chartPara = new AnalysisChartPara();
+			chartPara.m_analyPara.distance = 0f;
+			chartPara.m_analyPara.entirTemp = 0f;
+			chartPara.m_analyPara.humidity = 0f;
+			chartPara.m_analyPara.radiance = 0f;
+			dcl.fileFullName = fm.fileFullName;
+			dcl.playMode = fm.dfm.playMode;
+			dcl.IsReport = fm.IsReport;
+			dcl.comPort = fm.dfm.comPort;
+			dcl.usbPosition = fm.dfm.usbPosition;
+			MenuItem menuItem = fm.menuItem_monitor_machine.MenuItems[(int)fm.dfm.machineType];
+			string text = menuItem.Text;
+			dcl.dataLoadBinPath = fm.proFunction.getDataLoadBinDir(text) + "\\DATALOAD.BIN";
+			panel_subwin._fAnalysis = this;
+			// formIndex must be set before creatChannel and before any LanlaBex call,
+			// since it identifies this window's channel in every call.
+			getFormIndex(dcl.playMode);
+			label_unit.Text = "IR_" + formIndex;
+			ca = new ChartAnalysis();
+			creatChannel();
+			// dcl.bFlag is read after creatChannel. When false, the remaining setup is skipped and
+			// dg stays null, which FormAnalysis_Activated tests before doing anything.
+			if (!dcl.bFlag)
+			{
+				Close();
+			}
+			else
+			{
+				ca.initVariableData(dcl.imageWidth, dcl.imageHeight);
+				dcl.dp = new Data.DataPallete();
+				dg = new Data.DataGraph();
+				dg.pointIndex = -1;
+				dwg = new DrawGraph(fm);
+				dwg._fAnalysis = this;
+				dwg._dg = dg;
+				gp = panel_subwin.CreateGraphics();
+				panel_subwin.CreateGraphics().InterpolationMode = InterpolationMode.HighQualityBicubic;
+				fm.proFunction.dataBindComBoxZoomFactor(this, fm.tSComboBox_changeSize, 300, 50, 25);
+				fm.dfm.factor.X = 0f;
+				fm.dfm.factor.Y = 0f;
+				fm.proFunction.initFormAnalysisSize(this, fm.dfm.factor);
+				fm.aFunction.dclInitCopy(fm.dfm, fm.dcl, dcl);
+				// Measurement parameters are pushed to the channel only when the main form's
+				// m_Pramaterflag is set.
+				if (fm.dfm.m_Pramaterflag)
+				{
+					LanlaBex.SetTempParam(formIndex, dcl.evn_temp, dcl.distance, dcl.emissivity, dcl.humidity, dcl.temp_adjust);
+				}
+				// The live modes 1, 3 and 4 also copy the recording settings.
+				if (1 == dcl.playMode || 3 == dcl.playMode || 4 == dcl.playMode)
+				{
+					fm.aFunction.dclRecordCopy(fm.dfm, dcl);
+				}
+				optionSetInit();
+				fm.scToolTip.AutoPopDelay = 25000;
+				fm.scToolTip.InitialDelay = 500;
+				fm.scToolTip.ReshowDelay = 0;
+				fm.scToolTip.ShowAlways = true;
+				fm.scToolTip.SetToolTip(panel_pallete, ds.sysytemsurpluslang(clickpalette, fm.dfm.systemLanguage));
+				fm.scToolTip.SetToolTip(label_max_temp, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
+				fm.scToolTip.SetToolTip(label_min_temp, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
+				fm.scToolTip.SetToolTip(panel_scale, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
+				// Only "f" selects Fahrenheit here; any other tempFormat value selects Celsius.
+				if ("f" == fm.dfm.tempFormat)
+				{
+					LanlaBex.IrFrameFCTempMode(formIndex, bC: false);
+				}
+				else
+				{
+					LanlaBex.IrFrameFCTempMode(formIndex, bC: true);
+				}
+				dcl.shootTime = fm.proFunction.getRecordTime(this, 1);
+				initFormAnalysis = new InitFormAnalysis(this);
+				initFormAnalysis.setForm();
+				DrawScale();
+				fm.setEdition.setFormAnalysisItemState(fm.ecf, this);
+				initFormMenuState();
+				fm.proFunction.imageTempAdjust(this);
+				fm.aFunction.setSystemICON(this);
+				// Only a window whose recorder initialised becomes the main form's current window
+				// during construction.
+				if (dcl.recordInit)
+				{
+					fm.dfm.curFAnalysis = this;
+				}
+				TSpMenuItem_distance.Visible = dfm.actualDistance;
+				tSBtn_shortCut_record_changeNUC.Visible = dfm.NUCflag;
+				tSBtn_shortCut_record_creatNUC.Visible = dfm.NUCflag;
+			}
+		}
+
+		public void initFormSize(bool isReport)
+		{
+			formWidth = base.Width;
+			formHeight = base.Height;
+		}
+
+		public void DrawScale()
+		{
+			m_scaleBackGrdImgWidth = panel_scale.Width;
+			m_scaleBackGrdImgHegiht = panel_scale.Height;
+			LanlaBex.InitTempScalePara(formIndex, panel_scale.Handle, m_scaleBackGrdImgWidth, m_scaleBackGrdImgHegiht);
+			// Only "c" selects Celsius here; any other tempFormat value selects Fahrenheit.
+			if (fm.dfm.tempFormat == "c")
+			{
+				LanlaBex.IrFrameFCTempMode(formIndex, bC: true);
+			}
+			else
+			{
+				LanlaBex.IrFrameFCTempMode(formIndex, bC: false);
+			}
+			fm.aFunction.upDateScale(this);
+		}
+
+		/// <summary>
+		/// USB (mode 1) always uses channel 0, and modes 2, 3, 4 and 6 take the main form's
+		/// curChannelID. Other modes leave formIndex unchanged, which is 0 for a new form.
+		/// </summary>
+		public void getFormIndex(uint playMode)
+		{
+			switch (playMode)
+			{
+			case 1u:
+				formIndex = 0u;
+				break;
+			case 2u:
+			case 3u:
+			case 4u:
+			case 6u:
+				formIndex = fm.dfm.curChannelID;
+				break;
+			}
+		}
+
+		/// <summary>
+		/// Picks the channel implementation from playMode. Any playMode not listed leaves
+		/// channelInit null, and the assignments after the switch throw NullReferenceException. The
+		/// shared objects are attached before channelInit.creatChannel runs.
+		/// </summary>
+		public void creatChannel()
+		{
+			DataXML dataXML = new DataXML(fm);
+			switch (dcl.playMode)
+			{
+			case 2u:
+				channelInit = new ChannelInit_IDE();
+				break;
+			case 1u:
+				channelInit = new ChannelInit_USB();
+				dataXML.initRecordData(this);
+				break;
+			case 3u:
+			case 4u:
+				dcl.ip_address = fm.dfm.ip_address;
+				channelInit = new ChannelInit_NET();
+				dataXML.initRecordData(this);
+				break;
+			case 11u:
+				channelInit = new ChannelInit_MELVIRIX();
+				break;
+			case 5u:
+				channelInit = new ChannelInit_IDE();
+				break;
+			case 6u:
+				channelInit = new ChannelInit_MERGE();
+				dcl.layerChartSn = new System.Collections.Generic.List<string>();
+				break;
+			}
+			channelInit.dcl = dcl;
+			channelInit.dcn = dcn;
+			channelInit.ca = ca;
+			channelInit.fAnalysis = this;
+			channelInit.creatChannel();
+		}
+
+		public void initFormMenuState()
+		{
+			if (!fm.menuItem_op_IRcut.Enabled)
+			{
+				fm.menuItem_op_IRcut.Enabled = true;
+			}
+			if (fm.IsReport)
+			{
+				changeMenuState();
+			}
+		}
+
+		/// <summary>
+		/// realTimeMonitorInit lives on the main form, so the shared status panel is reset only for
+		/// the first live window opened. In mode 2, a file with fewer than two frames gets no
+		/// playback controls.
+		/// </summary>
+		public void optionSetInit()
+		{
+			switch (dcl.playMode)
+			{
+			case 4u:
+				if (dcl.bFlag)
+				{
+					dcl.isPlaying = true;
+					if (!fm.dfm.realTimeMonitorInit)
+					{
+						initPanel_stakeout();
+						fm.dfm.realTimeMonitorInit = true;
+					}
+				}
+				break;
+			case 1u:
+				if (dcl.bFlag)
+				{
+					dcl.isPlaying = true;
+					if (!fm.dfm.realTimeMonitorInit)
+					{
+						initPanel_stakeout();
+						fm.dfm.realTimeMonitorInit = true;
+					}
+					formIndex = 0u;
+					toolStrip_shortCut_analysis_play.Visible = false;
+					toolStrip_shortCut_record.Visible = true;
+					toolStrip_shortCut_record.Dock = DockStyle.Bottom;
+				}
+				break;
+			case 2u:
+				if (ca.m_adCount < 2)
+				{
+					dcl.isPlaying = false;
+					toolStrip_shortCut_analysis_play.Visible = false;
+					toolStrip_shortCut_record.Visible = false;
+					panel_shortCut_playOp.Visible = false;
+				}
+				else
+				{
+					dcl.isPlaying = true;
+					toolStrip_shortCut_analysis_play.Visible = true;
+					toolStrip_shortCut_record.Visible = false;
+				}
+				formIndex = fm.dfm.curChannelID;
+				break;
+			case 3u:
+				if (dcl.bFlag)
+				{
+					dcl.isPlaying = true;
+					if (!fm.dfm.realTimeMonitorInit)
+					{
+						initPanel_stakeout();
+						fm.dfm.realTimeMonitorInit = true;
+					}
+					formIndex = fm.dfm.curChannelID;
+					toolStrip_shortCut_analysis_play.Visible = false;
+					toolStrip_shortCut_record.Visible = true;
+					toolStrip_shortCut_record.Parent = panel_shortCut_playOp;
+					toolStrip_shortCut_record.Dock = DockStyle.Bottom;
+					fm.panel_fanalysis_listViewDataShow.Height = fm.panel_analysisDataShow.Height - fm.panel_dataShow_select.Height - fm.panel_recordState.Height;
+				}
+				break;
+			}
+		}
+
+		private int initPanel_stakeout()
+		{
+			fm.textBox_maxTemp.Text = "";
+			fm.textBox_minTemp.Text = "";
+			fm.textBox_averTemp.Text = "";
+			fm.textBox_cursorTemp.Text = "";
+			if (dcl.recordInit)
+			{
+				fm.textBox_record_state.Text = ds.sysytemsurpluslang(waitrec, fm.dfm.systemLanguage);
+			}
+			else
+			{
+				fm.textBox_record_state.Text = ds.sysytemsurpluslang(irabnormal, fm.dfm.systemLanguage);
+			}
+			fm.textBox_startTime.Text = "00:00:00";
+			fm.textBox_endTime.Text = "00:00:00";
+			fm.textBox_complete.Text = "0%";
+			return 0;
+		}
+
+		/// <summary>
+		/// Returns a code for the selected non-CCD chart: P 1, L 2, C 3, R 4, Pol 5, Cur 6, or 0
+		/// when none is selected. If several are selected, the last in dictionary order wins.
+		/// Scanning stops at the first chart whose point is null, so later charts are not
+		/// considered.
+		/// </summary>
+		public short GetSelectChartMenuIndexTest()
+		{
+			short result = 0;
+			foreach (string key in dg.chartInfoDic.Keys)
+			{
+				if (dg.chartInfoDic[key].point == null)
+				{
+					break;
+				}
+				if (!dg.chartInfoDic[key].ccdDataFlag && dg.chartInfoDic[key].selected_flag)
+				{
+					switch (dg.chartInfoDic[key].chart_name)
+					{
+					case "P":
+						result = 1;
+						break;
+					case "L":
+						result = 2;
+						break;
+					case "C":
+						result = 3;
+						break;
+					case "R":
+						result = 4;
+						break;
+					case "Pol":
+						result = 5;
+						break;
+					case "Cur":
+						result = 6;
+						break;
+					}
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Called by timer_record during interval recording. It starts one recording of record_span
+		/// and returns the progress text.
+		/// </summary>
+		public string advancedRecord()
+		{
+			string result = "";
+			InitRecord(dcl.record_span);
+			result = getRate();
+			return result;
+		}
+
+		/// <summary>
+		/// Returns recording progress as text and finishes the recording once the frame count
+		/// reaches the bar's maximum. The local record_max_time here is a frame count from the
+		/// channel: the written count for AVI (type 2), the buffered count otherwise.
+		/// </summary>
+		public string getRate()
+		{
+			double num = 0.0;
+			int record_max_time = 0;
+			if (dcl.recordFileType == 2)
+			{
+				record_max_time = LanlaBex.GetIrRecordCount(formIndex);
+			}
+			else
+			{
+				record_max_time = LanlaBex.GetIrMemoryCount(formIndex);
+			}
+			// A zero count leaves the bar at its previous value.
+			if (record_max_time != 0)
+			{
+				progressBar_record.Value = record_max_time;
+			}
+			if (0 != progressBar_record.Maximum)
+			{
+				num = Convert.ToDouble(progressBar_record.Value) / Convert.ToDouble(progressBar_record.Maximum);
+			}
+			// At the end, non-AVI files wait in setProgressbar until the written count catches up
+			// with the buffered count. Meanwhile the stop button is disabled and "100%" is
+			// returned. Once it returns true the recording is closed and "0%" is returned.
+			if (progressBar_record.Value >= progressBar_record.Maximum)
+			{
+				if (setProgressbar(progressBar_record.Maximum))
+				{
+					closeProgressbar();
+					return "0%";
+				}
+				tSBtn_shortCut_record_stop.Enabled = false;
+				return "100%";
+			}
+			// The ratio is rounded to two decimals before scaling. Example: Value 375 of Maximum
+			// 1500 gives 0.25, shown as "25%".
+			return (Math.Round(num, 2) * 100.0).ToString() + "%";
+		}
+
+		/// <summary>
+		/// Returns true when the recording may be finalized: always for AVI, otherwise once
+		/// GetIrRecordCount has reached memoryCount. While frames are still pending it shows a
+		/// waiting form whose bar tracks how many of them have since been written. Example:
+		/// memoryCount 1500 with 1200 written on the first call sets the maximum to 300. With 1400
+		/// written later, the value becomes 300 − 100 = 200.
+		/// </summary>
+		public bool setProgressbar(int memoryCount)
+		{
+			if (dcl.recordFileType == 2)
+			{
+				return true;
+			}
+			int irRecordCount = LanlaBex.GetIrRecordCount(formIndex);
+			if (irRecordCount < memoryCount && 2 != dcl.recordFileType)
+			{
+				// The waiting form is created once per wait; closeProgressbar closes it and clears
+				// the field.
+				if (fBar == null)
+				{
+					fBar = new FormprogressBar(fm);
+					string key = "wating";
+					fBar.label_clew.Text = ds.sysytemsurpluslang(key, dfm.systemLanguage);
+					fBar.progressBar.Maximum = memoryCount - irRecordCount;
+					tSBtn_shortCut_record_stop.Enabled = false;
+					fBar.Show();
+				}
+				fBar.progressBar.Value = fBar.progressBar.Maximum - (memoryCount - irRecordCount);
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Ends a recording whose frame count is complete. It closes the waiting form, clears the
+		/// recording flag and timer, and resets the status boxes. The bar is set full, the
+		/// completion message shown, and then the bar is hidden.
+		/// </summary>
+		public void closeProgressbar()
+		{
+			if (fBar != null)
+			{
+				fBar.Close();
+				fBar = null;
+			}
+			dcl.isRecording = false;
+			timer_record.Enabled = false;
+			waiteState();
+			progressBar_record.Value = progressBar_record.Maximum;
+			string key = "recordcomplete";
+			string key2 = "info";
+			MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			progressBar_record.Visible = false;
+			tSBtn_shortCut_record_recording.Enabled = true;
+			tSBtn_shortCut_record_stop.Enabled = false;
+			fMonReFlag = false;
+		}
+
+		/// <summary>
+		/// Percentage of the available frames not yet used by count. Example: availabilityFrams
+		/// 1500 and count 300 give 1200 / 1500 = 0.8, shown as "80%". availabilityFrams must be
+		/// non-zero; it is set when a recording starts.
+		/// </summary>
+		public string getCountRate(int count)
+		{
+			return (Math.Round((availabilityFrams - (float)count) / Convert.ToDouble(availabilityFrams), 2) * 100.0).ToString() + "%";
+		}
+
+		public void waiteState()
+		{
+			fm.textBox_record_state.Text = ds.sysytemsurpluslang(waitrec, fm.dfm.systemLanguage);
+			fm.textBox_startTime.Text = "00:00:00";
+			fm.textBox_endTime.Text = "00:00:00";
+			fm.textBox_complete.Text = "0%";
+		}
+
+		/// <summary>
+		/// Splits record_max_time (seconds) into days, hours, minutes and seconds and adds them to
+		/// recTimeStart. Example: 90061 s gives 1 day, 1 h, 1 min, 1 s. recTimeStart must already
+		/// hold a time string that DateTime.Parse accepts; tSBtn_shortCut_record_recording_Click
+		/// sets it just before calling this. The result is also kept in endTime.
+		/// </summary>
+		public DateTime getEndTime()
+		{
+			recDay = (int)((double)dcl.record_max_time / 86400.0);
+			recHour = (int)((double)(dcl.record_max_time % 86400) / 3600.0);
+			recMinte = (int)((double)(dcl.record_max_time % 86400 % 3600) / 60.0);
+			recSecond = (int)((double)(dcl.record_max_time % 86400 % 3600 % 60) / 1.0);
+			DateTime dateTime = DateTime.Parse(recTimeStart);
+			DateTime result = endTime = dateTime.AddDays(recDay).AddHours(recHour).AddMinutes(recMinte)
+				.AddSeconds(recSecond);
+			return result;
+		}
+
+		/// <summary>
+		/// While not playing, each paint blocks the UI thread for 100 ms before the scale is
+		/// redrawn.
+		/// </summary>
+		private void panel_scale_Paint(object sender, PaintEventArgs e)
+		{
+			if (!dcl.isPlaying)
+			{
+				System.Threading.Thread.Sleep(100);
+				fm.aFunction.upDateScale(this);
+			}
+		}
+
+		private void panel_subwin_MouseClick(object sender, MouseEventArgs e)
+		{
+			dwg.mouseClickTest(e, fm.dcl, dg);
+			Focus();
+		}
+
+		/// <summary>
+		/// While a drawing tool is selected (currentSelect and lastSelect both non-zero), the merge
+		/// window is not updated. Otherwise a left-button drag on an overlay of type 5 refreshes
+		/// it.
+		/// </summary>
+		private void panel_subwin_MouseMove(object sender, MouseEventArgs e)
+		{
+			fm.dfm.getPointTempFlag = true;
+			fm.dfm.IsMergeData = false;
+			dwg.mouseMoveTest(gp, e, fm.dcl, dg);
+			dwg.showPointTemp(this, e);
+			if (fm.dfm.currentSelect != 0 && fm.dfm.lastSelect != 0)
+			{
+				return;
+			}
+			if (fCCDPlay != null)
+			{
+				if (e.Button == MouseButtons.Left && dcl.overLayFlag && dcl.overLayType == 5)
+				{
+					fm.aFunction.upDateMergeForm(this, fCCDPlay);
+				}
+			}
+		}
+
+		private void panel_subwin_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			dwg.mouseDoubleClickTest(fm.dcl, dg);
+		}
+
+		/// <summary>
+		/// A right press clears the tool selection and replays the move handling at the pressed
+		/// point before mouseDownTest. The context menu that opens next therefore works on state
+		/// updated for that point. In report mode the press also calls SetMeTop and runs the
+		/// Activated handler directly.
+		/// </summary>
+		private void panel_subwin_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				fm.aFunction.clearSelectButtonState(this);
+				fm.dfm.IsMergeData = false;
+				dwg.mouseMoveTest(gp, e, fm.dcl, dg);
+				panel_subwin_MouseMove(sender, e);
+			}
+			dwg.mouseDownTest(e, fm.dcl, dg);
+			lastX = e.X;
+			lastY = e.Y;
+			if (fm.IsReport)
+			{
+				aFunction.SetMeTop(this);
+				FormAnalysis_Activated(this, null);
+			}
+		}
+
+		private void panel_subwin_MouseLeave(object sender, EventArgs e)
+		{
+			fm.dfm.getPointTempFlag = false;
+			fm.Cursor = Cursors.Default;
+			LanlaBex.SetIRCrossTempFlag(formIndex, bSetFlag: false);
+			LanlaBex.IsVisibleIrPointPos(formIndex, bVisible: false);
+			fm.statusBar_clew.Panels[1].Text = "";
+		}
+
+		private void panel_subwin_MouseUp(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				dg.chartOperation = 0;
+			}
+			dwg.mouseUpTest(e, fm.dcl, dg);
+		}
+
+		/// <summary>
+		/// With radioBtn_curIR checked, only the current window refreshes the data view; otherwise
+		/// every window does on each tick.
+		/// </summary>
+		private void timerDraw_Tick(object sender, EventArgs e)
+		{
+			fm.aFunction.FormRefrush(this);
+			if (dcl.isPlaying)
+			{
+				fm.aFunction.upDateScale(this);
+			}
+			if (fm.radioBtn_curIR.Checked)
+			{
+				if (fm.dfm.curFAnalysis == this)
+				{
+					fm.aFunction.FormDataRefrush(this);
+				}
+			}
+			else
+			{
+				fm.aFunction.FormDataRefrush(this);
+			}
+		}
+
+		/// <summary>
+		/// Teardown order matters. The timers stop first so no tick reaches the channel after
+		/// IrStop, and the 100 ms pause follows IrStop before the form is removed from the main
+		/// form's lists. Exceptions are shown in a message box instead of propagating.
+		/// </summary>
+		public void FormAnalysis_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			try
+			{
+				FormAnalysis formAnalysis = (FormAnalysis)sender;
+				switch (dcl.playMode)
+				{
+				case 1u:
+					fm.tSBtn_S_operater_USB.Enabled = true;
+					fm.aFunction.changelistViewSizeFile();
+					fm.dcl.recordShow = false;
+					break;
+				case 3u:
+				case 4u:
+					fm.aFunction.changelistViewSizeFile();
+					fm.dcl.recordShow = false;
+					break;
+				case 6u:
+					fm.fAnalysisMerge = null;
+					break;
+				}
+				timer_getTemp.Enabled = false;
+				timerDraw.Enabled = false;
+				LanlaBex.IrStop(formIndex);
+				System.Threading.Thread.Sleep(100);
+				fm.aFunction.deleteForm_listView(this);
+				fm.aFunction.deleteFormAnalysis(formAnalysis.formIndex);
+				fm.aFunction.deleteFormTrend(this);
+				fm.aFunction.deletFormWTrend(this);
+				fm.aFunction.FormMainStatusBar(this);
+				if (fm.aFunction.checkFormAnalysislast())
+				{
+					fm.aFunction.clearSelectButtonState(this);
+					fm.toolStrip_shortCut_analysisOp.Enabled = false;
+					setToolChartState(flag: false);
+					setZoomState(enableFlag: false);
+					fm.menuItem_file_saveIR.Enabled = false;
+					fm.menuItem_op_IRcut.Enabled = false;
+					formCloseSetMenuStae();
+				}
+				fm.aFunction.deleteWavFile(this);
+				// For an overlaid window without an fCCDPlay, the method returns here. The menu
+				// reset, report removal and DisposeObject below then do not run.
+				if (dcl.overLayFlag)
+				{
+					if (fCCDPlay == null)
+					{
+						return;
+					}
+					fCCDPlay.ccdDataExist = false;
+					fCCDPlay.dg.chartInfoDic.Clear();
+					fCCDPlay.dwg.getPointsCCD(dg, isAddPoint: false, transFlag: false, "-1");
+					fCCDPlay.initTracBar();
+				}
+				// curFAnalysis is cleared only when no IR or CCD window remains.
+				if (fm.dfm.formsList.Count == 0 && fm.formCCDList.Count == 0)
+				{
+					fm.dfm.curFAnalysis = null;
+				}
+				setStateForFormClosed();
+				if (fm.IsReport)
+				{
+					fm.fReport.reportPanel.dgvOperation.clearData(this, false);
+					if (fm.reportView != null && fm.fReport.reportPanel.list_FormAnalysisList.Contains(this))
+					{
+						fm.aFunction.deleteFormPanel(this);
+						fm.fReport.reportPanel.list_FormAnalysisList.Remove(this);
+					}
+				}
+				DisposeObject();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.ToString());
+			}
+		}
+
+		public void setZoomState(bool enableFlag)
+		{
+			fm.toolStrip_shortCut_zoom.Enabled = enableFlag;
+			fm.menuItem_op_zoomIn.Enabled = enableFlag;
+			fm.menuItem_op_zoom.Enabled = enableFlag;
+			fm.menuItem_op_zoomOut.Enabled = enableFlag;
+		}
+
+		public void setToolChartState(bool flag)
+		{
+			fm.toolStrip_shortCut_toolChart.Enabled = flag;
+			fm.menuItem_tool.Enabled = false;
+		}
+
+		public void setStateForFormClosed()
+		{
+			if (dcl.playMode == 6)
+			{
+				fm.tSBtn_S_operater_merge.Enabled = true;
+				fm.menuItem_op_merge.Enabled = true;
+				fm.dfm.mergeFlag = false;
+			}
+			formCloseSetMenuStae();
+		}
+
+		/// <summary>
+		/// In report mode, windows marked redoUndoDeleteFlag count as closed. Fusion needs at least
+		/// one live IR window and one live CCD window; close-all and save-all need at least one of
+		/// either.
+		/// </summary>
+		public void formCloseSetMenuStae()
+		{
+			fm.menuItem_op_zoom.Enabled = false;
+			fm.menuItem_op_zoomIn.Enabled = false;
+			fm.menuItem_op_zoomOut.Enabled = false;
+			fm.menuItem_option_pallete.Enabled = false;
+			fm.menuItem_option_pramater.Enabled = false;
+			fm.menuItem_option_adjust.Enabled = false;
+			fm.menuItem_tool.Enabled = false;
+			fm.menuItem_op_closeCurForm.Enabled = false;
+			if (fm.dfm.formsList.Count == 0)
+			{
+				fm.menuItem_file_saveIR.Enabled = false;
+				fm.menuItem_op_fusion.Enabled = false;
+				fm.tSBtn_S_operater_fusion.Enabled = false;
+				if (fm.formCCDList.Count == 0)
+				{
+					fm.menuItem_op_closeAllForms.Enabled = false;
+					fm.tSBtn_S_operater_closeAllForms.Enabled = false;
+					fm.menuItem_file_saveIRW.Enabled = false;
+				}
+			}
+			if (!fm.IsReport)
+			{
+				return;
+			}
+			bool flag = false;
+			foreach (FormAnalysis formsList in fm.dfm.formsList)
+			{
+				if (!formsList.redoUndoDeleteFlag)
+				{
+					flag = true;
+					break;
+				}
+			}
+			fm.menuItem_file_saveIR.Enabled = flag;
+			bool flag2 = false;
+			foreach (FormCCDPLAY formCCD in fm.formCCDList)
+			{
+				if (!formCCD.redoUndoDeleteFlag)
+				{
+					flag2 = true;
+					break;
+				}
+			}
+			if (!flag && !flag2)
+			{
+				fm.menuItem_op_closeAllForms.Enabled = false;
+				fm.tSBtn_S_operater_closeAllForms.Enabled = false;
+				fm.menuItem_file_saveIRW.Enabled = false;
+			}
+			if (!flag || !flag2)
+			{
+				fm.menuItem_op_fusion.Enabled = false;
+				fm.tSBtn_S_operater_fusion.Enabled = false;
+			}
+		}
+
+		public void changeShortCutState()
+		{
+			if (fm.dfm.formsList.Count == 0)
+			{
+				fm.tSBtn_S_operater_D_trend.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// Maps the main form's current tool to chartID. 0 means no tool: chartID 240, no point
+		/// selected and no button change. 133 maps to chartID 0, and unlisted values leave chartID
+		/// unchanged.
+		/// </summary>
+		private void panel_subwin_MouseEnter(object sender, EventArgs e)
+		{
+			LanlaBex.IsVisibleIrPointPos(formIndex, dcl.showPointCoordinate);
+			LanlaBex.SetIRCrossTempFlag(formIndex, dcl.showCursorTemp);
+			switch (fm.dfm.currentSelect)
+			{
+			case 0:
+				dg.chartID = 240;
+				dg.pointIndex = -1;
+				break;
+			case 1:
+				dg.chartID = 1;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 2:
+				dg.chartID = 2;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 3:
+				dg.chartID = 3;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 4:
+				dg.chartID = 4;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 5:
+				dg.chartID = 5;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 6:
+				dg.chartID = 6;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 128:
+				dg.chartID = 128;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 129:
+				dg.chartID = 129;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 133:
+				dg.chartID = 0;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 240:
+				dg.chartID = 240;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			case 241:
+				dg.chartID = 241;
+				fm.aFunction.setSelectedButton(dg.chartID, this);
+				break;
+			}
+			dcl.getPointTempFlag = true;
+		}
+
+		/// <summary>
+		/// Stores the channel and mode of the window losing focus in the main form. Overlaid
+		/// windows keep the analysis toolbar enabled.
+		/// </summary>
+		public void FormAnalysis_Deactivate(object sender, EventArgs e)
+		{
+			dcl.formActived = false;
+			fm.dfm.lastActivChannelID = formIndex;
+			fm.dfm.lastPlayMode = dcl.playMode;
+			setTempRangeState(enableFlag: false);
+			if (!dcl.overLayFlag)
+			{
+				fm.toolStrip_shortCut_analysisOp.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// dg is null when construction stopped early, and such a window changes no main-form
+		/// state.
+		/// </summary>
+		public void FormAnalysis_Activated(object sender, EventArgs e)
+		{
+			if (dg != null)
+			{
+				fm.dfm.curPlayMode = dcl.playMode;
+				fm.dfm.curFAnalysis = this;
+				fm.dcn.netChannelID = formIndex;
+				fm.menuItem_measure_range.Enabled = true;
+				fm.toolStrip_shortCut_analysisOp.Enabled = true;
+				dcl.formActived = true;
+				fm.aFunction.FormRefrush(this);
+				fm.aFunction.FormMainStatusBar(this);
+				fm.aFunction.clearListViewItemColorTest();
+				fm.aFunction.changeListViewItemColorTest(this);
+				fm.aFunction.showCurFormAnalysisDataTest(fm, this);
+				aFunction.changeListViewDataSize(this);
+				fm.aFunction.setBrodcastState(this);
+				fm.aFunction.InitFileFourPara(this);
+				if (dcl.playMode == 2)
+				{
+					fm.label_explain.Text = ds.sysytemsurpluslang(playwin, fm.dfm.systemLanguage);
+				}
+				else
+				{
+					fm.label_explain.Text = ds.sysytemsurpluslang(monitorwin, fm.dfm.systemLanguage);
+				}
+				// A curFramCount of -1 leaves the frame counter text unchanged.
+				if (-1 != curFramCount)
+				{
+					fm.statusBar_clew.Panels[2].Text = ca.m_adCount + " - " + curFramCount;
+				}
+				fm.toolStrip_shortCut_analysisOp.Enabled = true;
+				fm.tSBtn_S_operater_D_trend.Enabled = true;
+				if (fm.formCCDList.Count != 0)
+				{
+					fm.tSBtn_S_operater_fusion.Enabled = true;
+					fm.menuItem_op_fusion.Enabled = true;
+				}
+				if (dg.deleteChartInfo.Count != 0)
+				{
+					fm.tSpBtn_S_toolChart_redoChart.Enabled = true;
+				}
+				else
+				{
+					fm.tSpBtn_S_toolChart_redoChart.Enabled = false;
+				}
+				if (!fm.menuItem_file_saveIR.Enabled)
+				{
+					fm.menuItem_file_saveIR.Enabled = true;
+				}
+				changeMenuState();
+				getRecInfo();
+				setTempRangeState(enableFlag: true);
+			}
+		}
+
+		/// <summary>
+		/// In mode 4, zoom is the inverse of the temperature-range menu: disabled while the window
+		/// is active, enabled again on deactivate. Modes 1 and 3 never enable distribution; every
+		/// other mode always does.
+		/// </summary>
+		public void setTempRangeState(bool enableFlag)
+		{
+			switch (dcl.playMode)
+			{
+			case 1u:
+			case 3u:
+				fm.menuItem_monitor_tempRange.Enabled = enableFlag;
+				fm.menuItem_op_D_distibuting.Enabled = false;
+				fm.tSBtn_S_operater_D_distributing.Enabled = false;
+				break;
+			case 4u:
+				fm.menuItem_monitor_tempRange.Enabled = enableFlag;
+				setZoomState(!enableFlag);
+				fm.menuItem_op_D_distibuting.Enabled = false;
+				fm.tSBtn_S_operater_D_distributing.Enabled = false;
+				break;
+			default:
+				fm.menuItem_op_D_distibuting.Enabled = true;
+				fm.tSBtn_S_operater_D_distributing.Enabled = true;
+				break;
+			}
+		}
+
+		public void changeZoomState(bool enableFlag)
+		{
+			fm.toolStrip_shortCut_zoom.Enabled = true;
+			fm.menuItem_op_zoomIn.Enabled = true;
+			fm.menuItem_op_zoomOut.Enabled = true;
+			fm.menuItem_op_zoom.Enabled = true;
+		}
+
+		/// <summary>
+		/// Merge and overlaid windows disable most chart tools but keep chart deletion. The tool
+		/// selection is cleared except in report mode for a merge window whose last tool was 128.
+		/// </summary>
+		public void changeMenuState()
+		{
+			if (dcl.playMode == 6 || dcl.overLayFlag)
+			{
+				if (!fm.IsReport || 6 != dcl.playMode || 128 != fm.dfm.lastSelect)
+				{
+					fm.aFunction.clearSelectButtonState(this);
+				}
+				changeZoomState(enableFlag: false);
+				setToolState(enableFlag: false, singleFlag: true);
+			}
+			else
+			{
+				fm.toolStrip_shortCut_toolChart.Enabled = true;
+				fm.menuItem_tool.Enabled = true;
+				changeZoomState(enableFlag: true);
+				setToolState(enableFlag: true, singleFlag: false);
+			}
+			if (dcl.playMode == 6)
+			{
+				fm.toolStrip_shortCut_analysisOp.Enabled = false;
+			}
+			else
+			{
+				fm.toolStrip_shortCut_analysisOp.Enabled = true;
+			}
+			fm.tSBtn_S_operater_D_trend.Enabled = true;
+			if (fm.proFunction.getFormCCDListCount() != 0)
+			{
+				fm.tSBtn_S_operater_fusion.Enabled = true;
+				fm.menuItem_op_fusion.Enabled = true;
+			}
+			else
+			{
+				fm.tSBtn_S_operater_fusion.Enabled = false;
+				fm.menuItem_op_fusion.Enabled = false;
+			}
+			if (dg.deleteChartInfo.Count != 0)
+			{
+				fm.tSpBtn_S_toolChart_redoChart.Enabled = true;
+			}
+			else
+			{
+				fm.tSpBtn_S_toolChart_redoChart.Enabled = false;
+			}
+			fm.menuItem_option_pallete.Enabled = true;
+			fm.menuItem_option_pramater.Enabled = true;
+			fm.menuItem_option_adjust.Enabled = true;
+			fm.menuItem_op_closeCurForm.Enabled = true;
+			fm.menuItem_op_closeAllForms.Enabled = true;
+			fm.tSBtn_S_operater_closeAllForms.Enabled = true;
+		}
+
+		/// <summary>
+		/// singleFlag keeps the clear-chart menu item and the delete-chart button enabled while
+		/// everything else follows enableFlag.
+		/// </summary>
+		public void setToolState(bool enableFlag, bool singleFlag)
+		{
+			foreach (MenuItem item in fm.menuItem_tool.MenuItems)
+			{
+				item.Enabled = enableFlag;
+				if (item.Name == "menuItem_tool_clearChart" && singleFlag)
+				{
+					item.Enabled = true;
+				}
+			}
+			foreach (ToolStripItem toolStripItem in fm.toolStrip_shortCut_toolChart.Items)
+			{
+				toolStripItem.Enabled = enableFlag;
+				if (toolStripItem.Name == "tSpBtn_S_toolChart_deletchart" && singleFlag)
+				{
+					toolStripItem.Enabled = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Frame polling runs every 100 ms, and only for files with more than one frame.
+		/// </summary>
+		public void opreatTimerState(bool activedFlag)
+		{
+			if (activedFlag)
+			{
+				if (ca.m_adCount > 1)
+				{
+					timer_getCount.Enabled = true;
+					timer_getCount.Interval = 100;
+				}
+			}
+			else
+			{
+				timer_getCount.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// Live modes only. Progress is computed on every tick while recording, even for inactive
+		/// windows, because getRate also finishes the recording when the frame target is reached.
+		/// Temperature readouts update only for the active window.
+		/// </summary>
+		private void timer_getTemp_Tick(object sender, EventArgs e)
+		{
+			if (1 == dcl.playMode || 3 == dcl.playMode || 4 == dcl.playMode)
+			{
+				connectFlag = LanlaBex.IsNetIrReady(formIndex);
+				string text = "0%";
+				if (dcl.isRecording)
+				{
+					text = getRate();
+				}
+				if (dcl.formActived)
+				{
+					recordCount = LanlaBex.GetIrRecordCount(formIndex);
+					channelMaxTemp = LanlaBex.GetIrChannelMaxTemp(formIndex, null);
+					channelMinTemp = LanlaBex.GetIrChannelMinTemp(formIndex, null);
+					channelAveTemp = LanlaBex.GetIrChannelAveTemp(formIndex);
+					channelMaxTemp = fm.aFunction.convertTempData(dfm.tempFormat, channelMaxTemp, bTemp: false);
+					channelMinTemp = fm.aFunction.convertTempData(dfm.tempFormat, channelMinTemp, bTemp: false);
+					channelAveTemp = fm.aFunction.convertTempData(dfm.tempFormat, channelAveTemp, bTemp: false);
+					fm.textBox_maxTemp.Text = Math.Round(channelMaxTemp, 2).ToString();
+					fm.textBox_minTemp.Text = Math.Round(channelMinTemp, 2).ToString();
+					fm.textBox_averTemp.Text = Math.Round(channelAveTemp, 2).ToString();
+					fm.textBox_complete.Text = text;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Stepping stops frame polling and playback, then refreshes scale, data and slider for the
+		/// new frame; the same pattern applies to the other step buttons.
+		/// </summary>
+		public void tSBtn_shortCut_analysis_start_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = false;
+			dcl.isPlaying = false;
+			LanlaBex.IrPlayFirstAd(formIndex);
+			fm.aFunction.upDateScale(this);
+			aFunction.FormDataRefrush(this);
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: true);
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		private void tSBtn_shortCut_analysis_rw_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = false;
+			dcl.isPlaying = false;
+			LanlaBex.IrPlayPrevAd(formIndex);
+			fm.aFunction.upDateScale(this);
+			aFunction.FormDataRefrush(this);
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: true);
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		/// <summary>
+		/// The stepping buttons stay disabled while playing; pause and stop re-enable them.
+		/// </summary>
+		public void tSBtn_shortCut_analysis_play_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = true;
+			timer_getCount.Interval = 100;
+			dcl.isPlaying = true;
+			tSBtn_shortCut_analysis_end.Enabled = false;
+			tSBtn_shortCut_analysis_off.Enabled = false;
+			tSBtn_shortCut_analysis_rw.Enabled = false;
+			tSBtn_shortCut_analysis_start.Enabled = false;
+			LanlaBex.IrRun(formIndex);
+			fm.statusBar_clew.Panels[0].Text = tSTBox_shortCut_analysis_speed.Text + ds.sysytemsurpluslang(framesecond, fm.dfm.systemLanguage);
+		}
+
+		/// <summary>
+		/// Pause also resets timerDraw to 500 ms.
+		/// </summary>
+		public void tSBtn_shortCut_analysis_pause_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = false;
+			timerDraw.Interval = 500;
+			dcl.isPlaying = false;
+			LanlaBex.IrStop(formIndex);
+			tSBtn_shortCut_analysis_end.Enabled = true;
+			tSBtn_shortCut_analysis_off.Enabled = true;
+			tSBtn_shortCut_analysis_rw.Enabled = true;
+			tSBtn_shortCut_analysis_start.Enabled = true;
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: true);
+		}
+
+		private void tSBtn_shortCut_analysis_stop_Click(object sender, EventArgs e)
+		{
+			dcl.isPlaying = false;
+			LanlaBex.IrStop(formIndex);
+			tSBtn_shortCut_analysis_end.Enabled = true;
+			tSBtn_shortCut_analysis_off.Enabled = true;
+			tSBtn_shortCut_analysis_rw.Enabled = true;
+			tSBtn_shortCut_analysis_start.Enabled = true;
+			fm.statusBar_clew.Panels[2].Text = ca.m_adCount + " - " + LanlaBex.GetIrNowPlayAdNo(formIndex);
+		}
+
+		private void tSBtn_shortCut_analysis_off_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = false;
+			dcl.isPlaying = false;
+			LanlaBex.IrPlayNextAd(formIndex);
+			fm.aFunction.upDateScale(this);
+			aFunction.FormDataRefrush(this);
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: true);
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		private void tSBtn_shortCut_analysis_end_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = false;
+			dcl.isPlaying = false;
+			LanlaBex.IrPlayLastAd(formIndex);
+			fm.aFunction.upDateScale(this);
+			aFunction.FormDataRefrush(this);
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: true);
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		public void tSBtn_shortCut_op_Click(object sender, EventArgs e)
+		{
+			FormOptions formOptions = new FormOptions(this);
+			fm.proFunction.getAbsolutenessPoint(this, formOptions, fm);
+			formOptions.ShowDialog();
+		}
+
+		/// <summary>
+		/// Checks run in order: network connection (mode 3 only), recording state, then free disk
+		/// space. Any failure returns without changing state.
+		/// </summary>
+		public void tSBtn_shortCut_record_recording_Click(object sender, EventArgs e)
+		{
+			if (dcl.playMode == 3 && !connectFlag)
+			{
+				string key = "waitfornetwork";
+				string key2 = "warning";
+				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			if (!checkRecordState())
+			{
+				return;
+			}
+			if (!checkIDE())
+			{
+				return;
+			}
+			if (!dcl.isRecording)
+			{
+				string text = dcl.ad_path;
+				currentTime = DateTime.Now;
+				LanlaBex.IrClearRecordNum(formIndex);
+				recTimeStart = DateTime.Now.ToLongTimeString();
+				recTimeEnd = getEndTime().ToLongTimeString().ToString();
+				string fileExtension = getFileExtension();
+				// The file name is the local time as yyyyMMddHHmmss (14 digits) plus .avi or .sar.
+				// Two starts within the same second produce the same name.
+				string value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(":", "").Replace("-", "")
+					.Replace(" ", "") + fileExtension;
+				path = dcl.ad_path + "\\" + value;
+				path = fm.aFunction.FormatPath(path, true);
+				// Only the directory's existence is checked. When it is missing a message is shown
+				// and isRecording stays false.
+				if (Directory.Exists(text))
+				{
+					dcl.isRecording = true;
+					// Raises the channel's acquisition speed when it is below the recording speed;
+					// a higher current speed is left unchanged.
+					if (dcl.lastSpeed < dcl.speedNums)
+					{
+						LanlaBex.SetGetAdSpeed(formIndex, dcl.speedNums);
+						fm.statusBar_clew.Panels[0].Text = dcl.speedNums + ds.sysytemsurpluslang(framesecond, fm.dfm.systemLanguage);
+					}
+					LanlaBex.SetRecordInfo(formIndex, dcl.evn_temp, dcl.distance, dcl.emissivity, dcl.humidity, dcl.temp_adjust);
+					// For interval recording, record_max_time is replaced by the total from
+					// getAlternationRecordTime before it feeds availabilityFrams and the progress
+					// bar.
+					if (dcl.record_alternation)
+					{
+						dcl.record_max_time = getAlternationRecordTime(this);
+					}
+					tSBtn_shortCut_record_stop.Enabled = true;
+					// Frames expected for the whole recording. Example: 60 s at 25 frames/s gives
+					// 1500.
+					availabilityFrams = dcl.record_max_time * dcl.speedNums;
+					initPrograssbar();
+					fm.textBox_record_state.Text = ds.MessageLanguage(recording, fm.dfm.systemLanguage);
+					fm.textBox_startTime.Text = recTimeStart;
+					fm.textBox_endTime.Text = recTimeEnd;
+					fm.textBox_complete.Text = "0%";
+					tSBtn_shortCut_record_recording.Enabled = false;
+					if (!dcl.record_alternation)
+					{
+						InitRecord(dcl.record_max_time);
+					}
+					else
+					{
+						// Interval recording: timer_record calls advancedRecord every record_inv
+						// seconds. record_inv must be at least 1, because a Timer interval of 0
+						// throws.
+						timer_record.Enabled = true;
+						timer_record.Interval = dcl.record_inv * 1000;
+					}
+				}
+				else
+				{
+					MessageBox.Show(ds.MessageLanguage(satincorrectpath, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+			}
+			else
+			{
+				MessageBox.Show(ds.MessageLanguage(recording, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		/// <summary>
+		/// cycle is the length handed to IrRecordInit: record_max_time for a plain recording,
+		/// record_span per tick for interval recording. The branches differ only in the start code
+		/// passed to IrStartRecord, chosen by fMonReFlag for non-AVI output.
+		/// </summary>
+		public void InitRecord(int cycle)
+		{
+			if (fMonReFlag && 2 != dcl.recordFileType)
+			{
+				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, bSound: false);
+				LanlaBex.SetRecordExtra(formIndex, "", dcl.ad_decp);
+				LanlaBex.IrStartRecord(formIndex, 10012u, dcl.IsWriteGrapFlag);
+			}
+			else
+			{
+				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, bSound: false);
+				LanlaBex.SetRecordExtra(formIndex, "", dcl.ad_decp);
+				LanlaBex.IrStartRecord(formIndex, 10010u, dcl.IsWriteGrapFlag);
+			}
+		}
+
+		/// <summary>
+		/// Sums the Cycle column of recordTimeDT. An empty table gives 0; a value Convert.ToInt32
+		/// cannot parse throws FormatException.
+		/// </summary>
+		public int getAlternationRecordTime()
+		{
+			int num = 0;
+			foreach (DataRow row in dcl.recordTimeDT.Rows)
+			{
+				num += Convert.ToInt32(row["Cycle"].ToString());
+			}
+			return num;
+		}
+
+		/// <summary>
+		/// Total length for interval recording: the number of record_inv intervals in
+		/// record_max_time, times record_span. Example: 3600 s with a 60 s interval gives 60
+		/// intervals, and a span of 10 gives 600. Both values are first multiplied by 1000, so
+		/// record_max_time above 2147483 overflows int.
+		/// </summary>
+		public int getAlternationRecordTime(FormAnalysis fAnalysis)
+		{
+			int num = 0;
+			int num2 = fAnalysis.dcl.record_max_time * 1000;
+			int num3 = fAnalysis.dcl.record_inv * 1000;
+			// A zero interval is replaced by 1 so the division cannot throw. The interval count
+			// then equals record_max_time × 1000, e.g. 3600000 for 3600 s.
+			if (num3 == 0)
+			{
+				num3 = 1;
+			}
+			int num4 = num2 / num3;
+			return num + Convert.ToInt32(num4 * fAnalysis.dcl.record_span);
+		}
+
+		public bool checkIDE()
+		{
+			bool result = true;
+			// Estimates 160 bytes per expected frame and compares that with the drive's free
+			// space. Example: 1500 frames need 240000 bytes.
+			long num = (long)(availabilityFrams * 160f);
+			// The first three characters are taken as the drive root, so ad_path must begin like
+			// "D:\". A shorter string throws here, outside the try.
+			string rootPathName = dcl.ad_path.Substring(0, 3);
+			long availableFreeSpace = 0L;
+			try
+			{
+				DriveInfo driveInfo = new DriveInfo(rootPathName);
+				availableFreeSpace = driveInfo.AvailableFreeSpace;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message + " - " + dcl.ad_path);
+				result = false;
+			}
+			// When DriveInfo fails, availableFreeSpace stays 0, so any non-zero estimate also
+			// shows the no-space message.
+			if (num > availableFreeSpace)
+			{
+				MessageBox.Show(ds.MessageLanguage(nospace, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				result = false;
+			}
+			return result;
+		}
+
+		public string getFileExtension()
+		{
+			string result = "";
+			if (dcl.recordFileType == 2)
+			{
+				result = ".avi";
+			}
+			else
+			{
+				result = ".sar";
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Setting Maximum to 0 first pulls Value down to 0, so the bar restarts empty whatever the
+		/// previous run left. The final maximum is the expected frame count, e.g. 60 s × 25
+		/// frames/s = 1500.
+		/// </summary>
+		public void initPrograssbar()
+		{
+			progressBar_record.Visible = true;
+			progressBar_record.Parent = panel_subwin;
+			progressBar_record.Dock = DockStyle.Bottom;
+			progressBar_record.Maximum = 0;
+			progressBar_record.Value = 0;
+			progressBar_record.Maximum = dcl.record_max_time * dcl.speedNums;
+		}
+
+		public bool checkRecordState()
+		{
+			bool result = true;
+			if (dcl.isRecording)
+			{
+				MessageBox.Show(ds.MessageLanguage(recording, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				result = false;
+			}
+			else if (!dcl.recordInit)
+			{
+				MessageBox.Show(ds.MessageLanguage(irproblem, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				result = false;
+			}
+			return result;
+		}
+
+		public void tSBtn_shortCut_record_stop_Click(object sender, EventArgs e)
+		{
+			if (dcl.isRecording && MessageBox.Show(ds.MessageLanguage(surestop, fm.dfm.systemLanguage), ds.MessageLanguage(warning, fm.dfm.systemLanguage), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.No)
+			{
+				LanlaBex.IrStopRecord(formIndex);
+				progressBar_record.Visible = false;
+				timer_record.Enabled = false;
+				tSBtn_shortCut_record_recording.Enabled = true;
+				dcl.isRecording = false;
+				fm.textBox_record_state.Text = ds.sysytemsurpluslang(waitrec, fm.dfm.systemLanguage);
+				fm.textBox_startTime.Text = "00:00:00";
+				fm.textBox_endTime.Text = "00:00:00";
+				fm.textBox_complete.Text = "0%";
+			}
+		}
+
+		private void tSBtn_shortCut_record_snap_Click(object sender, EventArgs e)
+		{
+			fm.aFunction.playFileSnap(this, null);
+		}
+
+		/// <summary>
+		/// Multi-frame files get the 52-pixel playback area. The form size is the image plus the
+		/// scale plus that area plus the non-client border (Width − ClientRectangle.Width).
+		/// Example: 320 + 88 + 16 = 424 for a 16-pixel border.
+		/// </summary>
+		public void initIDESubWin(float factor, bool showBorder)
+		{
+			if (ca.m_adCount > 1)
+			{
+				panel_shortCut.Height = 52;
+				toolStrip_shortCut_analysis_play.Visible = true;
+				toolStrip_shortCut_analysis_play.Parent = panel_shortCut_playOp;
+				toolStrip_shortCut_analysis_play.Dock = DockStyle.Bottom;
+				toolStrip_shortCut_analysis_play.BackColor = Color.LightBlue;
+				toolStrip_shortCut_net.Visible = false;
+				panel_shortCut_playOp.BackColor = Color.LightBlue;
+				toolStrip_shortCut_record.Visible = false;
+				toolStrip_shortCut_record.Dock = DockStyle.None;
+				intTrackBar();
+				base.Width = m_pannelWidth + panel_palleteScale.Width + base.Width - base.ClientRectangle.Width;
+				base.Height = m_pannelHeight + panel_shortCut.Height + base.Height - base.ClientRectangle.Height;
+				fm.aFunction.dclFileRecordCopy(fm.dfm, dcl);
+			}
+			else
+			{
+				// showBorder removes the frame, so the form is exactly the image plus the scale.
+				if (showBorder)
+				{
+					FormBorderStyle = FormBorderStyle.None;
+					base.Width = m_pannelWidth + panel_palleteScale.Width;
+					base.Height = m_pannelHeight;
+					panel_palleteScale.BorderStyle = BorderStyle.None;
+					panel_analysis.BorderStyle = BorderStyle.FixedSingle;
+				}
+				else
+				{
+					base.Width = m_pannelWidth + panel_palleteScale.Width + fm.dfm.form_border_width;
+					base.Height = m_pannelHeight + fm.dfm.form_border_hegiht;
+				}
+				panel_shortCut.Visible = false;
+				panel_shortCut.Dock = DockStyle.None;
+			}
+		}
+
+		public void initUSBSubWin(float factor)
+		{
+			panel_shortCut.Height = 26;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			toolStrip_shortCut_record.Parent = panel_shortCut_playOp;
+			toolStrip_shortCut_analysis_play.Dock = DockStyle.None;
+			toolStrip_shortCut_record.Visible = true;
+			toolStrip_shortCut_record.Dock = DockStyle.Bottom;
+			toolStrip_shortCut_net.BackColor = Color.LightBlue;
+			toolStrip_shortCut_record.BackColor = Color.LightBlue;
+			base.Width = m_pannelWidth + panel_palleteScale.Width + base.Width - base.ClientRectangle.Width;
+			base.Height = m_pannelHeight + panel_shortCut.Height + base.Height - base.ClientRectangle.Height;
+			panel_palleteScale.Height = m_pannelHeight;
+			panel_palleteScale.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right);
+			panel_subwin.Location = new Point(1, 1);
+			tSBtn_shortCut_record_setAuto.Visible = true;
+			tSBtn_shortCut_record_setAutoFocus.Visible = true;
+			tSBtn_shortCut_record_setFocusFar.Visible = true;
+			tSBtn_shortCut_record_setFocusNear.Visible = true;
+			tSBtn_shortCut_record_IP.Visible = false;
+			tSBtn_shortCut_record_connect.Visible = false;
+		}
+
+		public void initNETSubWin(float factor)
+		{
+			panel_shortCut.Height = 52;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			toolStrip_shortCut_record.Parent = panel_shortCut_playOp;
+			toolStrip_shortCut_analysis_play.Dock = DockStyle.None;
+			panel_palleteScale.Height = panel_subwin.Height;
+			toolStrip_shortCut_record.Visible = true;
+			toolStrip_shortCut_record.Dock = DockStyle.Bottom;
+			toolStrip_shortCut_net.Visible = true;
+			toolStrip_shortCut_net.Parent = panel_shortCut_playOp1;
+			toolStrip_shortCut_net.Dock = DockStyle.Fill;
+			toolStrip_shortCut_net.BackColor = Color.LightBlue;
+			toolStrip_shortCut_record.BackColor = Color.LightBlue;
+			base.Width = m_pannelWidth + panel_palleteScale.Width + base.Width - base.ClientRectangle.Width;
+			base.Height = m_pannelHeight + panel_shortCut.Height + base.Height - base.ClientRectangle.Height;
+			panel_palleteScale.Height = m_pannelHeight;
+			panel_palleteScale.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right);
+			panel_subwin.Location = new Point(1, 1);
+			panel_subwin.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			tSBtn_shortCut_record_setAuto.Visible = false;
+			tSBtn_shortCut_record_setAutoFocus.Visible = false;
+			tSBtn_shortCut_record_setFocusFar.Visible = false;
+			tSBtn_shortCut_record_setFocusNear.Visible = false;
+			tSBtn_shortCut_record_IP.Visible = false;
+			tSBtn_shortCut_record_connect.Visible = false;
+		}
+
+		public void initNETMonitorSubWin(float factor)
+		{
+			panel_shortCut.Height = 26;
+			base.Width = m_pannelWidth + panel_palleteScale.Width + base.Width - base.ClientRectangle.Width;
+			base.Height = m_pannelHeight + base.Height - base.ClientRectangle.Height;
+			toolStrip_shortCut_record.Visible = false;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			panel_shortCut.Visible = false;
+			panel_shortCut.Dock = DockStyle.None;
+			panel_palleteScale.Dock = DockStyle.Right;
+			panel_subwin.Location = new Point(1, 1);
+		}
+
+		/// <summary>
+		/// myPanelResizeFlag is cleared while the size is set, so FormAnalysis_Resize cannot store
+		/// these intermediate sizes.
+		/// </summary>
+		public void initMegerSubWin(float factor)
+		{
+			myPanelResizeFlag = false;
+			panel_palleteScale.Visible = false;
+			base.Width = m_pannelWidth + base.Width - base.ClientRectangle.Width;
+			base.Height = m_pannelHeight + base.Height - base.ClientRectangle.Height;
+			panel_shortCut.Visible = false;
+			panel_shortCut.Dock = DockStyle.None;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			toolStrip_shortCut_net.Visible = false;
+			toolStrip_shortCut_record.Visible = false;
+			myPanelResizeFlag = true;
+		}
+
+		/// <summary>
+		/// The extra 2 pixels leave a 1-pixel margin on each side for panel_subwin at (1, 1).
+		/// </summary>
+		public void initBufferSubWin(float factor, bool existBorderFlag)
+		{
+			FormBorderStyle = FormBorderStyle.None;
+			base.Width = dcl.compWidth + 2;
+			base.Height = dcl.compHeight + 2;
+			panel_imageInfo.Height = dcl.compHeight;
+			panel_subwin.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			panel_shortCut.Height = 0;
+			toolStrip_shortCut_record.Visible = false;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			panel_shortCut.Visible = false;
+			panel_shortCut.Dock = DockStyle.None;
+			panel_palleteScale.Visible = false;
+			panel_subwin.Width = dcl.compWidth;
+			panel_subwin.Height = dcl.compHeight;
+			panel_subwin.Location = new Point(1, 1);
+		}
+
+		public void initOverLaySubWin(float factor)
+		{
+			panel_shortCut.Height = 0;
+			toolStrip_shortCut_record.Visible = false;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			panel_shortCut.Visible = false;
+			panel_shortCut.Dock = DockStyle.None;
+			panel_palleteScale.Visible = false;
+			base.Width = m_pannelWidth + 4;
+			base.Height = m_pannelHeight + 4;
+			panel_subwin.Location = new Point(1, 1);
+			panel_subwin.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+		}
+
+		public void setFormBorderStyle(bool faBorderStyle)
+		{
+		}
+
+		/// <summary>
+		/// Minimum is 1 from the designer, so the slider runs from frame 1 to m_adCount.
+		/// </summary>
+		public void intTrackBar()
+		{
+			panel_shortCut_playOp1.BackColor = Color.LightBlue;
+			panel_shortCut_playOp1.BorderStyle = BorderStyle.FixedSingle;
+			trackBar_playState.Maximum = ca.m_adCount;
+			trackBar_playState.Visible = true;
+			trackBar_playState.Parent = panel_shortCut_playOp1;
+			trackBar_playState.Location = new Point(0, 0);
+			trackBar_playState.Dock = DockStyle.Bottom;
+		}
+
+		public void recordFormInit()
+		{
+			panel_subwin.Width = dcl.imageWidth;
+			panel_subwin.Height = dcl.imageHeight;
+			toolStrip_shortCut_analysis_play.Visible = false;
+			toolStrip_shortCut_record.Parent = panel_shortCut_playOp;
+			toolStrip_shortCut_analysis_play.Dock = DockStyle.None;
+			panel_palleteScale.Height = panel_subwin.Height;
+			toolStrip_shortCut_record.Visible = true;
+			toolStrip_shortCut_record.Dock = DockStyle.Bottom;
+			toolStrip_shortCut_record.BackColor = Color.LightBlue;
+			base.Width = dcl.imageWidth + panel_palleteScale.Width + base.Width - panel_analysis.Width;
+			base.Height = dcl.imageHeight + panel_shortCut.Height + base.Height - panel_analysis.Height;
+			panel_subwin.Location = new Point(0, 0);
+			switch (dcl.playMode)
+			{
+			case 1u:
+				tSBtn_shortCut_record_setAuto.Visible = true;
+				tSBtn_shortCut_record_setAutoFocus.Visible = true;
+				tSBtn_shortCut_record_setFocusFar.Visible = true;
+				tSBtn_shortCut_record_setFocusNear.Visible = true;
+				tSBtn_shortCut_record_IP.Visible = false;
+				tSBtn_shortCut_record_connect.Visible = false;
+				break;
+			case 3u:
+				tSBtn_shortCut_record_setAuto.Visible = false;
+				tSBtn_shortCut_record_setAutoFocus.Visible = false;
+				tSBtn_shortCut_record_setFocusFar.Visible = false;
+				tSBtn_shortCut_record_setFocusNear.Visible = false;
+				tSBtn_shortCut_record_IP.Visible = true;
+				tSBtn_shortCut_record_connect.Visible = true;
+				break;
+			}
+		}
+
+		private void panel_pallete_DoubleClick(object sender, EventArgs e)
+		{
+			string selectedChartSn = dwg.getSelectedChartSn();
+			using (FormPallete formPallete = new FormPallete(this, selectedChartSn))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formPallete, fm);
+				formPallete.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// Camera types 8, 10, 12 and 13 use DeviceControl, type 6 its own call, and every other
+		/// type a serial command.
+		/// </summary>
+		private void tSBtn_shortCut_record_setFocusFar_Click(object sender, EventArgs e)
+		{
+			if (dcl.machineType == 8 || dcl.machineType == 10 || dcl.machineType == 12 || dcl.machineType == 13)
+			{
+				LanlaBex.DeviceControl(formIndex, 3u);
+			}
+			else if (dcl.machineType == 6)
+			{
+				LanlaBex.SetFocusFar(formIndex);
+			}
+			else
+			{
+				LanlaBex.SendComCmd_delay(1u, dctl.keyFocusFar, 2u, dctl.receiver, 60u);
+			}
+		}
+
+		private void tSBtn_shortCut_record_setFocusNear_Click(object sender, EventArgs e)
+		{
+			if (dcl.machineType == 8 || dcl.machineType == 10 || dcl.machineType == 12 || dcl.machineType == 13)
+			{
+				LanlaBex.DeviceControl(formIndex, 2u);
+			}
+			else if (dcl.machineType == 6)
+			{
+				LanlaBex.SetFocusNear(formIndex);
+			}
+			else
+			{
+				LanlaBex.SendComCmd_delay(1u, dctl.keyFocusNear, 2u, dctl.receiver, 60u);
+			}
+		}
+
+		/// <summary>
+		/// Camera types without a branch here get no command.
+		/// </summary>
+		private void tSBtn_shortCut_record_setAuto_Click(object sender, EventArgs e)
+		{
+			if (dcl.machineType == 8 || dcl.machineType == 10 || dcl.machineType == 12 || dcl.machineType == 13)
+			{
+				LanlaBex.DeviceControl(formIndex, 4u);
+			}
+			else if (dcl.machineType == 6)
+			{
+				LanlaBex.SetAuto(formIndex, 0, 30, 105);
+			}
+			else if (dcl.machineType == 0)
+			{
+				LanlaBex.SendComCmd_delay(1u, dctl.keyAuto, 3u, dctl.receiver, 60u);
+			}
+			else if (dcl.machineType == 2)
+			{
+				byte[] cmds = new byte[3] { 165, 251, 4 };
+				LanlaBex.SendComCmd_delay(1u, cmds, 3u, dctl.receiver, 0u);
+			}
+		}
+
+		private void tSBtn_shortCut_record_setAutoFocus_Click(object sender, EventArgs e)
+		{
+			if (dcl.machineType == 8 || dcl.machineType == 10 || dcl.machineType == 12 || dcl.machineType == 13)
+			{
+				LanlaBex.DeviceControl(formIndex, 1u);
+			}
+			else if (dcl.machineType == 6)
+			{
+				LanlaBex.SetAotoFocus(formIndex);
+			}
+			else
+			{
+				LanlaBex.SendComCmd_delay(1u, dctl.keyAutoFocus, 3u, dctl.receiver, 60u);
+			}
+		}
+
+		/// <summary>
+		/// The network buttons address fm.dcn.netChannelID, which FormAnalysis_Activated sets to
+		/// the most recently activated window.
+		/// </summary>
+		private void tSBtn_shortCut_net_setAutoFocus_Click(object sender, EventArgs e)
+		{
+			LanlaBex.SendComCmdByNet_delay(fm.dcn.netChannelID, dctl.keyAutoFocus, 3u, dctl.receiver, 60u);
+		}
+
+		private void tSBtn_shortCut_net_setFocusNear_Click(object sender, EventArgs e)
+		{
+			LanlaBex.SendComCmdByNet_delay(fm.dcn.netChannelID, dctl.keyFocusNear, 2u, dctl.receiver, 60u);
+		}
+
+		private void tSBtn_shortCut_net_setFocusFar_Click(object sender, EventArgs e)
+		{
+			LanlaBex.SendComCmdByNet_delay(fm.dcn.netChannelID, dctl.keyFocusFar, 2u, dctl.receiver, 60u);
+		}
+
+		private void tSBtn_shortCut_net_setAuto_Click(object sender, EventArgs e)
+		{
+			LanlaBex.SendComCmdByNet_delay(fm.dcn.netChannelID, dctl.keyAuto, 3u, dctl.receiver, 100u);
+		}
+
+		private void tSBtn_shortCut_analysis_snop_Click(object sender, EventArgs e)
+		{
+			fm.aFunction.playFileSnap(this, null);
+		}
+
+		public void tSBtn_shortCut_analysis_repeat_Click(object sender, EventArgs e)
+		{
+			if (repeatFlag)
+			{
+				repeatFlag = false;
+				tSBtn_shortCut_analysis_repeat.ToolTipText = ds.sysytemsurpluslang(repeatoff, fm.dfm.systemLanguage);
+			}
+			else
+			{
+				repeatFlag = true;
+				tSBtn_shortCut_analysis_repeat.ToolTipText = ds.sysytemsurpluslang(repeapon, fm.dfm.systemLanguage);
+			}
+			LanlaBex.IsIrPlayRepeat(formIndex, repeatFlag);
+		}
+
+		private void panel_isotherm1_Paint(object sender, PaintEventArgs e)
+		{
+			if (dcl.tempTransparentFlag1)
+			{
+				fm.aFunction.drawTrasnparentPanle(panel_isotherm1, dcl.isotherm1_color);
+			}
+		}
+
+		private void panel_isotherm2_Paint(object sender, PaintEventArgs e)
+		{
+			if (dcl.tempTransparentFlag2)
+			{
+				fm.aFunction.drawTrasnparentPanle(panel_isotherm2, dcl.isotherm2_color);
+			}
+		}
+
+		/// <summary>
+		/// Text that RegularFun.IsInteger rejects, or a value above 25, is replaced by 25. The
+		/// lower bound of 1 is applied in setPlaySpeed, and Enter applies the speed.
+		/// </summary>
+		private void tSTBox_shortCut_analysis_speed_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (RegularFun.IsInteger(tSTBox_shortCut_analysis_speed.Text))
+			{
+				if (Convert.ToInt32(tSTBox_shortCut_analysis_speed.Text) > 25)
+				{
+					tSTBox_shortCut_analysis_speed.Text = "25";
+				}
+			}
+			else
+			{
+				tSTBox_shortCut_analysis_speed.Text = "25";
+			}
+			if (e.KeyChar == '\r')
+			{
+				setPlaySpeed(tSTBox_shortCut_analysis_speed);
+			}
+		}
+
+		private void panel_sound_Click(object sender, EventArgs e)
+		{
+			fm.aFunction.fileBrodcast(this);
+		}
+
+		private void tSTBox_shortCut_analysis_speedOk_Click(object sender, EventArgs e)
+		{
+			setPlaySpeed(tSTBox_shortCut_analysis_speed);
+		}
+
+		private void tSBtn_shortCut_record_speedOk_Click(object sender, EventArgs e)
+		{
+			setPlaySpeed(tSBtn_shortCut_record_setSpeed);
+		}
+
+		/// <summary>
+		/// Clamps the speed to 1–25 frames per second and writes the clamped value back to the box.
+		/// Example: 40 becomes 25, and 0 becomes 1.
+		/// </summary>
+		public void setPlaySpeed(ToolStripTextBox tbSpeed)
+		{
+			string text = tbSpeed.Text.Trim();
+			if (!RegularFun.IsInteger(text))
+			{
+				string key = "incorrectformat";
+				string key2 = "warning";
+				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			aFunction.FormMainStatusBar(this);
+			int num = Convert.ToInt32(tbSpeed.Text);
+			if (num > 25)
+			{
+				num = 25;
+				tbSpeed.Text = num.ToString();
+			}
+			else if (num < 1)
+			{
+				num = 1;
+				tbSpeed.Text = num.ToString();
+			}
+			LanlaBex.SetGetAdSpeed(formIndex, num);
+			fm.statusBar_clew.Panels[0].Text = tbSpeed.ToString() + ds.sysytemsurpluslang(framesecond, fm.dfm.systemLanguage);
+		}
+
+		private void tSBtn_shortCut_analysis_avi_Click(object sender, EventArgs e)
+		{
+			FormExportAVI formExportAVI = new FormExportAVI(fm, this);
+			formExportAVI.ShowDialog();
+		}
+
+		private void timer_getCount_Tick(object sender, EventArgs e)
+		{
+			curFramCount = aFunction.setTrackBarValue(this, whetherSet: false);
+		}
+
+		/// <summary>
+		/// Drops references so later callbacks see null fields; disposedflag marks this state. It
+		/// runs after FormAnalysis_FormClosed has stopped the timers, so timerDraw cannot tick into
+		/// the null dg.
+		/// </summary>
+		public void DisposeObject()
+		{
+			disposedflag = true;
+			ca = null;
+			channelInit = null;
+			dcl.importData = null;
+			dcn = null;
+			dg = null;
+			ca = null;
+			initFormAnalysis = null;
+			dwg = null;
+			gp.Dispose();
+			dctl = null;
+			fm.fAnalysis = null;
+			fm.dfm.curFAnalysis = null;
+			toolStrip_shortCut_analysis_play.Dispose();
+			GC.Collect();
+		}
+
+		/// <summary>
+		/// While recording, the slider value is stored but the channel does not jump to that frame.
+		/// </summary>
+		public void setTrackBarState(object sender)
+		{
+			curFramCount = ((TrackBar)sender).Value;
+			if (!dcl.isRecording)
+			{
+				LanlaBex.IrGotoAdNo(formIndex, curFramCount);
+			}
+			if (dcl.formActived)
+			{
+				fm.statusBar_clew.Panels[2].Text = ca.m_adCount + " - " + curFramCount;
+			}
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		/// <summary>
+		/// Visibility is set in layers: frame-count and chart rules, then play mode, then merge
+		/// mode hides all but four items, then DalroTra-type agents hide more. Later steps override
+		/// earlier ones, so keep the order.
+		/// </summary>
+		private void contextMenuStrip_menus_Opening(object sender, CancelEventArgs e)
+		{
+			// Modes 1 and 3 show the temperature-range item again below, through
+			// showTempRangeState.
+			if (dcl.playMode != 4)
+			{
+				tSpMenuItem_tempRange.Visible = false;
+				tSpMenuItem_wholeFrameTrend.Visible = false;
+			}
+			if (dcl.overLayFlag)
+			{
+				tSpMenuItem_deleteIR.Enabled = false;
+			}
+			else
+			{
+				tSpMenuItem_deleteIR.Enabled = true;
+			}
+			if (fm.aFunction.getChartInfoData(this) == 0)
+			{
+				tSpMenuItem_clearAll.Enabled = false;
+			}
+			else
+			{
+				tSpMenuItem_clearAll.Enabled = true;
+			}
+			string selectedChartSn = dwg.getSelectedChartSn();
+			bool flag = false;
+			tSpMenuItem_parameterOp.Visible = !flag;
+			switch (GetSelectChartMenuIndexTest())
+			{
+			case 0:
+				tSpMenuItem_history.Enabled = false;
+				tSpMenuItem_distributing.Enabled = false;
+				showTrendState(historyFlag: false, distributingFlag: false);
+				tSpMenuItem_areaAdjust.Enabled = false;
+				showAddToMergeState(enableflag: true);
+				if (3 != dcl.lastChoiseFlag)
+				{
+					tSpMenuItem_areaAdjust.Checked = false;
+				}
+				if (dcl.overLayFlag)
+				{
+					tSpMenuItem_deleteIR.Enabled = false;
+					tSpMenuItem_ChangeIR.Enabled = false;
+				}
+				else
+				{
+					tSpMenuItem_deleteIR.Enabled = true;
+				}
+				if (6 == dcl.playMode)
+				{
+					tSpMenuItem_deleteIR.Enabled = false;
+				}
+				break;
+			case 1:
+				showTrendState(historyFlag: false, distributingFlag: false);
+				showAddToMergeState(enableflag: false);
+				break;
+			case 2:
+			case 6:
+				if (dcl.overLayFlag)
+				{
+					showTrendState(historyFlag: false, distributingFlag: false);
+					tSpMenuItem_ChangeIR.Enabled = false;
+				}
+				else
+				{
+					showTrendState(historyFlag: false, distributingFlag: true);
+				}
+				showAddToMergeState(enableflag: false);
+				break;
+			case 3:
+			case 4:
+			case 5:
+				if (dcl.overLayFlag)
+				{
+					showTrendState(historyFlag: false, distributingFlag: false);
+					tSpMenuItem_ChangeIR.Enabled = false;
+				}
+				else
+				{
+					showTrendState(historyFlag: true, distributingFlag: false);
+				}
+				showAddToMergeState(enableflag: true);
+				tSpMenuItem_areaAdjust.Enabled = true;
+				if (3 != dcl.lastChoiseFlag)
+				{
+					tSpMenuItem_areaAdjust.Checked = false;
+					chartAdjustState(dg, null);
+				}
+				// Reaching this case means a chart is selected, so selectedChartSn is expected to
+				// be a key of chartInfoDic.
+				if (dg.chartInfoDic[selectedChartSn].chartAdjust)
+				{
+					tSpMenuItem_areaAdjust.Checked = true;
+				}
+				else
+				{
+					tSpMenuItem_areaAdjust.Checked = false;
+				}
+				break;
+			default:
+				tSpMenuItem_addToMerge.Enabled = false;
+				break;
+			}
+			switch (dcl.playMode)
+			{
+			case 3u:
+			case 4u:
+				tSpMenuItem_ChangeIR.Visible = false;
+				showTempRangeState(state: true);
+				tSpMenuItem_trend.Enabled = true;
+				tSpMenuItem_trend.Visible = true;
+				tSpMenuItem_wholeFrameTrend.Visible = false;
+				if (fm.dfm.customFlag)
+				{
+					if (initStartRecord)
+					{
+						TSpMenuItem_startRecordTemp.Visible = true;
+						TSpMenuItem_endRecordTempData.Visible = false;
+					}
+					else
+					{
+						TSpMenuItem_startRecordTemp.Visible = false;
+						TSpMenuItem_endRecordTempData.Visible = true;
+					}
+				}
+				break;
+			case 1u:
+				tSpMenuItem_trend.Enabled = true;
+				tSpMenuItem_trend.Visible = true;
+				tSpMenuItem_ChangeIR.Enabled = false;
+				showTempRangeState(state: true);
+				tSpMenuItem_wholeFrameTrend.Visible = false;
+				showWholeTrendState();
+				if (fm.dfm.customFlag)
+				{
+					if (initStartRecord)
+					{
+						TSpMenuItem_startRecordTemp.Visible = true;
+						TSpMenuItem_endRecordTempData.Visible = false;
+					}
+					else
+					{
+						TSpMenuItem_startRecordTemp.Visible = false;
+						TSpMenuItem_endRecordTempData.Visible = true;
+					}
+				}
+				break;
+			case 2u:
+				showWholeTrendState();
+				showTempRangeState(state: false);
+				break;
+			}
+			tSpMenuItem_deleteIR.Visible = fm.IsReport;
+			TSpMenuItem_closeForm.Visible = false;
+			setMergeMenuState();
+			if (fm.dfm.systemAgent == Data.AGENT.DalroTra || fm.dfm.systemAgent == Data.AGENT.DalroTra_FRV || fm.dfm.systemAgent == Data.AGENT.UIR || fm.dfm.systemAgent == Data.AGENT.Quarezo)
+			{
+				setDalroTraMenuItem();
+			}
+		}
+
+		/// <summary>
+		/// Showing the item also activates this window, so opening the menu on a live window makes
+		/// it the current one.
+		/// </summary>
+		private void showTempRangeState(bool state)
+		{
+			if (state)
+			{
+				Activate();
+			}
+			tSpMenuItem_tempRange.Visible = state;
+			tSpMenuItem_blank1.Visible = state;
+		}
+
+		public void showAddToMergeState(bool enableflag)
+		{
+			if (enableflag)
+			{
+				if (fm.dfm.mergeFlag)
+				{
+					tSpMenuItem_addToMerge.Enabled = true;
+				}
+				else
+				{
+					tSpMenuItem_addToMerge.Enabled = false;
+				}
+			}
+			else
+			{
+				tSpMenuItem_addToMerge.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// Trend is offered for files with more than one frame and for all live modes.
+		/// </summary>
+		public void showTrendState(bool historyFlag, bool distributingFlag)
+		{
+			tSpMenuItem_distributing.Enabled = distributingFlag;
+			if (ca.m_adCount > 1 || 1 == dcl.playMode || 3 == dcl.playMode || 4 == dcl.playMode)
+			{
+				tSpMenuItem_trend.Enabled = true;
+				tSpMenuItem_trend.Visible = true;
+			}
+			else
+			{
+				tSpMenuItem_trend.Enabled = false;
+				tSpMenuItem_trend.Visible = false;
+			}
+			tSpMenuItem_history.Enabled = historyFlag;
+		}
+
+		/// <summary>
+		/// The whole-frame trend needs at least three frames.
+		/// </summary>
+		public void showWholeTrendState()
+		{
+			if (ca.m_adCount > 2)
+			{
+				tSpMenuItem_wholeFrameTrend.Visible = true;
+			}
+			else
+			{
+				tSpMenuItem_wholeFrameTrend.Visible = false;
+			}
+		}
+
+		/// <summary>
+		/// Merge windows keep only save, layer adjust, close and delete.
+		/// </summary>
+		public void setMergeMenuState()
+		{
+			if (dcl.playMode != 6)
+			{
+				return;
+			}
+			foreach (ToolStripItem item in contextMenuStrip_menus.Items)
+			{
+				switch (item.Name)
+				{
+				default:
+					item.Visible = false;
+					break;
+				case "tSpMenuItem_saveImage":
+				case "tSpMenuItem_layerAdjust":
+				case "TSpMenuItem_closeForm":
+				case "tSpMenuItem_deleteIR":
+					item.Visible = true;
+					break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Toggles palette adjustment on the selected chart. lastChoiseFlag 3 marks area adjustment
+		/// as the active choice. If another choice replaced it, the palette range is reset first
+		/// and the click switches adjustment on. Afterwards the window sends itself message 1124 so
+		/// WndProc redraws the scale.
+		/// </summary>
+		private void tSpMenuItem_areaAdjust_Click(object sender, EventArgs e)
+		{
+			chartSn = dwg.getSelectedChartSn();
+			if (3 != dcl.lastChoiseFlag)
+			{
+				LanlaBex.SetPaletteTemp(formIndex, 0, 0, 0);
+				dcl.chartAdjust = false;
+			}
+			if (dcl.chartAdjust && dg.chartInfoDic[chartSn].chartAdjust)
+			{
+				dcl.chartAdjust = false;
+				if (chartSn != "-1")
+				{
+					LanlaBex.DelIrChannalLevelShape(formIndex);
+					dcl.lastChoiseFlag = 0;
+					chartAdjustState(dg, null);
+				}
+			}
+			else
+			{
+				dcl.chartAdjust = true;
+				dcl.arearChartSn = chartSn;
+				if (chartSn != "-1")
+				{
+					Data.ChartInfo chartInfo = dg.chartInfoDic[chartSn];
+					ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref chartPara.m_analyPara, ca.m_pRegion);
+					LanlaBex.SetIrChannalLevelShape(formIndex, ref chartPara.m_analyPara, ca.m_pRegion);
+					dcl.lastChoiseFlag = 3;
+					chartAdjustState(dg, chartSn);
+				}
+			}
+			tSpMenuItem_areaAdjust.Checked = dcl.chartAdjust;
+			LanlaBex.NeedPaint(formIndex);
+			System.Threading.Thread.Sleep(100);
+			LanlaBex.SendMessage(Handle.ToInt32(), 1124, 0, 0);
+		}
+
+		/// <summary>
+		/// Leaves chartAdjust set only on the chart keyed SN; null or an unknown key clears every
+		/// chart.
+		/// </summary>
+		private int chartAdjustState(Data.DataGraph dg, string SN)
+		{
+			foreach (string key in dg.chartInfoDic.Keys)
+			{
+				if (key == SN)
+				{
+					dg.chartInfoDic[key].chartAdjust = true;
+				}
+				else
+				{
+					dg.chartInfoDic[key].chartAdjust = false;
+				}
+			}
+			return 0;
+		}
+
+		private void tSpMenuItem_tempRange_Click(object sender, EventArgs e)
+		{
+			using (FormReadTempRange formReadTempRange = new FormReadTempRange(this))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formReadTempRange, fm);
+				formReadTempRange.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// The standard edition always applies the palette to the whole image (chartSn "-1").
+		/// </summary>
+		private void tSpMenuItem_pallete_Click(object sender, EventArgs e)
+		{
+			if (fm.proFunction.isStandardEdition())
+			{
+				chartSn = "-1";
+			}
+			else
+			{
+				chartSn = dwg.getSelectedChartSn();
+			}
+			if (chartSn == "-1")
+			{
+				dcl.dp.areaChangePallete = false;
+			}
+			else
+			{
+				dcl.dp.areaData = fm.aFunction.getAreaData(this, chartSn);
+				dcl.dp.chartSn = chartSn;
+				dcl.dp.areaChangePallete = true;
+			}
+			using (FormPallete formPallete = new FormPallete(this, chartSn))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formPallete, fm);
+				formPallete.ShowDialog();
+			}
+		}
+
+		private void tSpMenuItem_isotherm_Click(object sender, EventArgs e)
+		{
+			if (fm.proFunction.isStandardEdition())
+			{
+				chartSn = "-1";
+			}
+			else
+			{
+				chartSn = dwg.getSelectedChartSn();
+			}
+			using (FormIsotherm formIsotherm = new FormIsotherm(this, chartSn))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formIsotherm, fm);
+				formIsotherm.ShowDialog();
+			}
+		}
+
+		private void tSpMenuItem_imageAdjust_Click(object sender, EventArgs e)
+		{
+			showFormAdjust(this);
+		}
+
+		private void showFormAdjust(FormAnalysis fAnalysis)
+		{
+			using (FormAdjust formAdjust = new FormAdjust(fAnalysis))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formAdjust, fm);
+				formAdjust.ShowDialog();
+			}
+		}
+
+		private void tSpMenuItem_tempMark_Click(object sender, EventArgs e)
+		{
+			if (fm.proFunction.isStandardEdition())
+			{
+				chartSn = "-1";
+			}
+			else
+			{
+				chartSn = dwg.getSelectedChartSn();
+			}
+			FormSimpleVideo formSimpleVideo = new FormSimpleVideo(this, chartSn);
+			fm.proFunction.getAbsolutenessPoint(this, formSimpleVideo, fm);
+			formSimpleVideo.ShowDialog(fm);
+		}
+
+		private void tSpMenuItem_parameterOp_Click(object sender, EventArgs e)
+		{
+			chartSn = dwg.getSelectedChartSn();
+			FormParameter formParameter = new FormParameter(this, chartSn);
+			fm.proFunction.getAbsolutenessPoint(this, formParameter, fm);
+			formParameter.ShowDialog();
+		}
+
+		/// <summary>
+		/// Brings an existing trend window forward instead of opening a duplicate for the same
+		/// chart, trend type and source window. Windows marked redoUndoDeleteFlag are ignored.
+		/// </summary>
+		private bool IsSnExistTrend(string str, short type)
+		{
+			foreach (FormTrend formTrend in fm.dfm.formTrendList)
+			{
+				if (formTrend != null && !formTrend.redoUndoDeleteFlag && str == formTrend.chartSn && type == formTrend.m_delineationType && this == formTrend.fAnalysis)
+				{
+					formTrend.Activate();
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Trend types: 0 trend, 1 history, 2 distribution. A placeholder is appended and then
+		/// replaced, so the new FormTrend is always the last element of formTrendList. A chart
+		/// already tied to type 0 records this one in typeTrend1 instead of losing its type.
+		/// </summary>
+		private void tSpMenuItem_history_Click(object sender, EventArgs e)
+		{
+			chartSn = dwg.getSelectedChartSn();
+			if (IsSnExistTrend(chartSn, 1))
+			{
+				return;
+			}
+			dcl.delineationType = 1;
+			fm.dfm.formTrendList.Add(fm.fTrend);
+			if ("-1" != chartSn)
+			{
+				if (dg.chartInfoDic[chartSn].delineationType == 0)
+				{
+					dg.chartInfoDic[chartSn].typeTrend1 = true;
+				}
+				else
+				{
+					dg.chartInfoDic[chartSn].delineationType = dcl.delineationType;
+				}
+			}
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
+			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			changeTrendState(formTrend);
+			formTrend.Text = formTrend.SetFormTrendText(1);
+			formTrend.m_delineationType = 1;
+			fm.proFunction.setFormLocation(this, formTrend);
+			formTrend.Show();
+			InitSetMeTop(formTrend);
+		}
+
+		private void tSpMenuItem_distributing_Click(object sender, EventArgs e)
+		{
+			chartSn = dwg.getSelectedChartSn();
+			if (IsSnExistTrend(chartSn, 2))
+			{
+				return;
+			}
+			dcl.delineationType = 2;
+			fm.dfm.formTrendList.Add(fm.fTrend);
+			if ("-1" != chartSn)
+			{
+				if (dg.chartInfoDic[chartSn].delineationType == 0)
+				{
+					dg.chartInfoDic[chartSn].typeTrend2 = true;
+				}
+				else
+				{
+					dg.chartInfoDic[chartSn].delineationType = dcl.delineationType;
+				}
+			}
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
+			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			changeTrendState(formTrend);
+			formTrend.Text = formTrend.SetFormTrendText(2);
+			formTrend.m_delineationType = 2;
+			fm.proFunction.setFormLocation(this, formTrend);
+			formTrend.Show();
+			InitSetMeTop(formTrend);
+		}
+
+		/// <summary>
+		/// A chart already tied to type 1 or 2 keeps it and records the trend in typeTrend1 or
+		/// typeTrend2. The whole image ("-1") sets dcl.trendFlag instead.
+		/// </summary>
+		private void tSpMenuItem_trend_Click(object sender, EventArgs e)
+		{
+			chartSn = dwg.getSelectedChartSn();
+			if (IsSnExistTrend(chartSn, 0))
+			{
+				return;
+			}
+			dcl.delineationType = 0;
+			fm.dfm.formTrendList.Add(fm.fTrend);
+			if ("-1" != chartSn)
+			{
+				if (1 == dg.chartInfoDic[chartSn].delineationType)
+				{
+					dg.chartInfoDic[chartSn].typeTrend1 = true;
+				}
+				else if (2 == dg.chartInfoDic[chartSn].delineationType)
+				{
+					dg.chartInfoDic[chartSn].typeTrend2 = true;
+				}
+				else
+				{
+					dg.chartInfoDic[chartSn].delineationType = dcl.delineationType;
+				}
+			}
+			else
+			{
+				dcl.trendFlag = true;
+			}
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
+			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			changeTrendState(formTrend);
+			formTrend.Text = formTrend.SetFormTrendText(0);
+			formTrend.m_delineationType = 0;
+			fm.proFunction.setFormLocation(this, formTrend);
+			formTrend.Show();
+			InitSetMeTop(formTrend);
+		}
+
+		public void InitSetMeTop(FormTrend fTrend)
+		{
+			if (fm.IsReport)
+			{
+				aFunction.SetMeTop(fTrend);
+			}
+		}
+
+		private void changeTrendState(FormTrend fTrend)
+		{
+			aFunction.openReportFormTrend(fTrend);
+		}
+
+		private void tSpMenuItem_clearAll_Click(object sender, EventArgs e)
+		{
+			// Asks only when at least one chart exists. The layer list of a merge window is
+			// cleared together with the charts.
+			if (fm.aFunction.getChartInfoData(this) >= 1 && DialogResult.Yes == MessageBox.Show(ds.MessageLanguage(deleteall, fm.dfm.systemLanguage), ds.MessageLanguage(warning, fm.dfm.systemLanguage), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
+			{
+				aFunction.clearFormAanlysisChartsTest(this);
+				if (6 == dcl.playMode && dcl.layerChartSn != null)
+				{
+					dcl.layerChartSn.Clear();
+				}
+				LanlaBex.NeedPaint(formIndex);
+			}
+		}
+
+		/// <summary>
+		/// Charts with chart_id 1, 2 or 6 are never added, and nothing happens without a merge
+		/// window. A whole image is accepted only if the merge window is at least as wide and as
+		/// high. The analysis parameters come from the merge copy's region data and are registered
+		/// on this channel and on the merge channel; then the merge window redraws.
+		/// </summary>
+		private void ToolStripMenuItem_addToMerge_Click(object sender, EventArgs e)
+		{
+			string text = dwg.getSelectedChartSn();
+			if (text != "-1")
+			{
+				short chart_id = dg.chartInfoDic[text].chart_id;
+				if (chart_id == 1 || chart_id == 2 || chart_id == 6)
+				{
+					return;
+				}
+			}
+			if (fm.fAnalysisMerge == null)
+			{
+				return;
+			}
+			fm.chartMerge._fAnalysis = fm.fAnalysisMerge;
+			LanlaBex.Ir_MergeADDChann(fm.formIndexM, formIndex);
+			string text2;
+			if (text == "-1")
+			{
+				if (fm.fAnalysisMerge.dcl.imageWidth < dcl.imageWidth || fm.fAnalysisMerge.dcl.imageHeight < dcl.imageHeight)
+				{
+					MessageBox.Show(fm.ds.MessageLanguage("modelDiff", fm.dfm.systemLanguage), fm.ds.MessageLanguage("info", fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					return;
+				}
+				text2 = fm.chartMerge.addWholeImage(this);
+			}
+			else
+			{
+				text2 = fm.chartMerge.copyIRChartInfoToMergeChartInfo(dg.chartInfoDic[text]);
+			}
+			Data.ChartInfo chartInfo = fm.fAnalysisMerge.dg.chartInfoDic[text2];
+			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
+			LanlaBex.SetGraphMapStrRegionTempFlag(formIndex, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2], text, bTemp: false, bAlarm: false, bScreenCapture: false, bSync: false);
+			LanlaBex.Ir_MergeAddMergeGraph(fm.formIndexM, formIndex, text, text2, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
+			fm.fAnalysisMerge.dwg.setRegion_Curve(text2);
+			fm.fAnalysisMerge.dwg.getPoints(fm.fAnalysisMerge.dg, isAddPoint: false, transFlag: false, "-1");
+			closeflag = false;
+			LanlaBex.NeedPaint(fm.formIndexM);
+		}
+
+		/// <summary>
+		/// Runs on every message. 1124 redraws the scale and is sent by
+		/// tSpMenuItem_areaAdjust_Click. 1125 refreshes the sensor reading and is consumed without
+		/// reaching base.WndProc. 1126 starts reOpen.
+		/// </summary>
+		protected override void WndProc(ref Message Msg)
+		{
+			if (1124 == Msg.Msg)
+			{
+				fm.aFunction.upDateScale(this);
+			}
+			// panel_subwin is forced back to m_pannelWidth × m_pannelHeight on every message, so
+			// size changes made elsewhere do not stick. Only FormAnalysis_Resize, during a user
+			// drag, updates those fields.
+			if (m_pannelHeight != panel_subwin.Height)
+			{
+				panel_imageInfo.Height = m_pannelHeight;
+				panel_subwin.Height = m_pannelHeight;
+			}
+			if (m_pannelWidth != panel_subwin.Width)
+			{
+				panel_subwin.Width = m_pannelWidth;
+			}
+			if (1125 == Msg.Msg)
+			{
+				getRecInfo();
+				return;
+			}
+			if (1126 == Msg.Msg)
+			{
+				reOpen();
+			}
+			base.WndProc(ref Msg);
+		}
+
+		/// <summary>
+		/// Handles a lost connection at most once. connectState becomes GetFail before the
+		/// MessageBox, whose modal loop keeps pumping messages, so a further 1126 arriving
+		/// meanwhile returns at once. Afterwards the state stays Repair, and later messages are
+		/// ignored until connectState is changed elsewhere.
+		/// </summary>
+		public void reOpen()
+		{
+			switch (dcl.connectState)
+			{
+			case ConnectState.GetFail:
+			case ConnectState.Repair:
+				break;
+			default:
+				dcl.connectState = ConnectState.GetFail;
+				switch (dcl.playMode)
+				{
+				case 2u:
+				case 3u:
+				{
+					// Copies this channel's connection settings back to the main form before the
+					// window is closed and selectMonitor is called. Mode 4 shows no dialog.
+					fm.dfm.ip_address = dcl.ip_address;
+					fm.dfm.netPort = dcl.netPort;
+					fm.dfm.machineType = dcl.machineType;
+					string key = "networkconnection";
+					DialogResult dialogResult = MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(warning, fm.dfm.systemLanguage), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+					if (dialogResult == DialogResult.OK)
+					{
+						// Close runs FormAnalysis_FormClosed, which stops the channel and calls
+						// DisposeObject. dcl itself is not cleared there, so the state update
+						// below still works. FormClosing can cancel the close while a merge window
+						// is open.
+						Close();
+						fm.aFunction.selectMonitor();
+					}
+					break;
+				}
+				case 4u:
+					break;
+				}
+				dcl.connectState = ConnectState.Repair;
+				break;
+			}
+		}
+
+		/// <summary>
+		/// Only the current window, outside report mode, updates the sensor temperature in status
+		/// panel 4. The FRA agent gets the French label.
+		/// </summary>
+		public void getRecInfo()
+		{
+			if (!fm.IsReport && fm.dfm.curFAnalysis == this)
+			{
+				float fOut = 1f;
+				LanlaBex.IrGetTin(formIndex, ref fOut);
+				fOut = fm.aFunction.convertTempData(fm.dfm.tempFormat, fOut, bTemp: false);
+				ushort pTransmittance = 0;
+				ushort pDistance = 1;
+				ushort humility = 2;
+				LanlaBex.Getdamb(formIndex, ref pTransmittance, ref pDistance, ref humility);
+				fm.statusBar_clew.Panels[4].AutoSize = StatusBarPanelAutoSize.Contents;
+				switch (fm.dfm.systemAgent)
+				{
+				case Data.AGENT.FRA:
+					fm.statusBar_clew.Panels[4].Text = "Capteur T : " + fOut.ToString(fm.cultureInfo);
+					break;
+				default:
+					fm.statusBar_clew.Panels[4].Text = "Sensor T : " + fOut.ToString(fm.cultureInfo);
+					break;
+				}
+			}
+		}
+
+		private void Panel_subWinPaint(object sender, PaintEventArgs e)
+		{
+			LanlaBex.NeedPaint(formIndex);
+		}
+
+		private void ToolStripMenuItem_wholeFrameTrend_Click(object sender, EventArgs e)
+		{
+			if (!dcl.wholeTrendFlag)
+			{
+				fWTrend = new FormWholeTrend(this);
+				fm.dfm.formWTrendList.Add(fWTrend);
+				fWTrend.initWholeImageData(null);
+				aFunction.openReportWholeFormTrend(fWTrend);
+				dcl.wholeTrendFlag = true;
+				fWTrend.Text = Text + " " + fm.ds.sysytemsurpluslang("wholeTrend", fm.dfm.systemLanguage);
+				aFunction.SetMeTop(fWTrend);
+				fWTrend.Show();
+			}
+		}
+
+		private void ToolStripMenuItem_ChangeIR_Click(object sender, EventArgs e)
+		{
+			aFunction.changeIRFile(this);
+			fm.proFunction.setFormAnalysisTitle(this, "");
+		}
+
+		public void SetBackground()
+		{
+			SetScaleBackground();
+			int width = panel_subwin.Width;
+			int height = panel_subwin.Height;
+			// Bytes per row are the 24-bit row size rounded up to a multiple of 4. This matches
+			// the stride GDI+ uses for Format24bppRgb, so one Marshal.Copy fills the locked
+			// rectangle exactly. The + binds tighter than the shifts. Example: width 319 gives
+			// (7656 + 31) >> 5 << 2 = 960 bytes per row (957 rounded up), and 960 × 240 rows =
+			// 230400 bytes.
+			int num = (width * 24 + 31 >> 5 << 2) * height;
+			if (image == null)
+			{
+				// The bitmap is created on the first call and reused afterwards. CancelBackGround
+				// clears it, so the next call allocates it at the current panel size.
+				image = new Bitmap(panel_subwin.Width, height);
+			}
+			byte[] array = new byte[num];
+			if (image == null || array == null)
+			{
+				image = null;
+				array = null;
+				return;
+			}
+			LanlaBex.GetBackGroundImageData(formIndex, array, num);
+			Rectangle rect = new Rectangle(0, 0, panel_subwin.Width, height);
+			BitmapData bitmapData = image.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+			IntPtr scan = bitmapData.Scan0;
+			Marshal.Copy(array, 0, scan, num);
+			image.UnlockBits(bitmapData);
+			panel_subwin.BackgroundImage = image;
+			array = null;
+		}
+
+		public void CancelBackGround()
+		{
+			panel_subwin.BackgroundImage = null;
+			panel_scale.BackgroundImage = null;
+			image = null;
+			scaleImage = null;
+		}
+
+		private void SetScaleBackground()
+		{
+			int width = panel_scale.Width;
+			int height = panel_scale.Height;
+			// Same 4-byte-aligned row size as SetBackground, for the scale panel. Example: width
+			// 43 gives (1032 + 31) >> 5 << 2 = 132 bytes per row (129 rounded up).
+			int num = (width * 24 + 31 >> 5 << 2) * height;
+			if (scaleImage == null)
+			{
+				scaleImage = new Bitmap(panel_scale.Width, height);
+			}
+			byte[] array = new byte[num];
+			if (scaleImage == null || array == null)
+			{
+				scaleImage = null;
+				array = null;
+				return;
+			}
+			LanlaBex.GetScaleImgData(formIndex, array, (uint)num);
+			Rectangle rect = new Rectangle(0, 0, panel_scale.Width, height);
+			BitmapData bitmapData = scaleImage.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+			IntPtr scan = bitmapData.Scan0;
+			Marshal.Copy(array, 0, scan, num);
+			scaleImage.UnlockBits(bitmapData);
+			panel_scale.BackgroundImage = scaleImage;
+			array = null;
+		}
+
+		/// <summary>
+		/// In a merge window this deletes only the selected non-CCD chart, and in report mode it
+		/// removes that chart from the report grid first.
+		/// </summary>
+		private void ToolStripMenuItem_deleteIR_Click(object sender, EventArgs e)
+		{
+			if (dcl.playMode != 6)
+			{
+				deleteIR();
+			}
+			else if ("-1" != dg.selectedSn && !dg.chartInfoDic[dg.selectedSn].ccdDataFlag && dg.chartInfoDic[dg.selectedSn].selected_flag)
+			{
+				if (fm.IsReport)
+				{
+					fm.fReport.reportPanel.dgvOperation.DelChart(this, dg.selectedSn);
+				}
+				dwg.deleteAChartTest(dg.selectedSn, isAddPoint: false);
+				dg.selectedSn = "-1";
+			}
+		}
+
+		public void deleteIR()
+		{
+			fm.proFunction.deleteFormAnalysis(this);
+		}
+
+		private void tSpMenuItem_Show3D_Click(object sender, EventArgs e)
+		{
+			string text = fm.aFunction.snapFormAnalysisPic(this);
+			using (FormTerrain formTerrain = new FormTerrain(fm, text))
+			{
+				formTerrain.loadFile(text, dcl.fileName);
+				formTerrain.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// A new calibration table resets checkedTempRange to "0-0".
+		/// </summary>
+		private void tSBtn_shortCut_record_changeDataLoadbin_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "(DATALOAD.BIN)*.bin|*.bin";
+			if (openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(openFileDialog.FileName))
+			{
+				dcl.dataLoadBinPath = openFileDialog.FileName;
+				LanlaBex.SetDataLoadBinFile(formIndex, dcl.dataLoadBinPath);
+				dcl.checkedTempRange = "0-0";
+			}
+		}
+
+		/// <summary>
+		/// Each click steps the fast-forward rate through 1, 2, 3, 4 and back to 1. Rewind is reset
+		/// to 0, so switching direction restarts at 1.
+		/// </summary>
+		private void tSBtn_shortCut_ff_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = true;
+			timer_getCount.Interval = 100;
+			m_ff_clickCount = m_ff_clickCount % 4 + 1;
+			m_rew_clickCount = 0u;
+			LanlaBex.IrSetFF(formIndex, m_ff_clickCount);
+		}
+
+		private void tSBtn_shortCut_rew_Click(object sender, EventArgs e)
+		{
+			timer_getCount.Enabled = true;
+			timer_getCount.Interval = 100;
+			m_rew_clickCount = m_rew_clickCount % 4 + 1;
+			m_ff_clickCount = 0u;
+			LanlaBex.IrSetREW(formIndex, m_rew_clickCount);
+		}
+
+		private void timer_record_Tick(object sender, EventArgs e)
+		{
+			if (dcl.isRecording && dcl.record_alternation)
+			{
+				fm.textBox_complete.Text = advancedRecord();
+			}
+		}
+
+		private void tSpMenuItem_saveImage_Click(object sender, EventArgs e)
+		{
+			fm.aFunction.playFileSnap(this, null);
+		}
+
+		private void tSpMenuItem_layerAdjust_Click(object sender, EventArgs e)
+		{
+			using (FormLayerAdjust formLayerAdjust = new FormLayerAdjust(this))
+			{
+				fm.proFunction.getAbsolutenessPoint(this, formLayerAdjust, fm);
+				formLayerAdjust.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// Live modes give the channel this window's handle once the window is shown.
+		/// </summary>
+		private void FormAnalysis_Shown(object sender, EventArgs e)
+		{
+			switch (dcl.playMode)
+			{
+			case 1u:
+			case 3u:
+			case 4u:
+				LanlaBex.SetFormHandle(formIndex, Handle);
+				break;
+			}
+		}
+
+		private void panel_scale_DoubleClick(object sender, EventArgs e)
+		{
+			showFormAdjust(this);
+		}
+
+		private void label_max_temp_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			showFormAdjust(this);
+		}
+
+		private void label_min_temp_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			showFormAdjust(this);
+		}
+
+		private void ToolStripMenuItem_closeForm_Click(object sender, EventArgs e)
+		{
+			deleteIR();
+		}
+
+		/// <summary>
+		/// SetBackground copies the current frame and scale into the panels' background images
+		/// before the capture. Merge windows capture only the image panel; others include the
+		/// scale.
+		/// </summary>
+		private void ToolStripMenuItem_copyImage_Click(object sender, EventArgs e)
+		{
+			SetBackground();
+			if (dcl.playMode == 6)
+			{
+				LanlaBex.CaptureWindow(panel_subwin.Handle, 0);
+			}
+			else
+			{
+				LanlaBex.CaptureWindow(panel_imageInfo.Handle, 0);
+			}
+		}
+
+		private void TSpMenuItem_dataExport_Click(object sender, EventArgs e)
+		{
+			using (FormExport formExport = new FormExport(this))
+			{
+				formExport.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// Records the new image size only while the user drags the border (between ResizeBegin and
+		/// ResizeEnd) and while myPanelResizeFlag is set. Sizes set in code therefore never change
+		/// m_pannelWidth or m_pannelHeight.
+		/// </summary>
+		private void FormAnalysis_Resize(object sender, EventArgs e)
+		{
+			if (myPanelResizeFlag && resizeFlag)
+			{
+				dcl.screenWidth = (m_pannelWidth = panel_subwin.Width);
+				dcl.screenheight = (m_pannelHeight = panel_subwin.Height);
+			}
+		}
+
+		private void FormAnalysis_ResizeBegin(object sender, EventArgs e)
+		{
+			resizeFlag = true;
+		}
+
+		private void FormAnalysis_ResizeEnd(object sender, EventArgs e)
+		{
+			resizeFlag = false;
+		}
+
+		private void trackBar_playState_Scroll(object sender, EventArgs e)
+		{
+			setTrackBarState(sender);
+		}
+
+		/// <summary>
+		/// A cancelled dialog leaves FileName empty and returns without toggling initStartRecord,
+		/// so the menu keeps offering start.
+		/// </summary>
+		private void TSpMenuItem_startRecordTemp_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.DefaultExt = "csv";
+			saveFileDialog.Filter = "(*.csv)|*.csv";
+			saveFileDialog.Title = "导出数据...";
+			saveFileDialog.ShowDialog();
+			string text = "";
+			if (saveFileDialog.FileName.Length > 0)
+			{
+				text = saveFileDialog.FileName;
+			}
+			else
+			{
+				return;
+			}
+			LanlaBex.StartExport(formIndex, text);
+			initStartRecord = !initStartRecord;
+		}
+
+		private void TSpMenuItem_endRecordTempData_Click(object sender, EventArgs e)
+		{
+			LanlaBex.StopExport(formIndex);
+			initStartRecord = !initStartRecord;
+		}
+
+		/// <summary>
+		/// While a merge window exists, every other analysis window refuses to close unless
+		/// closeflag is true. The merge window itself can always close.
+		/// </summary>
+		private void FormAnalysis_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (fm.fAnalysisMerge != null && fm.fAnalysisMerge != this && !closeflag)
+			{
+				e.Cancel = true;
+				MessageBox.Show(ds.MessageLanguage("messageSplice", dfm.systemLanguage), ds.MessageLanguage("info", dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		private void tSBtn_shortCut_record_changeNUC_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "(校正表)*.NUC|*.NUC";
+			if (openFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			dcl.strPath_NUC = openFileDialog.FileName;
+			LanlaBex.SetNUC(formIndex, dcl.strPath_NUC, dcl.flag_NUC);
+		}
+
+		private void tSBtn_shortCut_record_creatNUC_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.Filter = "(校正表)*.NUC|*.NUC";
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			dcl.strPath_NUC = saveFileDialog.FileName;
+			LanlaBex.MakeNUC(formIndex, 50, dcl.strPath_NUC);
+		}
+
+		private void TSpMenuItem_distance_Click(object sender, EventArgs e)
+		{
+			string text = dwg.getSelectedChartSn();
+			if (text == "-1")
+			{
+				MessageBox.Show(ds.MessageLanguage("selsectArea", dfm.systemLanguage));
+				return;
+			}
+			FormSetDistancePara formSetDistancePara = new FormSetDistancePara(this, text);
+			formSetDistancePara.ShowDialog();
+		}
+
+		private void setDalroTraMenuItem()
+		{
+			tSpMenuItem_isotherm.Visible = false;
+			tSpMenuItem_tempMark.Visible = false;
+			tSpMenuItem_trend.Visible = false;
+			tSpMenuItem_distributing.Visible = false;
+			tSpMenuItem_history.Visible = false;
+			tSpMenuItem_ChangeIR.Visible = false;
+			tSpMenuItem_blank2.Visible = false;
+			tSpMenuItem_blank3.Visible = false;
+			tSpMenuItem_blank4.Visible = false;
+			tSpMenuItem_blank5.Visible = false;
+			tSpMenuItem_areaAdjust.Visible = false;
+			tSpMenuItem_addToMerge.Visible = false;
+			tSpMenuItem_Show3D.Visible = false;
+		}
+
+		private void tSTBox_shortCut_analysis_speed_TextChanged(object sender, EventArgs e)
+		{
+			if (RegularFun.IsInteger(tSTBox_shortCut_analysis_speed.Text))
+			{
+				if (Convert.ToInt32(tSTBox_shortCut_analysis_speed.Text) > 25)
+				{
+					tSTBox_shortCut_analysis_speed.Text = "25";
+				}
+			}
+			else
+			{
+				tSTBox_shortCut_analysis_speed.Text = "25";
+			}
+		}
+
+		private void tSBtn_shortCut_record_setSpeed_TextChanged(object sender, EventArgs e)
+		{
+			if (RegularFun.IsInteger(tSBtn_shortCut_record_setSpeed.Text))
+			{
+				if (Convert.ToInt32(tSBtn_shortCut_record_setSpeed.Text) > 25)
+				{
+					tSBtn_shortCut_record_setSpeed.Text = "25";
+				}
+			}
+			else
+			{
+				tSBtn_shortCut_record_setSpeed.Text = "25";
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormAnalysis));
+			contextMenuStrip_menus = new System.Windows.Forms.ContextMenuStrip(components);
+			tSpMenuItem_tempRange = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_blank1 = new System.Windows.Forms.ToolStripSeparator();
+			tSpMenuItem_pallete = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_isotherm = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_imageAdjust = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_areaAdjust = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_blank2 = new System.Windows.Forms.ToolStripSeparator();
+			tSpMenuItem_tempMark = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_parameterOp = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_blank3 = new System.Windows.Forms.ToolStripSeparator();
+			tSpMenuItem_history = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_distributing = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_trend = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_wholeFrameTrend = new System.Windows.Forms.ToolStripMenuItem();
+			TSpMenuItem_dataExport = new System.Windows.Forms.ToolStripMenuItem();
+			TSpMenuItem_startRecordTemp = new System.Windows.Forms.ToolStripMenuItem();
+			TSpMenuItem_endRecordTempData = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_blank4 = new System.Windows.Forms.ToolStripSeparator();
+			tSpMenuItem_Show3D = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_ChangeIR = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_addToMerge = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_layerAdjust = new System.Windows.Forms.ToolStripMenuItem();
+			ToolStripMenuItem_copyImage = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_saveImage = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_blank5 = new System.Windows.Forms.ToolStripSeparator();
+			tSpMenuItem_clearAll = new System.Windows.Forms.ToolStripMenuItem();
+			tSpMenuItem_deleteIR = new System.Windows.Forms.ToolStripMenuItem();
+			TSpMenuItem_closeForm = new System.Windows.Forms.ToolStripMenuItem();
+			TSpMenuItem_distance = new System.Windows.Forms.ToolStripMenuItem();
+			panel_palleteScale = new System.Windows.Forms.Panel();
+			label_unit = new System.Windows.Forms.Label();
+			panel_scale = new MileRex.BackGroundPanel();
+			label_min_temp = new System.Windows.Forms.Label();
+			label_max_temp = new System.Windows.Forms.Label();
+			panel_pallete = new System.Windows.Forms.Panel();
+			panel_isotherm2 = new System.Windows.Forms.Panel();
+			panel_isotherm1 = new System.Windows.Forms.Panel();
+			panel_analysis = new System.Windows.Forms.Panel();
+			panel_imageInfo = new System.Windows.Forms.Panel();
+			panel_subwin = new MileRex.BackGroundPanel();
+			trackBar_playState = new System.Windows.Forms.TrackBar();
+			toolStrip_shortCut_net = new System.Windows.Forms.ToolStrip();
+			tSBtn_shortCut_net_setAutoFocus = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_net_setFocusNear = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_net_setFocusFar = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_net_setAuto = new System.Windows.Forms.ToolStripButton();
+			progressBar_record = new System.Windows.Forms.ProgressBar();
+			toolStrip_shortCut_analysis_play = new System.Windows.Forms.ToolStrip();
+			toolSS1_shortCut_analysis_play = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_analysis_start = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_rw = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_rew = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_play = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_pause = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_stop = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_off = new System.Windows.Forms.ToolStripButton();
+			tSTBox_shortCut_analysis_speed = new System.Windows.Forms.ToolStripTextBox();
+			tSBtn_shortCut_ff = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_end = new System.Windows.Forms.ToolStripButton();
+			toolSS1_shortCut_analysis_playSpeed = new System.Windows.Forms.ToolStripSeparator();
+			tSTBox_shortCut_analysis_speedOk = new System.Windows.Forms.ToolStripButton();
+			toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_analysis_snop = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_repeat = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_analysis_avi = new System.Windows.Forms.ToolStripButton();
+			toolStrip_shortCut_record = new System.Windows.Forms.ToolStrip();
+			tSBtn_shortCut_record_recording = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_stop = new System.Windows.Forms.ToolStripButton();
+			toolSS1_shortCut_record = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_record_rate = new System.Windows.Forms.ToolStripComboBox();
+			toolSS2_shortCut_record = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_record_changeDataLoadbin = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_snap = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_op = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_setSpeed = new System.Windows.Forms.ToolStripTextBox();
+			tSBtn_shortCut_record_speedOk = new System.Windows.Forms.ToolStripButton();
+			toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_record_IP = new System.Windows.Forms.ToolStripComboBox();
+			tSBtn_shortCut_record_connect = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_setAutoFocus = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_setFocusNear = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_setFocusFar = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_setAuto = new System.Windows.Forms.ToolStripButton();
+			toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+			toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+			tSBtn_shortCut_record_creatNUC = new System.Windows.Forms.ToolStripButton();
+			tSBtn_shortCut_record_changeNUC = new System.Windows.Forms.ToolStripButton();
+			panel_shortCut = new System.Windows.Forms.Panel();
+			panel_shortCut_playOp1 = new System.Windows.Forms.Panel();
+			panel_shortCut_playOp = new System.Windows.Forms.Panel();
+			timerDraw = new System.Windows.Forms.Timer(components);
+			timer_getTemp = new System.Windows.Forms.Timer(components);
+			timer_getCount = new System.Windows.Forms.Timer(components);
+			timer_record = new System.Windows.Forms.Timer(components);
+			contextMenuStrip_menus.SuspendLayout();
+			panel_palleteScale.SuspendLayout();
+			panel_pallete.SuspendLayout();
+			panel_analysis.SuspendLayout();
+			panel_imageInfo.SuspendLayout();
+			panel_subwin.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)trackBar_playState).BeginInit();
+			toolStrip_shortCut_net.SuspendLayout();
+			toolStrip_shortCut_analysis_play.SuspendLayout();
+			toolStrip_shortCut_record.SuspendLayout();
+			panel_shortCut.SuspendLayout();
+			SuspendLayout();
+			contextMenuStrip_menus.Items.AddRange(new System.Windows.Forms.ToolStripItem[29]
+			{
+				tSpMenuItem_tempRange,
+				tSpMenuItem_blank1,
+				tSpMenuItem_pallete,
+				tSpMenuItem_isotherm,
+				tSpMenuItem_imageAdjust,
+				tSpMenuItem_areaAdjust,
+				tSpMenuItem_blank2,
+				tSpMenuItem_tempMark,
+				tSpMenuItem_parameterOp,
+				tSpMenuItem_blank3,
+				tSpMenuItem_history,
+				tSpMenuItem_distributing,
+				tSpMenuItem_trend,
+				tSpMenuItem_wholeFrameTrend,
+				TSpMenuItem_dataExport,
+				TSpMenuItem_startRecordTemp,
+				TSpMenuItem_endRecordTempData,
+				tSpMenuItem_blank4,
+				tSpMenuItem_Show3D,
+				tSpMenuItem_ChangeIR,
+				tSpMenuItem_addToMerge,
+				tSpMenuItem_layerAdjust,
+				ToolStripMenuItem_copyImage,
+				tSpMenuItem_saveImage,
+				tSpMenuItem_blank5,
+				tSpMenuItem_clearAll,
+				tSpMenuItem_deleteIR,
+				TSpMenuItem_closeForm,
+				TSpMenuItem_distance
+			});
+			contextMenuStrip_menus.Name = "contextMenuStrip_menus";
+			contextMenuStrip_menus.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+			contextMenuStrip_menus.Size = new System.Drawing.Size(173, 562);
+			contextMenuStrip_menus.Opening += new System.ComponentModel.CancelEventHandler(contextMenuStrip_menus_Opening);
+			tSpMenuItem_tempRange.Name = "tSpMenuItem_tempRange";
+			tSpMenuItem_tempRange.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_tempRange.Text = "测温范围";
+			tSpMenuItem_tempRange.Click += new System.EventHandler(tSpMenuItem_tempRange_Click);
+			tSpMenuItem_blank1.Name = "tSpMenuItem_blank1";
+			tSpMenuItem_blank1.Size = new System.Drawing.Size(169, 6);
+			tSpMenuItem_pallete.Name = "tSpMenuItem_pallete";
+			tSpMenuItem_pallete.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_pallete.Text = "调色板";
+			tSpMenuItem_pallete.Click += new System.EventHandler(tSpMenuItem_pallete_Click);
+			tSpMenuItem_isotherm.Name = "tSpMenuItem_isotherm";
+			tSpMenuItem_isotherm.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_isotherm.Text = "等温区";
+			tSpMenuItem_isotherm.Click += new System.EventHandler(tSpMenuItem_isotherm_Click);
+			tSpMenuItem_imageAdjust.Name = "tSpMenuItem_imageAdjust";
+			tSpMenuItem_imageAdjust.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_imageAdjust.Text = "图像调整";
+			tSpMenuItem_imageAdjust.Click += new System.EventHandler(tSpMenuItem_imageAdjust_Click);
+			tSpMenuItem_areaAdjust.Name = "tSpMenuItem_areaAdjust";
+			tSpMenuItem_areaAdjust.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_areaAdjust.Text = "区域调整";
+			tSpMenuItem_areaAdjust.Click += new System.EventHandler(tSpMenuItem_areaAdjust_Click);
+			tSpMenuItem_blank2.Name = "tSpMenuItem_blank2";
+			tSpMenuItem_blank2.Size = new System.Drawing.Size(169, 6);
+			tSpMenuItem_tempMark.Name = "tSpMenuItem_tempMark";
+			tSpMenuItem_tempMark.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_tempMark.Text = "温度标记";
+			tSpMenuItem_tempMark.Click += new System.EventHandler(tSpMenuItem_tempMark_Click);
+			tSpMenuItem_parameterOp.Name = "tSpMenuItem_parameterOp";
+			tSpMenuItem_parameterOp.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_parameterOp.Text = "测温参数设置";
+			tSpMenuItem_parameterOp.Click += new System.EventHandler(tSpMenuItem_parameterOp_Click);
+			tSpMenuItem_blank3.Name = "tSpMenuItem_blank3";
+			tSpMenuItem_blank3.Size = new System.Drawing.Size(169, 6);
+			tSpMenuItem_history.Name = "tSpMenuItem_history";
+			tSpMenuItem_history.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_history.Text = "直方图";
+			tSpMenuItem_history.Click += new System.EventHandler(tSpMenuItem_history_Click);
+			tSpMenuItem_distributing.Name = "tSpMenuItem_distributing";
+			tSpMenuItem_distributing.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_distributing.Text = "分布图";
+			tSpMenuItem_distributing.Click += new System.EventHandler(tSpMenuItem_distributing_Click);
+			tSpMenuItem_trend.Name = "tSpMenuItem_trend";
+			tSpMenuItem_trend.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_trend.Text = "趋势图";
+			tSpMenuItem_trend.Click += new System.EventHandler(tSpMenuItem_trend_Click);
+			tSpMenuItem_wholeFrameTrend.Name = "tSpMenuItem_wholeFrameTrend";
+			tSpMenuItem_wholeFrameTrend.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_wholeFrameTrend.Text = "全局趋势图";
+			tSpMenuItem_wholeFrameTrend.Visible = false;
+			tSpMenuItem_wholeFrameTrend.Click += new System.EventHandler(ToolStripMenuItem_wholeFrameTrend_Click);
+			TSpMenuItem_dataExport.Name = "TSpMenuItem_dataExport";
+			TSpMenuItem_dataExport.Size = new System.Drawing.Size(172, 22);
+			TSpMenuItem_dataExport.Text = "数据输出";
+			TSpMenuItem_dataExport.Visible = false;
+			TSpMenuItem_dataExport.Click += new System.EventHandler(TSpMenuItem_dataExport_Click);
+			TSpMenuItem_startRecordTemp.Name = "TSpMenuItem_startRecordTemp";
+			TSpMenuItem_startRecordTemp.Size = new System.Drawing.Size(172, 22);
+			TSpMenuItem_startRecordTemp.Text = "开始录入温度数据";
+			TSpMenuItem_startRecordTemp.Visible = false;
+			TSpMenuItem_startRecordTemp.Click += new System.EventHandler(TSpMenuItem_startRecordTemp_Click);
+			TSpMenuItem_endRecordTempData.Name = "TSpMenuItem_endRecordTempData";
+			TSpMenuItem_endRecordTempData.Size = new System.Drawing.Size(172, 22);
+			TSpMenuItem_endRecordTempData.Text = "结束录入温度数据";
+			TSpMenuItem_endRecordTempData.Visible = false;
+			TSpMenuItem_endRecordTempData.Click += new System.EventHandler(TSpMenuItem_endRecordTempData_Click);
+			tSpMenuItem_blank4.Name = "tSpMenuItem_blank4";
+			tSpMenuItem_blank4.Size = new System.Drawing.Size(169, 6);
+			tSpMenuItem_Show3D.Name = "tSpMenuItem_Show3D";
+			tSpMenuItem_Show3D.ShowShortcutKeys = false;
+			tSpMenuItem_Show3D.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_Show3D.Text = "三维显示";
+			tSpMenuItem_Show3D.Click += new System.EventHandler(tSpMenuItem_Show3D_Click);
+			tSpMenuItem_ChangeIR.Name = "tSpMenuItem_ChangeIR";
+			tSpMenuItem_ChangeIR.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_ChangeIR.Text = "热图切换";
+			tSpMenuItem_ChangeIR.Click += new System.EventHandler(ToolStripMenuItem_ChangeIR_Click);
+			tSpMenuItem_addToMerge.Name = "tSpMenuItem_addToMerge";
+			tSpMenuItem_addToMerge.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_addToMerge.Text = "添加到合并界面";
+			tSpMenuItem_addToMerge.Click += new System.EventHandler(ToolStripMenuItem_addToMerge_Click);
+			tSpMenuItem_layerAdjust.Name = "tSpMenuItem_layerAdjust";
+			tSpMenuItem_layerAdjust.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_layerAdjust.Text = "图层调整";
+			tSpMenuItem_layerAdjust.Visible = false;
+			tSpMenuItem_layerAdjust.Click += new System.EventHandler(tSpMenuItem_layerAdjust_Click);
+			ToolStripMenuItem_copyImage.Name = "ToolStripMenuItem_copyImage";
+			ToolStripMenuItem_copyImage.Size = new System.Drawing.Size(172, 22);
+			ToolStripMenuItem_copyImage.Text = "复制到剪贴板";
+			ToolStripMenuItem_copyImage.Click += new System.EventHandler(ToolStripMenuItem_copyImage_Click);
+			tSpMenuItem_saveImage.Name = "tSpMenuItem_saveImage";
+			tSpMenuItem_saveImage.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_saveImage.Text = "保存热像图";
+			tSpMenuItem_saveImage.Visible = false;
+			tSpMenuItem_saveImage.Click += new System.EventHandler(tSpMenuItem_saveImage_Click);
+			tSpMenuItem_blank5.Name = "tSpMenuItem_blank5";
+			tSpMenuItem_blank5.Size = new System.Drawing.Size(169, 6);
+			tSpMenuItem_clearAll.Name = "tSpMenuItem_clearAll";
+			tSpMenuItem_clearAll.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_clearAll.Text = "清除所有图形";
+			tSpMenuItem_clearAll.Click += new System.EventHandler(tSpMenuItem_clearAll_Click);
+			tSpMenuItem_deleteIR.Name = "tSpMenuItem_deleteIR";
+			tSpMenuItem_deleteIR.Size = new System.Drawing.Size(172, 22);
+			tSpMenuItem_deleteIR.Text = "删除热像图";
+			tSpMenuItem_deleteIR.Click += new System.EventHandler(ToolStripMenuItem_deleteIR_Click);
+			TSpMenuItem_closeForm.Name = "TSpMenuItem_closeForm";
+			TSpMenuItem_closeForm.Size = new System.Drawing.Size(172, 22);
+			TSpMenuItem_closeForm.Text = "关闭窗口";
+			TSpMenuItem_closeForm.Click += new System.EventHandler(ToolStripMenuItem_closeForm_Click);
+			TSpMenuItem_distance.Name = "TSpMenuItem_distance";
+			TSpMenuItem_distance.Size = new System.Drawing.Size(172, 22);
+			TSpMenuItem_distance.Text = "测距设置";
+			TSpMenuItem_distance.Click += new System.EventHandler(TSpMenuItem_distance_Click);
+			panel_palleteScale.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
+			panel_palleteScale.BackColor = System.Drawing.Color.Gainsboro;
+			panel_palleteScale.Controls.Add(label_unit);
+			panel_palleteScale.Controls.Add(panel_scale);
+			panel_palleteScale.Controls.Add(label_min_temp);
+			panel_palleteScale.Controls.Add(label_max_temp);
+			panel_palleteScale.Controls.Add(panel_pallete);
+			panel_palleteScale.Location = new System.Drawing.Point(322, 0);
+			panel_palleteScale.Name = "panel_palleteScale";
+			panel_palleteScale.Size = new System.Drawing.Size(88, 240);
+			panel_palleteScale.TabIndex = 1;
+			label_unit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			label_unit.Font = new System.Drawing.Font("宋体", 9f);
+			label_unit.ForeColor = System.Drawing.SystemColors.ControlText;
+			label_unit.Location = new System.Drawing.Point(0, 221);
+			label_unit.Name = "label_unit";
+			label_unit.Size = new System.Drawing.Size(87, 16);
+			label_unit.TabIndex = 15;
+			label_unit.Text = "IR_1";
+			label_unit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			panel_scale._fAnalysis = null;
+			panel_scale.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			panel_scale.BackColor = System.Drawing.Color.WhiteSmoke;
+			panel_scale.Location = new System.Drawing.Point(40, 24);
+			panel_scale.Name = "panel_scale";
+			panel_scale.Size = new System.Drawing.Size(43, 171);
+			panel_scale.TabIndex = 13;
+			panel_scale.DoubleClick += new System.EventHandler(panel_scale_DoubleClick);
+			panel_scale.Paint += new System.Windows.Forms.PaintEventHandler(panel_scale_Paint);
+			label_min_temp.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			label_min_temp.BackColor = System.Drawing.Color.Transparent;
+			label_min_temp.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			label_min_temp.ForeColor = System.Drawing.SystemColors.ControlText;
+			label_min_temp.Location = new System.Drawing.Point(0, 198);
+			label_min_temp.Name = "label_min_temp";
+			label_min_temp.Size = new System.Drawing.Size(87, 16);
+			label_min_temp.TabIndex = 11;
+			label_min_temp.Text = "℃";
+			label_min_temp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			label_min_temp.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(label_min_temp_MouseDoubleClick);
+			label_max_temp.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			label_max_temp.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			label_max_temp.ForeColor = System.Drawing.SystemColors.ControlText;
+			label_max_temp.Location = new System.Drawing.Point(0, 3);
+			label_max_temp.Name = "label_max_temp";
+			label_max_temp.Size = new System.Drawing.Size(87, 16);
+			label_max_temp.TabIndex = 12;
+			label_max_temp.Text = "℃";
+			label_max_temp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			label_max_temp.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(label_max_temp_MouseDoubleClick);
+			panel_pallete.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			panel_pallete.BackColor = System.Drawing.Color.WhiteSmoke;
+			panel_pallete.BackgroundImage = (System.Drawing.Image)resources.GetObject("panel_pallete.BackgroundImage");
+			panel_pallete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			panel_pallete.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			panel_pallete.Controls.Add(panel_isotherm2);
+			panel_pallete.Controls.Add(panel_isotherm1);
+			panel_pallete.Location = new System.Drawing.Point(10, 24);
+			panel_pallete.Name = "panel_pallete";
+			panel_pallete.Size = new System.Drawing.Size(27, 171);
+			panel_pallete.TabIndex = 10;
+			panel_pallete.DoubleClick += new System.EventHandler(panel_pallete_DoubleClick);
+			panel_isotherm2.BackColor = System.Drawing.Color.Blue;
+			panel_isotherm2.Location = new System.Drawing.Point(0, 39);
+			panel_isotherm2.Name = "panel_isotherm2";
+			panel_isotherm2.Size = new System.Drawing.Size(25, 26);
+			panel_isotherm2.TabIndex = 7;
+			panel_isotherm2.Visible = false;
+			panel_isotherm2.Paint += new System.Windows.Forms.PaintEventHandler(panel_isotherm2_Paint);
+			panel_isotherm1.BackColor = System.Drawing.Color.Green;
+			panel_isotherm1.Location = new System.Drawing.Point(0, 0);
+			panel_isotherm1.Name = "panel_isotherm1";
+			panel_isotherm1.Size = new System.Drawing.Size(25, 26);
+			panel_isotherm1.TabIndex = 6;
+			panel_isotherm1.Visible = false;
+			panel_isotherm1.Paint += new System.Windows.Forms.PaintEventHandler(panel_isotherm1_Paint);
+			panel_analysis.BackColor = System.Drawing.Color.WhiteSmoke;
+			panel_analysis.Controls.Add(panel_imageInfo);
+			panel_analysis.Controls.Add(panel_shortCut);
+			panel_analysis.Dock = System.Windows.Forms.DockStyle.Fill;
+			panel_analysis.Location = new System.Drawing.Point(0, 0);
+			panel_analysis.Name = "panel_analysis";
+			panel_analysis.Size = new System.Drawing.Size(411, 292);
+			panel_analysis.TabIndex = 2;
+			panel_imageInfo.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			panel_imageInfo.BackColor = System.Drawing.Color.WhiteSmoke;
+			panel_imageInfo.Controls.Add(panel_subwin);
+			panel_imageInfo.Controls.Add(panel_palleteScale);
+			panel_imageInfo.Location = new System.Drawing.Point(0, 0);
+			panel_imageInfo.Name = "panel_imageInfo";
+			panel_imageInfo.Size = new System.Drawing.Size(410, 241);
+			panel_imageInfo.TabIndex = 6;
+			panel_subwin._fAnalysis = null;
+			panel_subwin.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			panel_subwin.BackColor = System.Drawing.SystemColors.ControlText;
+			panel_subwin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			panel_subwin.ContextMenuStrip = contextMenuStrip_menus;
+			panel_subwin.Controls.Add(trackBar_playState);
+			panel_subwin.Controls.Add(toolStrip_shortCut_net);
+			panel_subwin.Controls.Add(progressBar_record);
+			panel_subwin.Controls.Add(toolStrip_shortCut_analysis_play);
+			panel_subwin.Controls.Add(toolStrip_shortCut_record);
+			panel_subwin.ForeColor = System.Drawing.SystemColors.ControlText;
+			panel_subwin.Location = new System.Drawing.Point(1, 1);
+			panel_subwin.Name = "panel_subwin";
+			panel_subwin.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			panel_subwin.Size = new System.Drawing.Size(319, 240);
+			panel_subwin.TabIndex = 0;
+			panel_subwin.MouseLeave += new System.EventHandler(panel_subwin_MouseLeave);
+			panel_subwin.Paint += new System.Windows.Forms.PaintEventHandler(Panel_subWinPaint);
+			panel_subwin.MouseMove += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseMove);
+			panel_subwin.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseDoubleClick);
+			panel_subwin.MouseClick += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseClick);
+			panel_subwin.MouseDown += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseDown);
+			panel_subwin.MouseUp += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseUp);
+			panel_subwin.MouseEnter += new System.EventHandler(panel_subwin_MouseEnter);
+			trackBar_playState.AutoSize = false;
+			trackBar_playState.LargeChange = 1;
+			trackBar_playState.Location = new System.Drawing.Point(26, 11);
+			trackBar_playState.Minimum = 1;
+			trackBar_playState.Name = "trackBar_playState";
+			trackBar_playState.Size = new System.Drawing.Size(256, 26);
+			trackBar_playState.TabIndex = 8;
+			trackBar_playState.TickStyle = System.Windows.Forms.TickStyle.None;
+			trackBar_playState.Value = 1;
+			trackBar_playState.Visible = false;
+			trackBar_playState.Scroll += new System.EventHandler(trackBar_playState_Scroll);
+			toolStrip_shortCut_net.CanOverflow = false;
+			toolStrip_shortCut_net.Dock = System.Windows.Forms.DockStyle.None;
+			toolStrip_shortCut_net.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+			toolStrip_shortCut_net.Items.AddRange(new System.Windows.Forms.ToolStripItem[4]
+			{
+				tSBtn_shortCut_net_setAutoFocus,
+				tSBtn_shortCut_net_setFocusNear,
+				tSBtn_shortCut_net_setFocusFar,
+				tSBtn_shortCut_net_setAuto
+			});
+			toolStrip_shortCut_net.Location = new System.Drawing.Point(75, 64);
+			toolStrip_shortCut_net.Name = "toolStrip_shortCut_net";
+			toolStrip_shortCut_net.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			toolStrip_shortCut_net.Size = new System.Drawing.Size(95, 25);
+			toolStrip_shortCut_net.TabIndex = 7;
+			toolStrip_shortCut_net.Text = "热像仪操作";
+			toolStrip_shortCut_net.Visible = false;
+			tSBtn_shortCut_net_setAutoFocus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_net_setAutoFocus.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setAutoFocus.Image");
+			tSBtn_shortCut_net_setAutoFocus.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_net_setAutoFocus.Name = "tSBtn_shortCut_net_setAutoFocus";
+			tSBtn_shortCut_net_setAutoFocus.Size = new System.Drawing.Size(23, 22);
+			tSBtn_shortCut_net_setAutoFocus.Text = "自动聚焦";
+			tSBtn_shortCut_net_setAutoFocus.Click += new System.EventHandler(tSBtn_shortCut_net_setAutoFocus_Click);
+			tSBtn_shortCut_net_setFocusNear.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_net_setFocusNear.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setFocusNear.Image");
+			tSBtn_shortCut_net_setFocusNear.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_net_setFocusNear.Name = "tSBtn_shortCut_net_setFocusNear";
+			tSBtn_shortCut_net_setFocusNear.Size = new System.Drawing.Size(23, 22);
+			tSBtn_shortCut_net_setFocusNear.Text = "toolStripButton2";
+			tSBtn_shortCut_net_setFocusNear.ToolTipText = "焦距调近";
+			tSBtn_shortCut_net_setFocusNear.Click += new System.EventHandler(tSBtn_shortCut_net_setFocusNear_Click);
+			tSBtn_shortCut_net_setFocusFar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_net_setFocusFar.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setFocusFar.Image");
+			tSBtn_shortCut_net_setFocusFar.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_net_setFocusFar.Name = "tSBtn_shortCut_net_setFocusFar";
+			tSBtn_shortCut_net_setFocusFar.Size = new System.Drawing.Size(23, 22);
+			tSBtn_shortCut_net_setFocusFar.Text = "焦距调远";
+			tSBtn_shortCut_net_setFocusFar.Click += new System.EventHandler(tSBtn_shortCut_net_setFocusFar_Click);
+			tSBtn_shortCut_net_setAuto.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_net_setAuto.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setAuto.Image");
+			tSBtn_shortCut_net_setAuto.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_net_setAuto.Name = "tSBtn_shortCut_net_setAuto";
+			tSBtn_shortCut_net_setAuto.Size = new System.Drawing.Size(23, 22);
+			tSBtn_shortCut_net_setAuto.Text = "打档板";
+			tSBtn_shortCut_net_setAuto.Click += new System.EventHandler(tSBtn_shortCut_net_setAuto_Click);
+			progressBar_record.Location = new System.Drawing.Point(1, 228);
+			progressBar_record.Name = "progressBar_record";
+			progressBar_record.Size = new System.Drawing.Size(319, 10);
+			progressBar_record.TabIndex = 6;
+			progressBar_record.Visible = false;
+			toolStrip_shortCut_analysis_play.BackColor = System.Drawing.SystemColors.InactiveCaption;
+			toolStrip_shortCut_analysis_play.CanOverflow = false;
+			toolStrip_shortCut_analysis_play.Dock = System.Windows.Forms.DockStyle.None;
+			toolStrip_shortCut_analysis_play.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+			toolStrip_shortCut_analysis_play.Items.AddRange(new System.Windows.Forms.ToolStripItem[17]
+			{
+				toolSS1_shortCut_analysis_play,
+				tSBtn_shortCut_analysis_start,
+				tSBtn_shortCut_analysis_rw,
+				tSBtn_shortCut_rew,
+				tSBtn_shortCut_analysis_play,
+				tSBtn_shortCut_analysis_pause,
+				tSBtn_shortCut_analysis_stop,
+				tSBtn_shortCut_analysis_off,
+				tSTBox_shortCut_analysis_speed,
+				tSBtn_shortCut_ff,
+				tSBtn_shortCut_analysis_end,
+				toolSS1_shortCut_analysis_playSpeed,
+				tSTBox_shortCut_analysis_speedOk,
+				toolStripSeparator2,
+				tSBtn_shortCut_analysis_snop,
+				tSBtn_shortCut_analysis_repeat,
+				tSBtn_shortCut_analysis_avi
+			});
+			toolStrip_shortCut_analysis_play.Location = new System.Drawing.Point(-5, 116);
+			toolStrip_shortCut_analysis_play.Name = "toolStrip_shortCut_analysis_play";
+			toolStrip_shortCut_analysis_play.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			toolStrip_shortCut_analysis_play.Size = new System.Drawing.Size(310, 27);
+			toolStrip_shortCut_analysis_play.TabIndex = 3;
+			toolStrip_shortCut_analysis_play.Text = "toolStrip1";
+			toolSS1_shortCut_analysis_play.Name = "toolSS1_shortCut_analysis_play";
+			toolSS1_shortCut_analysis_play.Size = new System.Drawing.Size(6, 27);
+			tSBtn_shortCut_analysis_start.AutoSize = false;
+			tSBtn_shortCut_analysis_start.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_start.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_start.Enabled = false;
+			tSBtn_shortCut_analysis_start.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_start.Image");
+			tSBtn_shortCut_analysis_start.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_start.Name = "tSBtn_shortCut_analysis_start";
+			tSBtn_shortCut_analysis_start.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_start.Text = "录像头";
+			tSBtn_shortCut_analysis_start.Click += new System.EventHandler(tSBtn_shortCut_analysis_start_Click);
+			tSBtn_shortCut_analysis_rw.AutoSize = false;
+			tSBtn_shortCut_analysis_rw.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_rw.Enabled = false;
+			tSBtn_shortCut_analysis_rw.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_rw.Image");
+			tSBtn_shortCut_analysis_rw.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_rw.Name = "tSBtn_shortCut_analysis_rw";
+			tSBtn_shortCut_analysis_rw.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_rw.Text = "单步退";
+			tSBtn_shortCut_analysis_rw.Click += new System.EventHandler(tSBtn_shortCut_analysis_rw_Click);
+			tSBtn_shortCut_rew.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_rew.Image = MileRex.Properties.Resources.rw_1;
+			tSBtn_shortCut_rew.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_rew.Name = "tSBtn_shortCut_rew";
+			tSBtn_shortCut_rew.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_rew.Text = "toolStripButton1";
+			tSBtn_shortCut_rew.Visible = false;
+			tSBtn_shortCut_rew.Click += new System.EventHandler(tSBtn_shortCut_rew_Click);
+			tSBtn_shortCut_analysis_play.AutoSize = false;
+			tSBtn_shortCut_analysis_play.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_play.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_play.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_play.Image");
+			tSBtn_shortCut_analysis_play.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_play.Name = "tSBtn_shortCut_analysis_play";
+			tSBtn_shortCut_analysis_play.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_play.Text = "播放";
+			tSBtn_shortCut_analysis_play.Click += new System.EventHandler(tSBtn_shortCut_analysis_play_Click);
+			tSBtn_shortCut_analysis_pause.AutoSize = false;
+			tSBtn_shortCut_analysis_pause.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_pause.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_pause.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_pause.Image");
+			tSBtn_shortCut_analysis_pause.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_pause.Name = "tSBtn_shortCut_analysis_pause";
+			tSBtn_shortCut_analysis_pause.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_pause.Text = "暂停";
+			tSBtn_shortCut_analysis_pause.Click += new System.EventHandler(tSBtn_shortCut_analysis_pause_Click);
+			tSBtn_shortCut_analysis_stop.AutoSize = false;
+			tSBtn_shortCut_analysis_stop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_stop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_stop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_stop.Image");
+			tSBtn_shortCut_analysis_stop.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_stop.Name = "tSBtn_shortCut_analysis_stop";
+			tSBtn_shortCut_analysis_stop.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_stop.Text = "停止";
+			tSBtn_shortCut_analysis_stop.Visible = false;
+			tSBtn_shortCut_analysis_stop.Click += new System.EventHandler(tSBtn_shortCut_analysis_stop_Click);
+			tSBtn_shortCut_analysis_off.AutoSize = false;
+			tSBtn_shortCut_analysis_off.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_off.Enabled = false;
+			tSBtn_shortCut_analysis_off.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_off.Image");
+			tSBtn_shortCut_analysis_off.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_off.Name = "tSBtn_shortCut_analysis_off";
+			tSBtn_shortCut_analysis_off.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_off.Text = "单步进";
+			tSBtn_shortCut_analysis_off.Click += new System.EventHandler(tSBtn_shortCut_analysis_off_Click);
+			tSTBox_shortCut_analysis_speed.Name = "tSTBox_shortCut_analysis_speed";
+			tSTBox_shortCut_analysis_speed.Size = new System.Drawing.Size(50, 27);
+			tSTBox_shortCut_analysis_speed.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			tSTBox_shortCut_analysis_speed.ToolTipText = "播放速率";
+			tSTBox_shortCut_analysis_speed.KeyPress += new System.Windows.Forms.KeyPressEventHandler(tSTBox_shortCut_analysis_speed_KeyPress);
+			tSTBox_shortCut_analysis_speed.TextChanged += new System.EventHandler(tSTBox_shortCut_analysis_speed_TextChanged);
+			tSBtn_shortCut_ff.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_ff.Image = MileRex.Properties.Resources.fw_1;
+			tSBtn_shortCut_ff.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_ff.Name = "tSBtn_shortCut_ff";
+			tSBtn_shortCut_ff.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_ff.Text = "toolStripButton2";
+			tSBtn_shortCut_ff.Visible = false;
+			tSBtn_shortCut_ff.Click += new System.EventHandler(tSBtn_shortCut_ff_Click);
+			tSBtn_shortCut_analysis_end.AutoSize = false;
+			tSBtn_shortCut_analysis_end.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_end.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_end.Enabled = false;
+			tSBtn_shortCut_analysis_end.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_end.Image");
+			tSBtn_shortCut_analysis_end.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_end.Name = "tSBtn_shortCut_analysis_end";
+			tSBtn_shortCut_analysis_end.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_end.Text = "录像尾";
+			tSBtn_shortCut_analysis_end.Click += new System.EventHandler(tSBtn_shortCut_analysis_end_Click);
+			toolSS1_shortCut_analysis_playSpeed.Name = "toolSS1_shortCut_analysis_playSpeed";
+			toolSS1_shortCut_analysis_playSpeed.Size = new System.Drawing.Size(6, 27);
+			tSTBox_shortCut_analysis_speedOk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSTBox_shortCut_analysis_speedOk.Image = (System.Drawing.Image)resources.GetObject("tSTBox_shortCut_analysis_speedOk.Image");
+			tSTBox_shortCut_analysis_speedOk.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSTBox_shortCut_analysis_speedOk.Name = "tSTBox_shortCut_analysis_speedOk";
+			tSTBox_shortCut_analysis_speedOk.Size = new System.Drawing.Size(23, 24);
+			tSTBox_shortCut_analysis_speedOk.Text = "确定";
+			tSTBox_shortCut_analysis_speedOk.Click += new System.EventHandler(tSTBox_shortCut_analysis_speedOk_Click);
+			toolStripSeparator2.Name = "toolStripSeparator2";
+			toolStripSeparator2.Size = new System.Drawing.Size(6, 27);
+			tSBtn_shortCut_analysis_snop.AutoSize = false;
+			tSBtn_shortCut_analysis_snop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_snop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_snop.Image");
+			tSBtn_shortCut_analysis_snop.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_snop.Name = "tSBtn_shortCut_analysis_snop";
+			tSBtn_shortCut_analysis_snop.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_analysis_snop.Text = "抓拍";
+			tSBtn_shortCut_analysis_snop.Click += new System.EventHandler(tSBtn_shortCut_analysis_snop_Click);
+			tSBtn_shortCut_analysis_repeat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_analysis_repeat.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_repeat.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_repeat.Image");
+			tSBtn_shortCut_analysis_repeat.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_repeat.Name = "tSBtn_shortCut_analysis_repeat";
+			tSBtn_shortCut_analysis_repeat.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_analysis_repeat.Text = "循环播放";
+			tSBtn_shortCut_analysis_repeat.Click += new System.EventHandler(tSBtn_shortCut_analysis_repeat_Click);
+			tSBtn_shortCut_analysis_avi.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_analysis_avi.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_avi.Image");
+			tSBtn_shortCut_analysis_avi.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_analysis_avi.Name = "tSBtn_shortCut_analysis_avi";
+			tSBtn_shortCut_analysis_avi.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_analysis_avi.Text = "AVI格式输出";
+			tSBtn_shortCut_analysis_avi.ToolTipText = "AVI格式输出";
+			tSBtn_shortCut_analysis_avi.Click += new System.EventHandler(tSBtn_shortCut_analysis_avi_Click);
+			toolStrip_shortCut_record.CanOverflow = false;
+			toolStrip_shortCut_record.Dock = System.Windows.Forms.DockStyle.None;
+			toolStrip_shortCut_record.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+			toolStrip_shortCut_record.Items.AddRange(new System.Windows.Forms.ToolStripItem[21]
+			{
+				tSBtn_shortCut_record_recording,
+				tSBtn_shortCut_record_stop,
+				toolSS1_shortCut_record,
+				tSBtn_shortCut_record_rate,
+				toolSS2_shortCut_record,
+				tSBtn_shortCut_record_changeDataLoadbin,
+				tSBtn_shortCut_record_snap,
+				tSBtn_shortCut_op,
+				tSBtn_shortCut_record_setSpeed,
+				tSBtn_shortCut_record_speedOk,
+				toolStripSeparator1,
+				tSBtn_shortCut_record_IP,
+				tSBtn_shortCut_record_connect,
+				tSBtn_shortCut_record_setAutoFocus,
+				tSBtn_shortCut_record_setFocusNear,
+				tSBtn_shortCut_record_setFocusFar,
+				tSBtn_shortCut_record_setAuto,
+				toolStripSeparator3,
+				toolStripSeparator4,
+				tSBtn_shortCut_record_creatNUC,
+				tSBtn_shortCut_record_changeNUC
+			});
+			toolStrip_shortCut_record.Location = new System.Drawing.Point(-1, 89);
+			toolStrip_shortCut_record.Name = "toolStrip_shortCut_record";
+			toolStrip_shortCut_record.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			toolStrip_shortCut_record.Size = new System.Drawing.Size(256, 27);
+			toolStrip_shortCut_record.TabIndex = 5;
+			toolStrip_shortCut_record.Text = "播放";
+			tSBtn_shortCut_record_recording.AutoSize = false;
+			tSBtn_shortCut_record_recording.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_recording.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_recording.Image");
+			tSBtn_shortCut_record_recording.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_recording.Name = "tSBtn_shortCut_record_recording";
+			tSBtn_shortCut_record_recording.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_recording.Text = "开始录象";
+			tSBtn_shortCut_record_recording.Click += new System.EventHandler(tSBtn_shortCut_record_recording_Click);
+			tSBtn_shortCut_record_stop.AutoSize = false;
+			tSBtn_shortCut_record_stop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_record_stop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_stop.Enabled = false;
+			tSBtn_shortCut_record_stop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_stop.Image");
+			tSBtn_shortCut_record_stop.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_stop.Name = "tSBtn_shortCut_record_stop";
+			tSBtn_shortCut_record_stop.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_stop.Text = "终止";
+			tSBtn_shortCut_record_stop.Click += new System.EventHandler(tSBtn_shortCut_record_stop_Click);
+			toolSS1_shortCut_record.Name = "toolSS1_shortCut_record";
+			toolSS1_shortCut_record.Size = new System.Drawing.Size(6, 27);
+			tSBtn_shortCut_record_rate.AutoSize = false;
+			tSBtn_shortCut_record_rate.Items.AddRange(new object[7]
+			{
+				"100%",
+				"125%",
+				"150%",
+				"175%",
+				"200%",
+				"250%",
+				"300%"
+			});
+			tSBtn_shortCut_record_rate.Name = "tSBtn_shortCut_record_rate";
+			tSBtn_shortCut_record_rate.Size = new System.Drawing.Size(50, 25);
+			tSBtn_shortCut_record_rate.Visible = false;
+			toolSS2_shortCut_record.Name = "toolSS2_shortCut_record";
+			toolSS2_shortCut_record.Size = new System.Drawing.Size(6, 27);
+			toolSS2_shortCut_record.Visible = false;
+			tSBtn_shortCut_record_changeDataLoadbin.AutoSize = false;
+			tSBtn_shortCut_record_changeDataLoadbin.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_changeDataLoadbin.Image = MileRex.Properties.Resources.dataload;
+			tSBtn_shortCut_record_changeDataLoadbin.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_changeDataLoadbin.Name = "tSBtn_shortCut_record_changeDataLoadbin";
+			tSBtn_shortCut_record_changeDataLoadbin.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_changeDataLoadbin.Text = "温度标定表";
+			tSBtn_shortCut_record_changeDataLoadbin.Click += new System.EventHandler(tSBtn_shortCut_record_changeDataLoadbin_Click);
+			tSBtn_shortCut_record_snap.AutoSize = false;
+			tSBtn_shortCut_record_snap.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			tSBtn_shortCut_record_snap.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_snap.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_snap.Image");
+			tSBtn_shortCut_record_snap.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_snap.Name = "tSBtn_shortCut_record_snap";
+			tSBtn_shortCut_record_snap.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_snap.Text = "截屏";
+			tSBtn_shortCut_record_snap.Click += new System.EventHandler(tSBtn_shortCut_record_snap_Click);
+			tSBtn_shortCut_op.AutoSize = false;
+			tSBtn_shortCut_op.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_op.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_op.Image");
+			tSBtn_shortCut_op.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_op.Name = "tSBtn_shortCut_op";
+			tSBtn_shortCut_op.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_op.Text = "设置";
+			tSBtn_shortCut_op.Click += new System.EventHandler(tSBtn_shortCut_op_Click);
+			tSBtn_shortCut_record_setSpeed.Name = "tSBtn_shortCut_record_setSpeed";
+			tSBtn_shortCut_record_setSpeed.Size = new System.Drawing.Size(50, 27);
+			tSBtn_shortCut_record_setSpeed.ToolTipText = "播放速率";
+			tSBtn_shortCut_record_setSpeed.TextChanged += new System.EventHandler(tSBtn_shortCut_record_setSpeed_TextChanged);
+			tSBtn_shortCut_record_speedOk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_speedOk.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_speedOk.Image");
+			tSBtn_shortCut_record_speedOk.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_speedOk.Name = "tSBtn_shortCut_record_speedOk";
+			tSBtn_shortCut_record_speedOk.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_record_speedOk.Text = "确定";
+			tSBtn_shortCut_record_speedOk.Click += new System.EventHandler(tSBtn_shortCut_record_speedOk_Click);
+			toolStripSeparator1.Name = "toolStripSeparator1";
+			toolStripSeparator1.Size = new System.Drawing.Size(6, 27);
+			tSBtn_shortCut_record_IP.Name = "tSBtn_shortCut_record_IP";
+			tSBtn_shortCut_record_IP.Size = new System.Drawing.Size(100, 27);
+			tSBtn_shortCut_record_IP.ToolTipText = "IP设置";
+			tSBtn_shortCut_record_IP.Visible = false;
+			tSBtn_shortCut_record_connect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_connect.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_connect.Image");
+			tSBtn_shortCut_record_connect.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_connect.Name = "tSBtn_shortCut_record_connect";
+			tSBtn_shortCut_record_connect.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_record_connect.Text = "连接";
+			tSBtn_shortCut_record_connect.ToolTipText = "连接";
+			tSBtn_shortCut_record_connect.Visible = false;
+			tSBtn_shortCut_record_setAutoFocus.AutoSize = false;
+			tSBtn_shortCut_record_setAutoFocus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_setAutoFocus.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setAutoFocus.Image");
+			tSBtn_shortCut_record_setAutoFocus.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_setAutoFocus.Name = "tSBtn_shortCut_record_setAutoFocus";
+			tSBtn_shortCut_record_setAutoFocus.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_setAutoFocus.Text = "自动调焦";
+			tSBtn_shortCut_record_setAutoFocus.Visible = false;
+			tSBtn_shortCut_record_setAutoFocus.Click += new System.EventHandler(tSBtn_shortCut_record_setAutoFocus_Click);
+			tSBtn_shortCut_record_setFocusNear.AutoSize = false;
+			tSBtn_shortCut_record_setFocusNear.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_setFocusNear.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setFocusNear.Image");
+			tSBtn_shortCut_record_setFocusNear.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_setFocusNear.Name = "tSBtn_shortCut_record_setFocusNear";
+			tSBtn_shortCut_record_setFocusNear.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_setFocusNear.Text = "焦距调近";
+			tSBtn_shortCut_record_setFocusNear.Visible = false;
+			tSBtn_shortCut_record_setFocusNear.Click += new System.EventHandler(tSBtn_shortCut_record_setFocusNear_Click);
+			tSBtn_shortCut_record_setFocusFar.AutoSize = false;
+			tSBtn_shortCut_record_setFocusFar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_setFocusFar.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setFocusFar.Image");
+			tSBtn_shortCut_record_setFocusFar.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_setFocusFar.Name = "tSBtn_shortCut_record_setFocusFar";
+			tSBtn_shortCut_record_setFocusFar.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_setFocusFar.Text = "焦距调远";
+			tSBtn_shortCut_record_setFocusFar.Visible = false;
+			tSBtn_shortCut_record_setFocusFar.Click += new System.EventHandler(tSBtn_shortCut_record_setFocusFar_Click);
+			tSBtn_shortCut_record_setAuto.AutoSize = false;
+			tSBtn_shortCut_record_setAuto.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_setAuto.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setAuto.Image");
+			tSBtn_shortCut_record_setAuto.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_setAuto.Name = "tSBtn_shortCut_record_setAuto";
+			tSBtn_shortCut_record_setAuto.Size = new System.Drawing.Size(24, 24);
+			tSBtn_shortCut_record_setAuto.Text = "打挡板";
+			tSBtn_shortCut_record_setAuto.Visible = false;
+			tSBtn_shortCut_record_setAuto.Click += new System.EventHandler(tSBtn_shortCut_record_setAuto_Click);
+			toolStripSeparator3.Name = "toolStripSeparator3";
+			toolStripSeparator3.Size = new System.Drawing.Size(6, 27);
+			toolStripSeparator3.Visible = false;
+			toolStripSeparator4.Name = "toolStripSeparator4";
+			toolStripSeparator4.Size = new System.Drawing.Size(6, 27);
+			toolStripSeparator4.Visible = false;
+			tSBtn_shortCut_record_creatNUC.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_creatNUC.Image = MileRex.Properties.Resources.cereateNUC;
+			tSBtn_shortCut_record_creatNUC.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_creatNUC.Name = "tSBtn_shortCut_record_creatNUC";
+			tSBtn_shortCut_record_creatNUC.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_record_creatNUC.Text = "创建NUC";
+			tSBtn_shortCut_record_creatNUC.Click += new System.EventHandler(tSBtn_shortCut_record_creatNUC_Click);
+			tSBtn_shortCut_record_changeNUC.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tSBtn_shortCut_record_changeNUC.Image = MileRex.Properties.Resources.startNUC;
+			tSBtn_shortCut_record_changeNUC.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tSBtn_shortCut_record_changeNUC.Name = "tSBtn_shortCut_record_changeNUC";
+			tSBtn_shortCut_record_changeNUC.Size = new System.Drawing.Size(23, 24);
+			tSBtn_shortCut_record_changeNUC.Text = "切换NUC";
+			tSBtn_shortCut_record_changeNUC.Click += new System.EventHandler(tSBtn_shortCut_record_changeNUC_Click);
+			panel_shortCut.Controls.Add(panel_shortCut_playOp1);
+			panel_shortCut.Controls.Add(panel_shortCut_playOp);
+			panel_shortCut.Dock = System.Windows.Forms.DockStyle.Bottom;
+			panel_shortCut.Location = new System.Drawing.Point(0, 240);
+			panel_shortCut.Name = "panel_shortCut";
+			panel_shortCut.Size = new System.Drawing.Size(411, 52);
+			panel_shortCut.TabIndex = 5;
+			panel_shortCut_playOp1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			panel_shortCut_playOp1.BackColor = System.Drawing.Color.LightBlue;
+			panel_shortCut_playOp1.Location = new System.Drawing.Point(0, 0);
+			panel_shortCut_playOp1.Name = "panel_shortCut_playOp1";
+			panel_shortCut_playOp1.Size = new System.Drawing.Size(411, 26);
+			panel_shortCut_playOp1.TabIndex = 7;
+			panel_shortCut_playOp.Dock = System.Windows.Forms.DockStyle.Bottom;
+			panel_shortCut_playOp.Location = new System.Drawing.Point(0, 26);
+			panel_shortCut_playOp.Name = "panel_shortCut_playOp";
+			panel_shortCut_playOp.Size = new System.Drawing.Size(411, 26);
+			panel_shortCut_playOp.TabIndex = 6;
+			timerDraw.Interval = 500;
+			timerDraw.Tick += new System.EventHandler(timerDraw_Tick);
+			timer_getTemp.Interval = 500;
+			timer_getTemp.Tick += new System.EventHandler(timer_getTemp_Tick);
+			timer_getCount.Interval = 500;
+			timer_getCount.Tick += new System.EventHandler(timer_getCount_Tick);
+			timer_record.Interval = 500;
+			timer_record.Tick += new System.EventHandler(timer_record_Tick);
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			BackColor = System.Drawing.Color.WhiteSmoke;
+			ClientSize = new System.Drawing.Size(411, 292);
+			Controls.Add(panel_analysis);
+			DoubleBuffered = true;
+			Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+			MaximizeBox = false;
+			MinimizeBox = false;
+			base.MinimumSize = new System.Drawing.Size(200, 100);
+			base.Name = "FormAnalysis";
+			Text = "图象分析";
+			base.Deactivate += new System.EventHandler(FormAnalysis_Deactivate);
+			base.ResizeBegin += new System.EventHandler(FormAnalysis_ResizeBegin);
+			base.Shown += new System.EventHandler(FormAnalysis_Shown);
+			base.Activated += new System.EventHandler(FormAnalysis_Activated);
+			base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(FormAnalysis_FormClosed);
+			base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(FormAnalysis_FormClosing);
+			base.Resize += new System.EventHandler(FormAnalysis_Resize);
+			base.ResizeEnd += new System.EventHandler(FormAnalysis_ResizeEnd);
+			contextMenuStrip_menus.ResumeLayout(false);
+			panel_palleteScale.ResumeLayout(false);
+			panel_pallete.ResumeLayout(false);
+			panel_analysis.ResumeLayout(false);
+			panel_imageInfo.ResumeLayout(false);
+			panel_subwin.ResumeLayout(false);
+			panel_subwin.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)trackBar_playState).EndInit();
+			toolStrip_shortCut_net.ResumeLayout(false);
+			toolStrip_shortCut_net.PerformLayout();
+			toolStrip_shortCut_analysis_play.ResumeLayout(false);
+			toolStrip_shortCut_analysis_play.PerformLayout();
+			toolStrip_shortCut_record.ResumeLayout(false);
+			toolStrip_shortCut_record.PerformLayout();
+			panel_shortCut.ResumeLayout(false);
+			ResumeLayout(false);
+		}
+	}
+}

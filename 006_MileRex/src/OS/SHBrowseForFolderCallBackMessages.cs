@@ -1,0 +1,6 @@
+#region#using
+#endregion#using
+
+namespace MileRex.OS
+{
+}
