@@ -38,7 +38,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glArrayElement", CharSet = CharSet.Ansi)]
 		private static extern void glArrayElement(Int32 i);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glBegin", CharSet = CharSet.Ansi)]
-		private static extern void glBegin(UInt32 mode);
+		public static extern void glBegin(UInt32 mode);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glBindTexture", CharSet = CharSet.Ansi)]
 		private static extern void glBindTexture(UInt32 target,UInt32 texture);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glBitmap", CharSet = CharSet.Ansi)]
@@ -50,13 +50,13 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glCallLists", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glCallLists(Int32 n,UInt32 type,void*  lists );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClear", CharSet = CharSet.Ansi)]
-		private static extern void glClear(Int32 mask);
+		public static extern void glClear(Int32 mask);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClearAccum", CharSet = CharSet.Ansi)]
 		private static extern void glClearAccum(float red,float green,float blue,float alpha);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClearColor", CharSet = CharSet.Ansi)]
-		private static extern void glClearColor(float red,float green,float blue,float alpha);
+		public static extern void glClearColor(float red,float green,float blue,float alpha);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClearDepth", CharSet = CharSet.Ansi)]
-		private static extern void glClearDepth(double depth);
+		public static extern void glClearDepth(double depth);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClearIndex", CharSet = CharSet.Ansi)]
 		private static extern void glClearIndex(float c);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glClearStencil", CharSet = CharSet.Ansi)]
@@ -72,7 +72,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glColor3dv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glColor3dv(double*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glColor3f", CharSet = CharSet.Ansi)]
-		private static extern void glColor3f(float red,float green,float blue);
+		public static extern void glColor3f(float red,float green,float blue);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glColor3fv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glColor3fv(float*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glColor3i", CharSet = CharSet.Ansi)]
@@ -150,7 +150,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glDeleteTextures", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glDeleteTextures(Int32 n, UInt32* textures);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glDepthFunc", CharSet = CharSet.Ansi)]
-		private static extern void glDepthFunc(UInt32 func);
+		public static extern void glDepthFunc(UInt32 func);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glDepthMask", CharSet = CharSet.Ansi)]
 		private static extern void glDepthMask(Byte flag);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glDepthRange", CharSet = CharSet.Ansi)]
@@ -174,11 +174,11 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEdgeFlagv", CharSet = CharSet.Ansi)]
 		private static extern void glEdgeFlagv(ref Byte flag);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEnable", CharSet = CharSet.Ansi)]
-		private static extern void glEnable(UInt32 cap);
+		public static extern void glEnable(UInt32 cap);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEnableClientState", CharSet = CharSet.Ansi)]
 		private static extern void glEnableClientState(UInt32 array);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEnd", CharSet = CharSet.Ansi)]
-		private static extern void glEnd();
+		public static extern void glEnd();
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEndList", CharSet = CharSet.Ansi)]
 		private static extern void glEndList();
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glEvalCoord1d", CharSet = CharSet.Ansi)]
@@ -210,7 +210,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glFinish", CharSet = CharSet.Ansi)]
 		private static extern void glFinish();
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glFlush", CharSet = CharSet.Ansi)]
-		private static extern void glFlush();
+		public static extern void glFlush();
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glFogf", CharSet = CharSet.Ansi)]
 		private static extern void glFogf(UInt32 pname,float param);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glFogfv", CharSet = CharSet.Ansi)]
@@ -286,7 +286,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glGetTexParameteriv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glGetTexParameteriv(UInt32 target,UInt32 pname,Int32*  @params );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glHint", CharSet = CharSet.Ansi)]
-		private static extern void glHint(UInt32 target,UInt32 mode);
+		public static extern void glHint(UInt32 target,UInt32 mode);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glIndexMask", CharSet = CharSet.Ansi)]
 		private static extern void glIndexMask(UInt32 mask);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glIndexPointer", CharSet = CharSet.Ansi)]
@@ -324,7 +324,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightModelf", CharSet = CharSet.Ansi)]
 		private static extern void glLightModelf(UInt32 pname,float param);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightModelfv", CharSet = CharSet.Ansi)]
-		private static extern unsafe void glLightModelfv(UInt32 pname,float*  @params );
+		public static extern unsafe void glLightModelfv(UInt32 pname,float*  @params );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightModeli", CharSet = CharSet.Ansi)]
 		private static extern void glLightModeli(UInt32 pname,Int32 param);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightModeliv", CharSet = CharSet.Ansi)]
@@ -332,7 +332,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightf", CharSet = CharSet.Ansi)]
 		private static extern void glLightf(UInt32 light,UInt32 pname,float param);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightfv", CharSet = CharSet.Ansi)]
-		private static extern unsafe void glLightfv(UInt32 light,UInt32 pname,float*  @params );
+		public static extern unsafe void glLightfv(UInt32 light,UInt32 pname,float*  @params );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLighti", CharSet = CharSet.Ansi)]
 		private static extern void glLighti(UInt32 light,UInt32 pname,Int32 param);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLightiv", CharSet = CharSet.Ansi)]
@@ -344,7 +344,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glListBase", CharSet = CharSet.Ansi)]
 		private static extern void glListBase(UInt32 _base);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLoadIdentity", CharSet = CharSet.Ansi)]
-		private static extern void glLoadIdentity();
+		public static extern void glLoadIdentity();
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLoadMatrixd", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glLoadMatrixd(double*  m );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glLoadMatrixf", CharSet = CharSet.Ansi)]
@@ -378,7 +378,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glMaterialiv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glMaterialiv(UInt32 face,UInt32 pname,Int32*  @params );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glMatrixMode", CharSet = CharSet.Ansi)]
-		private static extern void glMatrixMode(UInt32 mode);
+		public static extern void glMatrixMode(UInt32 mode);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glMultMatrixd", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glMultMatrixd(double*  m );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glMultMatrixf", CharSet = CharSet.Ansi)]
@@ -394,7 +394,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glNormal3dv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glNormal3dv(double*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glNormal3f", CharSet = CharSet.Ansi)]
-		private static extern void glNormal3f(float nx,float ny,float nz);
+		public static extern void glNormal3f(float nx,float ny,float nz);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glNormal3fv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glNormal3fv(float*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glNormal3i", CharSet = CharSet.Ansi)]
@@ -526,17 +526,17 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glRotated", CharSet = CharSet.Ansi)]
 		private static extern void glRotated(double angle,double x,double y,double z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glRotatef", CharSet = CharSet.Ansi)]
-		private static extern void glRotatef(float angle,float x,float y,float z);
+		public static extern void glRotatef(float angle,float x,float y,float z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glScaled", CharSet = CharSet.Ansi)]
 		private static extern void glScaled(double x,double y,double z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glScalef", CharSet = CharSet.Ansi)]
-		private static extern void glScalef(float x,float y,float z);
+		public static extern void glScalef(float x,float y,float z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glScissor", CharSet = CharSet.Ansi)]
 		private static extern void glScissor(Int32 x,Int32 y,Int32 width,Int32 height);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glSelectBuffer", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glSelectBuffer(Int32 size,UInt32*  buffer );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glShadeModel", CharSet = CharSet.Ansi)]
-		private static extern void glShadeModel(UInt32 mode);
+		public static extern void glShadeModel(UInt32 mode);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glStencilFunc", CharSet = CharSet.Ansi)]
 		private static extern void glStencilFunc(UInt32 func,Int32 _ref,UInt32 mask);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glStencilMask", CharSet = CharSet.Ansi)]
@@ -648,7 +648,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glTranslated", CharSet = CharSet.Ansi)]
 		private static extern void glTranslated(double x,double y,double z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glTranslatef", CharSet = CharSet.Ansi)]
-		private static extern void glTranslatef(float x,float y,float z);
+		public static extern void glTranslatef(float x,float y,float z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex2d", CharSet = CharSet.Ansi)]
 		private static extern void glVertex2d(double x,double y);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex2dv", CharSet = CharSet.Ansi)]
@@ -670,7 +670,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex3dv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glVertex3dv(double*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex3f", CharSet = CharSet.Ansi)]
-		private static extern void glVertex3f(float x,float y,float z);
+		public static extern void glVertex3f(float x,float y,float z);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex3fv", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glVertex3fv(float*  v );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertex3i", CharSet = CharSet.Ansi)]
@@ -700,7 +700,7 @@ namespace CSOpenGLProxy
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glVertexPointer", CharSet = CharSet.Ansi)]
 		private static extern unsafe void glVertexPointer(Int32 size,UInt32 type,Int32 stride,void*  pointer );
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "glViewport", CharSet = CharSet.Ansi)]
-		private static extern void glViewport(Int32 x,Int32 y,Int32 width,Int32 height);
+		public static extern void glViewport(Int32 x,Int32 y,Int32 width,Int32 height);
 
 		// GLU Methods
 		[DllImport ("glu32.DLL", EntryPoint = "gluErrorString")]
@@ -708,9 +708,9 @@ namespace CSOpenGLProxy
 		[DllImport ("glu32.DLL", EntryPoint = "gluGetString")]
 		private static extern ref Byte gluGetString(uint name);
 		[DllImport ("glu32.DLL", EntryPoint = "gluOrtho2D")]
-		private static extern void gluOrtho2D(double left, double right, double bottom, double top);
+		public static extern void gluOrtho2D(double left, double right, double bottom, double top);
 		[DllImport ("glu32.DLL", EntryPoint = "gluPerspective")]
-		private static extern void gluPerspective(double fovy, double aspect, double zNear, double zFar);
+		public static extern void gluPerspective(double fovy, double aspect, double zNear, double zFar);
 		[DllImport ("glu32.DLL", EntryPoint = "gluPickMatrix")]
 		private static extern unsafe void gluPickMatrix(double x, double y, double width, double height, int *viewport);
 		[DllImport ("glu32.DLL", EntryPoint = "gluLookAt")]
@@ -833,7 +833,7 @@ namespace CSOpenGLProxy
 		public static extern Int32 wglUseFontBitmapsA(UInt32 param0,Int32 param1,Int32 param2,Int32 param3);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "wglUseFontBitmapsW", CharSet = CharSet.Ansi)]
 		public static extern Int32 wglUseFontBitmapsW(UInt32 param0,Int32 param1,Int32 param2,Int32 param3);
-		[ DllImport ("OpenGL32.DLL", EntryPoint = "SwapBuffers", CharSet = CharSet.Ansi)]
+		[ DllImport ("GDI32.DLL", EntryPoint = "SwapBuffers", CharSet = CharSet.Ansi)]
 		public static extern Int32 SwapBuffers(UInt32 param0);
 		[ DllImport ("OpenGL32.DLL", EntryPoint = "wglUseFontOutlinesA", CharSet = CharSet.Ansi)]
 		public static extern unsafe Int32 wglUseFontOutlinesA(UInt32 param0,Int32 param1,Int32 param2,Int32 param3,float param4,float param5,Int32 param6,_GLYPHMETRICSFLOAT*  param7 );
