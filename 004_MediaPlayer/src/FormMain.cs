@@ -394,7 +394,7 @@ namespace MediaPlayer
 
             bFlag = InterFaceChannals.SetBlackBorders((uint)EnumData.IrChannel.IrBackup3, 4, 0, 0, 11, 320, 240);
 
-            bFlag = InterFaceChannals.SetGetAdSpeed((uint)EnumData.IrChannel.IrBackup3, (uint)25);
+            bFlag = InterFaceChannals.SetGetAdSpeed((uint)EnumData.IrChannel.IrBackup3, 25);
 
             InterFaceChannals.TemperatureInit((uint)EnumData.IrChannel.IrBackup3, 41.5f, 22.0f, 5.0f, 1.0f, 20.0f, 5.0f);
 
