@@ -239,7 +239,7 @@ namespace Uninstall
 			string sourceDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ReportStd";
 			string targetDir = Application.StartupPath;
 			if (Directory.Exists(sourceDir)) Directory.Delete(sourceDir, true);
-			if (Directory.Exists(targetDir)) Directory.Exists(targetDir);
+			if (Directory.Exists(targetDir)) Directory.Delete(targetDir, true);
 		}
 		/// <summary>
 		/// Paths are relative to this helper's own startup folder.
