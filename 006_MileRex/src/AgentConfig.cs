@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using MileRex.UserControls.WizardCtrl;
 using System;
 using System.Security.Cryptography;
 using System.ComponentModel;
-using MileRex.UserControls.Statements;
-using MileRex.Common;
 using MileRex;
 
 public class AgentConfig
@@ -167,7 +164,10 @@ public class AgentConfig
         /// 热像仪 ZALSAFEN_IR_160_P类型
         /// </summary>
         [DescriptionAttribute("IR-160 Palmir")]
-        DEVICETYPE_ZALSAFEN_IR_160_P = 5
+        DEVICETYPE_ZALSAFEN_IR_160_P = 5,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        ZALSAFEN_Full_HD = 22
     }
 
     /// <summary>
@@ -191,7 +191,10 @@ public class AgentConfig
         /// 热像仪文件ICI_IR_160_P类型
         /// </summary>
         [DescriptionAttribute("IR-160 Palmir")]
-        IRTYPE_ZALSAFEN_IR_160_P = 18
+        IRTYPE_ZALSAFEN_IR_160_P = 18,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        ZALSAFEN_Full_HD = 19
     }
 
     /// <summary>
@@ -227,7 +230,10 @@ public class AgentConfig
         /// 迅赛特类型
         /// </summary>
         [DescriptionAttribute("CA-1878T")]
-        IRTYPE_CA1878 = 22
+        IRTYPE_CA1878 = 22,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        CA_Obbera = 23
     }
 
     /// <summary>
@@ -263,7 +269,10 @@ public class AgentConfig
         /// 迅赛特类型
         /// </summary>
         [DescriptionAttribute("CA-1878T")]
-        DEVICETYPE_CA1878 = 23
+        DEVICETYPE_CA1878 = 23,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        CA_Obbera = 24
     }
     /// <summary>
     /// 耐力.
@@ -274,7 +283,10 @@ public class AgentConfig
         /// 热像仪Dwyer_TIC_30类型
         /// </summary>
         [DescriptionAttribute("TiC-30")]
-        DEVICETYPE_TIC_30 = 5
+        DEVICETYPE_TIC_30 = 5,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        Garnonor_RayEye = 6
     }
 
     /// <summary>
@@ -286,7 +298,10 @@ public class AgentConfig
         /// 热像仪文件TIC_10_20_30类型
         /// </summary>        
         [DescriptionAttribute("TiC-10 20 30")]
-        IRTYPE_TIC_10_20_30 = 12
+        IRTYPE_TIC_10_20_30 = 12,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        Garnonor_RayEye = 13
     }
 
     /// <summary>
@@ -311,7 +326,10 @@ public class AgentConfig
         /// 热像仪GTi60+类型
         /// </summary>
         [DescriptionAttribute("GalvoNix60+")]
-        DEVICETYPE_GalvoNix60plus = 21
+        DEVICETYPE_GalvoNix60plus = 21,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        GALVONIX_PORTATHERM320 = 22
     }
 
     /// <summary>
@@ -335,7 +353,10 @@ public class AgentConfig
         /// 热像仪文件 GalvoNix60plus类型
         /// </summary>
         [DescriptionAttribute("GalvoNix60+")]
-        IRTYPE_GalvoNix60plus = 19
+        IRTYPE_GalvoNix60plus = 19,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        GALVONIX_PORTATHERM320 = 20
     }
     /// <summary>
     /// UNI-T UTi 160C类型
@@ -346,7 +367,10 @@ public class AgentConfig
         /// 华盛类型
         /// </summary>
         [DescriptionAttribute("UTi160C")]
-        DEVICETYPE_UTI160C = 5
+        DEVICETYPE_UTI160C = 5,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        TIR_TI400 = 6
     }
 
     /// <summary>
@@ -358,7 +382,10 @@ public class AgentConfig
         /// 华盛类型
         /// </summary>
         [DescriptionAttribute("UTi160C")]
-        IRTYPE_UTI160C = 12
+        IRTYPE_UTI160C = 12,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        TIR_TI400 = 13
     }
 
     /// <summary>
@@ -370,7 +397,10 @@ public class AgentConfig
         /// 中安德温度 ZADH388类型
         /// </summary>
         [DescriptionAttribute("BRIRETEC-H388/HD680")]
-        DEVICETYPE_ZADH388 = 29
+        DEVICETYPE_ZADH388 = 29,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        BRIRETEC_TIM_04 = 30
     }
 
     /// <summary>
@@ -382,7 +412,10 @@ public class AgentConfig
         /// 中安德温度类型
         /// </summary>
         [DescriptionAttribute("BRIRETEC-H388/HD680")]
-        IRTYPE_ZADH388 = 37
+        IRTYPE_ZADH388 = 37,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        BRIRETEC_TIM_04 = 38
     }
     /// <summary>
     /// 防由近及远
@@ -454,6 +487,14 @@ public class AgentConfig
         /// </summary>
         [DescriptionAttribute("XC600系列")]
         DEVICETYPE_XC600 = 34,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        TALLAFEN_TIX320 = 35,
+    }
+
+    public enum MachineType_Quarezo
+    {
+        Quarezo_TherView,
     }
     /// <summary>
     /// 防由近及远系列
@@ -555,6 +596,14 @@ public class AgentConfig
         /// </summary>
         [DescriptionAttribute("IR08-AC-V8")]
         IRTYPE_AC060V = 41,
+
+        // The reseller's own model: the default entry of its list, after the models above.
+        TALLAFEN_TIX320 = 42,
+    }
+
+    public enum IRFILE_TYPE_Quarezo
+    {
+        Quarezo_TherView,
     }
 
     /// <summary>

@@ -8,12 +8,9 @@ using System.Xml.Linq;
 using System.Diagnostics;
 using Microsoft.Win32;
 using CSOpenGL;
-using ChannelSub.Common;
-using MileRex.Common;
 using System.Data.SqlClient;
 using System.IO;
 using System.Drawing;
-using ChannelSub.MotorSet;
 
 namespace MileRex
 {

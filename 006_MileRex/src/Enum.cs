@@ -249,6 +249,15 @@ public enum SystemMode
     Analysis, //分析模式
     
 	Report,//报告模式
+
+    // Modes named by the other parts of the program; each is a value of its own.
+    Normal,
+    IRTemper,
+    Operate,
+    Measure,
+    MileRex,
+    SingleCom,
+    None,
 }
 
 /// <summary>
@@ -271,7 +280,8 @@ public enum OperateLeveSpan
 public enum PageState
 {
     Horizontal, //横向 0
-    Vertical //纵向 1
+    Vertical, //纵向 1
+    ROW = Horizontal, //横向: the page is turned to landscape
 }
 
 /// <summary>
@@ -292,6 +302,7 @@ public enum TemplateType
 {
     MoreTemplate, //同一页面多个模板 0
     MorePage, //多个页面，同一模板 1
+    New_Create_IR_Merge, //新建报表时按红外融合模板创建 2
 } 
 
 /// <summary>
@@ -329,6 +340,10 @@ public enum ViewArrange
     LeftRight, //左右排版
     RightLeft,
     BottomTop,
+    // The plain view, with no arrangement: the IR image alone.
+    orgin = Orgin,
+    None = Orgin,
+    IR = Orgin,
 }   
 
 /// <summary>
@@ -440,6 +455,11 @@ public enum TempFilter
     /// 没选
     /// </summary>
     None,
+
+    /// <summary>
+    /// 没选: no filter, the same value as None
+    /// </summary>
+    Closed = None,
 }
 
 /// <summary>
@@ -562,6 +582,9 @@ public enum MachineType
     , DEVICETYPE_D600 = 34
     , DEVICETYPE_UPC384V2 = 35 //16bit数据
 
+    , DEVICETYPE_HM120 = 36         // 120×160
+    , DEVICETYPE_HM400 = 37         // 80×80
+
     , DEVICETYPE_UNKNOWN = 250      // 未知型号         
 
 }
@@ -604,6 +627,15 @@ public enum SaveAsStyle
     E_TEMP_GRAPH,
     E_TEMP_UNGRAPH_THUMB,
     E_TEMP_GRAPH_THUMB,
+
+    // The same styles by what the saved file holds: a colour picture, the temperatures, or
+    // the temperatures with the colour picture as thumbnail; each with or without the graphs.
+    ColorImage = E_UNTEMP_UNGRAPH,
+    ColorImageWithRuleGraph = E_UNTEMP_GRAPH,
+    TempImage = E_TEMP_UNGRAPH,
+    TempImageWithRuleGraph = E_TEMP_GRAPH,
+    ColorTempImage = E_TEMP_UNGRAPH_THUMB,
+    ColorTempImageWithRuleGraph = E_TEMP_GRAPH_THUMB,
 }
 
 /// <summary>

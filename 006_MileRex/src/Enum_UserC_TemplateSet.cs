@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MileRex.Data;
-using MileRex.Views;
 
 /// <summary>
 /// 通过什么打开模板
@@ -39,7 +38,8 @@ public enum ReportDataAssignStyle
     /// CopyMemory is 0, so an unset reportDataAssignStyle in OpenTemplateParam selects it.
     /// </summary>
     CopyMemory,
-    FileData
+    FileData,
+    TempData
 }
 
 /// <summary>

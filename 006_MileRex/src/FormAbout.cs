@@ -1,12 +1,13 @@
 using System.ComponentModel;
 using MileRex.UserControls.About;
+using MileRex.Data;
 
 namespace MileRex
 {
     /// <summary>
     /// Dialog that hosts exactly one About control, chosen by fm.dfm.systemAgent.
     /// </summary>
-    public class FormAbout : System.Windows.Forms.Form
+    public partial class FormAbout : System.Windows.Forms.Form
     {
         #region ----------------------Member variable declaration---------------------
 

@@ -92,9 +92,9 @@ namespace MileRex
         public bool drawLineing;
         private float maxADScale;
         private float minADScale;
-        private Bitmap bmpXMin = Resources.LeftAdj;
-        private Bitmap bmpXMax = Resources.RightAdj;
-        private Bitmap bmpXAve = Resources.CenterAdj;
+        private Bitmap bmpXMin = Properties.Resources.LeftAdj;
+        private Bitmap bmpXMax = Properties.Resources.RightAdj;
+        private Bitmap bmpXAve = Properties.Resources.CenterAdj;
         private float[] countBuf = new float[0x100];
         public float channelMaxTemp;
         public float channelMinTemp;

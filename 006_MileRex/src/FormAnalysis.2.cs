@@ -13,6 +13,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex
 {
@@ -21,9 +22,8 @@ namespace MileRex
 	/// LanlaBex call, and dcl.playMode picks the source in creatChannel: 1 USB, 2 and 5
 	/// IDE, 3 and 4 network, 6 merge, 11 MELVIRIX.
 	/// </summary>
-	public class FormAnalysis : Form
+	public partial class FormAnalysis : Form
 	{
-		public string formSn = "fAnalysis_formSn";
 
 		/// <summary>
 		/// Current frame number, kept in step with the slider; starts at 1.
@@ -87,7 +87,6 @@ namespace MileRex
 		/// </summary>
 		public bool initStartRecord = true;
 
-		private IContainer components;
 
 		public BackGroundPanel panel_subwin;
 
@@ -279,7 +278,6 @@ namespace MileRex
 
 		public ToolStripMenuItem TSpMenuItem_distance;
 
-		public FormMain fm;
 
 		public FormCCDPLAY fCCDPlay;
 
@@ -289,7 +287,7 @@ namespace MileRex
 
 		public ChartAnalysis ca;
 
-		public Data.DataGraph dg;
+		public Data.DataChannelSubItem.DataGraph dg;
 
 		public Data.DataCommon dcn;
 
@@ -415,112 +413,6 @@ namespace MileRex
 		/// </summary>
 		public bool resizeFlag;
 
-		/// <summary>
-		/// Border sizes are measured before any layout change: form size minus panel_analysis size,
-		/// plus 2. initIDESubWin adds them to the image size for a single-frame window that keeps
-		/// its border.
-		/// </summary>
-		public FormAnalysis(FormMain fm)
-		{
-			InitializeComponent();
-			this.fm = fm;
-			dfm = fm.dfm;
-			fm.dfm.form_border_width = base.Width - panel_analysis.Width + 2;
-			fm.dfm.form_border_hegiht = base.Height - panel_analysis.Height + 2;
-			ds = fm.ds;
-			dcl = new Data.DataChannel();
-			dcn = new Data.DataCommon();
-			aFunction = fm.aFunction;
-			chartPara = new AnalysisChartPara();
-			chartPara.m_analyPara.distance = 0f;
-			chartPara.m_analyPara.entirTemp = 0f;
-			chartPara.m_analyPara.humidity = 0f;
-			chartPara.m_analyPara.radiance = 0f;
-			dcl.fileFullName = fm.fileFullName;
-			dcl.playMode = fm.dfm.playMode;
-			dcl.IsReport = fm.IsReport;
-			dcl.comPort = fm.dfm.comPort;
-			dcl.usbPosition = fm.dfm.usbPosition;
-			MenuItem menuItem = fm.menuItem_monitor_machine.MenuItems[(int)fm.dfm.machineType];
-			string text = menuItem.Text;
-			dcl.dataLoadBinPath = fm.proFunction.getDataLoadBinDir(text) + "\\DATALOAD.BIN";
-			panel_subwin._fAnalysis = this;
-			// formIndex must be set before creatChannel and before any LanlaBex call,
-			// since it identifies this window's channel in every call.
-			getFormIndex(dcl.playMode);
-			label_unit.Text = "IR_" + formIndex;
-			ca = new ChartAnalysis();
-			creatChannel();
-			// dcl.bFlag is read after creatChannel. When false, the remaining setup is skipped and
-			// dg stays null, which FormAnalysis_Activated tests before doing anything.
-			if (!dcl.bFlag)
-			{
-				Close();
-			}
-			else
-			{
-				ca.initVariableData(dcl.imageWidth, dcl.imageHeight);
-				dcl.dp = new Data.DataPallete();
-				dg = new Data.DataGraph();
-				dg.pointIndex = -1;
-				dwg = new DrawGraph(fm);
-				dwg._fAnalysis = this;
-				dwg._dg = dg;
-				gp = panel_subwin.CreateGraphics();
-				panel_subwin.CreateGraphics().InterpolationMode = InterpolationMode.HighQualityBicubic;
-				fm.proFunction.dataBindComBoxZoomFactor(this, fm.tSComboBox_changeSize, 300, 50, 25);
-				fm.dfm.factor.X = 0f;
-				fm.dfm.factor.Y = 0f;
-				fm.proFunction.initFormAnalysisSize(this, fm.dfm.factor);
-				fm.aFunction.dclInitCopy(fm.dfm, fm.dcl, dcl);
-				// Measurement parameters are pushed to the channel only when the main form's
-				// m_Pramaterflag is set.
-				if (fm.dfm.m_Pramaterflag)
-				{
-					LanlaBex.SetTempParam(formIndex, dcl.evn_temp, dcl.distance, dcl.emissivity, dcl.humidity, dcl.temp_adjust);
-				}
-				// The live modes 1, 3 and 4 also copy the recording settings.
-				if (1 == dcl.playMode || 3 == dcl.playMode || 4 == dcl.playMode)
-				{
-					fm.aFunction.dclRecordCopy(fm.dfm, dcl);
-				}
-				optionSetInit();
-				fm.scToolTip.AutoPopDelay = 25000;
-				fm.scToolTip.InitialDelay = 500;
-				fm.scToolTip.ReshowDelay = 0;
-				fm.scToolTip.ShowAlways = true;
-				fm.scToolTip.SetToolTip(panel_pallete, ds.sysytemsurpluslang(clickpalette, fm.dfm.systemLanguage));
-				fm.scToolTip.SetToolTip(label_max_temp, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
-				fm.scToolTip.SetToolTip(label_min_temp, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
-				fm.scToolTip.SetToolTip(panel_scale, ds.sysytemsurpluslang("douClickShowAdj", fm.dfm.systemLanguage));
-				// Only "f" selects Fahrenheit here; any other tempFormat value selects Celsius.
-				if ("f" == fm.dfm.tempFormat)
-				{
-					LanlaBex.IrFrameFCTempMode(formIndex, bC: false);
-				}
-				else
-				{
-					LanlaBex.IrFrameFCTempMode(formIndex, bC: true);
-				}
-				dcl.shootTime = fm.proFunction.getRecordTime(this, 1);
-				initFormAnalysis = new InitFormAnalysis(this);
-				initFormAnalysis.setForm();
-				DrawScale();
-				fm.setEdition.setFormAnalysisItemState(fm.ecf, this);
-				initFormMenuState();
-				fm.proFunction.imageTempAdjust(this);
-				fm.aFunction.setSystemICON(this);
-				// Only a window whose recorder initialised becomes the main form's current window
-				// during construction.
-				if (dcl.recordInit)
-				{
-					fm.dfm.curFAnalysis = this;
-				}
-				TSpMenuItem_distance.Visible = dfm.actualDistance;
-				tSBtn_shortCut_record_changeNUC.Visible = dfm.NUCflag;
-				tSBtn_shortCut_record_creatNUC.Visible = dfm.NUCflag;
-			}
-		}
 
 		public void initFormSize(bool isReport)
 		{
@@ -536,11 +428,11 @@ namespace MileRex
 			// Only "c" selects Celsius here; any other tempFormat value selects Fahrenheit.
 			if (fm.dfm.tempFormat == "c")
 			{
-				LanlaBex.IrFrameFCTempMode(formIndex, bC: true);
+				LanlaBex.IrFrameFCTempMode(formIndex, true);
 			}
 			else
 			{
-				LanlaBex.IrFrameFCTempMode(formIndex, bC: false);
+				LanlaBex.IrFrameFCTempMode(formIndex, false);
 			}
 			fm.aFunction.upDateScale(this);
 		}
@@ -979,8 +871,8 @@ namespace MileRex
 		{
 			fm.dfm.getPointTempFlag = false;
 			fm.Cursor = Cursors.Default;
-			LanlaBex.SetIRCrossTempFlag(formIndex, bSetFlag: false);
-			LanlaBex.IsVisibleIrPointPos(formIndex, bVisible: false);
+			LanlaBex.SetIRCrossTempFlag(formIndex, false);
+			LanlaBex.IsVisibleIrPointPos(formIndex, false);
 			fm.statusBar_clew.Panels[1].Text = "";
 		}
 
@@ -1017,87 +909,6 @@ namespace MileRex
 			}
 		}
 
-		/// <summary>
-		/// Teardown order matters. The timers stop first so no tick reaches the channel after
-		/// IrStop, and the 100 ms pause follows IrStop before the form is removed from the main
-		/// form's lists. Exceptions are shown in a message box instead of propagating.
-		/// </summary>
-		public void FormAnalysis_FormClosed(object sender, FormClosedEventArgs e)
-		{
-			try
-			{
-				FormAnalysis formAnalysis = (FormAnalysis)sender;
-				switch (dcl.playMode)
-				{
-				case 1u:
-					fm.tSBtn_S_operater_USB.Enabled = true;
-					fm.aFunction.changelistViewSizeFile();
-					fm.dcl.recordShow = false;
-					break;
-				case 3u:
-				case 4u:
-					fm.aFunction.changelistViewSizeFile();
-					fm.dcl.recordShow = false;
-					break;
-				case 6u:
-					fm.fAnalysisMerge = null;
-					break;
-				}
-				timer_getTemp.Enabled = false;
-				timerDraw.Enabled = false;
-				LanlaBex.IrStop(formIndex);
-				System.Threading.Thread.Sleep(100);
-				fm.aFunction.deleteForm_listView(this);
-				fm.aFunction.deleteFormAnalysis(formAnalysis.formIndex);
-				fm.aFunction.deleteFormTrend(this);
-				fm.aFunction.deletFormWTrend(this);
-				fm.aFunction.FormMainStatusBar(this);
-				if (fm.aFunction.checkFormAnalysislast())
-				{
-					fm.aFunction.clearSelectButtonState(this);
-					fm.toolStrip_shortCut_analysisOp.Enabled = false;
-					setToolChartState(flag: false);
-					setZoomState(enableFlag: false);
-					fm.menuItem_file_saveIR.Enabled = false;
-					fm.menuItem_op_IRcut.Enabled = false;
-					formCloseSetMenuStae();
-				}
-				fm.aFunction.deleteWavFile(this);
-				// For an overlaid window without an fCCDPlay, the method returns here. The menu
-				// reset, report removal and DisposeObject below then do not run.
-				if (dcl.overLayFlag)
-				{
-					if (fCCDPlay == null)
-					{
-						return;
-					}
-					fCCDPlay.ccdDataExist = false;
-					fCCDPlay.dg.chartInfoDic.Clear();
-					fCCDPlay.dwg.getPointsCCD(dg, isAddPoint: false, transFlag: false, "-1");
-					fCCDPlay.initTracBar();
-				}
-				// curFAnalysis is cleared only when no IR or CCD window remains.
-				if (fm.dfm.formsList.Count == 0 && fm.formCCDList.Count == 0)
-				{
-					fm.dfm.curFAnalysis = null;
-				}
-				setStateForFormClosed();
-				if (fm.IsReport)
-				{
-					fm.fReport.reportPanel.dgvOperation.clearData(this, false);
-					if (fm.reportView != null && fm.fReport.reportPanel.list_FormAnalysisList.Contains(this))
-					{
-						fm.aFunction.deleteFormPanel(this);
-						fm.fReport.reportPanel.list_FormAnalysisList.Remove(this);
-					}
-				}
-				DisposeObject();
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(ex.ToString());
-			}
-		}
 
 		public void setZoomState(bool enableFlag)
 		{
@@ -1207,39 +1018,39 @@ namespace MileRex
 			switch (fm.dfm.currentSelect)
 			{
 			case 0:
-				dg.chartID = 240;
+				dg.chartID = (Graphic)240;
 				dg.pointIndex = -1;
 				break;
 			case 1:
-				dg.chartID = 1;
+				dg.chartID = (Graphic)1;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 2:
-				dg.chartID = 2;
+				dg.chartID = (Graphic)2;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 3:
-				dg.chartID = 3;
+				dg.chartID = (Graphic)3;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 4:
-				dg.chartID = 4;
+				dg.chartID = (Graphic)4;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 5:
-				dg.chartID = 5;
+				dg.chartID = (Graphic)5;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 6:
-				dg.chartID = 6;
+				dg.chartID = (Graphic)6;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 128:
-				dg.chartID = 128;
+				dg.chartID = (Graphic)128;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 129:
-				dg.chartID = 129;
+				dg.chartID = (Graphic)129;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 133:
@@ -1247,11 +1058,11 @@ namespace MileRex
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 240:
-				dg.chartID = 240;
+				dg.chartID = (Graphic)240;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			case 241:
-				dg.chartID = 241;
+				dg.chartID = (Graphic)241;
 				fm.aFunction.setSelectedButton(dg.chartID, this);
 				break;
 			}
@@ -1274,65 +1085,6 @@ namespace MileRex
 			}
 		}
 
-		/// <summary>
-		/// dg is null when construction stopped early, and such a window changes no main-form
-		/// state.
-		/// </summary>
-		public void FormAnalysis_Activated(object sender, EventArgs e)
-		{
-			if (dg != null)
-			{
-				fm.dfm.curPlayMode = dcl.playMode;
-				fm.dfm.curFAnalysis = this;
-				fm.dcn.netChannelID = formIndex;
-				fm.menuItem_measure_range.Enabled = true;
-				fm.toolStrip_shortCut_analysisOp.Enabled = true;
-				dcl.formActived = true;
-				fm.aFunction.FormRefrush(this);
-				fm.aFunction.FormMainStatusBar(this);
-				fm.aFunction.clearListViewItemColorTest();
-				fm.aFunction.changeListViewItemColorTest(this);
-				fm.aFunction.showCurFormAnalysisDataTest(fm, this);
-				aFunction.changeListViewDataSize(this);
-				fm.aFunction.setBrodcastState(this);
-				fm.aFunction.InitFileFourPara(this);
-				if (dcl.playMode == 2)
-				{
-					fm.label_explain.Text = ds.sysytemsurpluslang(playwin, fm.dfm.systemLanguage);
-				}
-				else
-				{
-					fm.label_explain.Text = ds.sysytemsurpluslang(monitorwin, fm.dfm.systemLanguage);
-				}
-				// A curFramCount of -1 leaves the frame counter text unchanged.
-				if (-1 != curFramCount)
-				{
-					fm.statusBar_clew.Panels[2].Text = ca.m_adCount + " - " + curFramCount;
-				}
-				fm.toolStrip_shortCut_analysisOp.Enabled = true;
-				fm.tSBtn_S_operater_D_trend.Enabled = true;
-				if (fm.formCCDList.Count != 0)
-				{
-					fm.tSBtn_S_operater_fusion.Enabled = true;
-					fm.menuItem_op_fusion.Enabled = true;
-				}
-				if (dg.deleteChartInfo.Count != 0)
-				{
-					fm.tSpBtn_S_toolChart_redoChart.Enabled = true;
-				}
-				else
-				{
-					fm.tSpBtn_S_toolChart_redoChart.Enabled = false;
-				}
-				if (!fm.menuItem_file_saveIR.Enabled)
-				{
-					fm.menuItem_file_saveIR.Enabled = true;
-				}
-				changeMenuState();
-				getRecInfo();
-				setTempRangeState(enableFlag: true);
-			}
-		}
 
 		/// <summary>
 		/// In mode 4, zoom is the inverse of the temperature-range menu: disabled while the window
@@ -1698,13 +1450,13 @@ namespace MileRex
 		{
 			if (fMonReFlag && 2 != dcl.recordFileType)
 			{
-				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, bSound: false);
+				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, false);
 				LanlaBex.SetRecordExtra(formIndex, "", dcl.ad_decp);
 				LanlaBex.IrStartRecord(formIndex, 10012u, dcl.IsWriteGrapFlag);
 			}
 			else
 			{
-				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, bSound: false);
+				LanlaBex.IrRecordInit(formIndex, path, cycle, dcl.speedNums, dcl.recordFileType, false);
 				LanlaBex.SetRecordExtra(formIndex, "", dcl.ad_decp);
 				LanlaBex.IrStartRecord(formIndex, 10010u, dcl.IsWriteGrapFlag);
 			}
@@ -2629,7 +2381,7 @@ namespace MileRex
 		/// Leaves chartAdjust set only on the chart keyed SN; null or an unknown key clears every
 		/// chart.
 		/// </summary>
-		private int chartAdjustState(Data.DataGraph dg, string SN)
+		private int chartAdjustState(Data.DataChannelSubItem.DataGraph dg, string SN)
 		{
 			foreach (string key in dg.chartInfoDic.Keys)
 			{
@@ -2744,7 +2496,7 @@ namespace MileRex
 		/// </summary>
 		private bool IsSnExistTrend(string str, short type)
 		{
-			foreach (FormTrend formTrend in fm.dfm.formTrendList)
+			foreach (MileRex.Component.FormTrend formTrend in fm.dfm.formTrendList)
 			{
 				if (formTrend != null && !formTrend.redoUndoDeleteFlag && str == formTrend.chartSn && type == formTrend.m_delineationType && this == formTrend.fAnalysis)
 				{
@@ -2780,8 +2532,8 @@ namespace MileRex
 					dg.chartInfoDic[chartSn].delineationType = dcl.delineationType;
 				}
 			}
-			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
-			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new MileRex.Component.FormTrend(this, chartSn);
+			MileRex.Component.FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
 			changeTrendState(formTrend);
 			formTrend.Text = formTrend.SetFormTrendText(1);
 			formTrend.m_delineationType = 1;
@@ -2810,8 +2562,8 @@ namespace MileRex
 					dg.chartInfoDic[chartSn].delineationType = dcl.delineationType;
 				}
 			}
-			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
-			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new MileRex.Component.FormTrend(this, chartSn);
+			MileRex.Component.FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
 			changeTrendState(formTrend);
 			formTrend.Text = formTrend.SetFormTrendText(2);
 			formTrend.m_delineationType = 2;
@@ -2852,8 +2604,8 @@ namespace MileRex
 			{
 				dcl.trendFlag = true;
 			}
-			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new FormTrend(this, chartSn);
-			FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+			fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1] = new MileRex.Component.FormTrend(this, chartSn);
+			MileRex.Component.FormTrend formTrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
 			changeTrendState(formTrend);
 			formTrend.Text = formTrend.SetFormTrendText(0);
 			formTrend.m_delineationType = 0;
@@ -2862,7 +2614,7 @@ namespace MileRex
 			InitSetMeTop(formTrend);
 		}
 
-		public void InitSetMeTop(FormTrend fTrend)
+		public void InitSetMeTop(MileRex.Component.FormTrend fTrend)
 		{
 			if (fm.IsReport)
 			{
@@ -2870,7 +2622,7 @@ namespace MileRex
 			}
 		}
 
-		private void changeTrendState(FormTrend fTrend)
+		private void changeTrendState(MileRex.Component.FormTrend fTrend)
 		{
 			aFunction.openReportFormTrend(fTrend);
 		}
@@ -2901,7 +2653,7 @@ namespace MileRex
 			string text = dwg.getSelectedChartSn();
 			if (text != "-1")
 			{
-				short chart_id = dg.chartInfoDic[text].chart_id;
+				short chart_id = (short)dg.chartInfoDic[text].chart_id;
 				if (chart_id == 1 || chart_id == 2 || chart_id == 6)
 				{
 					return;
@@ -2929,48 +2681,14 @@ namespace MileRex
 			}
 			Data.ChartInfo chartInfo = fm.fAnalysisMerge.dg.chartInfoDic[text2];
 			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
-			LanlaBex.SetGraphMapStrRegionTempFlag(formIndex, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2], text, bTemp: false, bAlarm: false, bScreenCapture: false, bSync: false);
+			LanlaBex.SetGraphMapStrRegionTempFlag(formIndex, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2], text, false, false, false, false);
 			LanlaBex.Ir_MergeAddMergeGraph(fm.formIndexM, formIndex, text, text2, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
 			fm.fAnalysisMerge.dwg.setRegion_Curve(text2);
-			fm.fAnalysisMerge.dwg.getPoints(fm.fAnalysisMerge.dg, isAddPoint: false, transFlag: false, "-1");
+			fm.fAnalysisMerge.dwg.getPoints(fm.fAnalysisMerge.dg, false, false, "-1");
 			closeflag = false;
 			LanlaBex.NeedPaint(fm.formIndexM);
 		}
 
-		/// <summary>
-		/// Runs on every message. 1124 redraws the scale and is sent by
-		/// tSpMenuItem_areaAdjust_Click. 1125 refreshes the sensor reading and is consumed without
-		/// reaching base.WndProc. 1126 starts reOpen.
-		/// </summary>
-		protected override void WndProc(ref Message Msg)
-		{
-			if (1124 == Msg.Msg)
-			{
-				fm.aFunction.upDateScale(this);
-			}
-			// panel_subwin is forced back to m_pannelWidth × m_pannelHeight on every message, so
-			// size changes made elsewhere do not stick. Only FormAnalysis_Resize, during a user
-			// drag, updates those fields.
-			if (m_pannelHeight != panel_subwin.Height)
-			{
-				panel_imageInfo.Height = m_pannelHeight;
-				panel_subwin.Height = m_pannelHeight;
-			}
-			if (m_pannelWidth != panel_subwin.Width)
-			{
-				panel_subwin.Width = m_pannelWidth;
-			}
-			if (1125 == Msg.Msg)
-			{
-				getRecInfo();
-				return;
-			}
-			if (1126 == Msg.Msg)
-			{
-				reOpen();
-			}
-			base.WndProc(ref Msg);
-		}
 
 		/// <summary>
 		/// Handles a lost connection at most once. connectState becomes GetFail before the
@@ -3097,7 +2815,7 @@ namespace MileRex
 				return;
 			}
 			LanlaBex.GetBackGroundImageData(formIndex, array, num);
-			Rectangle rect = new Rectangle(0, 0, panel_subwin.Width, height);
+			System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, panel_subwin.Width, height);
 			BitmapData bitmapData = image.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 			IntPtr scan = bitmapData.Scan0;
 			Marshal.Copy(array, 0, scan, num);
@@ -3133,7 +2851,7 @@ namespace MileRex
 				return;
 			}
 			LanlaBex.GetScaleImgData(formIndex, array, (uint)num);
-			Rectangle rect = new Rectangle(0, 0, panel_scale.Width, height);
+			System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, panel_scale.Width, height);
 			BitmapData bitmapData = scaleImage.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 			IntPtr scan = bitmapData.Scan0;
 			Marshal.Copy(array, 0, scan, num);
@@ -3158,7 +2876,7 @@ namespace MileRex
 				{
 					fm.fReport.reportPanel.dgvOperation.DelChart(this, dg.selectedSn);
 				}
-				dwg.deleteAChartTest(dg.selectedSn, isAddPoint: false);
+				dwg.deleteAChartTest(dg.selectedSn, false);
 				dg.selectedSn = "-1";
 			}
 		}
@@ -3312,15 +3030,7 @@ namespace MileRex
 			}
 		}
 
-		private void FormAnalysis_ResizeBegin(object sender, EventArgs e)
-		{
-			resizeFlag = true;
-		}
 
-		private void FormAnalysis_ResizeEnd(object sender, EventArgs e)
-		{
-			resizeFlag = false;
-		}
 
 		private void trackBar_playState_Scroll(object sender, EventArgs e)
 		{
@@ -3453,845 +3163,6 @@ namespace MileRex
 			}
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 
-		private void InitializeComponent()
-		{
-			components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormAnalysis));
-			contextMenuStrip_menus = new System.Windows.Forms.ContextMenuStrip(components);
-			tSpMenuItem_tempRange = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_blank1 = new System.Windows.Forms.ToolStripSeparator();
-			tSpMenuItem_pallete = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_isotherm = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_imageAdjust = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_areaAdjust = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_blank2 = new System.Windows.Forms.ToolStripSeparator();
-			tSpMenuItem_tempMark = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_parameterOp = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_blank3 = new System.Windows.Forms.ToolStripSeparator();
-			tSpMenuItem_history = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_distributing = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_trend = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_wholeFrameTrend = new System.Windows.Forms.ToolStripMenuItem();
-			TSpMenuItem_dataExport = new System.Windows.Forms.ToolStripMenuItem();
-			TSpMenuItem_startRecordTemp = new System.Windows.Forms.ToolStripMenuItem();
-			TSpMenuItem_endRecordTempData = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_blank4 = new System.Windows.Forms.ToolStripSeparator();
-			tSpMenuItem_Show3D = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_ChangeIR = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_addToMerge = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_layerAdjust = new System.Windows.Forms.ToolStripMenuItem();
-			ToolStripMenuItem_copyImage = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_saveImage = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_blank5 = new System.Windows.Forms.ToolStripSeparator();
-			tSpMenuItem_clearAll = new System.Windows.Forms.ToolStripMenuItem();
-			tSpMenuItem_deleteIR = new System.Windows.Forms.ToolStripMenuItem();
-			TSpMenuItem_closeForm = new System.Windows.Forms.ToolStripMenuItem();
-			TSpMenuItem_distance = new System.Windows.Forms.ToolStripMenuItem();
-			panel_palleteScale = new System.Windows.Forms.Panel();
-			label_unit = new System.Windows.Forms.Label();
-			panel_scale = new MileRex.BackGroundPanel();
-			label_min_temp = new System.Windows.Forms.Label();
-			label_max_temp = new System.Windows.Forms.Label();
-			panel_pallete = new System.Windows.Forms.Panel();
-			panel_isotherm2 = new System.Windows.Forms.Panel();
-			panel_isotherm1 = new System.Windows.Forms.Panel();
-			panel_analysis = new System.Windows.Forms.Panel();
-			panel_imageInfo = new System.Windows.Forms.Panel();
-			panel_subwin = new MileRex.BackGroundPanel();
-			trackBar_playState = new System.Windows.Forms.TrackBar();
-			toolStrip_shortCut_net = new System.Windows.Forms.ToolStrip();
-			tSBtn_shortCut_net_setAutoFocus = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_net_setFocusNear = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_net_setFocusFar = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_net_setAuto = new System.Windows.Forms.ToolStripButton();
-			progressBar_record = new System.Windows.Forms.ProgressBar();
-			toolStrip_shortCut_analysis_play = new System.Windows.Forms.ToolStrip();
-			toolSS1_shortCut_analysis_play = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_analysis_start = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_rw = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_rew = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_play = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_pause = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_stop = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_off = new System.Windows.Forms.ToolStripButton();
-			tSTBox_shortCut_analysis_speed = new System.Windows.Forms.ToolStripTextBox();
-			tSBtn_shortCut_ff = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_end = new System.Windows.Forms.ToolStripButton();
-			toolSS1_shortCut_analysis_playSpeed = new System.Windows.Forms.ToolStripSeparator();
-			tSTBox_shortCut_analysis_speedOk = new System.Windows.Forms.ToolStripButton();
-			toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_analysis_snop = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_repeat = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_analysis_avi = new System.Windows.Forms.ToolStripButton();
-			toolStrip_shortCut_record = new System.Windows.Forms.ToolStrip();
-			tSBtn_shortCut_record_recording = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_stop = new System.Windows.Forms.ToolStripButton();
-			toolSS1_shortCut_record = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_record_rate = new System.Windows.Forms.ToolStripComboBox();
-			toolSS2_shortCut_record = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_record_changeDataLoadbin = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_snap = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_op = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_setSpeed = new System.Windows.Forms.ToolStripTextBox();
-			tSBtn_shortCut_record_speedOk = new System.Windows.Forms.ToolStripButton();
-			toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_record_IP = new System.Windows.Forms.ToolStripComboBox();
-			tSBtn_shortCut_record_connect = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_setAutoFocus = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_setFocusNear = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_setFocusFar = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_setAuto = new System.Windows.Forms.ToolStripButton();
-			toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-			toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-			tSBtn_shortCut_record_creatNUC = new System.Windows.Forms.ToolStripButton();
-			tSBtn_shortCut_record_changeNUC = new System.Windows.Forms.ToolStripButton();
-			panel_shortCut = new System.Windows.Forms.Panel();
-			panel_shortCut_playOp1 = new System.Windows.Forms.Panel();
-			panel_shortCut_playOp = new System.Windows.Forms.Panel();
-			timerDraw = new System.Windows.Forms.Timer(components);
-			timer_getTemp = new System.Windows.Forms.Timer(components);
-			timer_getCount = new System.Windows.Forms.Timer(components);
-			timer_record = new System.Windows.Forms.Timer(components);
-			contextMenuStrip_menus.SuspendLayout();
-			panel_palleteScale.SuspendLayout();
-			panel_pallete.SuspendLayout();
-			panel_analysis.SuspendLayout();
-			panel_imageInfo.SuspendLayout();
-			panel_subwin.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)trackBar_playState).BeginInit();
-			toolStrip_shortCut_net.SuspendLayout();
-			toolStrip_shortCut_analysis_play.SuspendLayout();
-			toolStrip_shortCut_record.SuspendLayout();
-			panel_shortCut.SuspendLayout();
-			SuspendLayout();
-			contextMenuStrip_menus.Items.AddRange(new System.Windows.Forms.ToolStripItem[29]
-			{
-				tSpMenuItem_tempRange,
-				tSpMenuItem_blank1,
-				tSpMenuItem_pallete,
-				tSpMenuItem_isotherm,
-				tSpMenuItem_imageAdjust,
-				tSpMenuItem_areaAdjust,
-				tSpMenuItem_blank2,
-				tSpMenuItem_tempMark,
-				tSpMenuItem_parameterOp,
-				tSpMenuItem_blank3,
-				tSpMenuItem_history,
-				tSpMenuItem_distributing,
-				tSpMenuItem_trend,
-				tSpMenuItem_wholeFrameTrend,
-				TSpMenuItem_dataExport,
-				TSpMenuItem_startRecordTemp,
-				TSpMenuItem_endRecordTempData,
-				tSpMenuItem_blank4,
-				tSpMenuItem_Show3D,
-				tSpMenuItem_ChangeIR,
-				tSpMenuItem_addToMerge,
-				tSpMenuItem_layerAdjust,
-				ToolStripMenuItem_copyImage,
-				tSpMenuItem_saveImage,
-				tSpMenuItem_blank5,
-				tSpMenuItem_clearAll,
-				tSpMenuItem_deleteIR,
-				TSpMenuItem_closeForm,
-				TSpMenuItem_distance
-			});
-			contextMenuStrip_menus.Name = "contextMenuStrip_menus";
-			contextMenuStrip_menus.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-			contextMenuStrip_menus.Size = new System.Drawing.Size(173, 562);
-			contextMenuStrip_menus.Opening += new System.ComponentModel.CancelEventHandler(contextMenuStrip_menus_Opening);
-			tSpMenuItem_tempRange.Name = "tSpMenuItem_tempRange";
-			tSpMenuItem_tempRange.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_tempRange.Text = "测温范围";
-			tSpMenuItem_tempRange.Click += new System.EventHandler(tSpMenuItem_tempRange_Click);
-			tSpMenuItem_blank1.Name = "tSpMenuItem_blank1";
-			tSpMenuItem_blank1.Size = new System.Drawing.Size(169, 6);
-			tSpMenuItem_pallete.Name = "tSpMenuItem_pallete";
-			tSpMenuItem_pallete.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_pallete.Text = "调色板";
-			tSpMenuItem_pallete.Click += new System.EventHandler(tSpMenuItem_pallete_Click);
-			tSpMenuItem_isotherm.Name = "tSpMenuItem_isotherm";
-			tSpMenuItem_isotherm.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_isotherm.Text = "等温区";
-			tSpMenuItem_isotherm.Click += new System.EventHandler(tSpMenuItem_isotherm_Click);
-			tSpMenuItem_imageAdjust.Name = "tSpMenuItem_imageAdjust";
-			tSpMenuItem_imageAdjust.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_imageAdjust.Text = "图像调整";
-			tSpMenuItem_imageAdjust.Click += new System.EventHandler(tSpMenuItem_imageAdjust_Click);
-			tSpMenuItem_areaAdjust.Name = "tSpMenuItem_areaAdjust";
-			tSpMenuItem_areaAdjust.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_areaAdjust.Text = "区域调整";
-			tSpMenuItem_areaAdjust.Click += new System.EventHandler(tSpMenuItem_areaAdjust_Click);
-			tSpMenuItem_blank2.Name = "tSpMenuItem_blank2";
-			tSpMenuItem_blank2.Size = new System.Drawing.Size(169, 6);
-			tSpMenuItem_tempMark.Name = "tSpMenuItem_tempMark";
-			tSpMenuItem_tempMark.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_tempMark.Text = "温度标记";
-			tSpMenuItem_tempMark.Click += new System.EventHandler(tSpMenuItem_tempMark_Click);
-			tSpMenuItem_parameterOp.Name = "tSpMenuItem_parameterOp";
-			tSpMenuItem_parameterOp.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_parameterOp.Text = "测温参数设置";
-			tSpMenuItem_parameterOp.Click += new System.EventHandler(tSpMenuItem_parameterOp_Click);
-			tSpMenuItem_blank3.Name = "tSpMenuItem_blank3";
-			tSpMenuItem_blank3.Size = new System.Drawing.Size(169, 6);
-			tSpMenuItem_history.Name = "tSpMenuItem_history";
-			tSpMenuItem_history.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_history.Text = "直方图";
-			tSpMenuItem_history.Click += new System.EventHandler(tSpMenuItem_history_Click);
-			tSpMenuItem_distributing.Name = "tSpMenuItem_distributing";
-			tSpMenuItem_distributing.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_distributing.Text = "分布图";
-			tSpMenuItem_distributing.Click += new System.EventHandler(tSpMenuItem_distributing_Click);
-			tSpMenuItem_trend.Name = "tSpMenuItem_trend";
-			tSpMenuItem_trend.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_trend.Text = "趋势图";
-			tSpMenuItem_trend.Click += new System.EventHandler(tSpMenuItem_trend_Click);
-			tSpMenuItem_wholeFrameTrend.Name = "tSpMenuItem_wholeFrameTrend";
-			tSpMenuItem_wholeFrameTrend.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_wholeFrameTrend.Text = "全局趋势图";
-			tSpMenuItem_wholeFrameTrend.Visible = false;
-			tSpMenuItem_wholeFrameTrend.Click += new System.EventHandler(ToolStripMenuItem_wholeFrameTrend_Click);
-			TSpMenuItem_dataExport.Name = "TSpMenuItem_dataExport";
-			TSpMenuItem_dataExport.Size = new System.Drawing.Size(172, 22);
-			TSpMenuItem_dataExport.Text = "数据输出";
-			TSpMenuItem_dataExport.Visible = false;
-			TSpMenuItem_dataExport.Click += new System.EventHandler(TSpMenuItem_dataExport_Click);
-			TSpMenuItem_startRecordTemp.Name = "TSpMenuItem_startRecordTemp";
-			TSpMenuItem_startRecordTemp.Size = new System.Drawing.Size(172, 22);
-			TSpMenuItem_startRecordTemp.Text = "开始录入温度数据";
-			TSpMenuItem_startRecordTemp.Visible = false;
-			TSpMenuItem_startRecordTemp.Click += new System.EventHandler(TSpMenuItem_startRecordTemp_Click);
-			TSpMenuItem_endRecordTempData.Name = "TSpMenuItem_endRecordTempData";
-			TSpMenuItem_endRecordTempData.Size = new System.Drawing.Size(172, 22);
-			TSpMenuItem_endRecordTempData.Text = "结束录入温度数据";
-			TSpMenuItem_endRecordTempData.Visible = false;
-			TSpMenuItem_endRecordTempData.Click += new System.EventHandler(TSpMenuItem_endRecordTempData_Click);
-			tSpMenuItem_blank4.Name = "tSpMenuItem_blank4";
-			tSpMenuItem_blank4.Size = new System.Drawing.Size(169, 6);
-			tSpMenuItem_Show3D.Name = "tSpMenuItem_Show3D";
-			tSpMenuItem_Show3D.ShowShortcutKeys = false;
-			tSpMenuItem_Show3D.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_Show3D.Text = "三维显示";
-			tSpMenuItem_Show3D.Click += new System.EventHandler(tSpMenuItem_Show3D_Click);
-			tSpMenuItem_ChangeIR.Name = "tSpMenuItem_ChangeIR";
-			tSpMenuItem_ChangeIR.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_ChangeIR.Text = "热图切换";
-			tSpMenuItem_ChangeIR.Click += new System.EventHandler(ToolStripMenuItem_ChangeIR_Click);
-			tSpMenuItem_addToMerge.Name = "tSpMenuItem_addToMerge";
-			tSpMenuItem_addToMerge.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_addToMerge.Text = "添加到合并界面";
-			tSpMenuItem_addToMerge.Click += new System.EventHandler(ToolStripMenuItem_addToMerge_Click);
-			tSpMenuItem_layerAdjust.Name = "tSpMenuItem_layerAdjust";
-			tSpMenuItem_layerAdjust.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_layerAdjust.Text = "图层调整";
-			tSpMenuItem_layerAdjust.Visible = false;
-			tSpMenuItem_layerAdjust.Click += new System.EventHandler(tSpMenuItem_layerAdjust_Click);
-			ToolStripMenuItem_copyImage.Name = "ToolStripMenuItem_copyImage";
-			ToolStripMenuItem_copyImage.Size = new System.Drawing.Size(172, 22);
-			ToolStripMenuItem_copyImage.Text = "复制到剪贴板";
-			ToolStripMenuItem_copyImage.Click += new System.EventHandler(ToolStripMenuItem_copyImage_Click);
-			tSpMenuItem_saveImage.Name = "tSpMenuItem_saveImage";
-			tSpMenuItem_saveImage.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_saveImage.Text = "保存热像图";
-			tSpMenuItem_saveImage.Visible = false;
-			tSpMenuItem_saveImage.Click += new System.EventHandler(tSpMenuItem_saveImage_Click);
-			tSpMenuItem_blank5.Name = "tSpMenuItem_blank5";
-			tSpMenuItem_blank5.Size = new System.Drawing.Size(169, 6);
-			tSpMenuItem_clearAll.Name = "tSpMenuItem_clearAll";
-			tSpMenuItem_clearAll.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_clearAll.Text = "清除所有图形";
-			tSpMenuItem_clearAll.Click += new System.EventHandler(tSpMenuItem_clearAll_Click);
-			tSpMenuItem_deleteIR.Name = "tSpMenuItem_deleteIR";
-			tSpMenuItem_deleteIR.Size = new System.Drawing.Size(172, 22);
-			tSpMenuItem_deleteIR.Text = "删除热像图";
-			tSpMenuItem_deleteIR.Click += new System.EventHandler(ToolStripMenuItem_deleteIR_Click);
-			TSpMenuItem_closeForm.Name = "TSpMenuItem_closeForm";
-			TSpMenuItem_closeForm.Size = new System.Drawing.Size(172, 22);
-			TSpMenuItem_closeForm.Text = "关闭窗口";
-			TSpMenuItem_closeForm.Click += new System.EventHandler(ToolStripMenuItem_closeForm_Click);
-			TSpMenuItem_distance.Name = "TSpMenuItem_distance";
-			TSpMenuItem_distance.Size = new System.Drawing.Size(172, 22);
-			TSpMenuItem_distance.Text = "测距设置";
-			TSpMenuItem_distance.Click += new System.EventHandler(TSpMenuItem_distance_Click);
-			panel_palleteScale.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
-			panel_palleteScale.BackColor = System.Drawing.Color.Gainsboro;
-			panel_palleteScale.Controls.Add(label_unit);
-			panel_palleteScale.Controls.Add(panel_scale);
-			panel_palleteScale.Controls.Add(label_min_temp);
-			panel_palleteScale.Controls.Add(label_max_temp);
-			panel_palleteScale.Controls.Add(panel_pallete);
-			panel_palleteScale.Location = new System.Drawing.Point(322, 0);
-			panel_palleteScale.Name = "panel_palleteScale";
-			panel_palleteScale.Size = new System.Drawing.Size(88, 240);
-			panel_palleteScale.TabIndex = 1;
-			label_unit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			label_unit.Font = new System.Drawing.Font("宋体", 9f);
-			label_unit.ForeColor = System.Drawing.SystemColors.ControlText;
-			label_unit.Location = new System.Drawing.Point(0, 221);
-			label_unit.Name = "label_unit";
-			label_unit.Size = new System.Drawing.Size(87, 16);
-			label_unit.TabIndex = 15;
-			label_unit.Text = "IR_1";
-			label_unit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			panel_scale._fAnalysis = null;
-			panel_scale.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			panel_scale.BackColor = System.Drawing.Color.WhiteSmoke;
-			panel_scale.Location = new System.Drawing.Point(40, 24);
-			panel_scale.Name = "panel_scale";
-			panel_scale.Size = new System.Drawing.Size(43, 171);
-			panel_scale.TabIndex = 13;
-			panel_scale.DoubleClick += new System.EventHandler(panel_scale_DoubleClick);
-			panel_scale.Paint += new System.Windows.Forms.PaintEventHandler(panel_scale_Paint);
-			label_min_temp.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			label_min_temp.BackColor = System.Drawing.Color.Transparent;
-			label_min_temp.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			label_min_temp.ForeColor = System.Drawing.SystemColors.ControlText;
-			label_min_temp.Location = new System.Drawing.Point(0, 198);
-			label_min_temp.Name = "label_min_temp";
-			label_min_temp.Size = new System.Drawing.Size(87, 16);
-			label_min_temp.TabIndex = 11;
-			label_min_temp.Text = "℃";
-			label_min_temp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			label_min_temp.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(label_min_temp_MouseDoubleClick);
-			label_max_temp.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			label_max_temp.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			label_max_temp.ForeColor = System.Drawing.SystemColors.ControlText;
-			label_max_temp.Location = new System.Drawing.Point(0, 3);
-			label_max_temp.Name = "label_max_temp";
-			label_max_temp.Size = new System.Drawing.Size(87, 16);
-			label_max_temp.TabIndex = 12;
-			label_max_temp.Text = "℃";
-			label_max_temp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			label_max_temp.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(label_max_temp_MouseDoubleClick);
-			panel_pallete.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			panel_pallete.BackColor = System.Drawing.Color.WhiteSmoke;
-			panel_pallete.BackgroundImage = (System.Drawing.Image)resources.GetObject("panel_pallete.BackgroundImage");
-			panel_pallete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			panel_pallete.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			panel_pallete.Controls.Add(panel_isotherm2);
-			panel_pallete.Controls.Add(panel_isotherm1);
-			panel_pallete.Location = new System.Drawing.Point(10, 24);
-			panel_pallete.Name = "panel_pallete";
-			panel_pallete.Size = new System.Drawing.Size(27, 171);
-			panel_pallete.TabIndex = 10;
-			panel_pallete.DoubleClick += new System.EventHandler(panel_pallete_DoubleClick);
-			panel_isotherm2.BackColor = System.Drawing.Color.Blue;
-			panel_isotherm2.Location = new System.Drawing.Point(0, 39);
-			panel_isotherm2.Name = "panel_isotherm2";
-			panel_isotherm2.Size = new System.Drawing.Size(25, 26);
-			panel_isotherm2.TabIndex = 7;
-			panel_isotherm2.Visible = false;
-			panel_isotherm2.Paint += new System.Windows.Forms.PaintEventHandler(panel_isotherm2_Paint);
-			panel_isotherm1.BackColor = System.Drawing.Color.Green;
-			panel_isotherm1.Location = new System.Drawing.Point(0, 0);
-			panel_isotherm1.Name = "panel_isotherm1";
-			panel_isotherm1.Size = new System.Drawing.Size(25, 26);
-			panel_isotherm1.TabIndex = 6;
-			panel_isotherm1.Visible = false;
-			panel_isotherm1.Paint += new System.Windows.Forms.PaintEventHandler(panel_isotherm1_Paint);
-			panel_analysis.BackColor = System.Drawing.Color.WhiteSmoke;
-			panel_analysis.Controls.Add(panel_imageInfo);
-			panel_analysis.Controls.Add(panel_shortCut);
-			panel_analysis.Dock = System.Windows.Forms.DockStyle.Fill;
-			panel_analysis.Location = new System.Drawing.Point(0, 0);
-			panel_analysis.Name = "panel_analysis";
-			panel_analysis.Size = new System.Drawing.Size(411, 292);
-			panel_analysis.TabIndex = 2;
-			panel_imageInfo.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			panel_imageInfo.BackColor = System.Drawing.Color.WhiteSmoke;
-			panel_imageInfo.Controls.Add(panel_subwin);
-			panel_imageInfo.Controls.Add(panel_palleteScale);
-			panel_imageInfo.Location = new System.Drawing.Point(0, 0);
-			panel_imageInfo.Name = "panel_imageInfo";
-			panel_imageInfo.Size = new System.Drawing.Size(410, 241);
-			panel_imageInfo.TabIndex = 6;
-			panel_subwin._fAnalysis = null;
-			panel_subwin.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			panel_subwin.BackColor = System.Drawing.SystemColors.ControlText;
-			panel_subwin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			panel_subwin.ContextMenuStrip = contextMenuStrip_menus;
-			panel_subwin.Controls.Add(trackBar_playState);
-			panel_subwin.Controls.Add(toolStrip_shortCut_net);
-			panel_subwin.Controls.Add(progressBar_record);
-			panel_subwin.Controls.Add(toolStrip_shortCut_analysis_play);
-			panel_subwin.Controls.Add(toolStrip_shortCut_record);
-			panel_subwin.ForeColor = System.Drawing.SystemColors.ControlText;
-			panel_subwin.Location = new System.Drawing.Point(1, 1);
-			panel_subwin.Name = "panel_subwin";
-			panel_subwin.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			panel_subwin.Size = new System.Drawing.Size(319, 240);
-			panel_subwin.TabIndex = 0;
-			panel_subwin.MouseLeave += new System.EventHandler(panel_subwin_MouseLeave);
-			panel_subwin.Paint += new System.Windows.Forms.PaintEventHandler(Panel_subWinPaint);
-			panel_subwin.MouseMove += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseMove);
-			panel_subwin.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseDoubleClick);
-			panel_subwin.MouseClick += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseClick);
-			panel_subwin.MouseDown += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseDown);
-			panel_subwin.MouseUp += new System.Windows.Forms.MouseEventHandler(panel_subwin_MouseUp);
-			panel_subwin.MouseEnter += new System.EventHandler(panel_subwin_MouseEnter);
-			trackBar_playState.AutoSize = false;
-			trackBar_playState.LargeChange = 1;
-			trackBar_playState.Location = new System.Drawing.Point(26, 11);
-			trackBar_playState.Minimum = 1;
-			trackBar_playState.Name = "trackBar_playState";
-			trackBar_playState.Size = new System.Drawing.Size(256, 26);
-			trackBar_playState.TabIndex = 8;
-			trackBar_playState.TickStyle = System.Windows.Forms.TickStyle.None;
-			trackBar_playState.Value = 1;
-			trackBar_playState.Visible = false;
-			trackBar_playState.Scroll += new System.EventHandler(trackBar_playState_Scroll);
-			toolStrip_shortCut_net.CanOverflow = false;
-			toolStrip_shortCut_net.Dock = System.Windows.Forms.DockStyle.None;
-			toolStrip_shortCut_net.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-			toolStrip_shortCut_net.Items.AddRange(new System.Windows.Forms.ToolStripItem[4]
-			{
-				tSBtn_shortCut_net_setAutoFocus,
-				tSBtn_shortCut_net_setFocusNear,
-				tSBtn_shortCut_net_setFocusFar,
-				tSBtn_shortCut_net_setAuto
-			});
-			toolStrip_shortCut_net.Location = new System.Drawing.Point(75, 64);
-			toolStrip_shortCut_net.Name = "toolStrip_shortCut_net";
-			toolStrip_shortCut_net.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			toolStrip_shortCut_net.Size = new System.Drawing.Size(95, 25);
-			toolStrip_shortCut_net.TabIndex = 7;
-			toolStrip_shortCut_net.Text = "热像仪操作";
-			toolStrip_shortCut_net.Visible = false;
-			tSBtn_shortCut_net_setAutoFocus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_net_setAutoFocus.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setAutoFocus.Image");
-			tSBtn_shortCut_net_setAutoFocus.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_net_setAutoFocus.Name = "tSBtn_shortCut_net_setAutoFocus";
-			tSBtn_shortCut_net_setAutoFocus.Size = new System.Drawing.Size(23, 22);
-			tSBtn_shortCut_net_setAutoFocus.Text = "自动聚焦";
-			tSBtn_shortCut_net_setAutoFocus.Click += new System.EventHandler(tSBtn_shortCut_net_setAutoFocus_Click);
-			tSBtn_shortCut_net_setFocusNear.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_net_setFocusNear.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setFocusNear.Image");
-			tSBtn_shortCut_net_setFocusNear.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_net_setFocusNear.Name = "tSBtn_shortCut_net_setFocusNear";
-			tSBtn_shortCut_net_setFocusNear.Size = new System.Drawing.Size(23, 22);
-			tSBtn_shortCut_net_setFocusNear.Text = "toolStripButton2";
-			tSBtn_shortCut_net_setFocusNear.ToolTipText = "焦距调近";
-			tSBtn_shortCut_net_setFocusNear.Click += new System.EventHandler(tSBtn_shortCut_net_setFocusNear_Click);
-			tSBtn_shortCut_net_setFocusFar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_net_setFocusFar.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setFocusFar.Image");
-			tSBtn_shortCut_net_setFocusFar.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_net_setFocusFar.Name = "tSBtn_shortCut_net_setFocusFar";
-			tSBtn_shortCut_net_setFocusFar.Size = new System.Drawing.Size(23, 22);
-			tSBtn_shortCut_net_setFocusFar.Text = "焦距调远";
-			tSBtn_shortCut_net_setFocusFar.Click += new System.EventHandler(tSBtn_shortCut_net_setFocusFar_Click);
-			tSBtn_shortCut_net_setAuto.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_net_setAuto.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_net_setAuto.Image");
-			tSBtn_shortCut_net_setAuto.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_net_setAuto.Name = "tSBtn_shortCut_net_setAuto";
-			tSBtn_shortCut_net_setAuto.Size = new System.Drawing.Size(23, 22);
-			tSBtn_shortCut_net_setAuto.Text = "打档板";
-			tSBtn_shortCut_net_setAuto.Click += new System.EventHandler(tSBtn_shortCut_net_setAuto_Click);
-			progressBar_record.Location = new System.Drawing.Point(1, 228);
-			progressBar_record.Name = "progressBar_record";
-			progressBar_record.Size = new System.Drawing.Size(319, 10);
-			progressBar_record.TabIndex = 6;
-			progressBar_record.Visible = false;
-			toolStrip_shortCut_analysis_play.BackColor = System.Drawing.SystemColors.InactiveCaption;
-			toolStrip_shortCut_analysis_play.CanOverflow = false;
-			toolStrip_shortCut_analysis_play.Dock = System.Windows.Forms.DockStyle.None;
-			toolStrip_shortCut_analysis_play.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-			toolStrip_shortCut_analysis_play.Items.AddRange(new System.Windows.Forms.ToolStripItem[17]
-			{
-				toolSS1_shortCut_analysis_play,
-				tSBtn_shortCut_analysis_start,
-				tSBtn_shortCut_analysis_rw,
-				tSBtn_shortCut_rew,
-				tSBtn_shortCut_analysis_play,
-				tSBtn_shortCut_analysis_pause,
-				tSBtn_shortCut_analysis_stop,
-				tSBtn_shortCut_analysis_off,
-				tSTBox_shortCut_analysis_speed,
-				tSBtn_shortCut_ff,
-				tSBtn_shortCut_analysis_end,
-				toolSS1_shortCut_analysis_playSpeed,
-				tSTBox_shortCut_analysis_speedOk,
-				toolStripSeparator2,
-				tSBtn_shortCut_analysis_snop,
-				tSBtn_shortCut_analysis_repeat,
-				tSBtn_shortCut_analysis_avi
-			});
-			toolStrip_shortCut_analysis_play.Location = new System.Drawing.Point(-5, 116);
-			toolStrip_shortCut_analysis_play.Name = "toolStrip_shortCut_analysis_play";
-			toolStrip_shortCut_analysis_play.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			toolStrip_shortCut_analysis_play.Size = new System.Drawing.Size(310, 27);
-			toolStrip_shortCut_analysis_play.TabIndex = 3;
-			toolStrip_shortCut_analysis_play.Text = "toolStrip1";
-			toolSS1_shortCut_analysis_play.Name = "toolSS1_shortCut_analysis_play";
-			toolSS1_shortCut_analysis_play.Size = new System.Drawing.Size(6, 27);
-			tSBtn_shortCut_analysis_start.AutoSize = false;
-			tSBtn_shortCut_analysis_start.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_start.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_start.Enabled = false;
-			tSBtn_shortCut_analysis_start.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_start.Image");
-			tSBtn_shortCut_analysis_start.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_start.Name = "tSBtn_shortCut_analysis_start";
-			tSBtn_shortCut_analysis_start.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_start.Text = "录像头";
-			tSBtn_shortCut_analysis_start.Click += new System.EventHandler(tSBtn_shortCut_analysis_start_Click);
-			tSBtn_shortCut_analysis_rw.AutoSize = false;
-			tSBtn_shortCut_analysis_rw.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_rw.Enabled = false;
-			tSBtn_shortCut_analysis_rw.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_rw.Image");
-			tSBtn_shortCut_analysis_rw.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_rw.Name = "tSBtn_shortCut_analysis_rw";
-			tSBtn_shortCut_analysis_rw.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_rw.Text = "单步退";
-			tSBtn_shortCut_analysis_rw.Click += new System.EventHandler(tSBtn_shortCut_analysis_rw_Click);
-			tSBtn_shortCut_rew.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_rew.Image = MileRex.Properties.Resources.rw_1;
-			tSBtn_shortCut_rew.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_rew.Name = "tSBtn_shortCut_rew";
-			tSBtn_shortCut_rew.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_rew.Text = "toolStripButton1";
-			tSBtn_shortCut_rew.Visible = false;
-			tSBtn_shortCut_rew.Click += new System.EventHandler(tSBtn_shortCut_rew_Click);
-			tSBtn_shortCut_analysis_play.AutoSize = false;
-			tSBtn_shortCut_analysis_play.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_play.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_play.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_play.Image");
-			tSBtn_shortCut_analysis_play.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_play.Name = "tSBtn_shortCut_analysis_play";
-			tSBtn_shortCut_analysis_play.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_play.Text = "播放";
-			tSBtn_shortCut_analysis_play.Click += new System.EventHandler(tSBtn_shortCut_analysis_play_Click);
-			tSBtn_shortCut_analysis_pause.AutoSize = false;
-			tSBtn_shortCut_analysis_pause.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_pause.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_pause.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_pause.Image");
-			tSBtn_shortCut_analysis_pause.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_pause.Name = "tSBtn_shortCut_analysis_pause";
-			tSBtn_shortCut_analysis_pause.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_pause.Text = "暂停";
-			tSBtn_shortCut_analysis_pause.Click += new System.EventHandler(tSBtn_shortCut_analysis_pause_Click);
-			tSBtn_shortCut_analysis_stop.AutoSize = false;
-			tSBtn_shortCut_analysis_stop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_stop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_stop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_stop.Image");
-			tSBtn_shortCut_analysis_stop.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_stop.Name = "tSBtn_shortCut_analysis_stop";
-			tSBtn_shortCut_analysis_stop.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_stop.Text = "停止";
-			tSBtn_shortCut_analysis_stop.Visible = false;
-			tSBtn_shortCut_analysis_stop.Click += new System.EventHandler(tSBtn_shortCut_analysis_stop_Click);
-			tSBtn_shortCut_analysis_off.AutoSize = false;
-			tSBtn_shortCut_analysis_off.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_off.Enabled = false;
-			tSBtn_shortCut_analysis_off.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_off.Image");
-			tSBtn_shortCut_analysis_off.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_off.Name = "tSBtn_shortCut_analysis_off";
-			tSBtn_shortCut_analysis_off.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_off.Text = "单步进";
-			tSBtn_shortCut_analysis_off.Click += new System.EventHandler(tSBtn_shortCut_analysis_off_Click);
-			tSTBox_shortCut_analysis_speed.Name = "tSTBox_shortCut_analysis_speed";
-			tSTBox_shortCut_analysis_speed.Size = new System.Drawing.Size(50, 27);
-			tSTBox_shortCut_analysis_speed.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			tSTBox_shortCut_analysis_speed.ToolTipText = "播放速率";
-			tSTBox_shortCut_analysis_speed.KeyPress += new System.Windows.Forms.KeyPressEventHandler(tSTBox_shortCut_analysis_speed_KeyPress);
-			tSTBox_shortCut_analysis_speed.TextChanged += new System.EventHandler(tSTBox_shortCut_analysis_speed_TextChanged);
-			tSBtn_shortCut_ff.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_ff.Image = MileRex.Properties.Resources.fw_1;
-			tSBtn_shortCut_ff.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_ff.Name = "tSBtn_shortCut_ff";
-			tSBtn_shortCut_ff.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_ff.Text = "toolStripButton2";
-			tSBtn_shortCut_ff.Visible = false;
-			tSBtn_shortCut_ff.Click += new System.EventHandler(tSBtn_shortCut_ff_Click);
-			tSBtn_shortCut_analysis_end.AutoSize = false;
-			tSBtn_shortCut_analysis_end.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_end.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_end.Enabled = false;
-			tSBtn_shortCut_analysis_end.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_end.Image");
-			tSBtn_shortCut_analysis_end.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_end.Name = "tSBtn_shortCut_analysis_end";
-			tSBtn_shortCut_analysis_end.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_end.Text = "录像尾";
-			tSBtn_shortCut_analysis_end.Click += new System.EventHandler(tSBtn_shortCut_analysis_end_Click);
-			toolSS1_shortCut_analysis_playSpeed.Name = "toolSS1_shortCut_analysis_playSpeed";
-			toolSS1_shortCut_analysis_playSpeed.Size = new System.Drawing.Size(6, 27);
-			tSTBox_shortCut_analysis_speedOk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSTBox_shortCut_analysis_speedOk.Image = (System.Drawing.Image)resources.GetObject("tSTBox_shortCut_analysis_speedOk.Image");
-			tSTBox_shortCut_analysis_speedOk.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSTBox_shortCut_analysis_speedOk.Name = "tSTBox_shortCut_analysis_speedOk";
-			tSTBox_shortCut_analysis_speedOk.Size = new System.Drawing.Size(23, 24);
-			tSTBox_shortCut_analysis_speedOk.Text = "确定";
-			tSTBox_shortCut_analysis_speedOk.Click += new System.EventHandler(tSTBox_shortCut_analysis_speedOk_Click);
-			toolStripSeparator2.Name = "toolStripSeparator2";
-			toolStripSeparator2.Size = new System.Drawing.Size(6, 27);
-			tSBtn_shortCut_analysis_snop.AutoSize = false;
-			tSBtn_shortCut_analysis_snop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_snop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_snop.Image");
-			tSBtn_shortCut_analysis_snop.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_snop.Name = "tSBtn_shortCut_analysis_snop";
-			tSBtn_shortCut_analysis_snop.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_analysis_snop.Text = "抓拍";
-			tSBtn_shortCut_analysis_snop.Click += new System.EventHandler(tSBtn_shortCut_analysis_snop_Click);
-			tSBtn_shortCut_analysis_repeat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_analysis_repeat.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_repeat.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_repeat.Image");
-			tSBtn_shortCut_analysis_repeat.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_repeat.Name = "tSBtn_shortCut_analysis_repeat";
-			tSBtn_shortCut_analysis_repeat.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_analysis_repeat.Text = "循环播放";
-			tSBtn_shortCut_analysis_repeat.Click += new System.EventHandler(tSBtn_shortCut_analysis_repeat_Click);
-			tSBtn_shortCut_analysis_avi.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_analysis_avi.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_analysis_avi.Image");
-			tSBtn_shortCut_analysis_avi.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_analysis_avi.Name = "tSBtn_shortCut_analysis_avi";
-			tSBtn_shortCut_analysis_avi.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_analysis_avi.Text = "AVI格式输出";
-			tSBtn_shortCut_analysis_avi.ToolTipText = "AVI格式输出";
-			tSBtn_shortCut_analysis_avi.Click += new System.EventHandler(tSBtn_shortCut_analysis_avi_Click);
-			toolStrip_shortCut_record.CanOverflow = false;
-			toolStrip_shortCut_record.Dock = System.Windows.Forms.DockStyle.None;
-			toolStrip_shortCut_record.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-			toolStrip_shortCut_record.Items.AddRange(new System.Windows.Forms.ToolStripItem[21]
-			{
-				tSBtn_shortCut_record_recording,
-				tSBtn_shortCut_record_stop,
-				toolSS1_shortCut_record,
-				tSBtn_shortCut_record_rate,
-				toolSS2_shortCut_record,
-				tSBtn_shortCut_record_changeDataLoadbin,
-				tSBtn_shortCut_record_snap,
-				tSBtn_shortCut_op,
-				tSBtn_shortCut_record_setSpeed,
-				tSBtn_shortCut_record_speedOk,
-				toolStripSeparator1,
-				tSBtn_shortCut_record_IP,
-				tSBtn_shortCut_record_connect,
-				tSBtn_shortCut_record_setAutoFocus,
-				tSBtn_shortCut_record_setFocusNear,
-				tSBtn_shortCut_record_setFocusFar,
-				tSBtn_shortCut_record_setAuto,
-				toolStripSeparator3,
-				toolStripSeparator4,
-				tSBtn_shortCut_record_creatNUC,
-				tSBtn_shortCut_record_changeNUC
-			});
-			toolStrip_shortCut_record.Location = new System.Drawing.Point(-1, 89);
-			toolStrip_shortCut_record.Name = "toolStrip_shortCut_record";
-			toolStrip_shortCut_record.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			toolStrip_shortCut_record.Size = new System.Drawing.Size(256, 27);
-			toolStrip_shortCut_record.TabIndex = 5;
-			toolStrip_shortCut_record.Text = "播放";
-			tSBtn_shortCut_record_recording.AutoSize = false;
-			tSBtn_shortCut_record_recording.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_recording.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_recording.Image");
-			tSBtn_shortCut_record_recording.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_recording.Name = "tSBtn_shortCut_record_recording";
-			tSBtn_shortCut_record_recording.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_recording.Text = "开始录象";
-			tSBtn_shortCut_record_recording.Click += new System.EventHandler(tSBtn_shortCut_record_recording_Click);
-			tSBtn_shortCut_record_stop.AutoSize = false;
-			tSBtn_shortCut_record_stop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_record_stop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_stop.Enabled = false;
-			tSBtn_shortCut_record_stop.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_stop.Image");
-			tSBtn_shortCut_record_stop.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_stop.Name = "tSBtn_shortCut_record_stop";
-			tSBtn_shortCut_record_stop.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_stop.Text = "终止";
-			tSBtn_shortCut_record_stop.Click += new System.EventHandler(tSBtn_shortCut_record_stop_Click);
-			toolSS1_shortCut_record.Name = "toolSS1_shortCut_record";
-			toolSS1_shortCut_record.Size = new System.Drawing.Size(6, 27);
-			tSBtn_shortCut_record_rate.AutoSize = false;
-			tSBtn_shortCut_record_rate.Items.AddRange(new object[7]
-			{
-				"100%",
-				"125%",
-				"150%",
-				"175%",
-				"200%",
-				"250%",
-				"300%"
-			});
-			tSBtn_shortCut_record_rate.Name = "tSBtn_shortCut_record_rate";
-			tSBtn_shortCut_record_rate.Size = new System.Drawing.Size(50, 25);
-			tSBtn_shortCut_record_rate.Visible = false;
-			toolSS2_shortCut_record.Name = "toolSS2_shortCut_record";
-			toolSS2_shortCut_record.Size = new System.Drawing.Size(6, 27);
-			toolSS2_shortCut_record.Visible = false;
-			tSBtn_shortCut_record_changeDataLoadbin.AutoSize = false;
-			tSBtn_shortCut_record_changeDataLoadbin.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_changeDataLoadbin.Image = MileRex.Properties.Resources.dataload;
-			tSBtn_shortCut_record_changeDataLoadbin.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_changeDataLoadbin.Name = "tSBtn_shortCut_record_changeDataLoadbin";
-			tSBtn_shortCut_record_changeDataLoadbin.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_changeDataLoadbin.Text = "温度标定表";
-			tSBtn_shortCut_record_changeDataLoadbin.Click += new System.EventHandler(tSBtn_shortCut_record_changeDataLoadbin_Click);
-			tSBtn_shortCut_record_snap.AutoSize = false;
-			tSBtn_shortCut_record_snap.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			tSBtn_shortCut_record_snap.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_snap.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_snap.Image");
-			tSBtn_shortCut_record_snap.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_snap.Name = "tSBtn_shortCut_record_snap";
-			tSBtn_shortCut_record_snap.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_snap.Text = "截屏";
-			tSBtn_shortCut_record_snap.Click += new System.EventHandler(tSBtn_shortCut_record_snap_Click);
-			tSBtn_shortCut_op.AutoSize = false;
-			tSBtn_shortCut_op.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_op.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_op.Image");
-			tSBtn_shortCut_op.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_op.Name = "tSBtn_shortCut_op";
-			tSBtn_shortCut_op.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_op.Text = "设置";
-			tSBtn_shortCut_op.Click += new System.EventHandler(tSBtn_shortCut_op_Click);
-			tSBtn_shortCut_record_setSpeed.Name = "tSBtn_shortCut_record_setSpeed";
-			tSBtn_shortCut_record_setSpeed.Size = new System.Drawing.Size(50, 27);
-			tSBtn_shortCut_record_setSpeed.ToolTipText = "播放速率";
-			tSBtn_shortCut_record_setSpeed.TextChanged += new System.EventHandler(tSBtn_shortCut_record_setSpeed_TextChanged);
-			tSBtn_shortCut_record_speedOk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_speedOk.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_speedOk.Image");
-			tSBtn_shortCut_record_speedOk.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_speedOk.Name = "tSBtn_shortCut_record_speedOk";
-			tSBtn_shortCut_record_speedOk.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_record_speedOk.Text = "确定";
-			tSBtn_shortCut_record_speedOk.Click += new System.EventHandler(tSBtn_shortCut_record_speedOk_Click);
-			toolStripSeparator1.Name = "toolStripSeparator1";
-			toolStripSeparator1.Size = new System.Drawing.Size(6, 27);
-			tSBtn_shortCut_record_IP.Name = "tSBtn_shortCut_record_IP";
-			tSBtn_shortCut_record_IP.Size = new System.Drawing.Size(100, 27);
-			tSBtn_shortCut_record_IP.ToolTipText = "IP设置";
-			tSBtn_shortCut_record_IP.Visible = false;
-			tSBtn_shortCut_record_connect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_connect.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_connect.Image");
-			tSBtn_shortCut_record_connect.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_connect.Name = "tSBtn_shortCut_record_connect";
-			tSBtn_shortCut_record_connect.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_record_connect.Text = "连接";
-			tSBtn_shortCut_record_connect.ToolTipText = "连接";
-			tSBtn_shortCut_record_connect.Visible = false;
-			tSBtn_shortCut_record_setAutoFocus.AutoSize = false;
-			tSBtn_shortCut_record_setAutoFocus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_setAutoFocus.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setAutoFocus.Image");
-			tSBtn_shortCut_record_setAutoFocus.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_setAutoFocus.Name = "tSBtn_shortCut_record_setAutoFocus";
-			tSBtn_shortCut_record_setAutoFocus.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_setAutoFocus.Text = "自动调焦";
-			tSBtn_shortCut_record_setAutoFocus.Visible = false;
-			tSBtn_shortCut_record_setAutoFocus.Click += new System.EventHandler(tSBtn_shortCut_record_setAutoFocus_Click);
-			tSBtn_shortCut_record_setFocusNear.AutoSize = false;
-			tSBtn_shortCut_record_setFocusNear.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_setFocusNear.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setFocusNear.Image");
-			tSBtn_shortCut_record_setFocusNear.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_setFocusNear.Name = "tSBtn_shortCut_record_setFocusNear";
-			tSBtn_shortCut_record_setFocusNear.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_setFocusNear.Text = "焦距调近";
-			tSBtn_shortCut_record_setFocusNear.Visible = false;
-			tSBtn_shortCut_record_setFocusNear.Click += new System.EventHandler(tSBtn_shortCut_record_setFocusNear_Click);
-			tSBtn_shortCut_record_setFocusFar.AutoSize = false;
-			tSBtn_shortCut_record_setFocusFar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_setFocusFar.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setFocusFar.Image");
-			tSBtn_shortCut_record_setFocusFar.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_setFocusFar.Name = "tSBtn_shortCut_record_setFocusFar";
-			tSBtn_shortCut_record_setFocusFar.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_setFocusFar.Text = "焦距调远";
-			tSBtn_shortCut_record_setFocusFar.Visible = false;
-			tSBtn_shortCut_record_setFocusFar.Click += new System.EventHandler(tSBtn_shortCut_record_setFocusFar_Click);
-			tSBtn_shortCut_record_setAuto.AutoSize = false;
-			tSBtn_shortCut_record_setAuto.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_setAuto.Image = (System.Drawing.Image)resources.GetObject("tSBtn_shortCut_record_setAuto.Image");
-			tSBtn_shortCut_record_setAuto.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_setAuto.Name = "tSBtn_shortCut_record_setAuto";
-			tSBtn_shortCut_record_setAuto.Size = new System.Drawing.Size(24, 24);
-			tSBtn_shortCut_record_setAuto.Text = "打挡板";
-			tSBtn_shortCut_record_setAuto.Visible = false;
-			tSBtn_shortCut_record_setAuto.Click += new System.EventHandler(tSBtn_shortCut_record_setAuto_Click);
-			toolStripSeparator3.Name = "toolStripSeparator3";
-			toolStripSeparator3.Size = new System.Drawing.Size(6, 27);
-			toolStripSeparator3.Visible = false;
-			toolStripSeparator4.Name = "toolStripSeparator4";
-			toolStripSeparator4.Size = new System.Drawing.Size(6, 27);
-			toolStripSeparator4.Visible = false;
-			tSBtn_shortCut_record_creatNUC.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_creatNUC.Image = MileRex.Properties.Resources.cereateNUC;
-			tSBtn_shortCut_record_creatNUC.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_creatNUC.Name = "tSBtn_shortCut_record_creatNUC";
-			tSBtn_shortCut_record_creatNUC.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_record_creatNUC.Text = "创建NUC";
-			tSBtn_shortCut_record_creatNUC.Click += new System.EventHandler(tSBtn_shortCut_record_creatNUC_Click);
-			tSBtn_shortCut_record_changeNUC.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tSBtn_shortCut_record_changeNUC.Image = MileRex.Properties.Resources.startNUC;
-			tSBtn_shortCut_record_changeNUC.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tSBtn_shortCut_record_changeNUC.Name = "tSBtn_shortCut_record_changeNUC";
-			tSBtn_shortCut_record_changeNUC.Size = new System.Drawing.Size(23, 24);
-			tSBtn_shortCut_record_changeNUC.Text = "切换NUC";
-			tSBtn_shortCut_record_changeNUC.Click += new System.EventHandler(tSBtn_shortCut_record_changeNUC_Click);
-			panel_shortCut.Controls.Add(panel_shortCut_playOp1);
-			panel_shortCut.Controls.Add(panel_shortCut_playOp);
-			panel_shortCut.Dock = System.Windows.Forms.DockStyle.Bottom;
-			panel_shortCut.Location = new System.Drawing.Point(0, 240);
-			panel_shortCut.Name = "panel_shortCut";
-			panel_shortCut.Size = new System.Drawing.Size(411, 52);
-			panel_shortCut.TabIndex = 5;
-			panel_shortCut_playOp1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-			panel_shortCut_playOp1.BackColor = System.Drawing.Color.LightBlue;
-			panel_shortCut_playOp1.Location = new System.Drawing.Point(0, 0);
-			panel_shortCut_playOp1.Name = "panel_shortCut_playOp1";
-			panel_shortCut_playOp1.Size = new System.Drawing.Size(411, 26);
-			panel_shortCut_playOp1.TabIndex = 7;
-			panel_shortCut_playOp.Dock = System.Windows.Forms.DockStyle.Bottom;
-			panel_shortCut_playOp.Location = new System.Drawing.Point(0, 26);
-			panel_shortCut_playOp.Name = "panel_shortCut_playOp";
-			panel_shortCut_playOp.Size = new System.Drawing.Size(411, 26);
-			panel_shortCut_playOp.TabIndex = 6;
-			timerDraw.Interval = 500;
-			timerDraw.Tick += new System.EventHandler(timerDraw_Tick);
-			timer_getTemp.Interval = 500;
-			timer_getTemp.Tick += new System.EventHandler(timer_getTemp_Tick);
-			timer_getCount.Interval = 500;
-			timer_getCount.Tick += new System.EventHandler(timer_getCount_Tick);
-			timer_record.Interval = 500;
-			timer_record.Tick += new System.EventHandler(timer_record_Tick);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			BackColor = System.Drawing.Color.WhiteSmoke;
-			ClientSize = new System.Drawing.Size(411, 292);
-			Controls.Add(panel_analysis);
-			DoubleBuffered = true;
-			Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-			MaximizeBox = false;
-			MinimizeBox = false;
-			base.MinimumSize = new System.Drawing.Size(200, 100);
-			base.Name = "FormAnalysis";
-			Text = "图象分析";
-			base.Deactivate += new System.EventHandler(FormAnalysis_Deactivate);
-			base.ResizeBegin += new System.EventHandler(FormAnalysis_ResizeBegin);
-			base.Shown += new System.EventHandler(FormAnalysis_Shown);
-			base.Activated += new System.EventHandler(FormAnalysis_Activated);
-			base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(FormAnalysis_FormClosed);
-			base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(FormAnalysis_FormClosing);
-			base.Resize += new System.EventHandler(FormAnalysis_Resize);
-			base.ResizeEnd += new System.EventHandler(FormAnalysis_ResizeEnd);
-			contextMenuStrip_menus.ResumeLayout(false);
-			panel_palleteScale.ResumeLayout(false);
-			panel_pallete.ResumeLayout(false);
-			panel_analysis.ResumeLayout(false);
-			panel_imageInfo.ResumeLayout(false);
-			panel_subwin.ResumeLayout(false);
-			panel_subwin.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)trackBar_playState).EndInit();
-			toolStrip_shortCut_net.ResumeLayout(false);
-			toolStrip_shortCut_net.PerformLayout();
-			toolStrip_shortCut_analysis_play.ResumeLayout(false);
-			toolStrip_shortCut_analysis_play.PerformLayout();
-			toolStrip_shortCut_record.ResumeLayout(false);
-			toolStrip_shortCut_record.PerformLayout();
-			panel_shortCut.ResumeLayout(false);
-			ResumeLayout(false);
-		}
 	}
 }

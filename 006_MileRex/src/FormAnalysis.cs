@@ -15,7 +15,7 @@ namespace MileRex
     /// Child window for one measurement channel. It holds the channel's container control, and
     /// closeForm releases everything tied to that channel.
     /// </summary>
-    public class FormAnalysis : Form
+    public partial class FormAnalysis : Form
     {
         public FormMain fm;//FormMain
 
@@ -255,7 +255,7 @@ namespace MileRex
 
         #region ------------------------ form activated/closed -------------------------------
 
-        private void FormAnalysis_Activated(object sender, EventArgs e)
+        public void FormAnalysis_Activated(object sender, EventArgs e)
         {
             // Activation makes this form the current analysis form before the list view state is
             // updated.

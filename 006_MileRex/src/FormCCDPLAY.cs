@@ -25,7 +25,7 @@ public class FormCCDPLAY : Form
 
 	private FormAnalysis fAnalysis;
 
-	public MileRex.Data.DataGraph dg;
+	public MileRex.Data.DataChannelSubItem.DataGraph dg;
 
 	public MileRex.Business.DrawGraph dwg;
 
@@ -99,7 +99,7 @@ public class FormCCDPLAY : Form
 		this.fm = fm;
 		// UC_subWin must exist before CreateGraphics on its panel below.
 		initUserControl();
-		dg = new MileRex.Data.DataGraph();
+		dg = new MileRex.Data.DataChannelSubItem.DataGraph();
 		dcl = new MileRex.Data.DataChannel();
 		dcn = new MileRex.Data.DataCommon();
 		ca = new MileRex.Analysis.ChartAnalysis();
@@ -138,7 +138,7 @@ public class FormCCDPLAY : Form
 	{
 		InitializeComponent();
 		this.fm = fm;
-		dg = new MileRex.Data.DataGraph();
+		dg = new MileRex.Data.DataChannelSubItem.DataGraph();
 		dcl = new MileRex.Data.DataChannel();
 		dcn = new MileRex.Data.DataCommon();
 		ca = new MileRex.Analysis.ChartAnalysis();
@@ -436,7 +436,7 @@ public class FormCCDPLAY : Form
 
 	private void panel_subwin_MouseEnter(object sender, EventArgs e)
 	{
-		dg.chartID = 240uL;
+		dg.chartID = (Graphic)240uL;
 		dg.pointIndex = -1;
 	}
 

@@ -48,7 +48,7 @@ namespace MileRex
 
         public FormMain fm;
 
-        private FormTrend fTrend = null;
+        private MileRex.Component.FormTrend fTrend = null;
 
         private DataSql ds;
 
@@ -323,7 +323,7 @@ namespace MileRex
 
         #region 初始化一切窗口控件、成员变量和外部控件成员变量
 		//*********构造函数*********//
-		public FormConnect(FormMain fm, FormTrend fTrend)
+		public FormConnect(FormMain fm, MileRex.Component.FormTrend fTrend)
 		{
             //绘制一切窗口控件
 			InitializeComponent();
@@ -420,7 +420,7 @@ namespace MileRex
 		/// <summary>
 		///  为线性趋势图 初始化色值卡上下文
 		/// </summary>
-		public FormConnect(FormTrend fTrend)
+		public FormConnect(MileRex.Component.FormTrend fTrend)
 		{
 			// Only the trend window is kept here; fm, ds and the colour pool stay unset, so
 			// handlers that use them need the other constructor.

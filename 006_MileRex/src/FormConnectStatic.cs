@@ -15,7 +15,7 @@ namespace MileRex
 	/// </summary>
 	public class FormConnectStatic : System.Windows.Forms.Form
 	{
-		private FormTrend fTrend;
+		private MileRex.Component.FormTrend fTrend;
 
 		public FormMain fm;
 
@@ -135,7 +135,7 @@ namespace MileRex
 
 		public System.Windows.Forms.ToolStripButton toolStripButton_bottom;
 
-		public FormConnectStatic(FormTrend fTrend)
+		public FormConnectStatic(MileRex.Component.FormTrend fTrend)
 		{
 			this.InitializeComponent();
 			this.fTrend = fTrend;
@@ -329,7 +329,7 @@ namespace MileRex
 				this.chartItemText = text + " - " + this.chart;
 			}
 			this.chartInfoSn = ((System.Windows.Forms.TreeView)sender).SelectedNode.Tag.ToString();
-			string chart_id = this.fAnalysis_T.dg.chartInfoDic[this.chartInfoSn].chart_id;
+			string chart_id = this.fAnalysis_T.dg.chartInfoDic[this.chartInfoSn].chart_id.ToString();
 		}
 
 		public void addIRNodeSubs(System.Windows.Forms.TreeViewCancelEventArgs e)

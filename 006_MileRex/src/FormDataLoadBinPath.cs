@@ -215,7 +215,7 @@ namespace MileRex
             // textBox_dataLoadBinPath
             // 
             this.textBox_dataLoadBinPath.Activation_max_min = false;
-            this.textBox_dataLoadBinPath.DataType = MileRex.Component.Com_TextBox.NumberType.File;
+            this.textBox_dataLoadBinPath.DataType = NumberType.File;
             this.textBox_dataLoadBinPath.ErrTips = "file not exist!";
             this.textBox_dataLoadBinPath.Location = new System.Drawing.Point(91, 54);
             this.textBox_dataLoadBinPath.Max = 100F;

@@ -27,7 +27,7 @@ namespace MileRex {
             userC_ViewFile_IR.FormAnalysisEvent +=new UserControls.UserC_ViewFile.FormAnalysisHander(userC_ViewFile_IR_strPathEvent);           
         }
         void userC_ViewFile_IR_strPathEvent(FormAnalysis fAnalysis_current ) {
-            if (fm.dfm.m_systemMode == SysMode.analysis) {
+            if (fm.dfm.m_systemMode == SystemMode.Analysis) {
                 //判断是否是产生红外图像路径
                 if (fAnalysis_current != null) {
                     // Assumes controlParent is a UserC_Drag_Drop_Object.

@@ -5,7 +5,6 @@ using System.Drawing;
 
 using System.Runtime.Serialization.Json;
 
-using System.Windows.Automation.Peers;
 
 
 using System.Net.Sockets;

@@ -38,7 +38,7 @@ namespace MileRex
         public string formSn = "fAnalysis_formSn";
         public GroupBox groupBox_connect;
 
-        private FormTrend fTrend;
+        private MileRex.Component.FormTrend fTrend;
         public FormMain fm;
         public DataAccess.DataSql ds;
         public int deleteItemIndex = -1;
@@ -53,7 +53,7 @@ namespace MileRex
         public List<int> deleteIndex = new List<int>();
         public int chartCout = 1;
         public ImageList imageList_tree;
-        public FormDistributingSet(FormTrend fTrend)
+        public FormDistributingSet(MileRex.Component.FormTrend fTrend)
         {
             InitializeComponent();
             this.fTrend = fTrend;
@@ -416,7 +416,7 @@ namespace MileRex
             int index = 0;
             foreach (ChartInfo chartInfo in fAnalysis.dg.chartInfoDic.Values)
             {
-                short id = chartInfo.chart_id;
+                short id = (short)chartInfo.chart_id;
                 // Only charts whose chart_id is 2 or 6 are listed as lines.
                 if (id == 2 || id == 6)
                 {

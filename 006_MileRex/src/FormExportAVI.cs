@@ -457,7 +457,7 @@ namespace MileRex
             DataChannel dc=fAnalysis.dcl;
             ConfigOperation conf=this.fm.aFunction.getConfigOp();
             conf.open();
-            Hashtable hash = conf.configValueGet("MileRex/Comm/record");
+            Hashtable hash = conf.configValueGet("MileRex/Comm/record", null);
             conf.save();
             if (hash != null)
             {

@@ -93,6 +93,21 @@ namespace MileRex
   * </summary>
   */
  public short fileOperate = -1;
+ /// <summary>
+ /// The file windows of the other layouts (new, old, accounting, structured parameters) that
+ /// this window opened; null while none is open.
+ /// </summary>
+ public Form newFile;
+ public Form oldFile;
+ public Form conFile;
+ public Form structParamFile;
+ /// <summary>
+ /// The file panel of the work area.
+ /// </summary>
+ public Panel panel_file
+ {
+  get { return panel_work_file; }
+ }
  /** <summary>
    * @提示变量声明
    * </summary>
@@ -153,6 +168,16 @@ namespace MileRex
   * @set Frame state
   * </summary>
   */
+  /// <summary>
+  /// Opens the window for the given operation (0 cut, 1 join, 2 batch report) in place of the one
+  /// fm.dfm holds.
+  /// </summary>
+  public FormFile(FormMain fm, int operateFormFileType) : this(withOperation(fm, operateFormFileType)) {
+  }
+  private static FormMain withOperation(FormMain fm, int operateFormFileType) {
+   fm.dfm.operateFormFileType = (short)operateFormFileType;
+   return fm;
+  }
   public  void setFormState() {
    UC_BatchReport =new UserC_Report_File(this);
    // Report mode puts the batch report control in Panel2, about 300 px from the right edge. It

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MileRex.Business;
 using MileRex.Data;
 using MileRex.FrameWork;
-using MileRex.GUIControl.Chart;
 using MileRex.Language;
 using System.Collections;
 namespace MileRex

@@ -804,8 +804,8 @@ namespace MileRex
         /// <param name="list_chartSn">封装chart的SN,单显时为自己;双显为两个终端相同chart的SN</param>
         public void updateGridViewInfo(System.Collections.Generic.List<string>  list_chartSn)
         {
-            // In Evalue mode the report tables are never touched.
-            if (fm.dfm.m_systemMode == AuthorizeMode.Evalue)
+            // In analysis mode there are no report tables to update.
+            if (fm.dfm.m_systemMode == SystemMode.Analysis)
                 return;
             UserC_Drag_Drop_Object UC_Drag = fAnalysis.UC_C_subwin.controlParent as UserC_Drag_Drop_Object;
             // Tables are updated only when the channel sits on a drag-and-drop report page.

@@ -18,7 +18,7 @@ namespace MileRex
         public System.Windows.Forms.Button button_up;
         public System.Windows.Forms.Button button_top;
         public System.Windows.Forms.Button button_apply;
-        public MileRex.Business.DoubleBufferListView listView_showChartName;
+        public MileRex.Component.DoubleBufferListView listView_showChartName;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -51,7 +51,7 @@ namespace MileRex
             this.button_apply = new System.Windows.Forms.Button();
             this.button_cancel = new System.Windows.Forms.Button();
             this.button_ok = new System.Windows.Forms.Button();
-            this.listView_showChartName = new MileRex.Business.DoubleBufferListView();
+            this.listView_showChartName = new MileRex.Component.DoubleBufferListView();
             this.columnHeader_index = new System.Windows.Forms.ColumnHeader();
             this.columnHeader_chartName = new System.Windows.Forms.ColumnHeader();
             this.panel_listView.SuspendLayout();

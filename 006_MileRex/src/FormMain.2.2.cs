@@ -9,7 +9,6 @@ using MileRex.Business;
 using MileRex.Component;
 using MileRex.Data;
 using MileRex.DataAccess;
-using MileRex.DataAnalysis;
 using MileRex.FrameWork;
 using MileRex.Language;
 using MileRex.ReportView;
@@ -21,7 +20,6 @@ namespace MileRex
     {
         public ToolTip scToolTip = new ToolTip();
 
-        public bool flag = true;
 
         public int fileShowModel = 1;
 
@@ -45,334 +43,6 @@ namespace MileRex
 
         public float zoomFactor = 0.1f;
 
-        /// <summary>
-        /// Construction order matters. objectInit must run before ChannelsInit because editionMan
-        /// and dfm are created there. analysisInit must run before any file is opened, because it
-        /// creates the form lists that opening appends to.
-        /// </summary>
-        public FormMain(string[] args)
-        {
-            InitializeComponent();
-            if (args.Length > 0)
-            {
-                formMainShowFlag = false;
-            }
-            noOfItems = 0;
-            // Creates dfm, editionMan, config and the other helpers. Everything below reads them,
-            // so nothing may move above this call.
-            objectInit();
-            fmSta = this;
-            runFlag = MileRex.FrameWork.LanlaBex.ChannelsInit(editionMan.date);
-            // When channel setup fails, the constructor returns here. Palettes, toolbars,
-            // agent-specific menus and startup file opening are then all skipped, and the form
-            // keeps its designer defaults.
-            if (!runFlag)
-            {
-                return;
-            }
-            // Pushes palette IDs 0 through 13 from dp.pallete into the reader. dp.pallete must
-            // hold at least 14 entries, or this loop throws.
-            for (int paletteID = 0; paletteID < 14; paletteID++)
-            {
-                MileRex.FrameWork.LanlaBex.SetIrPaletteDB(paletteID, dp.pallete[paletteID].blue, dp.pallete[paletteID].green, dp.pallete[paletteID].red);
-            }
-            if (dfm.DebugMode)
-            {
-                fd = new FormDebug();
-                fd.MdiParent = this;
-                fd.Show();
-            }
-            irt = new IRTOperation(this);
-            analysisInit();
-            proFunction.analysisInit();
-            aFunction.initReportStateItems(init: false);
-            aFunction.getInforFromConfig();
-            toolStripInit();
-            // Only the first command-line argument is opened; combinePath ignores any others. A
-            // non-empty args array also cleared formMainShowFlag above, which later stops the CCD
-            // window from being positioned when a template is applied.
-            if (args.Length != 0 && args[0].Length > 0)
-            {
-                string[] fullNames = combinePath(args);
-                if (!File.Exists(fullNames[0]))
-                {
-                    MessageBox.Show("File not exist : " + fullNames[0]);
-                    return;
-                }
-                string extension = Path.GetExtension(fullNames[0]).Trim().ToLower();
-                // The extension is trimmed and lower-cased, so ".IRW" and ".irw" take the same
-                // branch. Anything other than .irw or .irt is passed to openSatFiles as a
-                // recording.
-                switch (extension)
-                {
-                    case ".irw":
-                        if (irw == null)
-                        {
-                            irw = new IRWOperation(this);
-                        }
-                        irw.openXmlFile(this, fullNames[0]);
-                        break;
-                    case ".irt":
-                        if (irt == null)
-                        {
-                            irt = new IRTOperation(this);
-                        }
-                        irt.openIRTFile(this, fullNames[0], null, needTest: false, flag: true);
-                        break;
-                    default:
-                        proFunction.openSatFiles(fullNames, 0);
-                        break;
-                }
-            }
-            aFunction.creatTempDir();
-            DataXML dataXml = new DataXML(this);
-            dataXml.getProConfig();
-            aFunction.setSystemICON(this);
-            menuItem_S_help_about.Visible = dfm.systemAgent != AGENT.ZX;
-            // An 'S' edition under the DEU agent is switched to DalroTra before the agent switch
-            // below. It therefore gets the reduced DalroTra menu set, and flag_changeToDeuMin records
-            // that the switch happened.
-            if (dfm.systemEditionType == 'S' && dfm.systemAgent == AGENT.DEU)
-            {
-                dfm.systemAgent = AGENT.DalroTra;
-                dfm.flag_changeToDeuMin = true;
-            }
-            irt.openDalroTraReportIRT(Connection.getDalroTraReportIRTPath());
-            // Agents not listed here keep the full designer menu set. Only DalroTra, Quarezo,
-            // DalroTra_FRV and UIR hide items.
-            switch (dfm.systemAgent)
-            {
-                case AGENT.DalroTra:
-                case AGENT.Quarezo:
-                    dfm.FRAStd = true;
-                    menuItem_op_snap.Visible = false;
-                    tSBtn_S_operater_snap.Visible = false;
-                    menuItem_option_systemOp.Visible = false;
-                    menuItem_op_fileOperater.Visible = false;
-                    tSBtn_S_operater_fileOperation.Visible = false;
-                    menuItem_file_batchReport.Visible = false;
-                    menuItem_file_batchConvertFiles.Visible = false;
-                    menuItem_file_filefilter.Visible = false;
-                    menuItem_file_openImage.Visible = false;
-                    tSpBtn_S_file_openImage.Visible = false;
-                    tSpBtn_S_toolChart_line.Visible = false;
-                    menuItem_CCDSaveAs.Visible = false;
-                    menuItem_op_snap.Visible = false;
-                    menuItem_op_broadcast.Visible = false;
-                    menuItem_op_fusion.Visible = false;
-                    menuItem_tool_Line.Visible = false;
-                    menuItem_tool_polygon.Visible = false;
-                    menuItem_tool_Line.Visible = false;
-                    menuItem_tool_rectenge.Visible = false;
-                    menuItem_tool_vernier.Visible = false;
-                    menuItem_tool_curve.Visible = false;
-                    menuItem_tool_cycle.Visible = false;
-                    menuItem_tool_rectenge.Visible = false;
-                    menuItem_tool_polygon.Visible = false;
-                    menuItem_tool_iso.Visible = false;
-                    tSpBtn_S_toolChart_line.Visible = false;
-                    tSpBtn_S_toolChart_vernier.Visible = false;
-                    tSpBtn_S_toolChart_circly.Visible = false;
-                    tSpBtn_S_toolChart_rectangle.Visible = false;
-                    tSpBtn_S_toolChart_polygon.Visible = false;
-                    tSpBtn_S_toolChart_curev.Visible = false;
-                    tSpBtn_S_analysisOp_ISO.Visible = false;
-                    tSBtn_S_operater_fusion.Visible = false;
-                    menuItem_op_IRcut.Visible = false;
-                    menuItem_op_D_trend.Visible = false;
-                    menuItem_op_D_distibuting.Visible = false;
-                    toolStrip_shortCut_operater.Visible = false;
-                    tSpBtn_S_analysisOp_playSound.Visible = false;
-                    menuItem_op_dataOutPut.Visible = false;
-                    menuItem_op_merge.Visible = false;
-                    menuItem_op_blank6.Visible = false;
-                    menuItem_op_blank4.Visible = false;
-                    // The third and fourth tab pages are both removed by passing index 2 twice.
-                    // After the first removal, the old fourth page moves into index 2. The tab
-                    // control needs at least four pages, or the second call throws.
-                    tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                    tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                    menuItem_file_PrintPreview.Visible = true;
-                    menuItem_file_print.Visible = true;
-                    toolStrip_reportControls.Visible = false;
-                    toolStrip_txtEditeTool.Visible = false;
-                    toolStrip_fontTool.Visible = false;
-                    menuItem_file_saveReport.Visible = false;
-                    menuItem_file_blank1.Visible = false;
-                    menuItem_file_saveIRT.Visible = false;
-                    menuItem_op_redoChart.Visible = true;
-                    menuItem_op_undo.Visible = false;
-                    menuItem_op_redo.Visible = false;
-                    break;
-                case AGENT.DalroTra_FRV:
-                    dfm.FRAStd = true;
-                    menuItem_op_snap.Visible = false;
-                    tSBtn_S_operater_snap.Visible = false;
-                    menuItem_option_systemOp.Visible = false;
-                    menuItem_op_fileOperater.Visible = false;
-                    tSBtn_S_operater_fileOperation.Visible = false;
-                    menuItem_file_batchReport.Visible = false;
-                    menuItem_file_batchConvertFiles.Visible = false;
-                    menuItem_file_filefilter.Visible = false;
-                    menuItem_file_openImage.Visible = false;
-                    tSpBtn_S_file_openImage.Visible = false;
-                    tSpBtn_S_toolChart_line.Visible = false;
-                    menuItem_CCDSaveAs.Visible = false;
-                    menuItem_op_snap.Visible = false;
-                    menuItem_op_broadcast.Visible = false;
-                    menuItem_op_fusion.Visible = false;
-                    menuItem_tool_Line.Visible = false;
-                    menuItem_tool_polygon.Visible = false;
-                    menuItem_tool_Line.Visible = false;
-                    menuItem_tool_rectenge.Visible = false;
-                    menuItem_tool_vernier.Visible = false;
-                    menuItem_tool_curve.Visible = false;
-                    menuItem_tool_cycle.Visible = false;
-                    menuItem_tool_rectenge.Visible = false;
-                    menuItem_tool_polygon.Visible = false;
-                    menuItem_tool_iso.Visible = false;
-                    tSpBtn_S_toolChart_line.Visible = false;
-                    tSpBtn_S_toolChart_vernier.Visible = false;
-                    tSpBtn_S_toolChart_circly.Visible = false;
-                    tSpBtn_S_toolChart_rectangle.Visible = false;
-                    tSpBtn_S_toolChart_polygon.Visible = false;
-                    tSpBtn_S_toolChart_curev.Visible = false;
-                    tSpBtn_S_analysisOp_ISO.Visible = false;
-                    tSBtn_S_operater_fusion.Visible = false;
-                    menuItem_op_IRcut.Visible = false;
-                    menuItem_op_D_trend.Visible = false;
-                    menuItem_op_D_distibuting.Visible = false;
-                    toolStrip_shortCut_operater.Visible = false;
-                    tSpBtn_S_analysisOp_playSound.Visible = false;
-                    menuItem_op_dataOutPut.Visible = false;
-                    menuItem_op_merge.Visible = false;
-                    menuItem_op_blank6.Visible = false;
-                    menuItem_op_blank4.Visible = false;
-                    // Same double removal at index 2 as the DalroTra branch: the third and fourth
-                    // pages are dropped.
-                    tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                    tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                    menuItem_file_PrintPreview.Visible = true;
-                    menuItem_file_print.Visible = true;
-                    toolStrip_reportControls.Visible = false;
-                    toolStrip_txtEditeTool.Visible = false;
-                    toolStrip_fontTool.Visible = false;
-                    menuItem_file_saveReport.Visible = false;
-                    menuItem_file_blank1.Visible = false;
-                    menuItem_file_saveIRT.Visible = false;
-                    menuItem_op_redoChart.Visible = true;
-                    menuItem_op_undo.Visible = false;
-                    menuItem_op_redo.Visible = false;
-                    break;
-
-                case AGENT.UIR:
-                    {
-                        dfm.FRAStd = false;
-                        menuItem_op_snap.Visible = false;
-                        tSBtn_S_operater_snap.Visible = false;
-                        menuItem_option_systemOp.Visible = false;
-                        menuItem_op_fileOperater.Visible = false;
-                        tSBtn_S_operater_fileOperation.Visible = false;
-                        menuItem_file_batchReport.Visible = false;
-                        menuItem_file_batchConvertFiles.Visible = false;
-                        menuItem_file_filefilter.Visible = false;
-                        menuItem_file_openImage.Visible = false;
-                        tSpBtn_S_file_openImage.Visible = false;
-                        tSpBtn_S_toolChart_line.Visible = false;
-                        menuItem_CCDSaveAs.Visible = false;
-                        menuItem_op_snap.Visible = false;
-                        menuItem_op_broadcast.Visible = false;
-                        menuItem_op_fusion.Visible = false;
-                        menuItem_tool_Line.Visible = false;
-                        menuItem_tool_polygon.Visible = false;
-                        menuItem_tool_Line.Visible = false;
-                        menuItem_tool_rectenge.Visible = false;
-                        menuItem_tool_vernier.Visible = false;
-                        menuItem_tool_curve.Visible = false;
-                        menuItem_tool_cycle.Visible = false;
-                        menuItem_tool_rectenge.Visible = false;
-                        menuItem_tool_polygon.Visible = false;
-                        menuItem_tool_iso.Visible = false;
-                        tSpBtn_S_toolChart_line.Visible = false;
-                        tSpBtn_S_toolChart_vernier.Visible = false;
-                        tSpBtn_S_toolChart_circly.Visible = false;
-                        tSpBtn_S_toolChart_rectangle.Visible = false;
-                        tSpBtn_S_toolChart_polygon.Visible = false;
-                        tSpBtn_S_toolChart_curev.Visible = false;
-                        tSpBtn_S_analysisOp_ISO.Visible = false;
-                        tSBtn_S_operater_fusion.Visible = false;
-                        menuItem_op_IRcut.Visible = false;
-                        menuItem_op_D_trend.Visible = false;
-                        menuItem_op_D_distibuting.Visible = false;
-                        // Every button, label, split button and separator on the operator strip is
-                        // hidden one by one, rather than the whole strip. That way the report
-                        // button can be made visible again on the next line.
-                        ToolStrip shortCutOperater = this.toolStrip_shortCut_operater;
-                        if (shortCutOperater != null)
-                        {
-                            for (int i = 0; i < shortCutOperater.Items.Count; i++)
-                            {
-                                ToolStripButton toolStripButton = shortCutOperater.Items[i] as ToolStripButton;
-                                if (toolStripButton != null)
-                                {
-                                    toolStripButton.Visible = false;
-                                }
-                                ToolStripLabel item = shortCutOperater.Items[i] as ToolStripLabel;
-                                if (item != null)
-                                {
-                                    item.Visible = false;
-                                }
-                                ToolStripSplitButton item2 = shortCutOperater.Items[i] as ToolStripSplitButton;
-                                if (item2 != null)
-                                {
-                                    item2.Visible = false;
-                                }
-                                ToolStripSeparator item3 = shortCutOperater.Items[i] as ToolStripSeparator;
-                                if (item3 != null)
-                                {
-                                    item3.Visible = false;
-                                }
-                            }
-                        }
-                        tSBtn_S_operater_report.Visible = true;
-                        tSpBtn_S_toolChart_redoChart.Visible = false;
-                        menuItem_file_openIRW.Visible = false;
-                        menuItem_file_saveIRW.Visible = false;
-                        menuItem_file_openIRT.Visible = false;
-                        toolStripButton_preview.Visible = false;
-                        toolStripButton_print.Visible = false;
-                        tSpBtn_S_analysisOp_playSound.Visible = false;
-                        menuItem_op_dataOutPut.Visible = false;
-                        menuItem_op_merge.Visible = false;
-                        menuItem_op_blank6.Visible = false;
-                        menuItem_op_blank4.Visible = false;
-                        // Same double removal at index 2: the third and fourth tab pages are
-                        // dropped.
-                        tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                        tabControl_dataShow.TabPages.Remove(tabControl_dataShow.TabPages[2]);
-                        menuItem_file_PrintPreview.Visible = true;
-                        menuItem_file_print.Visible = true;
-                        toolStrip_txtEditeTool.Visible = false;
-                        menuItem_file_blank1.Visible = false;
-                        menuItem_file_saveIRT.Visible = false;
-                        menuItem_op_redoChart.Visible = true;
-                        menuItem_op_undo.Visible = false;
-                        menuItem_op_redo.Visible = false;
-                        menuItem_monitor.Visible = false;
-                        break;
-                    }
-            }
-            // This runs after the agent switch, so it overrides the report button and Open IRT
-            // item that a branch may have set. DalroTra, Quarezo and DalroTra_FRV set FRAStd to true, UIR
-            // sets it to false, and other agents keep whatever value dfm already holds.
-            if (dfm.FRAStd)
-            {
-                tSBtn_S_operater_report.Visible = false;
-                menuItem_file_openIRT.Visible = false;
-                tSSep_operater_1.Visible = false;
-            }
-
-        }
         /// <summary>
         /// Expands only args[0] to its long path form, using a 256-character buffer. The result is
         /// always a one-element array, and an empty args array throws here.
@@ -410,7 +80,7 @@ namespace MileRex
             setEdition = new SetEdition(this);
             myMessage = new InitMessageBox(this);
             TFun = new TempletFunction(this);
-            languageFun = new LanguageFunction(this);
+            languageFun = new MileRex.Language.LanguageFunction(this);
             formCCDList = new List<FormCCDPLAY>();
             initFormMain = new InitFormMain(this);
             config = aFunction.getConfigOp();
@@ -545,7 +215,7 @@ namespace MileRex
             // These collections are recreated here. Calling analysisInit again discards every
             // window already tracked in them.
             dfm.formsList = new List<FormAnalysis>();
-            dfm.formTrendList = new List<FormTrend>();
+            dfm.formTrendList = new List<MileRex.Component.FormTrend>();
             dfm.formReportPreviewList = new List<FormReportPreview>();
             dfm.formWTrendList = new List<FormWholeTrend>();
             dfm.formList_formList = new Dictionary<string, string>();
@@ -564,18 +234,6 @@ namespace MileRex
         }
         #endregion
         #region 异常处理
-        /// <summary>
-        /// ExceptionObject is typed as object, so the cast uses "as". A null exception object
-        /// produces no dialog.
-        /// </summary>
-        private void UnhandledExceptions(object sender, UnhandledExceptionEventArgs e)
-        {
-            if (e.ExceptionObject != null)
-            {
-                Exception e2 = e.ExceptionObject as Exception;
-                new ThreadExceptionDialog(e2).ShowDialog();
-            }
-        }
         #endregion
         /// <summary>
         /// Files that fail editionMan.openVideofile, the validity check or the temperature filter
@@ -648,7 +306,7 @@ namespace MileRex
                             aFunction.showFanalysisData(fAnalysis);
                             //播放事件
                             fAnalysis.tSBtn_shortCut_analysis_start_Click(null, null);
-                            LanlaBex.IsIrPlayRepeat(fAnalysis.formIndex, mode: true);
+                            LanlaBex.IsIrPlayRepeat(fAnalysis.formIndex, true);
                             fAnalysis.Show();
                             if (IsReport)
                             {

@@ -42,11 +42,6 @@ namespace MileRex
         }
 
 
-        /// <summary>
-        /// 修改checkState为unchecked.
-        /// </summary>
-        /// <param name="state"></param>
-        public delegate void DelegateSetCheckState(CheckState state);
 
         /// <summary>
         /// 设置新文件工具按钮校验状态
@@ -75,7 +70,7 @@ namespace MileRex
 
                 // Builds screen-size text that is never written out.
                 string info4 = "2222" + Screen.PrimaryScreen.Bounds.ToString();
-                string info5 = "Form main init " + System.Windows.SystemParameters.WorkArea.ToString();
+                string info5 = "Form main init " + Screen.PrimaryScreen.WorkingArea.ToString();
 
 
                 if (systemWindow < 1208)
@@ -157,7 +152,7 @@ namespace MileRex
             // Each helper takes this form, so it can reach the controls and dfm. Later steps such
             // as initEvent call aFunction, proFunction, redoUndoFun and others, so they must all
             // be created before CheckCDkey and initEvent run.
-            languageFun = new LanguageFunction(this);
+            languageFun = new MileRex.Language.LanguageFunction(this);
 
             aFunction = new AnalysisFunction(this);
             proFunction = new ProfessionalFunction(this);

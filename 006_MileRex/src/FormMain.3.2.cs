@@ -8,16 +8,11 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using ChannelSub;
-using Microsoft.Office.Interop;
-using Microsoft.Office.Interop.Word;
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.Controls;
 using MileRex.Data;
-using MileRex.Device;
 using MileRex.FrameWork;
 using MileRex.Language;
-using MileRex.PlayFile;
 using MileRex.ReportView;
 
 namespace MileRex
@@ -108,17 +103,6 @@ namespace MileRex
                 scToolTip.SetToolTip(this.label_dataShow, ds.sysytemsurpluslang(more, dfm.systemLanguage));
             }
         }
-        /// <summary>
-        /// Temporary sound files are deleted and channels closed before the configuration is saved
-        /// and temporary files removed.
-        /// </summary>
-        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            aFunction.deleteSystemWavFile();
-            FrameWork.LanlaBex.ChannelsClose();
-            aFunction.saveInforToConfig();
-            aFunction.delteTempFile();
-        }
         public void showAnalysisData(Boolean analysisDataShow)
         {
             if (!analysisDataShow)
@@ -160,7 +144,7 @@ namespace MileRex
                 // The previous fTrend reference is appended first, and that slot is then replaced
                 // with a new FormTrend, so the list grows by exactly one new window.
                 dfm.formTrendList.Add(fTrend);
-                dfm.formTrendList[(dfm.formTrendList.Count - 1)] = new FormTrend(this);
+                dfm.formTrendList[(dfm.formTrendList.Count - 1)] = new MileRex.Component.FormTrend(this);
                 fTrend = dfm.formTrendList[(dfm.formTrendList.Count - 1)];
                 fTrend.m_ChartFlag = trendType;
                 // 2 is multiple histogram, 0 is multiple trend and -1 is a single trend. Any other
@@ -226,7 +210,7 @@ namespace MileRex
                     fAnalysis.initFormAnalysis.setAnalysis();
                 }
             }
-            foreach (FormTrend fTrend in dfm.formTrendList)
+            foreach (MileRex.Component.FormTrend fTrend in dfm.formTrendList)
             {
                 // Channel flag 1 builds its title from the chart flag. Channel flag 2 uses the
                 // generic trend title. Other values keep their current title.
@@ -323,26 +307,6 @@ namespace MileRex
                 return false;
             }
             return true;
-        }
-        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (dfm.formsList.Count == 0)
-            {
-            }
-            else
-            {
-                // closeflag is set on every analysis form only when a merge form exists.
-                if (fAnalysisMerge != null)
-                {
-                    foreach (FormAnalysis formAnalysis in dfm.formsList)
-                    {
-                        formAnalysis.closeflag = true;
-                    }
-                }
-                else
-                {
-                }
-            }
         }
         private void menuItem_fileTempRange_Click(object sender, EventArgs e)
         {
@@ -561,19 +525,6 @@ namespace MileRex
             FormSetting fAdvance = new FormSetting(this);
             fAdvance.ShowDialog();
         }
-        private void FormMain_Shown(object sender, EventArgs e)
-        {
-            if (fAnalysis == null)
-            {
-                return;
-            }
-            if (formMainShowFlag == true)
-            {
-                return;
-            }
-
-            formMainShowFlag = true;
-        }
         /// <summary>
         /// 初始化机型
         /// </summary>
@@ -730,7 +681,7 @@ namespace MileRex
                 fBar.progressBar.Maximum = getProgressBarMaxValue(fReport.reportPanel);
                 fBar.Refresh();
                 this.Refresh();
-                wordDoc = new Convert2Word(wordPath);
+                wordDoc = new Convert2Word(wordPath, this);
                 reportView._toWord = wordDoc;
                 reportView.creatReport(wordDoc);
             }
@@ -830,38 +781,7 @@ namespace MileRex
             }
         }
 
-        private void printDoc_BeginPrint(object sender, PrintEventArgs e)
-        {
-            // Restart the page counter at each print run, so a second preview or print begins at
-            // the first report panel again.
-            currentItem = 0;
-        }
 
-        private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
-        {
-            fReport.reportFunction.setUnfocus();
-            // For these agents, when IsReport is false, the compact report is prepared and drawn
-            // first, and the general print_page below still runs for the same page.
-            switch (dfm.systemAgent)
-            {
-                case AGENT.DalroTra:
-                case AGENT.DalroTra_FRV:
-                case AGENT.UIR:
-                case AGENT.Quarezo:
-                    if (!IsReport)
-                    {
-                        proFunction.printPreviewDalroTraReport(fReportMin);
-                        print_page(e);
-                    }
-                    break;
-
-            }
-            print_page(e);
-            currentItem++;
-            // Ask for another page while pages remain: with noOfItems = 3, pages print for
-            // currentItem 0, 1 and 2, and the third call sets HasMorePages to false.
-            e.HasMorePages = (currentItem < noOfItems);
-        }
 
         /// <summary>
         /// 打印一页

@@ -1,7 +1,4 @@
-using Business.Component;
-using Common;
-using DataAccess;
-using FrameWork;
+using ChannelSub;
 using MileRex;
 using MileRex.Business;
 using MileRex.Component;
@@ -13,7 +10,7 @@ using System.Drawing.Printing;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using templatePrintPreview;
+using MileRex.Data;
 
 namespace MileRex
 {
@@ -679,7 +676,7 @@ namespace MileRex
                 UC_tab_bottomn.resizeUserControlSize((Com_TabPage)UC_tab_bottomn.tabControl_bottom.SelectedTab);
             }
 
-            string s = System.Windows.SystemParameters.WorkArea.ToString();
+            string s = Screen.PrimaryScreen.WorkingArea.ToString();
         }
 
 
@@ -1080,7 +1077,7 @@ namespace MileRex
         {
             // Both print events are passed to templatePrintPreview, which handles page setup and
             // drawing.
-            templatePrintPreview.templatePrintPreview.printDoc_BeginPrint(sender, e);
+            templatePrintPreview.printDoc_BeginPrint(sender, e);
         }
 
 
@@ -1088,7 +1085,7 @@ namespace MileRex
 
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            templatePrintPreview.templatePrintPreview.printDoc_PrintPage(sender, e);
+            templatePrintPreview.printDoc_PrintPage(sender, e);
         }
 
         private void tSpMnu_Report_PrintPreview_L0086_Click(object sender, EventArgs e)
@@ -1100,7 +1097,7 @@ namespace MileRex
         private void tSpMnu_Report_Print_L0087_Click(object sender, EventArgs e)
         {
             // Printing uses the template of the current object.
-            templatePrintPreview.templatePrintPreview.DoPrint(dfm.curObject.UC_template);
+            templatePrintPreview.DoPrint(dfm.curObject.UC_template);
         }
 
 

@@ -4,22 +4,12 @@ using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using MileRex.Business;
-using MileRex.ToolBoxOp;
 using MileRex.FrameWork;
-using MileRex.IRParamer;
 using MileRex.ReportView;
-using SatelliteInfraredReportTool;
 using MileRex.Data;
 using ChannelSub;
 using MileRex.DataAccess;
-using WordModelLib.word;
 using System.IO.Ports;
-using SatGpsLibray;
-using Interop.ADODB;
-using Interop.ADOX;
-using MileRex.UIForms;
-using MileRex.CCDFuncs;
-using MileRex.ConfigReader;
 using COMTYPE = System.Runtime.InteropServices.ComTypes;
 
 namespace MileRex
@@ -998,35 +988,6 @@ namespace MileRex
         {
             this.proFunction.changeToAnalysisMode();
         }
-        /// <summary>
-        /// win32消息处理（文件对话框进入空闲时发生）
-        /// </summary>
-        /// <param name="Msg"></param>
-        protected override void WndProc(ref Message Msg)
-        {
-            const int WM_ENTERIDLE = 0x0121;
-
-            // WM_ENTERIDLE arrives over and over while a modal dialog owned by this form waits for
-            // input. For a dialog box, LParam is that dialog's handle, so the search below looks
-            // for the shell view inside the file dialog that is currently open.
-            if (Msg.Msg == WM_ENTERIDLE)
-            {
-                int hWnd = LanlaBex.FindWindowEx(Msg.LParam, 0, "SHELLDLL_DefView", "");
-                // The handle of the last view that was sent the command is kept, so each dialog
-                // view gets the command once rather than on every idle message.
-                if (hWnd != (int)m_hLastFileDialogHandle)
-                {
-                    //向文件对话框发送import命令，ID为28717
-                    LanlaBex.SendMessage(hWnd, (uint)0x111, 0x702D, 0);
-                    // Record the view only after sending, so the same view is skipped on later
-                    // idle messages.
-                    this.m_hLastFileDialogHandle = (IntPtr)hWnd;
-                }
-            }
-            // Always pass the message on, including WM_ENTERIDLE, so normal form and dialog
-            // handling still runs.
-            base.WndProc(ref Msg);
-        }
 
         private void tSComboBox_changeSize_DropDownClosed(object sender, EventArgs e)
         {
@@ -1183,20 +1144,6 @@ namespace MileRex
             {
                 this.proFunction.changeMachineType((MenuItem)sender, 14);
             }
-        }
-        /// <summary>
-        /// 清理资源
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            // Designer-generated components are released only on an explicit dispose, not from a
-            // finalizer.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

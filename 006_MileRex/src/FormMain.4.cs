@@ -202,7 +202,7 @@ namespace MileRex
         /// </summary>
         private void toolStripButton_Vizard_Click(object sender, EventArgs e)
         {
-            setMainInterface(MileRex.ApplicationMode.Vidzard);
+            setMainInterface(ApplicationMode.Vidzard);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace MileRex
         /// <param name="fileName"></param>
         /// <param name="flagChecked"></param>
         /// <param name="fileType"></param>
-        public void handleSetListViewState(string fileName, bool flagChecked, MileRex.FileType fileType)
+        public void handleSetListViewState(string fileName, bool flagChecked, FileType fileType)
         {
             // No checked-state change is propagated during a batch report, or in Advanced mode
             // while the system mode is Report.

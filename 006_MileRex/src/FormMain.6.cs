@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using MileRex.Common;
 using MileRex.Data;
-using MileRex.Forms;
 using MileRex.UserControls;
 using MileRex.UserControls.OpenFile;
-using MileRex.UserControls.WizardCtrl;
 
 namespace MileRex
 {

@@ -6,10 +6,8 @@ using System.IO;
 using MileRex.Business;
 using MileRex.Data;
 using MileRex.DataAccess;
-using MileRex.Enums;
 using System.ComponentModel;
 using System.Threading;
-using MileRex.Helper;
 using System.Globalization;
 using MileRex.Language;
 using CSOpenGL;
@@ -33,14 +31,12 @@ namespace MileRex
         public FormCCDPLAY fCCD;
 
         public FormAnalysis fAnalysisMerge;
-        public FormDebug fd;
         public MileRex.Component.FormTrend fTrend;
         public FormReportPreview fReport;
         public FormReportPreview fReportMin;                                 //报表预览窗体
         public MileRex.Component.FormprogressBar fBar;            //进度条窗体
         public FormMonitor fMonitor;
 
-        public MileRex.CustomerControls.UserC_DataShow UC_dataShow;
 
         public InitFormMain initFormMain;
         public MileRex.Component.InitFormTrend initfTrend;
@@ -56,27 +52,21 @@ namespace MileRex
         public MileRex.Business.IRWOperation irw;
         public MileRex.Business.ConfigOperation config;
         public MileRex.Data.DataChannel dcl;
-        public MileRex.Data.DataFormMain dfm;
         public MileRex.Data.DataPallete dp;
         public MileRex.Data.DataCommon dcn;
-        public MileRex.Data.DataGraph dg;
+        public MileRex.Data.DataChannelSubItem.DataGraph dg;
         public MileRex.Data.DataControl dctl;
         public MileRex.DataAccess.DataSql ds;
         public MileRex.Business.FileIO fio;
-        public MileRex.Business.AnalysisFunction aFunction;
-        public MileRex.Business.ProfessionalFunction proFunction;
         public MileRex.Business.AnalysisDataShowInit analysisDataShow;
         public MileRex.Business.TempDataImport dataImport;
-        public MileRex.Business.EditionManagement editionMan; //版本管理对象
         public MileRex.Business.EditionConfig ecf;
-        public MileRex.Business.SetEdition setEdition;
 
         public MileRex.Business.TempletFunction templetFun;   //模板加载对象
 
         public MileRex.Business.TempletFunction TFun;
         public MileRex.Business.ChartMerge chartMerge;
 
-        public MileRex.Business.LanguageFunction languageFun;  //多语言操作对象
         public int x;
         public int y;
         public DataComponent dataComponent;
@@ -93,7 +83,6 @@ namespace MileRex
         //定义CCD窗体列表
         public List<FormCCDPLAY> formCCDList;
         public bool isCCDflag;
-        public CultureInfo cultureInfo;
 
         public bool IsReport = false;
         public bool fileFilterFlag = false;//文件筛选窗口状态
@@ -105,7 +94,6 @@ namespace MileRex
         public nint   m_hLastFileDialogHandle;
 
         #region 窗体控件
-        private IContainer components;
         public System.Windows.Forms.Timer timerDraw;
         public Panel panel_shortCut;
         public Panel panel_shortCut_analysis;
@@ -186,10 +174,8 @@ namespace MileRex
         public ToolStripButton ToolStripButton_txtCut;
         public ToolStripButton ToolStripButton_txtCopy;
         public ToolStripButton ToolStripButton_txtPast;
-        private ToolStripSeparator toolStripSeparator3;
         public ToolStripButton toolStripButton_txtUnDo;
         public ToolStripButton toolStripButton_txtReDo;
-        private ToolStripSeparator toolStripSeparator4;
         private ToolStripButton toolStripButton_insertImage;
         public ToolStrip toolStrip_reportControls;
         public ToolStripButton toolStripButton_DecreaseIndent;
@@ -208,7 +194,6 @@ namespace MileRex
         public ToolStripMenuItem ToolStripMenuItem_lowerRomans;
         public ToolStripMenuItem ToolStripMenuItem_upperRomans;
         private ToolStripSeparator toolStripSeparator6;
-        private ToolStripSeparator toolStripSeparator5;
         public ToolStripButton toolStripButton_fontLeft;
         public ToolStripButton toolStripButton_fontCenter;
         public ToolStripButton toolStripButton_fontRight;
@@ -218,7 +203,6 @@ namespace MileRex
         public ToolStripButton toolStripButton_Strikeout;
         public ToolStripComboBox toolStripComboBox_fontSize;
         public ToolStripComboBox toolStripComboBox_fontType;
-        private System.Drawing.Printing.PrintDocument printDoc;
         public ToolStripButton toolStripButton_preview;
         public ToolStrip toolStrip_txtEditeTool;
         public ToolStrip toolStrip_fontTool;
@@ -378,7 +362,32 @@ namespace MileRex
         private MenuItem menuItem_monitor_machine_G95;
         private MenuItem menuItem_monitor_machine_CK350M_E8;
         private MenuItem menuItem_monitor_machine_G96;
+        // Controls the older window uses that its designer does not create
+        public ToolStripButton tSpBtn_S_file_openIRW;
+        public ToolStripButton tSpBtn_S_file_saveIRW;
+        public ToolStripButton tusp;
+        public StatusBarPanel statusBarPanel_currentTime;
+        public Panel panel_dataImage;
+        public Panel panel_dataShow;
+        public Panel panel_bars;
+        public Panel panel_filrBGM;
+        public Panel lineTrend;                    //录像温度曲线
+        public Label label_sensor;                 //当前帧/总帧数
+        public NumericUpDown num_mini;             //曲线上的当前帧
         #endregion
+
+        public Font songtiFont;
+        public Font heitiFont;
+        /// <summary>
+        /// The curve of the left panel is stopped or paused (the working-state bar shows instead).
+        /// </summary>
+        public bool bCurveButton_stop_pause = true;
+        /// <summary>
+        /// Designed size of the file window's work panel, times 21: the file window is scaled by its
+        /// panel's present size over this.
+        /// </summary>
+        private const int Normal_Width = 1171 * 21;
+        private const int Normal_Height = 690 * 21;
 
         public FormMain()
         {
@@ -412,8 +421,8 @@ namespace MileRex
             splashScreen.Refresh();
 
             #region 初始化窗体上的相关按钮
-            tSpBtn_S_toolChart_point.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.point));
-            tSpBtn_S_toolChart_line.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.line));
+            tSpBtn_S_toolChart_point.Image = Exits.point;
+            tSpBtn_S_toolChart_line.Image = Exits.line;
             tSpBtn_S_toolChart_vernier.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.vernier));
             tSpBtn_S_toolChart_rectangle.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.rectangle));
             tSpBtn_S_toolChart_circly.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.circle));
@@ -423,7 +432,7 @@ namespace MileRex
             tSpBtn_S_file_openImage.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.ccd));
             tlSBtn_S_file_exit.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.exit));
             tSBtn_S_operater_D_trend.Image = Image.FromStream(new MemoryStream(Exits.dtrend));
-            tSBtn_S_operater_report.Image = Image.FromStream(new MemoryStream(Exits.report));
+            tSBtn_S_operater_report.Image = Exits.report;
             tSpBtn_S_file_openIRW.Image = Image.FromStream(new MemoryStream(Exits.open40));
             tSpBtn_S_file_saveIRW.Image = Image.FromStream(new MemoryStream(Exits.save40));
 
@@ -433,7 +442,7 @@ namespace MileRex
             this.m_hLastFileDialogHandle=IntPtr.Zero;
             #endregion
 
-            languageFun = new LanguageFunction( this);
+            languageFun = new MileRex.Language.LanguageFunction( this);
             myMessage = new InitMessageBox(this);
 
             fCCD = new FormCCDPLAY(this);
@@ -507,78 +516,6 @@ namespace MileRex
         #region 窗体加载
 
         public FormSplashScreen splashScreen;
-        private void FormMain_Load(object sender, EventArgs e)
-        {
-            #region 多语言翻译相关
-
-            //初始化多语言
-            initFormMain = new InitFormMain(this);
-            this.initfTrend = new MileRex.Component.InitFormTrend(this);
-            this.initfWTrend = new InitFormWholeTrend(this);
-            initFfile = new InitFormFile(this);
-
-            this.statusBarPanel_speed.Text = "25Hz";
-
-            #endregion
-
-            //监测泵初始状况下隐藏
-            menuItem_monitor.Visible = false;
-
-            //注册软解密
-            if (!PublicMethod.RegistIRRead())
-            {
-                PublicMethod.WriteLog("Error:注册软解密失败!");
-                myMessage.ShowMyMessageBox(1400);
-                return;
-            }
-            //设置波长回调
-            if(!Dll_InterfaceFile.SetCalcWaveCallBack(PublicMethod.ResetWaveCalc))
-            {
-                PublicMethod.WriteLog("Error:设置波长回调函数失败!");
-            }
-
-            if (menuItem_monitor_machine_S180.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_HM300.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_Hm300_E8.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_E8.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_G95.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_CK351_N.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-            if (menuItem_monitor_machine_CK350.Checked)
-            {
-                PublicMethod.InitColorHight(this);
-            }
-
-            //Initial .MPB file.
-            string[] defaultProFilePath = new string[3];
-            defaultProFilePath[0] = PublicMethod.AppPath + @"\formMian.mpb";
-            defaultProFilePath[1] = PublicMethod.AppPath + @"\fAnalysis.mpb";
-            defaultProFilePath[2] = PublicMethod.AppPath + @"\FormFile.mpb";
-            for (int n = 0; n < 3; n++)
-            {
-                if (!File.Exists(defaultProFilePath[n]))
-                {
-                    File.Copy(PublicMethod.AppPath + @"\Defaultmpb\" + Path.GetFileName(defaultProFilePath[n]), defaultProFilePath[n]);
-                }
-            }
-        }
 
        public void SetArea()
         {
@@ -852,7 +789,7 @@ namespace MileRex
                     }
                 }
 
-                GC();
+                GC.Collect();
             }
         }
 
@@ -878,33 +815,6 @@ namespace MileRex
 
         #endregion
         #region //定时变形态
-        private void menuItem_file_saveReport_Click(object sender, EventArgs e)
-        {
-            if (this.fo != null)
-            {
-                fo.for_save();
-            }
-            if (fAnalysis != null)
-            {
-                fAnalysis.SaveReport();
-            }
-            bool bflag = false;
-            foreach (Form f in PublicMethod.FormDictionary.Values)
-            {
-                if (f is FormAnalysis)
-                {
-                    FormAnalysis fA = (FormAnalysis)f;
-                    fA.SaveReport();
-                    bflag = true;
-                }
-            }
-            //保存图片
-            if (bflag == false)
-            {
-                SaveFormImage tf = new SaveFormImage("定时跟踪模式", this.panel_dataImage);
-                tf.Show();
-            }
-        }
         #endregion
         #region//VS工具栏图片及事件
         private void FormMain_MouseDown(object sender, MouseEventArgs e)       //左键按下
@@ -915,146 +825,13 @@ namespace MileRex
             Cursor myCursor = new Cursor(this.GetType(), "cursor_c.cur");
         }
 
-        private void ToolStripButton_txtCut_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtCut.PerformClick();
-            }
-
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtCut.PerformClick();
-                }
-                else
-                {
-                    TextBox tt = new TextBox();
-                    tt.Cut();
-                }
-            }
-        }
-
-        private void ToolStripButton_txtCopy_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtCopy.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtCopy.PerformClick();
-                }
-                else
-                {
-                    TextBox tt = new TextBox();
-                    tt.Copy();
-                }
-            }
-        }
 
 
-        private void ToolStripButton_txtPast_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtPast.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtPast.PerformClick();
-                }
-                else
-                {
-                    TextBox tt = new TextBox();
-                    tt.Paste();
-                }
-            }
-        }
-
-        private void toolStripButton_txtUnDo_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtUnDo.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtUnDo.PerformClick();
-                }
-                else
-                {
-                    TextBox tt = new TextBox();
-                    tt.Undo();
-                }
-            }
-        }
 
 
-        private void toolStripButton_txtReDo_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtReDo.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtReDo.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
 
-        }
 
-        private void toolStripButton_insertImage_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_insertImage.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_insertImage.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
 
-        }
 
         private void toolStripButton_addTabel_Click(object sender, EventArgs e)
         {
@@ -1101,51 +878,7 @@ namespace MileRex
         }
 
 
-        private void toolStripButton_DecreaseIndent_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_Decrease.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_Decrease.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
 
-        }
-
-        private void toolStripButton_IncreaseIndent_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_Increase.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_Increase.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
-
-        }
 
         private void ToolStripMenuItem_normal_Click(object sender, EventArgs e)
         {
@@ -1446,74 +1179,8 @@ namespace MileRex
 
         }
 
-        private void toolStripButton_txtBold_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtBold.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtBold.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
 
-        }
 
-        private void toolStripButton_txtUnderLine_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtUnderLine.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtUnderLine.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
-
-        }
-
-        private void toolStripButton_txtItalic_Click(object sender, EventArgs e)
-        {
-            IntPtr dwStyle = this.recordPanel.FindForm().Handle;
-            if (dwStyle == null)
-            {
-                this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtItalic.PerformClick();
-            }
-            else
-            {
-                string formText = this.Text;
-                Form f = Form.ActiveForm;
-                if (f.Text == formText)
-                {
-                    this.RTBTxtContr.txtBox_ContrP.toolStripBtn_txtItalic.PerformClick();
-                }
-                else
-                {
-                    return;
-                }
-            }
-
-        }
 
         private void toolStripButton_Strikeout_Click(object sender, EventArgs e)
         {
@@ -1693,9 +1360,10 @@ namespace MileRex
 
             if (fAnalysis == null)
             {
-                menuItem_tool_cursoPoint.BackColor = SystemColors.Control;
-                menuItem_tool_minTempPoint.BackColor = SystemColors.Control;
-                menuItem_tool_maxTempPoint.BackColor = SystemColors.Control;
+                // No analysis window: none of the point tools stays marked.
+                menuItem_tool_cursoPoint.Checked = false;
+                menuItem_tool_minTempPoint.Checked = false;
+                menuItem_tool_maxTempPoint.Checked = false;
 
                 statusBarPanel_filePath.Text = dcl.SelectedFile;
                 //解决恢复分析界面时,默认伪彩的问题
@@ -1758,6 +1426,84 @@ namespace MileRex
             }
         }
 
+        #endregion
+
+        #region 录像播放的数据面板
+        /// <summary>
+        /// The data panel shows the report, or the trajectory: the temperature curve of the record
+        /// with its frame selector.
+        /// </summary>
+        private void ChangeReportOrTra(MileRex.Enums.ReportOrTrajectory show)
+        {
+            bool trajectory = show == MileRex.Enums.ReportOrTrajectory.trajectory;
+            lineTrend.Visible = trajectory;
+            label_sensor.Visible = trajectory;
+            num_mini.Visible = trajectory;
+        }
+
+        /// <summary>
+        /// Frame selection and playing need a record of more than one frame.
+        /// </summary>
+        private void SetControlsState(States state)
+        {
+            num_mini.Enabled = state == States.Normal;
+            if (state != States.Normal)
+            {
+                timerDraw.Enabled = false;
+            }
+            if (state == States.NoData)
+            {
+                label_sensor.Text = "";
+                statusBarPanel_currentFram.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// Stops playing (end of the record, or the stop/pause button).
+        /// </summary>
+        private void Button_run_pause_and_end()
+        {
+            timerDraw.Enabled = false;
+            runFlag = false;
+        }
+
+        /// <summary>
+        /// Draws the record's temperature per frame into lineTrend, the current frame marked.
+        /// </summary>
+        private void ShowLineTrend()
+        {
+            float[] temps = dcl.rh == null ? null : dcl.rh.Tempr;
+            if (temps == null || temps.Length == 0 || lineTrend.Width < 2 || lineTrend.Height < 2)
+            {
+                return;
+            }
+            Bitmap bmp = new Bitmap(lineTrend.Width, lineTrend.Height);
+            float min = temps[0], max = temps[0];
+            foreach (float t in temps)
+            {
+                min = Math.Min(min, t);
+                max = Math.Max(max, t);
+            }
+            float range = max > min ? max - min : 1;
+            float step = temps.Length > 1 ? (bmp.Width - 1) / (float)(temps.Length - 1) : 0;
+            PointF[] points = new PointF[Math.Max(temps.Length, 2)];
+            for (int i = 0; i < points.Length; i++)
+            {
+                float t = temps[Math.Min(i, temps.Length - 1)];
+                points[i] = new PointF(temps.Length > 1 ? i * step : i * (bmp.Width - 1), (bmp.Height - 1) * (max - t) / range);
+            }
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(lineTrend.BackColor);
+                g.DrawLines(Pens.Red, points);
+                float x = Math.Min(currentItem, temps.Length - 1) * step;
+                g.DrawLine(Pens.Blue, x, 0, x, bmp.Height - 1);
+            }
+            PictureBox picture = new PictureBox();
+            picture.Dock = DockStyle.Fill;
+            picture.Image = bmp;
+            lineTrend.Controls.Add(picture);
+        }
         #endregion
 
         #region 时间间隔事件处理

@@ -59,7 +59,7 @@ namespace MileRex
         /// </summary>
         public DataFormMain dfm = new DataFormMain();//初始化参数值
         public DataFormMainConfig dfmConfig = new DataFormMainConfig();
-        public DataItem itemSystem = new DataItem();
+        public DataItem itemSystem = new DataItem(null);
         public DataMonitorsConnectSet dRTRecord = new DataMonitorsConnectSet();
        
         /// <summary>
@@ -101,7 +101,7 @@ namespace MileRex
         public OpreateUserPallete opreateUserPallete;
         public OperateChannelSetting opreateChannelSet;
         public ExportCustomizationReport customReport;
-        public LanguageFunction languageFun;
+        public MileRex.Language.LanguageFunction languageFun;
 
         /// <summary>
         /// Private, unlike most helpers here, so only this class touches the floating toolbar
@@ -120,11 +120,6 @@ namespace MileRex
         #endregion
 
         #region 控件委托
-        /// <summary>
-        /// The delegate takes a menu item and the check state to apply, so a check-state update can
-        /// be passed around as a single callable.
-        /// </summary>
-        private delegate void DelegateSetCheckState(ToolStripMenuItem toolItem, bool IsChecked);
         /// <summary>
         /// Null until a method of the matching signature is assigned to it.
         /// </summary>

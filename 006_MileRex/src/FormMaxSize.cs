@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.UserControls.UserC_Display;
 
 namespace MileRex
 {

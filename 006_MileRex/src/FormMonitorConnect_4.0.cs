@@ -1,6 +1,5 @@
 using MileRex.Business;
 using MileRex.Data;
-using MileRex.Data.LocalSaveDataBase;
 using MileRex.DataAccess;
 using MileRex.UserControls.UserC_ConnectionMonitors;
 using System;
@@ -84,7 +83,7 @@ namespace MileRex
             this.Height = this.Height + panel_bottomn.Height;
             Size size=fm.aFunction.getFormBorderData(this);
             // A fresh temperature parameter object replaces whatever the copied record held.
-            Temp_DataRecord.data_realTime_TempParameter = new DataChannelSubItem.DataTempParameter();
+            Temp_DataRecord.data_realTime_TempParameter = new MileRex.Data.DataChannelSubItem.DataTempParameter();
             switch (channelMode)
             {
                 case ChannelMode.S_AD_From_USB:

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using IrControl;
 using MileRex.Business;
 using MileRex.Component;
 using System.Drawing.Imaging;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MileRex.Component;
 using MileRex.FrameWork;
+using MileRex.Data;
 
 
 namespace MileRex

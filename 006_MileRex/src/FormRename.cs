@@ -100,7 +100,7 @@ namespace MileRex
 			// com_textBox_filename_L1033
 			// 
 			this.com_textBox_filename_L1033.Activation_max_min = false;
-			this.com_textBox_filename_L1033.DataType = WelroTecProcess.DataProcess.NumberType.FileName;
+			this.com_textBox_filename_L1033.DataType = NumberType.FileName;
 			this.com_textBox_filename_L1033.DataTypeLimit = true;
 			this.com_textBox_filename_L1033.ErrTips = "不能为空";
 			this.com_textBox_filename_L1033.Location = new System.Drawing.Point(31, 29);

@@ -17,7 +17,7 @@ namespace MileRex
     /// workspaces. OK saves by the FileType passed in; the option panels are added at run time
     /// above panel_save.
     /// </summary>
-    public class FormSaveAs : Form
+    public partial class FormSaveAs : Form
     {
         UserC_FileType uc_FileType;
         UserC_SaveData uc_SaveData;

@@ -95,7 +95,7 @@ namespace MileRex
             // A line (chart_id 2) is scaled once by the side and any other shape by its square,
             // then divided by 100 and rounded to one decimal. For example, a 150-pixel line with
             // side 0.4 gives 0.6 cm, and 1000 pixels with side 0.3 give 0.9 cm2.
-            if (chart.chart_id == 2) 
+            if ((int)chart.chart_id == 2) 
             {
                 areas = Convert.ToSingle(Math.Round((double)(areaPixels * fAnalysis.dcl.selectAreas / 100), 1));
             }
@@ -107,7 +107,7 @@ namespace MileRex
             if (chartSn != "-1")
             {
                 string selectArea;
-                if (chart.chart_id == 2)
+                if ((int)chart.chart_id == 2)
                 {
                     selectArea = "长度：" + areas.ToString()+" cm";
                 }
@@ -141,7 +141,7 @@ namespace MileRex
             int areaPixels = 0;
             int width = 0, height = 0;
 			ChartInfo chart =  fAnalysis.dg.chartInfoDic[chartSn];
-			switch (chart.chart_id)
+			switch ((int)chart.chart_id)
 			{
 				case 2:
 					width = Math.Abs(chart.point[0].X - chart.point[1].X);

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using WelroTecTool;
 using System.IO;
 
 namespace MileRex

@@ -10,7 +10,6 @@ namespace MileRex
 {
     public partial class FormSetting : System.Windows.Forms.Form
     {
-        public FormMain fm;
 
         private CustomerControls.OpenFileSet openSet;
         private ConfigOperation config;
@@ -20,7 +19,6 @@ namespace MileRex
 
         #region Panel
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel_backGroud;
         private System.Windows.Forms.Panel panel_menu;
         private System.Windows.Forms.ToolStrip toolStrip_menu;
@@ -376,52 +374,6 @@ namespace MileRex
         public ComboBox comboBox_DataFit;
         public CheckBox checkBox_DataFit;
 
-        public FormSetting(FormMain fm)
-        {
-            InitializeComponent();
-            this.fm = fm;
-            this.config = fm.aFunction.getConfigOp();
-            // The configuration is opened here because initSeting and the init methods read stored
-            // defaults from it. Moving this below initSeting would read from a configuration that
-            // is not yet open.
-            this.config.open();
-
-            // The open-file options are a separate control hosted inside panel_null. The open-file
-            // page reattaches it to that panel each time the page is shown.
-            this.openSet = new CustomerControls.OpenFileSet(fm, true);
-            this.openSet.Parent = this.panel_null;
-            this.openSet.Dock = System.Windows.Forms.DockStyle.Fill;
-            // Language setup runs once to fill in control texts. The helper is dropped right
-            // after, because nothing later in the form uses it.
-            this.initFSet = new MileRex.Language.InitFormSetting(this);
-            this.initFSet.setForm();
-            this.initFSet = null;
-            // Only the SAT radio captions change with the agent, and the same caption goes on the
-            // save-as, snapshot and record pages. Any agent not listed here keeps the caption set
-            // by the designer and the language setup.
-            switch (fm.dfm.systemAgent)
-            {
-                case AGENT.DalroTra:
-                    radioButton_saveAsSAT.Text = "Mir";
-                    radioButton_snapSAT.Text = "Mir";
-                    radioButton_record_SAT.Text = "Mir";
-                    break;
-                case AGENT.DalroTra_FRV:
-                    radioButton_saveAsSAT.Text = "Mir";
-                    radioButton_snapSAT.Text = "Mir";
-                    radioButton_record_SAT.Text = "Mir";
-                    break;
-                case AGENT.UIR:
-                    radioButton_saveAsSAT.Text = "UIR";
-                    radioButton_snapSAT.Text = "UIR";
-                    radioButton_record_SAT.Text = "UIR";
-                    break;
-            }
-            // This runs after the agent captions are set, so loading defaults cannot be
-            // overwritten by the captions step.
-            initSeting();
-            fm.aFunction.setSystemICON(this);
-        }
 
         private void toolStripButton_saveAs_Click(object sender, EventArgs e)
         {

@@ -14,7 +14,7 @@ namespace MileRex
 {
     public partial class FormSimpleVideo : System.Windows.Forms.Form
     {
-        public FormTrend fTrend;
+        public MileRex.Component.FormTrend fTrend;
         public FormMain fm;
         public UserC_Histogram_Set UC_histogram;
         public InitFormSimpleVideo initFormS;
@@ -52,7 +52,7 @@ namespace MileRex
         /// Used from FormTrend. The form hosts only the histogram control and is sized to it plus
         /// the frame border.
         /// </summary>
-        public FormSimpleVideo(FormTrend fTrend)
+        public FormSimpleVideo(MileRex.Component.FormTrend fTrend)
             : base()
         {
             InitializeComponent();
@@ -782,7 +782,7 @@ namespace MileRex
                 {
                     checkBox_temp_delt.Enabled = true;
                     // Only regions with chart_id 2 offer the endpoint difference option.
-                    if (this.fAnalysis.dg.chartInfoDic[this.chartSn].chart_id == 2)
+                    if ((int)this.fAnalysis.dg.chartInfoDic[this.chartSn].chart_id == 2)
                     {
                         checkBox_deuceTemp_delt.Visible = true;
                         label_deuceTemp_delt.Visible = true;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MileRex.FrameWork;
+using MileRex.Data;
 namespace MileRex
 {
 	/// <summary>

@@ -261,8 +261,8 @@ namespace MileRex
 				this.fm.convertTemp.convertSystemTempdataEvent(-1, tempStandard, temperatureStandard);
 			}
 			// When only the length unit changed, no temperature conversion runs, so the analysis
-			// lists are refreshed here instead, and only in Comm mode.
-			if (!flag && flag2 && this.fm.dfm.m_appMode == AppMode.Comm)
+			// lists are refreshed here instead, and only in Normal mode.
+			if (!flag && flag2 && this.fm.dfm.m_appMode == ApplicationMode.Normal)
 			{
 				foreach (FormAnalysis list_fAnalysis in this.fm.dfm.manageObjList.list_fAnalysis)
 				{

@@ -441,7 +441,7 @@ namespace MileRex
 			// 
 			this.com_TextBox_MinTemp.Activation_max_min = true;
 			this.com_TextBox_MinTemp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.com_TextBox_MinTemp.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+			this.com_TextBox_MinTemp.DataType = NumberType.IsFloat;
 			this.com_TextBox_MinTemp.Enabled = false;
 			this.com_TextBox_MinTemp.ErrTips = null;
 			this.com_TextBox_MinTemp.Location = new System.Drawing.Point(129, 16);
@@ -454,7 +454,7 @@ namespace MileRex
 			// com_TextBoxMaxTemp
 			// 
 			this.com_TextBoxMaxTemp.Activation_max_min = true;
-			this.com_TextBoxMaxTemp.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+			this.com_TextBoxMaxTemp.DataType = NumberType.IsFloat;
 			this.com_TextBoxMaxTemp.Enabled = false;
 			this.com_TextBoxMaxTemp.ErrTips = null;
 			this.com_TextBoxMaxTemp.Location = new System.Drawing.Point(344, 18);

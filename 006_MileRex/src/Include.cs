@@ -108,6 +108,8 @@ namespace MileRex
     {
         Temp, //温度值
         AD, //AD值
+        DEGREE = Temp, //温度值
+        AZ_EL = AD, //AD值
     }
 
     /// <summary>

@@ -2,7 +2,6 @@
 
 using System;
 using MileRex.Data;
-using MileRex.ProductIrFile;
 
 using System.Resources;
 using System.Drawing;

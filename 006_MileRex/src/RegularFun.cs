@@ -5,6 +5,15 @@ namespace MileRex
     public class RegularFun
     {
         /// <summary>
+        /// 验证的种类 (ErrorProviderValidating.RegularType)
+        /// </summary>
+        public enum regularType
+        {
+            INTEGER,
+            FLOAT,
+        }
+
+        /// <summary>
         /// 验证一个字符串是否是整形数字（正整数或负整数）
         /// </summary>
         /// <param name="strNumber"></param>

@@ -77,7 +77,7 @@ namespace MileRex.Analysis
 			if (chartInfo != null && pointNum > 0)
 			{
 				int[] array = new int[4];
-				int chart_id = chartInfo.chart_id;
+				int chart_id = (int)chartInfo.chart_id;
 				System.Drawing.Point[] point = chartInfo.point;
 				if (point != null && array != null)
 				{

@@ -20,7 +20,7 @@ namespace MileRex.Business
             int totalCount = 0;
             int index = 0;
             int widthIndex = 0;
-            AnalysisChart curAnalysis = fAnalysis.ca;
+            ChartAnalysis curAnalysis = fAnalysis.ca;
 
             // The two passes below must walk the same segments in the same order: the first only
             // counts points to size curLineTemps, the second fills it, so a count that differs
@@ -156,7 +156,7 @@ namespace MileRex.Business
             // loop.
             for (int i = fm.dfm.formTrendList.Count - 1; i >= 0; i--)
             {
-                FormTrend ft = fm.dfm.formTrendList[i];
+                MileRex.Component.FormTrend ft = fm.dfm.formTrendList[i];
 
                 if (ft.fAnalysis == fAnalysis)
                 {
@@ -195,7 +195,7 @@ namespace MileRex.Business
         public void deleteFormTrendPanel(FormAnalysis fAnalysis)
         {
             fm.proFunction.deleteFormAnalysisSelect(fAnalysis);
-            FormTrend ft = null;
+            MileRex.Component.FormTrend ft = null;
             for (int i = fm.dfm.formTrendList.Count - 1; i >= 0; i--)
             {
                 ft = fm.dfm.formTrendList[i];

@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Media;
 using System.Drawing.Imaging;
 using MileRex.FrameWork;
-using MileRex.Operations;
 using MileRex.ReportView;
 using MileRex.Analysis;
 
@@ -324,7 +323,7 @@ namespace MileRex.Business
         /// <param name="fileType">红外文件为0，BMP文件为非0，SAT文件为2</param>
         public void openFile(FormMain fm, short fileType)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
             if (openFileDialog == null)
                 return;
 
@@ -351,7 +350,7 @@ namespace MileRex.Business
         /// </summary>
         /// <param name="openFileDialog"></param>
         /// <param name="fileType">红外文件为0，BMP文件为非0</param>
-        public void setOpenFileDialogFilter(OpenFileDialog openFileDialog, short fileType)
+        public void setOpenFileDialogFilter(System.Windows.Forms.OpenFileDialog openFileDialog, short fileType)
         {
             switch (fileType)
             {
@@ -607,9 +606,9 @@ namespace MileRex.Business
         /// </summary>
         /// <param name="tempFormat">转换的单位</param>
         /// <param name="tempData">红外温度值</param>
-        /// <param name="IsDLL">是否读写底层数据</param>
+        /// <param name="bTemp">是否读写底层数据</param>
         /// <returns>转换后的数据</returns>
-        public float convertTempData(string tempFormat, float tempData, bool IsDLL)
+        public float convertTempData(string tempFormat, float tempData, bool bTemp)
         {
             float flaotData = tempData;
 
@@ -620,7 +619,7 @@ namespace MileRex.Business
                 return flaotData;
             }
 
-            if (IsDLL)
+            if (bTemp)
             {
                 switch (tempFormat)
                 {
@@ -652,7 +651,7 @@ namespace MileRex.Business
                         break;
                 }
             }
-            if (IsDLL)
+            if (bTemp)
                 return flaotData;
             else
                 return Convert.ToSingle(Math.Round(flaotData, 2));

@@ -41,7 +41,7 @@ public partial class AnalysisFunction
             fm.analysisDataShow.listView_Point.Items.Clear();
             fm.analysisDataShow.listView_Line.Items.Clear();
             fm.analysisDataShow.listView_Area.Items.Clear();
-            addListView_Chart_ItemsTest(removeProperty: false, 0, fAnalysis, "", -1);
+            addListView_Chart_ItemsTest(false, 0, fAnalysis, "", -1);
             chartCountIR = 0;
             addChartInfoDataToListViewTest(fAnalysis);
         }
@@ -91,10 +91,10 @@ public partial class AnalysisFunction
             value = fAnalysis.dg.chartInfoDic[key];
             switch (value.chart_id)
             {
-                case 5:
-                case 4:
-                case 3:
-                case 2:
+                case (Graphic)5:
+                case (Graphic)4:
+                case (Graphic)3:
+                case (Graphic)2:
                     name2 = value.chart_name + value.chart_no;
                     comboBox.Items.Add(creatItem(name2, key));
                     break;
@@ -174,9 +174,9 @@ public partial class AnalysisFunction
         }
     }
 
-    public int setTrackBarValue(FormAnalysis fAnalysis, bool timerStopFlag)
+    public int setTrackBarValue(FormAnalysis fAnalysis, bool whetherSet)
     {
-        if (timerStopFlag)
+        if (whetherSet)
         {
             fAnalysis.timer_getCount.Enabled = false;
         }
@@ -337,7 +337,7 @@ public partial class AnalysisFunction
                     hashtable.Add("LastIP", fm.dfm.ip_address);
                     ConfigOperation configOp = fm.aFunction.getConfigOp();
                     configOp.open();
-                    configOp.configModify("MileRex/Comm/ipInfor", hashtable, isClearNode: false);
+                    configOp.configModify("MileRex/Comm/ipInfor", hashtable, false);
                     configOp.save();
                 }
                 fm.fMonitor = new FormMonitor(fm)
@@ -373,7 +373,7 @@ public partial class AnalysisFunction
         fAnalysis.fCCDPlay.dg.chartInfoDic.Remove(key);
         // The overlay points are rebuilt after the removal and before the repaint, so the deleted
         // region is no longer drawn.
-        fAnalysis.fCCDPlay.dwg.getPointsCCD(fAnalysis.fCCDPlay.dg, isAligh: false, showChartText: false, key);
+        fAnalysis.fCCDPlay.dwg.getPointsCCD(fAnalysis.fCCDPlay.dg, false, false, key);
         fAnalysis.fCCDPlay.UC_subWin.panel_subwin.Refresh();
         fAnalysis.dg.selectedSn = "-1";
         fAnalysis.fCCDPlay.dg.selectedSn = "-1";
@@ -384,10 +384,10 @@ public partial class AnalysisFunction
         switch (fAnalysis.fm.dfm.machineType)
         {
             case 0u:
-                LanlaBex.SetBlackBorders(fAnalysis.formIndex, 4u, 0, 0, 11, 320, 240);
+                LanlaBex.SetBlackBorders(fAnalysis.formIndex, 4, 0, 0, 11, 320, 240);
                 break;
             case 2u:
-                LanlaBex.SetBlackBorders(fAnalysis.formIndex, 6u, 0, 2, 4, 320, 240);
+                LanlaBex.SetBlackBorders(fAnalysis.formIndex, 6, 0, 2, 4, 320, 240);
                 break;
             case 6u:
                 LanlaBex.SetBlackBorders(fAnalysis.formIndex, 0, 14, 0, 26, fAnalysis.dcl.imageWidth, fAnalysis.dcl.imageHeight);
@@ -487,7 +487,7 @@ public partial class AnalysisFunction
         configOp.configModify("MileRex/Comm/machineType", dfm.machineType.ToString(fm.cultureInfo));
         System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
         hashtable.Add("defFilePath", fm.dfm.defualtWorkFolder);
-        configOp.configModify("MileRex/Comm/system", hashtable, isClearNode: false);
+        configOp.configModify("MileRex/Comm/system", hashtable, false);
         hashtable = null;
         configOp.save();
         return 0;
@@ -607,7 +607,7 @@ public partial class AnalysisFunction
         // are read back, because each of the following calls reads from the newly loaded file.
         LanlaBex.IrChannSwitchSATFile(fAnalysis.formIndex, text, fAnalysis.panel_subwin.Handle);
         LanlaBex.GetFrameFiveTempPara(fAnalysis.formIndex, ref fAnalysis.dcl.distance, ref fAnalysis.dcl.emissivity, ref fAnalysis.dcl.humidity, ref fAnalysis.dcl.evn_temp, ref fAnalysis.dcl.temp_adjust);
-        fAnalysis.dwg.getPoints(fAnalysis.dg, isAligh: false, showChartText: false, "-1");
+        fAnalysis.dwg.getPoints(fAnalysis.dg, false, false, "-1");
         // The cycle count is read again after the switch; the track bar maximum is only raised for
         // sequences, so a single frame leaves the old maximum in place.
         fAnalysis.ca.m_adCount = LanlaBex.GetIrCycle(fAnalysis.formIndex);
@@ -619,7 +619,7 @@ public partial class AnalysisFunction
         fAnalysis.DrawScale();
         LanlaBex.NeedPaint(fAnalysis.formIndex);
         upDataFormTrend(fAnalysis);
-        upDataListFormAnalysisTitle(fAnalysis, showTitle: false);
+        upDataListFormAnalysisTitle(fAnalysis, false);
         // fileOldName is set only after the title updates, so those updates still see the old
         // name.
         fAnalysis.dcl.fileOldName = fAnalysis.dcl.fileName;
@@ -726,8 +726,8 @@ public partial class AnalysisFunction
         {
             fm.irw = new IRWOperation(fm);
         }
-        fm.dfm.relatingTempFileDic = fm.irw.xmlOpera.getRelatingFileDic(fm.dfm.systemTempDir, text, isSaveToTemp: true, 1);
-        fm.dfm.relatingFileDic = fm.irw.xmlOpera.getRelatingFileDic(Path.GetDirectoryName(text), text, isSaveToTemp: false, 1);
+        fm.dfm.relatingTempFileDic = fm.irw.xmlOpera.getRelatingFileDic(fm.dfm.systemTempDir, text, true, 1);
+        fm.dfm.relatingFileDic = fm.irw.xmlOpera.getRelatingFileDic(Path.GetDirectoryName(text), text, false, 1);
         fm.irw.open(text);
         fm.irw.saveIRWInfor();
         fm.irw.save();
@@ -762,7 +762,7 @@ public partial class AnalysisFunction
         }
         // Undo/redo is turned off while the workspace loads and turned back on afterwards, even if
         // the load threw (the exception is swallowed).
-        fm.proFunction.initUndoRedoValidate(isActive: false);
+        fm.proFunction.initUndoRedoValidate(false);
         fm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
         try
         {
@@ -775,7 +775,7 @@ public partial class AnalysisFunction
         {
             fm.Cursor = System.Windows.Forms.Cursors.Default;
         }
-        fm.proFunction.initUndoRedoValidate(isActive: true);
+        fm.proFunction.initUndoRedoValidate(true);
     }
 
     public void upDataFormTrend(FormAnalysis fAnalysis)
@@ -869,7 +869,7 @@ public partial class AnalysisFunction
         bool result = true;
         // A file that opens as CCD counts as handled and returns false. Images are opened at once
         // with mode 4 or 6, depending on fileType.
-        bool flag = openCCDFile(fileFullName, isCheckFile: true);
+        bool flag = openCCDFile(fileFullName, true);
         if (flag)
         {
             return false;

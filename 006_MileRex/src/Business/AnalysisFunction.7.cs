@@ -573,16 +573,16 @@ namespace MileRex.Business
             switch (agent)
             {
                 case AGENT.Quarezo:
-                    f.Icon = Resources.Quarezo;
+                    f.Icon = Properties.Resources.Quarezo;
                     break;
                 case AGENT.DEU:
-                    f.Icon = Resources.LOGO_TALLAFEN;
+                    f.Icon = Properties.Resources.LOGO_TALLAFEN;
                     break;
                 case AGENT.DalroTra:
-                    f.Icon = Resources.DalroTra;
+                    f.Icon = Properties.Resources.DalroTra;
                     break;
                 case AGENT.DalroTra_FRV:
-                    f.Icon = Resources.HR_CA_logo;
+                    f.Icon = Properties.Resources.HR_CA_logo;
                     break;
                 // These agents keep the form's current icon.
                 case AGENT.CYDADEX:
@@ -590,10 +590,10 @@ namespace MileRex.Business
                 case AGENT.POTW:
                     break;
                 case AGENT.FRA:
-                    f.Icon = Resources.Ray_CAM;
+                    f.Icon = Properties.Resources.Ray_CAM;
                     break;
                 case AGENT.UIR:
-                    f.Icon = Resources.UIR;
+                    f.Icon = Properties.Resources.UIR;
                     break;
                 default: break;
             }

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using office = Microsoft.Office.Core;
-using Microsoft.Office.Interop.Excel;
 using MileRex.Analysis;
 using MileRex.Data;
 using MileRex.DataAccess;
@@ -66,9 +64,9 @@ namespace MileRex.Business
         /// Switches the drawing tool on the given analysis window. Tool 5 (polygon) is left alone
         /// here, so a polygon being drawn is not cut off by a tool change.
         /// </summary>
-        public void setSelectedButton(short chartID, FormAnalysis fAnalysis)
+        public void setSelectedButton(Graphic chartID, FormAnalysis fAnalysis)
         {
-            if (fAnalysis.dg.currentChartID == 5)
+            if (fAnalysis.dg.currentChartID == (Graphic)5)
             {
                 return;
             }
@@ -80,7 +78,7 @@ namespace MileRex.Business
             // setSelectButtonState.
             switch (fAnalysis.dg.currentChartID)
             {
-                case 240:
+                case (Graphic)240:
                     fm.tSpBtn_S_toolChart_line.CheckState = CheckState.Unchecked;
                     break;
             }
@@ -288,7 +286,7 @@ namespace MileRex.Business
         public void clearSelectButtonState(FormAnalysis fAnalysis)
         {
             // Any point index in use is dropped so no half-finished figure stays live.
-            fAnalysis.dg.chartID = 240;
+            fAnalysis.dg.chartID = (Graphic)240;
             fAnalysis.dg.pointIndex = -1;
             switch (fm.dfm.lastSelect)
             {
@@ -553,7 +551,7 @@ namespace MileRex.Business
                         }
                         // countChart is indexed by chart_id, so every chart_id must fall inside
                         // that array's bounds.
-                        fAnalysis.dg.countChart[itmeChart.chart_id] += 1;
+                        fAnalysis.dg.countChart[(int)itmeChart.chart_id] += 1;
                         addListView_Chart_ItemsTest(true, 2, fAnalysis, itmeChart.sn, -1);
                     }
                     // Reset so later inserts using readDataTpe 2 do not carry over offsets from

@@ -1,6 +1,5 @@
 using FoundationBase;
 using MileRex.FrameWork;
-using libData;
 namespace MileRex.Business
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using MileRex.FrameWork;
 using FoundationBase;
-using libData;
-using libSetObject;
 namespace MileRex.Business
 {
     /// <summary>
@@ -41,7 +39,7 @@ namespace MileRex.Business
 
             // The method succeeds only when the folder holds at least one frame.
             bool bRetY = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.frameCount > 0;
-            switch (UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.machineType)
+            switch ((uint)UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.machineType)
             {
                 // These models have fixed sizes: 120×160 effective and original, shown at 240×320.
                 case (uint)MachineType.DEVICETYPE_HM120:

@@ -1,8 +1,5 @@
-using CCWin.Language;
 using MileRex.FrameWork;
-using MileRex.Tool;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.UserControls.UserC_Image;
 using System;
 using System.Windows.Forms;
 

@@ -3,9 +3,6 @@ using FoundationBase;
 using System.Windows.Forms;
 
 
-using libData;
-using libSetObject;
-using libData.object_temp;
 namespace MileRex.Business
 {
     /// <summary>
@@ -31,7 +28,7 @@ namespace MileRex.Business
             object Os= UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
             FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref Os);
             UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)Os;
-            uint ccdType = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S.machineType;
+            uint ccdType = (uint)UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S.machineType;
 
             FrameWork.FrameWork.GetChannelScale(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref UC_C_subwin.UC_IR_subwin.dcl.imageSize.factorX, ref UC_C_subwin.UC_IR_subwin.dcl.imageSize.factorY);
             // The display size is the image size times the channel scale, rounded half up; for

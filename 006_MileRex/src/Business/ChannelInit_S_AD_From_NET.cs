@@ -7,8 +7,6 @@ using MileRex;
 
 using System.Threading;
 
-using libCommonUtil;
-using libSetObject;
 namespace MileRex.Business
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using MileRex.FrameWork;
 using FoundationBase;
-using libData;
-using libData.Stitch_data;
 
 namespace MileRex.Business
 {

@@ -1,10 +1,6 @@
 using MileRex.FrameWork;
-using MileRex.Tool;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.Multilingual.Language;
 using MileRex.Language;
-using CCWin.Language;
-using MileRex.UserControls.UserC_Image;
 
 namespace MileRex.Business
 {

@@ -1,6 +1,5 @@
 using MileRex.FrameWork;
 using FoundationBase;
-using libData;
 namespace MileRex.Business
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using FoundationBase;
 using System.Windows.Forms;
 using MileRex.FrameWork;
-using libData;
 namespace MileRex.Business
 {
     /// <summary>

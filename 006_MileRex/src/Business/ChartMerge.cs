@@ -56,7 +56,7 @@ namespace MileRex.Business
             fAnalysis.dg.chartInfoDic[sn].sn = sn;
             // Bumps the per-type counter. For example, countChart[5] == 2 gives chart_no 3 and
             // leaves the counter at 3. chart_id must index into countChart.
-            fAnalysis.dg.chartInfoDic[sn].chart_no = ++fAnalysis.dg.countChart[fAnalysis.dg.chartInfoDic[sn].chart_id];  //保存例号
+            fAnalysis.dg.chartInfoDic[sn].chart_no = ++fAnalysis.dg.countChart[(int)fAnalysis.dg.chartInfoDic[sn].chart_id];  //保存例号
             // Builds a separate array so the copy does not share the source's points. The source
             // needs at least point_no points.
             fAnalysis.dg.chartInfoDic[sn].point = new Point[fAnalysis.dg.chartInfoDic[sn].point_no];                     //保留点数据
@@ -72,7 +72,7 @@ namespace MileRex.Business
 
             setNewValue(chartInfo, fAnalysis.dg.chartInfoDic[sn]);
 
-            creatPalleteRangeIRTest(sn, chartInfo.chart_id);
+            creatPalleteRangeIRTest(sn, (short)chartInfo.chart_id);
 
             return sn;
         }
@@ -127,7 +127,7 @@ namespace MileRex.Business
             short chartNo = 0;
             foreach (ChartInfo ch in fAnalysis.dg.chartInfoDic.Values)
             {
-                if (ch.chart_id == chartID)
+                if ((short)ch.chart_id == chartID)
                     chartNo++;
             }
 
@@ -183,14 +183,14 @@ namespace MileRex.Business
             ChartInfo chartInfo = fAnalysis.dg.chartInfoDic[sn];
             chartInfo.sn = sn;
             chartInfo.id = fAnalysis.dcl.fileName;
-            chartInfo.chart_id = chartID;
-            chartInfo.chart_name = fAnalysis.dg.chartName[chartInfo.chart_id];
+            chartInfo.chart_id = (Graphic)chartID;
+            chartInfo.chart_name = fAnalysis.dg.chartName[(int)chartInfo.chart_id];
             // Only the first chart uses countChart. Later ones are numbered by counting charts of
             // the same type.
             if (fAnalysis.dg.chartInfoDic.Count == 1)
                 chartInfo.chart_no = ++fAnalysis.dg.countChart[chartID];
             else
-                chartInfo.chart_no = getLastChartNo(chartInfo.chart_id);
+                chartInfo.chart_no = getLastChartNo((short)chartInfo.chart_id);
 
             chartInfo.point_no = pointNo;
             chartInfo.red = 9999;     //置默认值

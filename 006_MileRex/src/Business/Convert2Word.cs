@@ -8,7 +8,6 @@ using System.IO;
 using MileRex.Report.Data;
 using MileRex.Report.Component;
 using System.Drawing;
-using MileRex.Report.Component.PropertyEditor;
 using Application = Microsoft.Office.Interop.Word.Application;
 using Font = System.Drawing.Font;
 

@@ -51,17 +51,12 @@ namespace MileRex.Business
         public void getSystemInstalledFonts()
         {
             System.Drawing.Text.InstalledFontCollection fonts = new System.Drawing.Text.InstalledFontCollection();
-            // The Fonts folder is the parent of the system directory plus "Fonts", e.g.
-            // C:\Windows\System32 gives C:\Windows\Fonts.
-            fontsPath = System.IO.Directory.GetParent(Environment.SystemDirectory).ToString() + "\\Fonts";
+            // The Fonts folder, e.g. C:\Windows\Fonts.
+            fontsPath = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
 
-            Microsoft.Win32.RegistryKey rk1 = Microsoft.Win32.Registry.LocalMachine;
-            Microsoft.Win32.RegistryKey rk2 = rk1.OpenSubKey("SOFTWARE");
-            Microsoft.Win32.RegistryKey rk3 = rk2.OpenSubKey("Microsoft");
-            Microsoft.Win32.RegistryKey rk4 = rk3.OpenSubKey("Windows NT");
-            Microsoft.Win32.RegistryKey rk5 = rk4.OpenSubKey("CurrentVersion");
-            Microsoft.Win32.RegistryKey rk6 = rk5.OpenSubKey("Fonts");
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Fonts");
+            // Without the Windows font list no font file is known.
+            if (regKey == null) return;
             // Value names are display names of font files; each value's data is a file name
             // relative to fontsPath.
             string[] names = regKey.GetValueNames();   // 查找字体名称
@@ -86,7 +81,7 @@ namespace MileRex.Business
                     // are left out of the dictionary.
                     if (N.Contains(f1) || N.Contains(f2))
                     {
-                        file_fontpath = fontsPath + "\\" + rk6.GetValue(N).ToString();
+                        file_fontpath = fontsPath + "\\" + regKey.GetValue(N).ToString();
                         // Dictionary.Add throws if the same key is added twice.
                         dic_fontNamePath.Add(ff.Name, file_fontpath);
                         break;
@@ -223,7 +218,8 @@ namespace MileRex.Business
             try
             {
 
-                iTextSharp.text.Image chart = iTextSharp.text.Image.GetInstance(bmp, System.Drawing.Imaging.ImageFormat.Bmp);
+                MemoryStream bmpBytes = new MemoryStream(); bmp.Save(bmpBytes, System.Drawing.Imaging.ImageFormat.Bmp);
+                iTextSharp.text.Image chart = iTextSharp.text.Image.GetInstance(bmpBytes.ToArray());
                 Point realLocation = convertLocation(bmp.Size, location);
                 chart.SetAbsolutePosition(realLocation.X, realLocation.Y);
                 // The image is stretched by the page zoom, so it keeps its on-screen proportion of
@@ -539,8 +535,8 @@ namespace MileRex.Business
                 PdfWriter.GetInstance(m_document, m_fileStrem);
                 m_document.Open();
                 Paragraph par1 = new Paragraph(new Chunk("This is my first paragraph. ", FontFactory.GetFont("Helvetica", 10)));
-                par1.Add("The leading of this paragraph is calculated automagically. ");
-                par1.Add("The default leading is 1.5 times the fontsize. ");
+                par1.Add(new Chunk("The leading of this paragraph is calculated automagically. "));
+                par1.Add(new Chunk("The default leading is 1.5 times the fontsize. "));
                 par1.Add(new Chunk("You can Add chunks "));
                 par1.Add(new Phrase("or you can Add phrases. "));
 
@@ -548,7 +544,7 @@ namespace MileRex.Business
                 par1.Add(new Phrase(phrase, FontFactory.GetFont("Helvetica", 18)));
                 m_document.Add(par1);
                 Paragraph par2 = new Paragraph(new Phrase("This is my second paragraph. ", FontFactory.GetFont("Helvetica", 12)));
-                par2.Add("As you can see, it started on a new line.");
+                par2.Add(new Chunk("As you can see, it started on a new line."));
                 m_document.Add(par2);
 
                 Paragraph par3 = new Paragraph("这是第二段", FontFactory.GetFont("Helvetica", 12));
@@ -586,9 +582,9 @@ namespace MileRex.Business
 
                 // 27 matches the fixed size of uni, code and name.
                 for (i = 0; i < 27; i++) {
-                    phrase1.Add(uni[i] + "\n");
-                    phrase2.Add(code[i] + "\n");
-                    phrase3.Add(name[i] + "\n");
+                    phrase1.Add(new Chunk(uni[i] + "\n"));
+                    phrase2.Add(new Chunk(code[i] + "\n"));
+                    phrase3.Add(new Chunk(name[i] + "\n"));
 
                 }
                 PdfContentByte cb = writer.DirectContent;
@@ -860,9 +856,6 @@ namespace MileRex.Business
 
         public void Chap0201a() {
             System.Console.WriteLine("Chapter 2 example 1: Horizontal space in Paragraphs");
-            // Document.Compress is static, so this setting affects every document created
-            // afterwards in the process.
-            iTextSharp.text.Document.Compress = true;
             Document document = new Document();
             try {
 

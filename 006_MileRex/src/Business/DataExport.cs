@@ -250,16 +250,16 @@ namespace MileRex.Business
                 Image stopImage = null;
                 if (indexExportData > ExportDataCount + ExportDataWarning / 2 && indexExportData < ExportDataCount + ExportDataWarning)
                 {
-                    stopImage = Resources.stopExport;
+                    stopImage = Properties.Resources.stopExport;
                 }
                 else if (indexExportData > ExportDataCount + ExportDataWarning)
                 {
-                    stopImage = Resources.stopWarning;
+                    stopImage = Properties.Resources.stopWarning;
                     indexExportData = ExportDataCount + 1;
                 }
                 else
                 {
-                    stopImage = Resources.stopWarning;
+                    stopImage = Properties.Resources.stopWarning;
                 }
 
                 // A PTS toolbar takes precedence. The RTS button is changed only when there is no

@@ -13,6 +13,7 @@ using MileRex.FrameWork;
 using MileRex.DataAccess;
 using MileRex.Properties;
 using ChannelSub;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex.Business
 {
@@ -134,7 +135,7 @@ namespace MileRex.Business
                 return false;
             }
             // Lines are completed on mouse-up. A click must not start or finish a second line.
-            if (dg.chartID == 2)
+            if ((int)dg.chartID == 2)
             {
                 return true;
             }
@@ -148,7 +149,7 @@ namespace MileRex.Business
             bool onTheLinePoint_flag = false;
             int x, y, x1, y1, x2, y2;
             float k1, k2;
-            switch (dg.chartID)
+            switch ((int)dg.chartID)
             {
                 case 1:
                     // Caps the number of drawings stored for one image at 201, which matches the
@@ -274,7 +275,7 @@ namespace MileRex.Business
                 // and point[3].X is its position along the line as a percentage from 0 to 100.
                 case 241:
                     // place the vernier mark on the selected line
-                    if (dg.selectedSn == "-1" || !dg.chartInfoDic[dg.selectedSn].selected_flag || dg.chartInfoDic[dg.selectedSn].chart_id != 2)
+                    if (dg.selectedSn == "-1" || !dg.chartInfoDic[dg.selectedSn].selected_flag || (int)dg.chartInfoDic[dg.selectedSn].chart_id != 2)
                     {
                         break;
                     }
@@ -448,12 +449,12 @@ namespace MileRex.Business
             // motion.
             if (dg.chartFinish)
             {
-                if (dg.chartID != 128 && dg.chartID != 240 && dg.chartID != 241)
+                if ((int)dg.chartID != 128 && (int)dg.chartID != 240 && (int)dg.chartID != 241)
                 {
                     return;
                 }
             }
-            switch (dg.chartID)
+            switch ((int)dg.chartID)
             {
                 case 128:
                 case 240:
@@ -461,7 +462,7 @@ namespace MileRex.Business
                     // The hit test runs again unless a chart is already selected and being dragged
                     // with the left button in move mode. A drag in progress therefore keeps its
                     // chart even when the mouse passes over another one.
-                    if (!(dg.selectedSn != "-1") || dg.chartID != 240 || !dg.chartInfoDic[dg.selectedSn].selected_flag || e.Button != MouseButtons.Left)
+                    if (!(dg.selectedSn != "-1") || (int)dg.chartID != 240 || !dg.chartInfoDic[dg.selectedSn].selected_flag || e.Button != MouseButtons.Left)
                     {
                         selectedSn = "-1";
                         this.selectedPointIndex[0] = -1;
@@ -480,7 +481,7 @@ namespace MileRex.Business
                             info.selected_flag = false;
                             if (info.chart_id != 0 && !info.deleted_flag)
                             {
-                                switch (info.chart_id)
+                                switch ((int)info.chart_id)
                                 {
                                     case 1:
                                         // A point is hit within 3 pixels on each axis.
@@ -635,7 +636,7 @@ namespace MileRex.Business
                                 }
                                 // The search stops at the first handle hit, point or line. An
                                 // inside hit keeps scanning, because a smaller region may follow.
-                                if (selectedSn != "-1" && (dg.chartOperation == 130 || dg.chartInfoDic[selectedSn].chart_id == 1 || dg.chartInfoDic[selectedSn].chart_id == 2))
+                                if (selectedSn != "-1" && (dg.chartOperation == 130 || (int)dg.chartInfoDic[selectedSn].chart_id == 1 || (int)dg.chartInfoDic[selectedSn].chart_id == 2))
                                 {
                                     break;
                                 }
@@ -652,7 +653,7 @@ namespace MileRex.Business
                             // mode, or for a whole move (131) otherwise.
                             if (dg.chartOperation != 130)
                             {
-                                if (dg.chartID == 128)
+                                if ((int)dg.chartID == 128)
                                 {
                                     dg.chartOperation = 128;
                                 }
@@ -666,7 +667,7 @@ namespace MileRex.Business
                     // Moves the whole chart by the mouse delta. The first pass only checks that
                     // every shifted vertex stays inside, and the second pass applies the shift, so
                     // a move that would leave the image changes nothing.
-                    if (dg.selectedSn != "-1" && dg.chartOperation == 131 && dg.chartID == 240 && e.Button == MouseButtons.Left)
+                    if (dg.selectedSn != "-1" && dg.chartOperation == 131 && (int)dg.chartID == 240 && e.Button == MouseButtons.Left)
                     {
                         clearSelectState(fAnalysis);
                         dg.chartInfoDic[dg.selectedSn].selected_flag = true;
@@ -679,7 +680,7 @@ namespace MileRex.Business
                             {
                                 // point[3] of a line holds the vernier percentage, not a
                                 // coordinate, so it is not shifted.
-                                if (i != 3 || dg.chartInfoDic[selectedSn].chart_id != 2)
+                                if (i != 3 || (int)dg.chartInfoDic[selectedSn].chart_id != 2)
                                 {
                                     x = dg.chartInfoDic[selectedSn].point[i].X + (mouseX - dg.lastPoint1.X);
                                     y = dg.chartInfoDic[selectedSn].point[i].Y + (mouseY - dg.lastPoint1.Y);
@@ -701,7 +702,7 @@ namespace MileRex.Business
                         {
                             if (dg.chartInfoDic[selectedSn].point[i].X != 9999 || dg.chartInfoDic[selectedSn].point[i].Y != 9999)
                             {
-                                if (i != 3 || dg.chartInfoDic[selectedSn].chart_id != 2)
+                                if (i != 3 || (int)dg.chartInfoDic[selectedSn].chart_id != 2)
                                 {
                                     dg.chartInfoDic[selectedSn].point[i].X = dg.chartInfoDic[selectedSn].point[i].X + (mouseX - dg.lastPoint1.X);
                                     dg.chartInfoDic[selectedSn].point[i].Y = dg.chartInfoDic[selectedSn].point[i].Y + (mouseY - dg.lastPoint1.Y);
@@ -739,7 +740,7 @@ namespace MileRex.Business
                     }
                     // The rest switches into edit mode. It applies only when a handle (130) was
                     // grabbed with the left button in move mode.
-                    if (!(dg.selectedSn != "-1") || dg.chartOperation != 130 || dg.chartID != 240 || e.Button != MouseButtons.Left)
+                    if (!(dg.selectedSn != "-1") || dg.chartOperation != 130 || (int)dg.chartID != 240 || e.Button != MouseButtons.Left)
                     {
                         break;
                     }
@@ -752,21 +753,21 @@ namespace MileRex.Business
                     dg.chartInfoDic[dg.selectedSn].selected_flag = true;
                     // Edit mode hands the chart to the drawing tool of its own type. lastChartID
                     // remembers the tool to return to in endModifyTest.
-                    dg.chartPoint[0].chart_id = dg.chartInfoDic[dg.selectedSn].chart_id;
+                    dg.chartPoint[0].chart_id = (short)dg.chartInfoDic[dg.selectedSn].chart_id;
                     switch (dg.chartPoint[0].chart_id)
                     {
                         case 2:
                             dg.pointIndex = 1;
                             dg.lastChartID = dg.chartID;
                             dg.chartOperation = 132;
-                            dg.chartID = 2;
+                            dg.chartID = (Graphic)2;
                             dg.chartFinish = false;
                             break;
                         case 3:
                             dg.chartOperation = 132;
                             dg.pointIndex = 1;
                             dg.lastChartID = dg.chartID;
-                            dg.chartID = 3;
+                            dg.chartID = (Graphic)3;
                             dg.chartFinish = false;
                             break;
                         case 4:
@@ -819,7 +820,7 @@ namespace MileRex.Business
                             }
                             dg.chartOperation = 132;
                             dg.lastChartID = dg.chartID;
-                            dg.chartID = 4;
+                            dg.chartID = (Graphic)4;
                             dg.chartFinish = false;
                             dg.pointIndex = 4;
                             break;
@@ -869,11 +870,11 @@ namespace MileRex.Business
                             dg.lastChartID = dg.chartID;
                             if (dg.chartPoint[0].chart_id == 5)
                             {
-                                dg.chartID = 5;
+                                dg.chartID = (Graphic)5;
                             }
                             else
                             {
-                                dg.chartID = 6;
+                                dg.chartID = (Graphic)6;
 
                             }
                             dg.chartFinish = false;
@@ -1195,7 +1196,7 @@ namespace MileRex.Business
             {
                 return;
             }
-            switch (dg.chartID)
+            switch ((int)dg.chartID)
             {
                 case 5:
                     // At least three vertices (pointIndex ≥ 2) are needed before a polygon can be
@@ -1249,7 +1250,7 @@ namespace MileRex.Business
             {
                 GetCursorPos(ref sreenLastMouse);
             }
-            switch (dg.chartID)
+            switch ((int)dg.chartID)
             {
                 case 2:
                     if (dg.pointIndex < 0)
@@ -1315,7 +1316,7 @@ namespace MileRex.Business
                 GetCursorPos(ref sreenLastMouse);
             }
             dg.lastMouseEnvent = "MouseUp";
-            switch (dg.chartID)
+            switch ((int)dg.chartID)
             {
                 case 2:
                     // The limit here is 200, because the new line has not been counted yet.
@@ -1498,16 +1499,16 @@ namespace MileRex.Business
         /// </summary>
         private void endModifyTest()
         {
-            if (dg.lastChartID != dfm.currentSelect)
+            if ((short)dg.lastChartID != dfm.currentSelect)
             {
                 getPoints(dg, false, false, "-1");
                 if (dfm.currentSelect == 0)
                 {
-                    dg.chartID = 240;
+                    dg.chartID = (Graphic)240;
                 }
                 else
                 {
-                    dg.chartID = dfm.currentSelect;
+                    dg.chartID = (Graphic)dfm.currentSelect;
                 }
                 dg.chartFinish = true;
                 dg.pointIndex = -1;
@@ -1521,7 +1522,7 @@ namespace MileRex.Business
         /// </summary>
         private void endModifyTestCCD()
         {
-            if (dg.lastChartID != dfm.currentSelect)
+            if ((short)dg.lastChartID != dfm.currentSelect)
             {
                 string chartSnInfoCCD = "-1";
                 foreach (string sn in fCCDPlay.dg.chartInfoDic.Keys)
@@ -1534,11 +1535,11 @@ namespace MileRex.Business
 
                 if (dfm.currentSelect == 0)
                 {
-                    dg.chartID = 240;
+                    dg.chartID = (Graphic)240;
                 }
                 else
                 {
-                    dg.chartID = dfm.currentSelect;
+                    dg.chartID = (Graphic)dfm.currentSelect;
                 }
                 dg.chartFinish = true;
                 dg.pointIndex = -1;
@@ -1787,7 +1788,7 @@ namespace MileRex.Business
             path.Reset();
             pointNum = chart.point_no;
             // Polygons drop their closing duplicate vertex. Curves use every point.
-            if (chart.chart_id != 6)
+            if ((int)chart.chart_id != 6)
             {
                 pointNum--;
             }
@@ -1801,7 +1802,7 @@ namespace MileRex.Business
             region.Union(path);
             if (region.IsVisible(mousePoint))
             {
-                switch (chart.chart_id)
+                switch ((int)chart.chart_id)
                 {
                     case 4:
                         countNoZero = System.Math.Abs(chart.point[0].X - chart.point[2].X) * System.Math.Abs(chart.point[0].Y - chart.point[2].Y);
@@ -1991,46 +1992,46 @@ namespace MileRex.Business
             switch (palletIndex)
             {
                 case 0://iron
-                    pnl.BackgroundImage = Resources.iron;
+                    pnl.BackgroundImage = Properties.Resources.iron;
                     break;
                 case 5://rainbow
-                    pnl.BackgroundImage = Resources.rainbow;
+                    pnl.BackgroundImage = Properties.Resources.rainbow;
                     break;
                 case 2://feather
-                    pnl.BackgroundImage = Resources.feather;
+                    pnl.BackgroundImage = Properties.Resources.feather;
                     break;
                 case 3://gray
-                    pnl.BackgroundImage = Resources.gray;
+                    pnl.BackgroundImage = Properties.Resources.gray;
                     break;
                 case 4://red brown
-                    pnl.BackgroundImage = Resources.redbrown;
+                    pnl.BackgroundImage = Properties.Resources.redbrown;
                     break;
                 case 1://new rainbow
-                    pnl.BackgroundImage = Resources.newrainbow;
+                    pnl.BackgroundImage = Properties.Resources.newrainbow;
                     break;
                 case 6:
-                    pnl.BackgroundImage = Resources.isothermal;
+                    pnl.BackgroundImage = Properties.Resources.isothermal;
                     break;
                 case 7://iron
-                    pnl.BackgroundImage = Resources.iron_inv;
+                    pnl.BackgroundImage = Properties.Resources.iron_inv;
                     break;
                 case 12://rainbow
-                    pnl.BackgroundImage = Resources.rainbow1_inv;
+                    pnl.BackgroundImage = Properties.Resources.rainbow1_inv;
                     break;
                 case 9://feather
-                    pnl.BackgroundImage = Resources.feather_inv;
+                    pnl.BackgroundImage = Properties.Resources.feather_inv;
                     break;
                 case 10://gray
-                    pnl.BackgroundImage = Resources.gray_inv;
+                    pnl.BackgroundImage = Properties.Resources.gray_inv;
                     break;
                 case 11://red brown
-                    pnl.BackgroundImage = Resources.redbrown_inv;
+                    pnl.BackgroundImage = Properties.Resources.redbrown_inv;
                     break;
                 case 8://new rainbow
-                    pnl.BackgroundImage = Resources.newrainbow_inv;
+                    pnl.BackgroundImage = Properties.Resources.newrainbow_inv;
                     break;
                 case 13:
-                    pnl.BackgroundImage = Resources.isothermal_inv;
+                    pnl.BackgroundImage = Properties.Resources.isothermal_inv;
                     break;
             }
             if (upDate)
@@ -2073,8 +2074,8 @@ namespace MileRex.Business
                 {
                     continue;
                 }
-                dllChart[limit].chart_id = chartInfoEach.chart_id;
-                switch (chartInfoEach.chart_id)
+                dllChart[limit].chart_id = (short)chartInfoEach.chart_id;
+                switch ((int)chartInfoEach.chart_id)
                 {
                     case 1:
                         dllChart[limit].item_no = 3;
@@ -2463,7 +2464,7 @@ namespace MileRex.Business
         
         public void getRate(ChartInfo chartInfo1)
         {
-            if (chartInfo1.chart_id != 3)
+            if ((int)chartInfo1.chart_id != 3)
             {
                 return;
             }
@@ -2533,8 +2534,8 @@ namespace MileRex.Business
                 {
                     continue;
                 }
-                dllChart[DrawIndex].chart_id = chartInfoEach.chart_id;
-                switch (chartInfoEach.chart_id)
+                dllChart[DrawIndex].chart_id = (short)chartInfoEach.chart_id;
+                switch ((int)chartInfoEach.chart_id)
                 {
                     case 1:
                         dllChart[DrawIndex].item_no = 3;
@@ -3554,10 +3555,10 @@ namespace MileRex.Business
             short m1 = -1;
             dg.modifyIndex[0] = pointIndex[0];
             dg.modifyIndex[1] = pointIndex[1];
-            switch (chartInfo.chart_id)
+            switch ((int)chartInfo.chart_id)
             {
                 case 1:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (!object.Equals(fm.Cursor.Tag, (byte)2))
@@ -3584,7 +3585,7 @@ namespace MileRex.Business
 
                     } break;
                 case 2:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (pointIndex[0] >= 0 || pointIndex[1] >= 0)
@@ -3625,7 +3626,7 @@ namespace MileRex.Business
                             break;
                     } break;
                 case 3:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (pointIndex[0] >= 0 && pointIndex[1] == -1)
@@ -3688,7 +3689,7 @@ namespace MileRex.Business
                             break;
                     } break;
                 case 4:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (pointIndex[0] >= 0 && pointIndex[1] >= 0)
@@ -3798,7 +3799,7 @@ namespace MileRex.Business
                             break;
                     } break;
                 case 5:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (pointIndex[0] >= 0 && pointIndex[1] >= 0)
@@ -3864,7 +3865,7 @@ namespace MileRex.Business
                     } break;
 
                 case 6:
-                    switch (dg.chartID)
+                    switch ((int)dg.chartID)
                     {
                         case 240:
                             if (pointIndex[0] >= 0 && pointIndex[1] >= 0)
@@ -4325,14 +4326,14 @@ namespace MileRex.Business
         {
             if (this.fm.IsReport)
             {
-                foreach (FormTrend fTrend in this.fm.fReport.reportPanel.list_FormTrendList)
+                foreach (MileRex.Component.FormTrend fTrend in this.fm.fReport.reportPanel.list_FormTrendList)
                 {
                     this.upDataTrend(fTrend, chartSn, deleteFlag);
                 }
             }
             else
             {
-                foreach (FormTrend fTrend in this.fm.dfm.formTrendList)
+                foreach (MileRex.Component.FormTrend fTrend in this.fm.dfm.formTrendList)
                 {
                     if (this.fm.fReport == null || this.fm.fReport.reportPanel == null || !this.fm.fReport.reportPanel.list_FormTrendList.Contains(fTrend))
                     {
@@ -4343,7 +4344,7 @@ namespace MileRex.Business
         }
 
         //对应相关趋势更新
-        public void upDataTrend(FormTrend fTrend, string chartSn, bool deleteFlag)
+        public void upDataTrend(MileRex.Component.FormTrend fTrend, string chartSn, bool deleteFlag)
         {
             if (fTrend.m_ChannelFlag == 2)
             {
@@ -4479,7 +4480,7 @@ namespace MileRex.Business
         public void setRegion_Curve(string sn)
         {
             ChartInfo ci = fAnalysis.dg.chartInfoDic[sn];
-            switch (ci.chart_id)
+            switch ((int)ci.chart_id)
             {
                 case 5:
                 case 6:
@@ -4529,7 +4530,7 @@ namespace MileRex.Business
             int length = strLength;
             int width = length * 6;
             int height = 17;
-            switch (chartInfo.chart_id)
+            switch ((int)chartInfo.chart_id)
             {
                 case 1:
                     chartInfo.DesLoc.X = p.X + 9;
@@ -4561,7 +4562,7 @@ namespace MileRex.Business
                     chartInfo.DesLoc.Y = p.Y;
                     break;
             }
-            switch (chartInfo.chart_id)
+            switch ((int)chartInfo.chart_id)
             {
                 case 1:
                     if (chartInfo.DesLoc.X - 10 < 0)
@@ -4754,7 +4755,7 @@ namespace MileRex.Business
             ChartInfo chartInfo = dg.chartInfoDic[sn];
             chartInfo.sn = sn;
             chartInfo.id = fAnalysis.dcl.fileName;
-            chartInfo.chart_id = chartID;
+            chartInfo.chart_id = (Graphic)chartID;
             chartInfo.chart_name = dg.chartName[chartID];
             // The counter is never decremented, so numbers are not reused after a deletion.
             chartInfo.chart_no = ++(dg.countChart[chartID]);
@@ -4781,7 +4782,7 @@ namespace MileRex.Business
             ChartInfo chartInfo = fCCDPlay.dg.chartInfoDic[sn];
             chartInfo.sn = sn;
             chartInfo.id = fCCDPlay.dcl.fileName;
-            chartInfo.chart_id = chartID;
+            chartInfo.chart_id = (Graphic)chartID;
             chartInfo.chart_name = dg.chartName[chartID];
             chartInfo.chart_no = ++(dg.countChart[chartID]);
             chartInfo.point_no = pointNo;
@@ -4802,7 +4803,7 @@ namespace MileRex.Business
 
         public void upDateVernierLine(string chartSn)
         {
-            foreach (FormTrend fTrend in this.fm.dfm.formTrendList)
+            foreach (MileRex.Component.FormTrend fTrend in this.fm.dfm.formTrendList)
             {
                 if (fTrend.chartSn == chartSn)
                 {

@@ -7,8 +7,6 @@ using MileRex.Data;
 using System.Reflection;
 using MileRex.Data.DataChannelSubItem;
 using System.Text.RegularExpressions;
-using MileRex.Business.Operate;
-using MileRex.UserControls.UserC_Trend;
 using System.Linq;
 using System.Windows.Forms.VisualStyles;
 using MileRex.FrameWork;

@@ -412,7 +412,7 @@ namespace MileRex.Business
               legendText = getLegendText(UC_Panel_trend.UC_C_trend.dataTrend.trendType,valueTemp);
                 // In IR mode, a panel that is not hosted in a drag-and-drop container shows the
                 // legend title as its window caption.
-                if(fm.dfm.m_systemMode == MeasureMode.IR)
+                if(fm.dfm.m_systemMode == SystemMode.IRTemper)
                 {
                     UserControls.UserC_Drag_Drop_Object UC_object = UC_Panel_trend.UC_C_trend.controlParent as UserControls.UserC_Drag_Drop_Object;
                     if (UC_object ==null)

@@ -1,8 +1,5 @@
-using CCWin.Language;
 using MileRex.FrameWork;
-using MileRex.Tool;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.UserControls.UserC_Image;
 using System;
 using System.Windows.Forms;
 
@@ -53,7 +50,7 @@ namespace MileRex.Business
         }
         public void CheckChannSetting(UserC_Container_SubWin UC_C_subwin, CHANN_SETTING_INFO saveFile_Chann_Setting_Info)
         {
-            if (this.fm.dfm.m_dataAssign == FormMode.Normal)
+            if (this.fm.dfm.m_dataAssign == DataAssign.New)
             {
                 // -9999 and 9999 mark unset limits; saved limits apply only when both are set,
                 // otherwise the channel falls back to automatic adjustment.
@@ -92,7 +89,7 @@ namespace MileRex.Business
                 if (saveFile_Chann_Setting_Info.PaletteId >= this.fm.dfm.list_Palette.Count)
                     return;
 
-                if (this.fm.dfm.m_dataAssign == FormMode.Normal)
+                if (this.fm.dfm.m_dataAssign == DataAssign.New)
                 {
                     // The file's palette is applied only when no palette is active; -1 sets the
                     // reverse flag but keeps the palette.

@@ -128,7 +128,7 @@ namespace MileRex.Business
         {
 
             // Position.NULL means no shape is selected; any other value means one is selected.
-            if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != Position.NULL)//有图像被选择
+            if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)//有图像被选择
             {
                 UC_IR_subwin.TSpMenuItem_chart_lock_L0044.Enabled = true;
                 ChartInfo ci = null;

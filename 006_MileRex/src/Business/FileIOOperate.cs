@@ -390,7 +390,7 @@ namespace MileRex.Business
         private void InitTxt(string logpath)
         {
         }
-        public static void WriteLog(object str1, object str2)
+        public static void WriteLog(object str1, object str2 = null)
         {
         }
         //*************************获得调用该函数的函数名字**********************

@@ -9,9 +9,6 @@ namespace MileRex.Business
     /// pairs begin and end points with a size, and elementInfo holds one of these for each margin,
     /// scale, axis and caption area of a chart.
     /// </summary>
-    public enum Orientation { 
-        Landscape = 0,
-        Portrait};
     /// <summary>
     /// Point info
     /// </summary>

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using MileRex.Data;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex.Business
 {
@@ -333,6 +334,32 @@ namespace MileRex.Business
 			xmlDoc.Save( openPathOfXML );
 		}
 
+		/// <summary>
+		/// Frame index of the record the channel plays: the channel goes to that frame, whose
+		/// temperatures and time are read. A frame that can't be reached leaves signal null and atime
+		/// empty; with showMessage the user is told so.
+		/// </summary>
+		public IRDataFrame GetFrameData( int index, DataChannel dcl, DataFormMain dfm, MileRex.Language.LanguageFunction languageFun, bool showMessage )
+		{
+			IRDataFrame frame = new IRDataFrame();
+			long frameTime = 0;
+			if ( !FrameWork.FrameWork.MediaChannelGoTo( dcl.channel_Id, index )
+				|| FrameWork.FrameWork.GetFileFrameTime( dcl.fileFullName, index, ref frameTime ) == -1 )
+			{
+				if ( showMessage )
+					MessageBox.Show( fm.ds.MessageLanguage( "fileDorp", dfm.systemLanguage ), fm.ds.MessageLanguage( "warning", dfm.systemLanguage ) );
+				return frame;
+			}
+			int count = FrameWork.FrameWork.GetTempData( dcl.channel_Id, 0, null );
+			if ( count > 0 )
+			{
+				frame.signal = new float[ count ];
+				FrameWork.FrameWork.GetTempData( dcl.channel_Id, 0, frame.signal );
+			}
+			frame.atime = AnalysisFunction.GetFileTimeStr( frameTime );
+			return frame;
+		}
+
 		/*
 		 * 加载FormAnalysis对应热像图像数据、统计信息、曲线图形（图形参数格式化数据库）
 		 */
@@ -598,7 +625,7 @@ namespace MileRex.Business
 							dg.chartInfoDic[ chartSn ].id = nodeChild.InnerText;
 							break;
 						case "Chart_ID":
-							dg.chartInfoDic[ chartSn ].chart_id = Convert.ToInt16( nodeChild.InnerText );
+							dg.chartInfoDic[ chartSn ].chart_id = (Graphic)Convert.ToInt16( nodeChild.InnerText );
 							break;
 						case "Chart_Name":
 							dg.chartInfoDic[ chartSn ].chart_name = nodeChild.InnerText;
@@ -830,7 +857,7 @@ namespace MileRex.Business
 				}
 				// The buffer for this chart is added under its SN. Restoring the same SN twice
 				// makes that Add throw.
-				creatPalleteRangeIRTest(chartSn, dg.chartInfoDic[chartSn].chart_id);
+				creatPalleteRangeIRTest(chartSn, (short)dg.chartInfoDic[chartSn].chart_id);
 			}
 			return 0;
 		}

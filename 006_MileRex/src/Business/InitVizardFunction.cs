@@ -8,7 +8,6 @@ using MileRex.Report.UserControls;
 using MileRex.Report.Component;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.UserControls.Vidzard;
-using MileRex.UserControls.Analisys;
 
 namespace MileRex.Business
 {

@@ -588,6 +588,15 @@ namespace MileRex.Business
             _oWord.Selection.GoTo(ref What, ref _oMissing, ref _oMissing, ref Which);
         }
         /// <summary>
+        /// 选中书签的范围: what is inserted next takes the bookmark's place.
+        /// </summary>
+        public Range GetBookmarkRange(string BookMark)
+        {
+            Range range = _oDoc.Bookmarks[BookMark].Range;
+            range.Select();
+            return range;
+        }
+        /// <summary>
         /// 判断书签是否存在
         /// </summary>
         /// <param name="BookMark">书签名</param>
@@ -947,6 +956,12 @@ namespace MileRex.Business
             InsertText(sTime, "Shooting_Time");
             InsertText(TS.distance.ToString(), "Distance");
             InsertText(TS.evn_temp.ToString(), "Ambient_Temp");
+        }
+        public void insertTable(string bookmark, DataTable dataTable)
+        {
+            if (BookMarkExists(bookmark) == false) return;
+            GetBookmarkRange(bookmark);
+            insertTable(dataTable);
         }
         public void insertTable(DataTable dataTable)//模板表格 自适应列宽问题 输入数据和模板内容字数产生冲突时 强行合并单元格
         {

@@ -5,14 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using MileRex.UserControls;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.License;
 using ChannelSub;
-using STD = MileRex.Resource.Tools_Data_Define;
 using MileRex.Data;
 using MileRex.FrameWork;
 using MileRex.Component;
 using System.Drawing;
-using LR = MileRex.SourceCode.Properties.LanguageResource;
 using MileRex.Report.UserControls;
 
 namespace MileRex.Business
@@ -133,7 +130,7 @@ namespace MileRex.Business
                     case ChannelMode.D_From_IDE_D:
                         // Dynamic and video files are not opened in the STD edition. Null is
                         // returned with no message.
-                        if (fm.dfm.SystemEdition == STD::SystemEdition.STD)
+                        if (fm.dfm.SystemEdition == SystemEdition.STD)
                         {
                             return null;
                         }
@@ -938,7 +935,7 @@ namespace MileRex.Business
             }
             catch (Exception e)
             {
-                MileRex.FrameWork.FileIOOperate.WriteLog(e.ToString(), filePath);
+                MileRex.Business.FileIOOperate.WriteLog(e.ToString(), filePath);
                 MessageBox.Show(e.ToString());
             }
             return retFlag;            
@@ -1050,7 +1047,7 @@ namespace MileRex.Business
                         }
                         else
                         {
-                            if (UC_IR_subwin.dcl.viewArrange == ViewArray.None)
+                            if (UC_IR_subwin.dcl.viewArrange == ViewArrange.None)
                             {
                                 fm.proFunction.openLinkCCDFile(UC_IR_subwin);
                             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ZenveRex.GCommon;
 using MileRex.Data;
 using System.Windows.Forms;
 

@@ -34,31 +34,36 @@ namespace MileRex.Business
             //格式化对象
             BinaryFormatter bf = new BinaryFormatter();
 
-            int iFileEndFlagSize = Marshal.SizeOf(file_end_flag);
+            // The end flag is the formatter's form of the struct, whose length does not depend on
+            // its values.
+            int iFileEndFlagSize = serializeEndFileFlag(file_end_flag).Length;
             byte[] bytes = new byte[iFileEndFlagSize];
-            br.Read(bytes, (int)(fs.Length - iFileEndFlagSize), iFileEndFlagSize);
+            fs.Seek(fs.Length - iFileEndFlagSize, SeekOrigin.Begin);
+            br.Read(bytes, 0, iFileEndFlagSize);
             MemoryStream serializationStream = new MemoryStream(bytes);
             file_end_flag = (FILE_END_FLAG)bf.Deserialize(serializationStream);
-            EX_FILE_BLOCK[] exFileBlock = new EX_FILE_BLOCK[1];
-            int fileBlockNums = file_end_flag.dwExtSize / Marshal.SizeOf(exFileBlock[0]);
+            EX_FILE_BLOCK[] exFileBlock;
 
             bytes = new byte[file_end_flag.dwExtSize];
-            br.Read(bytes, file_end_flag.dwExtOffset, 
-                file_end_flag.dwExtSize);
+            fs.Seek(file_end_flag.dwExtOffset, SeekOrigin.Begin);
+            br.Read(bytes, 0, file_end_flag.dwExtSize);
             serializationStream = new MemoryStream(bytes);
             exFileBlock = (EX_FILE_BLOCK[])bf.Deserialize(serializationStream);
+            int fileBlockNums = exFileBlock.Length;
             DataFormMainConfig dfmConfig = new DataFormMainConfig();
             for (int i = 0; i < fileBlockNums; i++)
             {
                 if (exFileBlock[i].dwTypeNO == 1)
                 {
                     bytes = new byte[exFileBlock[i].dwSize];
-                    br.Read(bytes, exFileBlock[i].dwOffset, exFileBlock[i].dwSize);
+                    fs.Seek(exFileBlock[i].dwOffset, SeekOrigin.Begin);
+                    br.Read(bytes, 0, exFileBlock[i].dwSize);
                     serializationStream = new MemoryStream(bytes);
                     dfmConfig = (DataFormMainConfig)bf.Deserialize(serializationStream);
                     break;
                 }
             }
+            br.Close();
              return dfmConfig;
         }
 
@@ -72,19 +77,22 @@ namespace MileRex.Business
             //格式化对象
             BinaryFormatter bf = new BinaryFormatter();
 
-            int iFileEndFlagSize = Marshal.SizeOf(file_end_flag);
+            // The end flag is the formatter's form of the struct, whose length does not depend on
+            // its values.
+            int iFileEndFlagSize = serializeEndFileFlag(file_end_flag).Length;
             byte[] bytes = new byte[iFileEndFlagSize];
-            br.Read(bytes, (int)(fs.Length - iFileEndFlagSize), iFileEndFlagSize);
+            fs.Seek(fs.Length - iFileEndFlagSize, SeekOrigin.Begin);
+            br.Read(bytes, 0, iFileEndFlagSize);
             MemoryStream serializationStream = new MemoryStream(bytes);
             file_end_flag = (FILE_END_FLAG)bf.Deserialize(serializationStream);
-            EX_FILE_BLOCK[] exFileBlock = new EX_FILE_BLOCK[1];
-            int fileBlockNums = file_end_flag.dwExtSize / Marshal.SizeOf(exFileBlock[0]);
+            EX_FILE_BLOCK[] exFileBlock;
 
             bytes = new byte[file_end_flag.dwExtSize];
-            br.Read(bytes, file_end_flag.dwExtOffset,
-                file_end_flag.dwExtSize);
+            fs.Seek(file_end_flag.dwExtOffset, SeekOrigin.Begin);
+            br.Read(bytes, 0, file_end_flag.dwExtSize);
             serializationStream = new MemoryStream(bytes);
             exFileBlock = (EX_FILE_BLOCK[])bf.Deserialize(serializationStream);
+            int fileBlockNums = exFileBlock.Length;
             int iIndexImg = 0;
             Bitmap[] outptImgs = null;
             if (fileBlockNums > 1)
@@ -96,12 +104,14 @@ namespace MileRex.Business
                 if (exFileBlock[i].dwTypeNO == 0 && outptImgs!= null)
                 {
                     bytes = new byte[exFileBlock[i].dwSize];
-                    br.Read(bytes, exFileBlock[i].dwOffset, exFileBlock[i].dwSize);
+                    fs.Seek(exFileBlock[i].dwOffset, SeekOrigin.Begin);
+                    br.Read(bytes, 0, exFileBlock[i].dwSize);
                     serializationStream = new MemoryStream(bytes);
                     outptImgs[iIndexImg] = new Bitmap(serializationStream);
                     iIndexImg++;
                 }
             }
+            br.Close();
             return outptImgs;
         }
 
@@ -128,7 +138,7 @@ namespace MileRex.Business
                     if (File.Exists(picfileName[i]))
                     {
                         serializationDataBytes = serializationFileData(picfileName[i]);
-                        brWriter.Write(serializationDataBytes, iCurFilePos, serializationDataBytes.Length);
+                        brWriter.Write(serializationDataBytes, 0, serializationDataBytes.Length);
                         exFileBlock[i].dwTypeNO = 0;
                         exFileBlock[i].dwOffset = iCurFilePos;
                         exFileBlock[i].dwSize = serializationDataBytes.Length;
@@ -139,7 +149,7 @@ namespace MileRex.Business
 
                 //dfmConfig 
                 serializationDataBytes = serializationMemoryData(dfmConfig);
-                brWriter.Write(serializationDataBytes, iCurFilePos, serializationDataBytes.Length);
+                brWriter.Write(serializationDataBytes, 0, serializationDataBytes.Length);
                 exFileBlock[picfileName.Length].dwTypeNO = 1;
                 exFileBlock[picfileName.Length].dwOffset = iCurFilePos;
                 exFileBlock[picfileName.Length].dwSize = serializationDataBytes.Length;
@@ -149,15 +159,16 @@ namespace MileRex.Business
                 fileEndFlag.dwReserved = 0;
                 fileEndFlag.dwVersion = 32;
                 fileEndFlag.dwExtOffset = iCurFilePos;
-                fileEndFlag.dwExtSize = Marshal.SizeOf(exFileBlock[0]) * fileNums;
                 fileEndFlag.dwEndFlag = (int)IRT_END_FLAG;
 
                 serializationDataBytes = serializeExFileBlock(exFileBlock);
-                brWriter.Write(serializationDataBytes, iCurFilePos, serializationDataBytes.Length);
+                fileEndFlag.dwExtSize = serializationDataBytes.Length;
+                brWriter.Write(serializationDataBytes, 0, serializationDataBytes.Length);
                 iCurFilePos += fileEndFlag.dwExtSize;
                 
                 serializationDataBytes = serializeEndFileFlag(fileEndFlag);
-                brWriter.Write(serializationDataBytes, iCurFilePos, serializationDataBytes.Length);
+                brWriter.Write(serializationDataBytes, 0, serializationDataBytes.Length);
+                brWriter.Close();
                 
             }
             catch

@@ -1,6 +1,5 @@
 using MileRex.Component;
 using MileRex.Language;
-using MileRex.Multilingual.Language;
 using MileRex.Report.Component;
 using MileRex.Report.UserControls;
 using MileRex.UserControls.FileExplorer;

@@ -16,13 +16,10 @@ using WDN = MileRex.WinShell;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
-using MileRex.Chart;
 using System.Media;
 using MileRex.UserControls.OpenFile;
 using System.IO;
-using MileRex.Views.OpenFile;
 using MileRex.UserControls;
-using MileRex.Control;
 
 namespace MileRex.Business
 {
@@ -103,7 +100,7 @@ namespace MileRex.Business
             WINIT.SHGetSpecialFolderLocation(IntPtr.Zero, CSIDL.DESKTOP, out p);
 
             //取得图标的索引值
-            int iIndex = WDN.API.GetSmallIconIndex(p);
+            int iIndex = WINIT.GetSmallIconIndex(p);
             //构造TreeNode
             ShellItem sItem = new ShellItem(p, iDeskTop);
             tnDesktop = new TreeNode(fm.languageFun.GetCodeText("C067"), iIndex, iIndex);
@@ -667,7 +664,7 @@ namespace MileRex.Business
 
         public void addAnalysisSystemFile()
         {
-            if (fm.dfm.m_appMode != SystemMode.Operate)
+            if (fm.dfm.m_systemMode != SystemMode.Operate)
             {
                 return;
             }

@@ -6,13 +6,10 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Windows.Forms.DataVisualization.Charting;
-using WpfChart3D.Graph3D.Converter;
-using Beltaro.Utility;
 
 using MileRex.FrameWork;
 using MileRex.UserControls.Trend;
 using MileRex.UserControls.TrendSet;
-using MileRex.UserControls.List;
 using MileRex.Data;
 using MileRex.Component;
 namespace MileRex.Business

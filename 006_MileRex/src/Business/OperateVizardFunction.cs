@@ -4,7 +4,6 @@ using System.Drawing;
 using MileRex.UserControls.Vidzard;
 using MileRex.UserControls.UserC_Channel;
 using System.IO;
-using MileRex.FrameWork.Initialization;
 using System.Data;
 using MileRex.Report.Component;
 using MileRex.Data;

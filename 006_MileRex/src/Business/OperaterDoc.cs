@@ -3,9 +3,7 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Drawing.Imaging;
 using MileRex.Data;
-using ThermoPlottingLibrary;
 using System.Windows.Forms;
-using MileRex.AdvanceAnalysis;
 namespace MileRex.Business
 {
     /// <summary>

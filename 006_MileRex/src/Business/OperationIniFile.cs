@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using MileRex.Data;
 
 namespace MileRex.Business
 {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using MileRex.Tool;
 using System.Drawing.Imaging;
 using MileRex.UserControls.FileExplorer;
 

@@ -1,46 +1,31 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Nevron.GraphicsCore.Palettes;
 using System.Drawing;
 using MileRex.Data;
-using MileRex.UserControls.UserC_OperateRectLayer;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.Business.CommandOperate;
 using System.IO;
 using System.Xml.Serialization;
 using MileRex.DataAccess;
 using MileRex.FrameWork;
-using MileRex.UserControls.UserC_E;
 using MileRex.Data.DataChannelSubItem;
-using MileRex.Data.DataShowFuncItem;
-using MileRex.Business.PropertyOperate.SingleChannelFuncOperate;
-using MileRex.Business.PropertyOperate;
-using MileRex.Business.AddNewCity;
 using MileRex.Resources;
-using MileRex.UserControls.UserC_E.UserC_ReportTemplate;
-using MileRex.Business.Language;
-using MileRex.UserControls.UserC_E.UserC_Template;
-using MileRex.Business.ReportOperate;
-using MileRex.Business.ReportOperate.CustomReport;
 using System.Net.NetworkInformation;
-using MileRex.ChannelSubForm;
 using MileRex.UserControls;
 using CSOpenGL;
-using MileRex.Business.OperateAxis;
 namespace MileRex.Business
 {
     public partial class ProfessionalFunction
     {
         #region  设置画面图像调整锁定/解锁LeveSpan
-        public void SetImageAdjustLockLeveSpan(UC_IR_SubWin UC_IR_SubWin, bool flag)
+        public void SetImageAdjustLockLeveSpan(UserC_IR_SubWin UC_IR_SubWin, bool flag)
         {
             // The native lock call takes 1 to lock and 0 to unlock; 2 is used elsewhere to query
             // the state.
             int iLock=flag==true?1:0;
             FrameWork.FrameWork.MediaLockLevelSpan(UC_IR_SubWin.dcl.channel_Id, iLock);
         }
-        public OperateLeveSpan getLockAdjustLeveSpanSate(UC_IR_SubWin UC_IR_SubWin, DataImageAdjust temp_DataImageAdjust)
+        public OperateLeveSpan getLockAdjustLeveSpanSate(UserC_IR_SubWin UC_IR_SubWin, DataImageAdjust temp_DataImageAdjust)
         {
             // Only network and USB AD channels report a lock state; every other channel mode
             // returns None.
@@ -87,7 +72,7 @@ namespace MileRex.Business
         /// </summary>
         /// <param name="layerId">画面ID</param>
         /// <param name="temp_DataImageAdjust">数据对象</param>
-        public void SetImageAdjustStyle(UC_IR_SubWin UC_IR_SubWin, int layerID, DataImageAdjust temp_DataImageAdjust)
+        public void SetImageAdjustStyle(UserC_IR_SubWin UC_IR_SubWin, int layerID, DataImageAdjust temp_DataImageAdjust)
         {
             // In the wizard, or when a wizard template is open, brightness and contrast are reset
             // and the stored range applied, then the method returns before the mode checks below.
@@ -141,7 +126,7 @@ namespace MileRex.Business
         /// </summary>
         /// <param name="layerID"></param>
         /// <param name="Brightness">亮度或对比度</param>
-        public void SetBrightnessAndContrast(UC_IR_SubWin UC_IR_SubWin, int layerID, int[] Brightness)
+        public void SetBrightnessAndContrast(UserC_IR_SubWin UC_IR_SubWin, int layerID, int[] Brightness)
         {
             // The range is opened first so that brightness and contrast, not a temperature window,
             // decide the display.
@@ -153,7 +138,7 @@ namespace MileRex.Business
         }
         #endregion
         #endregion
-        public float GetChannelTemp(UC_IR_SubWin UC_IR_SubWin, int layer,SpecificPointsType pointType)
+        public float GetChannelTemp(UserC_IR_SubWin UC_IR_SubWin, int layer,SpecificPointsType pointType)
         {
             float[] temp = new float[3];
             // The native call fills minimum, maximum and average in that order, which the switch
@@ -177,7 +162,7 @@ namespace MileRex.Business
             temperatrue = (float)(Math.Round((decimal)temperatrue, 1));
             return temperatrue;
         }
-        public void SetGraph(UC_IR_SubWin UC_IR_SubWin, int layer, DataGraphSet temp_graphSet)
+        public void SetGraph(UserC_IR_SubWin UC_IR_SubWin, int layer, DataGraphSet temp_graphSet)
         {
             FrameWork.FrameWork.SetLayerAlpha(UC_IR_SubWin.dcl.channel_Id, layer, temp_graphSet.transparent);
             FrameWork.FrameWork.SetLayerBorderColor(UC_IR_SubWin.dcl.channel_Id, layer, temp_graphSet.frameColor);
@@ -324,7 +309,7 @@ namespace MileRex.Business
         /// <summary>
         /// 打开关联图像
         /// </summary>
-        public void openLinkCCDFile(UC_IR_SubWin UC_IR_subwin)
+        public void openLinkCCDFile(UserC_IR_SubWin UC_IR_subwin)
         {
             if (!fm.aFunction.checkExistCCDFileState(UC_IR_subwin))
             {
@@ -347,7 +332,7 @@ namespace MileRex.Business
         /// 处理图像显示窗口大小,并调整至显示完全
         /// </summary>
         /// <param name="UC_IR_subwin"></param>
-        public void resetFormSize(UC_IR_SubWin UC_IR_subwin)
+        public void resetFormSize(UserC_IR_SubWin UC_IR_subwin)
         {
             // Recursion continues until the report panel is at least as wide as the inner view;
             // each step zooms the analysis form once more.
@@ -357,18 +342,18 @@ namespace MileRex.Business
                 resetFormSize(UC_IR_subwin);
             }
         }
-        public void renameFile(UC_IR_SubWin UC_IR_subwin, string fileName)
+        public void renameFile(UserC_IR_SubWin UC_IR_subwin, string fileName)
         {
             UC_IR_subwin.dcl.fileFullName = fileName;
             UC_IR_subwin.fAnalysis.Text = fm.aFunction.initTitle(UC_IR_subwin);
             updataChannelInfo(UC_IR_subwin);//处理列表展开数据
         }
-        public void renameFile(UC_CCD_SubWin UC_CCD_subwin, string fileName)
+        public void renameFile(UserC_CCD_SubWin UC_CCD_subwin, string fileName)
         {
             UC_CCD_subwin.dvcl.filefullPath_CCD = fileName;
             UC_CCD_subwin.UC_C_subwin.fVisualImage.Text = fm.aFunction.initTitle(UC_CCD_subwin.UC_C_subwin.fVisualImage);
         }
-        public bool checkChangeFile(UC_IR_SubWin UC_IR_subwin, string fileName)
+        public bool checkChangeFile(UserC_IR_SubWin UC_IR_subwin, string fileName)
         {
             // Missing files return false without a message, unlike type mismatches, which show
             // M008.
@@ -398,7 +383,7 @@ namespace MileRex.Business
             }     
             return true;
         }
-        public void updataChannelInfo(UC_IR_SubWin UC_IR_subwin)
+        public void updataChannelInfo(UserC_IR_SubWin UC_IR_subwin)
         {
             fm.aFunction.initTitle(UC_IR_subwin);
             fm.opeateListView.upDataListViewsItem(UC_IR_subwin.fAnalysis);
@@ -407,7 +392,7 @@ namespace MileRex.Business
         #endregion 
         #endregion
         #region  CCD通道相关操作
-        public void switchChannelFile(UC_CCD_SubWin UC_CCD_subwin, string fileName)
+        public void switchChannelFile(UserC_CCD_SubWin UC_CCD_subwin, string fileName)
         {
             if(!File.Exists(fileName))
             {
@@ -436,7 +421,7 @@ namespace MileRex.Business
         }
         #endregion
         #region  图形样式(绘制图形设置:线条颜色 线条大小 背景色等) 保存--样式
-        public void SaveGraphTemplate(UC_IR_SubWin UC_IR_SubWin, string fileNameFull)
+        public void SaveGraphTemplate(UserC_IR_SubWin UC_IR_SubWin, string fileNameFull)
         {
             // The old template is deleted before the empty check, so saving with no charts leaves
             // no file at all.
@@ -461,7 +446,7 @@ namespace MileRex.Business
         }
         #endregion
         #region  打开样式模板 通道打开绘制图形 固定在内层窗体区域
-        public void OpenGraphTemplate(UC_IR_SubWin UC_IR_SubWin, bool flagUsed)
+        public void OpenGraphTemplate(UserC_IR_SubWin UC_IR_SubWin, bool flagUsed)
         {           
             try
             {
@@ -495,7 +480,7 @@ namespace MileRex.Business
                 MessageBox.Show(ee.ToString());
             }
         }
-        public void GetChannelLayerInfo(UC_IR_SubWin UC_IR_SubWin)
+        public void GetChannelLayerInfo(UserC_IR_SubWin UC_IR_SubWin)
         {
             // In normal mode, copied data that is not part of a template or batch report does not
             // read shapes from the file.
@@ -590,13 +575,13 @@ namespace MileRex.Business
                 MessageBox.Show(ee.ToString());
             }
         }
-        public void getChannelDescrption(UC_IR_SubWin UC_IR_subwin)
+        public void getChannelDescrption(UserC_IR_SubWin UC_IR_subwin)
         {
             string userData = FrameWork.FrameWork.GetChannelUserData(UC_IR_subwin.dcl.channel_Id);
             fm.aFunction.AnalysisUserDataStr(ref UC_IR_subwin.dcl.IrImageInfomation.strUserName, ref UC_IR_subwin.dcl.IrImageInfomation.strJobNumber, ref UC_IR_subwin.dcl.IrImageInfomation.strAddress, ref UC_IR_subwin.dcl.IrImageInfomation.strAction,
                 ref UC_IR_subwin.dcl.IrImageInfomation.strSubTitle, ref UC_IR_subwin.dcl.IrImageInfomation.strIntroduction, ref UC_IR_subwin.dcl.IrImageInfomation.strRemarks, ref UC_IR_subwin.dcl.IrImageInfomation.strSummation, userData);
         }
-        public void GetFuseChannelLayerInfo(UC_IR_SubWin UC_IR_SubWin)
+        public void GetFuseChannelLayerInfo(UserC_IR_SubWin UC_IR_SubWin)
         {
             if (UC_IR_SubWin.dcl.channelMode== ChannelMode.S_AD_MergeIR_From_IDE_S)
             {
@@ -659,7 +644,7 @@ namespace MileRex.Business
                 MessageBox.Show(ee.ToString());
             }
         }
-        public bool checkReadFileChart(UC_IR_SubWin UC_IR_SubWin)
+        public bool checkReadFileChart(UserC_IR_SubWin UC_IR_SubWin)
         {
             bool flag = true;
             // Copied data reads file shapes only while a template or batch report is being opened.
@@ -676,7 +661,7 @@ namespace MileRex.Business
 
 
 
-        public void getFileIsothermInfo(UC_IR_SubWin UC_IR_SubWin)
+        public void getFileIsothermInfo(UserC_IR_SubWin UC_IR_SubWin)
         {
             if (fm.openTemplateFile.flag_openTemplate)
             {
@@ -722,7 +707,7 @@ namespace MileRex.Business
             }
 
         }
-        public void getFileLayersIsothermInfo(UC_IR_SubWin UC_IR_SubWin)
+        public void getFileLayersIsothermInfo(UserC_IR_SubWin UC_IR_SubWin)
         {
             if (fm.openTemplateFile.flag_openTemplate)
             {
@@ -765,7 +750,7 @@ namespace MileRex.Business
             }
 
         }
-        public void getFileLayersPalette(UC_IR_SubWin UC_IR_SubWin)
+        public void getFileLayersPalette(UserC_IR_SubWin UC_IR_SubWin)
         {
         }
         #endregion

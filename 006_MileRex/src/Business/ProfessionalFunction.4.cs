@@ -8,9 +8,7 @@ using MileRex.UserControls;
 using MileRex.UserControls.UserC_Channel;
 using System.Drawing.Drawing2D;
 using MileRex.Data;
-using MileRex.UserControls.ChartSet;
 using MileRex.UserControls.TrendSet;
-using MileRex.UserControls.UserC_PS_Channel;
 using ChannelSub;
 
 namespace MileRex.Business
@@ -94,7 +92,7 @@ namespace MileRex.Business
                 COMMENT_INFO cmtInfo;
                 string szText;
                 int iCmtCnt;
-                DataChannelSubItem.DataDescription dataDescriptionNew;
+                MileRex.Data.DataChannelSubItem.DataDescription dataDescriptionNew;
                 FONT_PARAM tpfp = new FONT_PARAM();
 
                 //加载标注层信息至通道对象
@@ -119,7 +117,7 @@ namespace MileRex.Business
                 // A single DataDescription is reused for every comment, so each one is copied with
                 // CopyTo before being stored. creatDescription gets the shared object, which the
                 // next loop pass overwrites.
-                dataDescriptionNew = new DataChannelSubItem.DataDescription();
+                dataDescriptionNew = new MileRex.Data.DataChannelSubItem.DataDescription();
 
                 //将标注信息赋给新建的标注数据
                 foreach (COMMENT_INFO info in pCmtInfo)
@@ -186,7 +184,7 @@ namespace MileRex.Business
         /// text becomes the first non-empty line and stays as it was when the text has no such
         /// line.
         /// </summary>
-        public void getDescriptionState(DataChannelSubItem.DataDescription dataDescription)
+        public void getDescriptionState(MileRex.Data.DataChannelSubItem.DataDescription dataDescription)
         {
             // Empty lines are dropped, so strs[0] is the first line that has text.
             string[] strs = dataDescription.descripton.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
@@ -709,6 +707,33 @@ namespace MileRex.Business
             }
         }
         /// <summary>
+        /// With "open relating files" set, opening a file also opens the files of the chosen folder
+        /// that match the filter, until the set count of them has opened. Files opened this way
+        /// open no relating files of their own.
+        /// </summary>
+        public void openRelatingFile()
+        {
+            DataOpenWindow dataOpenWindow = fm.dfm.dataOpenWindow;
+            if (!dataOpenWindow.flag_openRelatingFile || dataOpenWindow.flag_startOpenRelatingFiles
+                || dataOpenWindow.openFileCount <= 0 || !System.IO.Directory.Exists(dataOpenWindow.strOpenDirction))
+            {
+                return;
+            }
+            string filter = string.IsNullOrEmpty(dataOpenWindow.strFilter) ? "*" : dataOpenWindow.strFilter;
+            string[] files = System.IO.Directory.GetFiles(dataOpenWindow.strOpenDirction, filter);
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
+            dataOpenWindow.flag_startOpenRelatingFiles = true;
+            try
+            {
+                fm.openInterfaceFun.openSystemChannelFils(files);
+            }
+            finally
+            {
+                dataOpenWindow.flag_startOpenRelatingFiles = false;
+            }
+        }
+
+        /// <summary>
         /// Reads the active-palette flag from the infrared entry of the open-window settings.
         /// </summary>
         public bool getActivePaletteState()
@@ -921,7 +946,7 @@ namespace MileRex.Business
         {
             // A chart counts as selected only when both a handle position is set and the current
             // sn is not "-1".
-            if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != Position.NotPosition &&
+            if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != GraphicPoisition.Null &&
                 UC_IR_subwin.dwg.m_dataGraph.sn != "-1")
             {
                 return true;
@@ -930,7 +955,7 @@ namespace MileRex.Business
         }
 
         //验证版本的有效性
-        public void checkCDkey()
+        public bool checkCDkey()
         {
 
             int modeInt = 0;
@@ -945,8 +970,100 @@ namespace MileRex.Business
                 if (fRegister.checkKey == false)
                 {
                     Application.Exit();
+                    return false;
                 }
             }
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the system settings to the .init files in tempPath that DataFormMain reads at
+        /// start. The temperatures it converts from Celsius when reading are stored in Celsius.
+        /// </summary>
+        public void SaveSystemData()
+        {
+            DataFormMain dfm = fm.dfm;
+            string path = dfm.filePathSystem.tempPath;
+
+            var image = dfm.data_System_Image.CopyTo();
+            if (image.imageAdjust.defineTemp != null)
+            {
+                for (int i = 0; i < image.imageAdjust.defineTemp.Length; i++)
+                {
+                    image.imageAdjust.defineTemp[i] = fm.convertTemp.convertTempData(image.imageAdjust.defineTemp[i], dfm.tempStandard, TemperatureStandard.C);
+                }
+            }
+            var tempCalculate = IFormatterSet.CopyTo(dfm.data_System_TempCalculate);
+            tempCalculate.tempParameter.tempParameterStruct.temp_adjust = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.temp_adjust, dfm.tempStandard, TemperatureStandard.C);
+            tempCalculate.tempParameter.tempParameterStruct.evn_temp = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.evn_temp, dfm.tempStandard, TemperatureStandard.C);
+
+            IFormatterSet.WriteData(path + "Data_System_Application.init", dfm.data_System_Application);
+            IFormatterSet.WriteData(path + "Data_System_Chart.init", dfm.data_System_Chart);
+            IFormatterSet.WriteData(path + "Data_System_File.init", dfm.data_System_File);
+            IFormatterSet.WriteData(path + "Data_System_Image.init", image);
+            IFormatterSet.WriteData(path + "Data_System_Report.init", dfm.data_System_Report);
+            IFormatterSet.WriteData(path + "Data_System_TempCalculate.init", tempCalculate);
+            IFormatterSet.WriteData(path + "Data_System_Isotherm.init", dfm.data_System_Isotherm);
+            IFormatterSet.WriteData(path + "Data_System_Std.init", dfm.data_System_std);
+        }
+
+        /// <summary>
+        /// The palette a newly opened image gets: with flagActivePalette, the palette at index in
+        /// the palette list; otherwise none (-1), and the SDK's own default applies.
+        /// </summary>
+        public void setSystemDefaultPalette(bool flagActivePalette, int index)
+        {
+            int paletteId = -1;
+            if (flagActivePalette && index >= 0 && index < fm.dfm.list_Palette.Count)
+            {
+                paletteId = fm.dfm.list_Palette[index].index;
+            }
+            FrameWork.FrameWork.SetDefaultPalette(paletteId);
+        }
+
+        /// <summary>
+        /// Sends the channel's isotherm bands to the SDK again, e.g. after its level and span
+        /// changed.
+        /// </summary>
+        public void opreateIsotherm(UserC_IR_SubWin UC_IR_subwin)
+        {
+            operateLayersIsothermal(UC_IR_subwin, UC_IR_subwin.dcl.IrSet_DataIsotherm, new List<string> { "-1" }, false, -1, false);
+        }
+
+        /// <summary>
+        /// The calibrated temperature range of a channel: [0] the highest, [1] the lowest.
+        /// </summary>
+        public float[] getCalibTempRange(int channelId)
+        {
+            float minTemp = 0, maxTemp = 0;
+            FrameWork.FrameWork.GetCalibTempRange(channelId, ref minTemp, ref maxTemp);
+            return new float[] { maxTemp, minTemp };
+        }
+
+        /// <summary>
+        /// Takes the calibrated range of the channel as its temperature range.
+        /// </summary>
+        public void getCalibTempRange(DataChannel dcl)
+        {
+            float[] calibRange = getCalibTempRange(dcl.channel_Id);
+            dcl.IrSet_DataTempRange.fMaxTemp = calibRange[0];
+            dcl.IrSet_DataTempRange.fMinTemp = calibRange[1];
+        }
+
+        /// <summary>
+        /// Sharpens or smooths the image of the analysis window.
+        /// </summary>
+        public void imageProcess(FormAnalysis fAnalysis, ImageProcess process)
+        {
+            FrameWork.FrameWork.ChannelProcess(fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, process);
+        }
+
+        /// <summary>
+        /// The temperature under the measuring cursor of a chart.
+        /// </summary>
+        public float getVernierInfo(ChartInfo chartInfo)
+        {
+            return FrameWork.FrameWork.GetLayerCursorTemp(chartInfo.channel_id, chartInfo.chartParam.LayerId, chartInfo.vernierInfo.LayerID);
         }
 
         //设置主窗体专业功能的按钮

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MileRex.Component;
 using MileRex.DataAccess;
 using MileRex.Report.Component;
-using MileRex.Trend;
 using MileRex.UserControls.Trend;
 using MileRex.UserControls.UserC_Channel;
 
@@ -117,6 +116,16 @@ namespace MileRex.Business
             ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
             menuItem.Checked = !menuItem.Checked;
             ((ToolStripButton)menuItem.Tag).Visible = menuItem.Checked;
+        }
+
+        /// <summary>
+        /// Shows or hides a whole toolbar from its Shortcuts menu item; the check mark follows the
+        /// toolbar.
+        /// </summary>
+        public void SetMenuItem(ToolStripMenuItem menuItem, ToolStrip toolStrip)
+        {
+            toolStrip.Visible = !toolStrip.Visible;
+            menuItem.Checked = toolStrip.Visible;
         }
 
         /// <summary>

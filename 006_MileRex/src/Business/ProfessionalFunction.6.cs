@@ -828,7 +828,7 @@ namespace MileRex.Business
                     break;
 
                 case MemoryDataDone.ManualDone:
-                    SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                    System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
                     saveFileDialog1.Filter = fm.languageFun.resourceCode.GetString("C022");
                     // Filter index 1 is chosen for JPG and 2 for anything else, so the resource
                     // filter string has to list JPG first.

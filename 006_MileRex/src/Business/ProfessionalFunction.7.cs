@@ -9,7 +9,6 @@ using MileRex.Data;
 using MileRex.Analysis;
 using MileRex.Component;
 using System.Drawing.Imaging;
-using MileRex.Constant;
 using MileRex.ReportView;
 using MileRex.DataAccess;
 using MileRex.CustomerControls;
@@ -20,10 +19,9 @@ using Microsoft.Win32;
 
 namespace MileRex.Business
 {
-    public class ProfessionalFunction
+    public partial class ProfessionalFunction
     {
      
-        private FormMain fm;
         private DataSql ds;
         private FormAnalysis fAnalysis;
         private AnalysisFunction aFunction;
@@ -1245,7 +1243,7 @@ namespace MileRex.Business
             fm.dfm.formsList = new List<FormAnalysis>();
 
             //置空趋势窗体集合
-            fm.dfm.formTrendList = new List<FormTrend>();
+            fm.dfm.formTrendList = new List<MileRex.Component.FormTrend>();
 
 
             //置空报表窗体集合
@@ -1395,7 +1393,7 @@ namespace MileRex.Business
         public Bitmap getImageByBuf(int W, int H, byte[] rgbBuf)
         {
             Bitmap bmp = new Bitmap(W, H);
-            Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);//确定矩形数据
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height);//确定矩形数据
             BitmapData bmpData =
                 bmp.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);//图像被锁定
             IntPtr ptr = bmpData.Scan0;
@@ -1475,7 +1473,7 @@ namespace MileRex.Business
             // returns before any progress bar is shown.
             if (pFileName == null)
             {
-                SaveFileDialog sfd = new SaveFileDialog();
+                System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
                 //set word文档
                 sfd.Filter = ds.sysytemsurpluslang("worddocument", fm.dfm.systemLanguage);
 
@@ -1526,7 +1524,7 @@ namespace MileRex.Business
                 fm.fBar.progressBar.Maximum = fm.getProgressBarMaxValue(fm.fReport.reportPanel);
                 fm.fBar.Refresh();
                 fm.Refresh();
-                word = new Convert2Word(fileName);
+                word = new Convert2Word(fileName, fm);
 
                 //用于word对象创建
                 fm.reportView._toWord = word;
@@ -1585,7 +1583,7 @@ namespace MileRex.Business
 
 
 
-                toWord = new Convert2Word(fileName);
+                toWord = new Convert2Word(fileName, fm);
 
                 //用于word对象创建
                 fm.reportView._toWord = toWord;
@@ -1600,7 +1598,7 @@ namespace MileRex.Business
             fm.reportView.creatReport(toWord, panelCount, ref combineDocs, list_ReportPanel);
 
             //提供保存word文件名
-            string word_filePath = toWord.strWordFileFullPaht;
+            string word_filePath = toWord.strWordFileFullPath;
             fm.fBar.Refresh();
 
             // overflag 0 keeps the document open for more panels. 1 closes it, merges the combined
@@ -1714,7 +1712,7 @@ namespace MileRex.Business
 
             if (pFileName == null)
             {
-                SaveFileDialog sfd = new SaveFileDialog();
+                System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
                 //set word文档
                 sfd.Filter = ds.sysytemsurpluslang("worddocument", fm.dfm.systemLanguage);
                 if (sfd.ShowDialog() == DialogResult.OK)
@@ -1903,7 +1901,7 @@ namespace MileRex.Business
             int curpointNo = 0;
             ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara,
                 fAnalysis.ca.chartByteDic[chartSn]);
-            switch (chartInfo.chart_id)
+            switch ((int)chartInfo.chart_id)
             {
                 //区域类图表
                 case 1:
@@ -1957,7 +1955,7 @@ namespace MileRex.Business
         /// </summary>
         public void deleteFormAnalysisSelect(FormAnalysis fAnalysis)
         {
-            foreach (FormTrend fTrend in fm.dfm.formTrendList)
+            foreach (MileRex.Component.FormTrend fTrend in fm.dfm.formTrendList)
             {
                 //查找到fAnalysis多个趋势对象
                 if (fTrend.m_ChannelFlag == 2 && fTrend.userControl_panel_trendHelp.list_fAnalysis_select.Contains(fAnalysis))
@@ -1998,7 +1996,7 @@ namespace MileRex.Business
             ChartInfo chartInfo = fAnalysis_T.dg.chartInfoDic[chartSn];
             ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis_T.chartPara.m_analyPara,
                 fAnalysis_T.ca.chartByteDic[chartSn]);
-            switch (chartInfo.chart_id)
+            switch ((int)chartInfo.chart_id)
             {
                 //区域类图表
                 case 1:
@@ -2042,7 +2040,7 @@ namespace MileRex.Business
         /// </summary>
         public void upDataTrendPanel()
         {
-            foreach (FormTrend formTrend in fm.dfm.formTrendList)
+            foreach (MileRex.Component.FormTrend formTrend in fm.dfm.formTrendList)
             {
                 // Trends deleted in the report but kept for undo are skipped.
                 if (formTrend.redoUndoDeleteFlag)
@@ -2760,7 +2758,7 @@ namespace MileRex.Business
                 fm.aFunction.deleteFormPanel(fAnalysis);
                 fAnalysis.panel_subwin.Tag = "fuse";
             }
-            ControlMover.Init(fAnalysis.panel_subwin, fAnalysis, fCCDPlay.UC_subWin.panel_subwin, ControlMover.Direction.Any);
+            CustomerControls.ControlMover.Init(fAnalysis.panel_subwin, fAnalysis, fCCDPlay.UC_subWin.panel_subwin, CustomerControls.ControlMover.Direction.Any);
             fm.proFunction.clearRedoUndoHistroy(false);
 
         }
@@ -3009,7 +3007,7 @@ namespace MileRex.Business
         /// <param name="textbox">显示文件路径的文本框</param>
         public int selectDataLoadBin(TextBox textbox)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
             ofd.Filter = "(温度标定表)*.bin|*.bin";
             if (ofd.ShowDialog() == DialogResult.OK && File.Exists(ofd.FileName))
             {
@@ -3544,7 +3542,7 @@ namespace MileRex.Business
                 CopyValue(originChartInfo, targetChartInfo);
                 targetChartInfo.channel_id = (short)targetFAna.formIndex;
                 //生成调色板、相应的图表数据空间
-                creatPalleteRangeIRTest(targetFAna, targetChartInfo.sn, targetChartInfo.chart_id);
+                creatPalleteRangeIRTest(targetFAna, targetChartInfo.sn, (short)targetChartInfo.chart_id);
                 targetFAna.dg.chartInfoDic.Add(targetChartInfo.sn, targetChartInfo);
             }
             targetFAna.dcl.dp.initPalleteID = originFAna.dcl.dp.initPalleteID;
@@ -3790,7 +3788,7 @@ namespace MileRex.Business
         /// </summary>
         /// <param name="fTrend"></param>
         /// <returns></returns>
-        public short checkTrendType(FormTrend fTrend)
+        public short checkTrendType(MileRex.Component.FormTrend fTrend)
         {
 
             short curChartFlag = -GeneralConstant.one;

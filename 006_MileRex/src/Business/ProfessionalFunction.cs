@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MileRex.Data;
 using MileRex.FrameWork;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.UserControls.UserC_Report;
 
 namespace MileRex.Business
 {
@@ -19,10 +18,6 @@ namespace MileRex.Business
 
         public FormMain fm;
         public int PaletType = 0;
-        public ProfessionalFunction(FormMain fm)
-        {
-            this.fm = fm;
-        }
 
         #region 多通道visl 拼接用增加线，面
 		/// <summary>
@@ -54,7 +49,7 @@ namespace MileRex.Business
 				return;
 			}
 
-            DataChannelSubItem.DataGraph dg_target = fAnalysis.UC_C_subwin.UC_IR_subwin.dg;
+            MileRex.Data.DataChannelSubItem.DataGraph dg_target = fAnalysis.UC_C_subwin.UC_IR_subwin.dg;
 
             ChartInfo chartInfo = null;
 
@@ -161,7 +156,7 @@ namespace MileRex.Business
                 return;
             }
 
-            DataChannelSubItem.DataGraph dg_target = fAnalysis.UC_C_subwin.UC_IR_subwin.dg;
+            MileRex.Data.DataChannelSubItem.DataGraph dg_target = fAnalysis.UC_C_subwin.UC_IR_subwin.dg;
 
             ChartInfo chartInfo = null;
 
@@ -226,7 +221,7 @@ namespace MileRex.Business
         /// </summary>
         private void CursorTempShow(UserC_IR_SubWin UC_IR_subwin, bool bIshow)
         {
-            DataChannelSubItem.DataImageLable dig = UC_IR_subwin.dcl.IrSet_DataImageLable;
+            MileRex.Data.DataChannelSubItem.DataImageLable dig = UC_IR_subwin.dcl.IrSet_DataImageLable;
 
             CURSOR_POINT_INFO_DISPLAY info = new CURSOR_POINT_INFO_DISPLAY();
 
@@ -385,7 +380,7 @@ namespace MileRex.Business
                 return;
             }
 
-            DataChannelSubItem.DataImageLable DataImageLable = UC_IR_subwin.dcl.IrSet_DataImageLable;
+            MileRex.Data.DataChannelSubItem.DataImageLable DataImageLable = UC_IR_subwin.dcl.IrSet_DataImageLable;
 
             if (DataImageLable.lableID == -1)
             {

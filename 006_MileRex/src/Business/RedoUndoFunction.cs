@@ -8,7 +8,6 @@ using MileRex.UserControls.UserC_Channel;
 using MileRex.UserControls.Trend;
 using MileRex.Report.Data;
 using MileRex.Report.Component;
-using MileRex.UserControls.IMAGE;
 
 
 namespace MileRex.Business

@@ -13,7 +13,7 @@ namespace MileRex.Business
     /// Writes exported temperature data into a new Excel workbook through COM interop, optionally
     /// with six rows of measurement parameters above the data.
     /// </summary>
-    class ReportExcel
+    partial class ReportExcel
     {
         Microsoft.Office.Interop.Excel.Application ThisApplication = null;
         Microsoft.Office.Interop.Excel.Workbooks m_objBooks = null;

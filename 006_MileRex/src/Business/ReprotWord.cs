@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Graph;
-using Microsoft.Office.Interop.Excel;
 using MileRex.Data;
 using System.Reflection;
 using MileRex.Analysis;
@@ -12,6 +11,7 @@ using System.Threading;
 using MileRex.DataAccess;
 using MileRex.Component;
 using MileRex.FrameWork;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex.Business
 {
@@ -180,7 +180,7 @@ namespace MileRex.Business
                 
                 if (chartSn != "-1")
                 {
-                    switch (this.chartInfo.chart_id)
+                    switch ((int)this.chartInfo.chart_id)
                     {
                         case 0:
                             {
@@ -357,6 +357,154 @@ namespace MileRex.Business
 
         }
 
+        #endregion
+
+        #region 报告段落、表格与图表
+        /// <summary>
+        /// Puts the cursor after everything the document holds.
+        /// </summary>
+        private void GotoEndOfDoc()
+        {
+            object unit = WdUnits.wdStory;
+            object extend = WdMovementType.wdMove;
+            oWord.Selection.EndKey(ref unit, ref extend);
+        }
+
+        /// <summary>
+        /// The next section starts on a new page (i is the isotherm report state, not used).
+        /// </summary>
+        private void PageBreak(int i)
+        {
+            GotoEndOfDoc();
+            object pageBreak = WdBreakType.wdPageBreak;
+            oWord.Selection.InsertBreak(ref pageBreak);
+        }
+
+        /// <summary>
+        /// Section heading: the thermal image's file name, then the image as the window shows it.
+        /// </summary>
+        private void InsertPragraph(FormAnalysis fAnalysis)
+        {
+            GotoEndOfDoc();
+            oWord.Selection.TypeText(ds.sysytemsurpluslang(thermalimage, dfm.systemLanguage) + " " + fAnalysis.dcl.filePath.name);
+            oWord.Selection.TypeParagraph();
+            string imageFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bmp");
+            fm.proFunction.getIrImageBitmapSplit1(fAnalysis.UC_C_subwin, imageFile, ImageFormat.Bmp, 1);
+            if (System.IO.File.Exists(imageFile))
+            {
+                object linkToFile = false;
+                object saveWithDocument = true;
+                object range = oWord.Selection.Range;
+                oWord.Selection.InlineShapes.AddPicture(imageFile, ref linkToFile, ref saveWithDocument, ref range);
+                oWord.Selection.TypeParagraph();
+                System.IO.File.Delete(imageFile);
+            }
+        }
+
+        /// <summary>
+        /// A bordered table at the end of the document; row 1 holds the headers.
+        /// </summary>
+        private Table AddTable(int rows, params string[] headers)
+        {
+            GotoEndOfDoc();
+            Table table = oDoc.Tables.Add(oWord.Selection.Range, rows, headers.Length, ref oMissing, ref oMissing);
+            table.Borders.OutsideLineStyle = WdLineStyle.wdLineStyleSingle;
+            table.Borders.InsideLineStyle = WdLineStyle.wdLineStyleSingle;
+            for (int c = 0; c < headers.Length; c++)
+            {
+                table.Cell(1, c + 1).Range.Text = ds.sysytemsurpluslang(headers[c], dfm.systemLanguage);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// The temperature parameters of the channel: emissivity, distance, ambient temperature and
+        /// relative humidity.
+        /// </summary>
+        private void InsertTable()
+        {
+            TempParameter tp = dcl.IrSet_DataTempParameter.tempParameterStruct;
+            Table table = AddTable(5, contentname, correpondingvalue);
+            string[] names = { emissivity, effdist, ambtemp, relhum };
+            string[] values = { tp.emissivity.ToString(fm.cultureInfo), tp.distance.ToString(fm.cultureInfo),
+                ((float)Math.Round(fm.aFunction.convertTempData(dfm.tempFormat, tp.evn_temp, false), 2)).ToString(fm.cultureInfo),
+                tp.humidity.ToString(fm.cultureInfo) };
+            for (int i = 0; i < names.Length; i++)
+            {
+                table.Cell(i + 2, 1).Range.Text = ds.sysytemsurpluslang(names[i], dfm.systemLanguage);
+                table.Cell(i + 2, 2).Range.Text = values[i];
+            }
+        }
+
+        /// <summary>
+        /// Heading of the point table.
+        /// </summary>
+        private void InsertPragraphTest(FormAnalysis fAnalysis)
+        {
+            GotoEndOfDoc();
+            oWord.Selection.TypeText(ds.sysytemsurpluslang(pointList, dfm.systemLanguage) + " " + fAnalysis.dcl.filePath.name);
+            oWord.Selection.TypeParagraph();
+        }
+
+        /// <summary>
+        /// The point table that fillPointData fills row by row: name, highest temperature, its
+        /// position, distance, emissivity, ambient temperature, humidity.
+        /// </summary>
+        private void createPointTable(int rows)
+        {
+            pointDataTable = AddTable(rows, point, maxtemp, axis, effdist, emissivity, ambtemp, relhum);
+            this.createPointTableFlag = true;
+        }
+
+        /// <summary>
+        /// The upper and lower temperatures of both isotherm bands.
+        /// </summary>
+        private void InsertIsothermTable(FormIsotherm fIsothrem)
+        {
+            Table table = AddTable(3, contentname, uppertemp, lowertemp);
+            float[,] bands = { { fIsothrem.initMax_isotherm1, fIsothrem.initMin_isotherm1 }, { fIsothrem.initMax_isotherm2, fIsothrem.initMin_isotherm2 } };
+            string[] names = { iso1, iso2 };
+            for (int i = 0; i < 2; i++)
+            {
+                table.Cell(i + 2, 1).Range.Text = ds.sysytemsurpluslang(names[i], dfm.systemLanguage);
+                for (int j = 0; j < 2; j++)
+                {
+                    table.Cell(i + 2, j + 2).Range.Text = fm.aFunction.convertTempData(dfm.tempFormat, (float)Math.Round(bands[i, j], 1), false).ToString(fm.cultureInfo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An embedded Graph chart of the given type at the end of the document, its data sheet
+        /// filled with the trend or line temperatures (chartType 0) or the range shares (1), under
+        /// a heading with the chart's name.
+        /// </summary>
+        public void creatChart(DataChannel dcl, Microsoft.Office.Interop.Graph.XlChartType xlcharttype, ChartAnalysis ca, short chartType, ChartInfo chartInfo)
+        {
+            GotoEndOfDoc();
+            string title = ds.sysytemsurpluslang(chartType == 0 ? trend : area, dfm.systemLanguage);
+            if (chartInfo != null)
+            {
+                title = chartInfo.chart_name + chartInfo.chart_no + " " + title;
+            }
+            oWord.Selection.TypeText(title);
+            oWord.Selection.TypeParagraph();
+            object classType = "MSGraph.Chart.8";
+            object range = oWord.Selection.Range;
+            InlineShape shape = oWord.Selection.InlineShapes.AddOLEObject(ref classType, ref oMissing, ref oMissing, ref oMissing,
+                ref oMissing, ref oMissing, ref oMissing, ref range);
+            wrdChart = (Microsoft.Office.Interop.Graph.Chart)shape.OLEFormat.Object;
+            wrdChart.ChartType = xlcharttype;
+            if (chartType == 0)
+            {
+                LoadLineData(dcl, ca);
+            }
+            else
+            {
+                LoadAreaData(dcl, ca);
+            }
+            oWord.Selection.TypeParagraph();
+        }
         #endregion
 
         #region 填充文字字符

@@ -3,14 +3,9 @@ using System.Windows.Forms;
 
 namespace MileRex.Business 
 {
-    public class SetEdition
+    public partial class SetEdition
     {
 
-        public FormMain fm;        
-        public SetEdition(FormMain fm)
-        {
-            this.fm = fm;            
-        }
         //设置菜单，工具栏对应按钮状态
         public void setItemState(EditionConfig ecf)
         {                    

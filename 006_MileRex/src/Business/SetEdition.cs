@@ -1,15 +1,15 @@
 using MileRex.Business;
-using MileRex.Class;
 using MileRex.DataAccess;
 using MileRex.FrameWork;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using MileRex.Data;
 
 namespace MileRex.Business
 {
-    public class SetEdition
+    public partial class SetEdition
     {
         public FormMain fm;
 

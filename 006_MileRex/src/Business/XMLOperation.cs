@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using MileRex.Component;
+using MileRex.Data;
 using System.Drawing;
 
 namespace MileRex.Business
@@ -139,8 +140,8 @@ namespace MileRex.Business
                                 fm.templetFun.drawChartTrend(formAnalysis, chartSn, loc, _GraphFlag, null);
                                 if (fm.dfm.formTrendList.Count > preFormCount)
                                 {
-                                    FormTrend trend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
-                                    if ("-1" != chartSn && formAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && trend.fAnalysis.dg.chartInfoDic[chartSn].chart_id == 1)
+                                    MileRex.Component.FormTrend trend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+                                    if ("-1" != chartSn && formAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && (int)trend.fAnalysis.dg.chartInfoDic[chartSn].chart_id == 1)
                                     {
                                         if (attributeHashtable.ContainsKey("compareflag"))
                                         {
@@ -173,7 +174,7 @@ namespace MileRex.Business
                             // Trend_D windows are built from child nodes, each holding its list
                             // entries as attributes whose values are read in Hashtable order, not
                             // in the "_000" key order written when saving.
-                            FormTrend form = fm.templetFun.creatFormTrend_D(loc, _GraphFlag);
+                            MileRex.Component.FormTrend form = fm.templetFun.creatFormTrend_D(loc, _GraphFlag);
                             form.drawTools.SetGraphType(_GraphFlag);
                             form.drawTools.SetTemperatureUnit(fm.dfm.tempFormat);
                             foreach (XmlNode xntrend in xn.ChildNodes)
@@ -314,7 +315,7 @@ namespace MileRex.Business
                     // Reads the last trend window in the list, which is the one just created only
                     // when this entry opened a window; otherwise a previous window, or an empty
                     // list, is used.
-                    FormTrend ftrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
+                    MileRex.Component.FormTrend ftrend = fm.dfm.formTrendList[fm.dfm.formTrendList.Count - 1];
                     // In report mode the window is hosted in a parent control, so size and
                     // position are applied to the parent.
                     if (fm.IsReport)
@@ -497,7 +498,7 @@ namespace MileRex.Business
         /// <summary>
         /// 对trend图进行操作
         /// </summary>
-        public int addTrendFile(List<FormTrend> list_FormTrendList, XmlDocument xDoc, XmlElement pareNode)
+        public int addTrendFile(List<MileRex.Component.FormTrend> list_FormTrendList, XmlDocument xDoc, XmlElement pareNode)
         {
             // Numbering counts only saved windows, so names stay consecutive as Trend_1, Trend_2
             // even when deleted windows are skipped.
@@ -515,7 +516,7 @@ namespace MileRex.Business
             int list_listView_sn;
             string listView_key;
             string listView_value;
-            foreach (FormTrend trend in list_FormTrendList)
+            foreach (MileRex.Component.FormTrend trend in list_FormTrendList)
             {
                 // Windows flagged as deleted for undo/redo are left out of the file.
                 if (trend.redoUndoDeleteFlag)
@@ -550,7 +551,7 @@ namespace MileRex.Business
                     attributeHashtable.Add("m_pixelFlag", trend.m_pixelFlag);
                     // The chart key is indexed directly, so a chartSn missing from chartInfoDic
                     // throws here.
-                    if ("-1" != trend.chartSn && trend.fAnalysis.dg.chartInfoDic[trend.chartSn].chart_id == 1)
+                    if ("-1" != trend.chartSn && (int)trend.fAnalysis.dg.chartInfoDic[trend.chartSn].chart_id == 1)
                     {
                         attributeHashtable.Add("compareflag", trend.usreContorl_panel_trend.dataTrendSet.compareflag);
                         attributeHashtable.Add("minuendflag", trend.usreContorl_panel_trend.dataTrendSet.minuendflag);
@@ -953,6 +954,251 @@ namespace MileRex.Business
             fm.proFunction.CopyDirectory(relatingTempFilePath, fileDic);
             fm.aFunction.DeleteDirectory(relatingTempFilePath);
             return IRTFileFullPath;
+        }
+
+        #endregion
+
+        #region 模板数据
+
+        /// <summary>
+        /// Stores the analysis window's place and size in its channel data, and with flagFileData
+        /// the bytes of its file too, so that a copy of the data can open the image again.
+        /// </summary>
+        public void saveIRData(FormAnalysis fAnalysis, bool flagFileData)
+        {
+            UserControls.UserC_Channel.UserC_IR_SubWin UC_IR_subwin = fAnalysis.UC_C_subwin.UC_IR_subwin;
+            DataChannel dcl = UC_IR_subwin.dcl;
+            dcl.dclConfig.location = fm.dfm.m_systemMode == SystemMode.Report ? fAnalysis.UC_C_subwin.controlParent.Location : fAnalysis.Location;
+            dcl.imageSize.size_real = UC_IR_subwin.Size;
+            if (flagFileData && dcl.streamFile == null)
+            {
+                dcl.streamFile = fm.fileIoOperate.readFileData(dcl.fileFullName);
+            }
+        }
+
+        /// <summary>
+        /// Stores the visible-light window's place and size in its data, and with flagFileData the
+        /// bytes of its file too.
+        /// </summary>
+        public void saveVisualImageData(FormVisualImage fVisualImage, bool flagFileData)
+        {
+            UserControls.UserC_Channel.UserC_CCD_SubWin UC_CCD_subwin = fVisualImage.UC_C_subwin.UC_CCD_subwin;
+            DataVisualChannel dvcl = UC_CCD_subwin.dvcl;
+            dvcl.location = fm.dfm.m_systemMode == SystemMode.Report ? fVisualImage.UC_C_subwin.controlParent.Location : fVisualImage.Location;
+            dvcl.size = UC_CCD_subwin.Size;
+            dvcl.imageSize.size_real = UC_CCD_subwin.Size;
+            if (flagFileData && dvcl.streamFile == null)
+            {
+                dvcl.streamFile = fm.fileIoOperate.readFileData(dvcl.filefullPath_CCD);
+            }
+        }
+
+        /// <summary>
+        /// Stores the trend window's place and size in its data.
+        /// </summary>
+        public void saveTrendData(FormTrend fTrend)
+        {
+            DataFormTrend dataTrend = fTrend.UC_C_trend.dataTrend;
+            dataTrend.location = fm.dfm.m_systemMode == SystemMode.Report ? fTrend.UC_C_trend.controlParent.Location : fTrend.Location;
+            dataTrend.size = fTrend.UC_C_trend.Size;
+        }
+
+        /// <summary>
+        /// Stores the table's place, size, rows and columns in its data.
+        /// </summary>
+        public void initFreeDataConfig(Report.Component.Com_ReportDataGridView gridView)
+        {
+            Report.Data.DataTemplateGridViewConfig config = gridView.dataGridView.gridViewConfig;
+            config.location = gridView.UC_Drag_Drop_obj.Location;
+            config.size = gridView.Size;
+            config.rowCount = gridView.RowCount;
+            config.columnCount = gridView.ColumnCount;
+        }
+
+        /// <summary>
+        /// Stores the text box's place, size, font and text in its data.
+        /// </summary>
+        public void initTextBoxDataConfig(Report.Component.ExRichTextBox textBox)
+        {
+            Report.Data.DataRichTextBoxConfig config = textBox.dataTextBoxConfig;
+            config.location = textBox.UC_Drag_Drop_obj.Location;
+            config.size = textBox.Size;
+            config.font = textBox.Font;
+            config.rtf = textBox.Rtf;
+            config.content = textBox.Text;
+        }
+
+        /// <summary>
+        /// The data of every page of a template: each image with its file, trend, table, text box
+        /// and arrow, keyed as the report copy keys them; irCount counts the infrared images.
+        /// </summary>
+        public DataFormMainConfig getTemplateData(Report.UserControls.UserC_TempLate UC_template)
+        {
+            List<Report.Component.Com_ReportPanel> panels = UC_template.dataTemplate.manageObjList.list_ReportPanel;
+            DataFormMainConfig dfmConfig = new DataFormMainConfig();
+            dfmConfig.pageCount = panels.Count;
+            // Setting the pages gives each one its empty dictionaries.
+            dfmConfig.templatePageData = new TemplatePageData[panels.Count];
+            for (int i = 0; i < panels.Count; i++)
+            {
+                Report.Data.DataTemplatePage.ManageObjectList objects = panels[i].dataTemplatePage.manageObjList;
+                TemplatePageData page = dfmConfig.templatePageData[i];
+                foreach (FormAnalysis fAnalysis in objects.list_fAnalysis)
+                {
+                    saveIRData(fAnalysis, true);
+                    DataChannel dcl = fAnalysis.UC_C_subwin.UC_IR_subwin.dcl;
+                    page.dic_templateIrData[dcl.formSn] = dcl.CopyTo();
+                }
+                foreach (FormVisualImage fVisualImage in objects.list_fVisualImage)
+                {
+                    saveVisualImageData(fVisualImage, true);
+                    DataVisualChannel dvcl = fVisualImage.UC_C_subwin.UC_CCD_subwin.dvcl;
+                    page.dic_templateCCDData[dvcl.formCCDSn] = dvcl.CopyTo();
+                }
+                foreach (FormTrend fTrend in objects.list_fTrend)
+                {
+                    saveTrendData(fTrend);
+                    page.dic_templateTrendData[fTrend.UC_C_trend.dataTrend.formSn] = fTrend.UC_C_trend.dataTrend.CopyData();
+                }
+                foreach (Report.Component.Com_ReportDataGridView gridView in objects.list_gridView)
+                {
+                    initFreeDataConfig(gridView);
+                    page.dic_templateGridViewData[gridView.dataGridView.gridSn] = gridView.dataGridView.CopyData();
+                }
+                foreach (Report.Component.ExRichTextBox textBox in objects.list_TextBox)
+                {
+                    initTextBoxDataConfig(textBox);
+                    page.dic_templateTextBoxData[textBox.dataTextBoxConfig.sn] = textBox.dataTextBoxConfig.CopyTo();
+                }
+                int arrowIndex = 0;
+                foreach (UserControls.UserC_Drag_Drop_Object arrow in objects.list_arrowLine)
+                {
+                    DataArrowLine dataArrowLine = arrow.dataVercotrUC.dataArrowLine;
+                    if (dataArrowLine == null) continue;
+                    dataArrowLine.location = arrow.Location;
+                    page.dic_templateArrowlineData[(arrowIndex++).ToString()] = dataArrowLine.CopyTo();
+                }
+                dfmConfig.irCount += objects.list_fAnalysis.Count;
+            }
+            return dfmConfig;
+        }
+
+        /// <summary>
+        /// Writes the template as an .irtx file in the V3 form (OperateFile), with a picture of
+        /// its first page for the template lists. The V3 form is binary, so encoding is not used.
+        /// </summary>
+        public void SaveAsXml(Report.UserControls.UserC_TempLate UC_template, string fileFullPath, Encoding encoding)
+        {
+            DataFormMainConfig dfmConfig = getTemplateData(UC_template);
+            dfmConfig.dataTemplate = UC_template.dataTemplate.CopyTo() as Report.Data.DataTemplate;
+            dfmConfig.FileTypeName = FileType.IRTX.ToString();
+            dfmConfig.formatVersion = TemplateVersion.V3.ToString();
+
+            List<string> pictures = new List<string>();
+            List<Report.Component.Com_ReportPanel> panels = UC_template.dataTemplate.manageObjList.list_ReportPanel;
+            if (panels.Count > 0 && panels[0].Width > 0 && panels[0].Height > 0)
+            {
+                string picture = Path.Combine(fm.fileIoOperate.checkTempDir(), Path.GetFileNameWithoutExtension(fileFullPath) + ".png");
+                using (Bitmap bitmap = new Bitmap(panels[0].Width, panels[0].Height))
+                {
+                    panels[0].DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+                    bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                pictures.Add(picture);
+            }
+            new OperateFile().saveTemplateV3(fileFullPath, pictures.ToArray(), dfmConfig);
+            foreach (string picture in pictures)
+            {
+                File.Delete(picture);
+            }
+        }
+
+        /// <summary>
+        /// Whether the file is a V3 template: its last block is the end flag OperateFile writes.
+        /// </summary>
+        public bool isV3Template(string templatePath)
+        {
+            if (!File.Exists(templatePath))
+            {
+                return false;
+            }
+            OperateFile operateFile = new OperateFile();
+            int flagSize = operateFile.serializeEndFileFlag(new FILE_END_FLAG()).Length;
+            byte[] bytes = new byte[flagSize];
+            try
+            {
+                using (FileStream fs = new FileStream(templatePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    if (fs.Length < flagSize)
+                    {
+                        return false;
+                    }
+                    fs.Seek(-flagSize, SeekOrigin.End);
+                    fs.Read(bytes, 0, flagSize);
+                }
+                object flag = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(new MemoryStream(bytes));
+                return flag is FILE_END_FLAG && ((FILE_END_FLAG)flag).dwEndFlag == (int)operateFile.IRT_END_FLAG;
+            }
+            catch (Exception)
+            {
+                // Any other file does not end in a readable end flag.
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The picture stored with a V3 template, or null when it holds none.
+        /// </summary>
+        public Bitmap getTemplateV3Image(string templatePath)
+        {
+            Bitmap[] images = new OperateFile().getTemplateV3Image(templatePath);
+            return images == null || images.Length == 0 ? null : images[0];
+        }
+
+        /// <summary>
+        /// The template data stored in a V3 template.
+        /// </summary>
+        public DataFormMainConfig getTemplateV3Template(string templatePath)
+        {
+            return new OperateFile().getTemplateV3Template(templatePath);
+        }
+
+        /// <summary>
+        /// Copies the XML part of a template file (after its header) into the temp folder and
+        /// returns that copy's path, null when the file cannot be read.
+        /// </summary>
+        public string decomposeFile2Template(string templatePath)
+        {
+            return fm.xmlOperateV1.decomposeFile2IRT(templatePath);
+        }
+
+        /// <summary>
+        /// Deletes a template's temp folder with the files written into it; "" means the current
+        /// template's folder.
+        /// </summary>
+        public void clearTempFolder(string folder)
+        {
+            if (string.IsNullOrEmpty(folder))
+            {
+                folder = fm.dfm.filePathSystem.templateFolderSingle;
+            }
+            try
+            {
+                fm.fileIoOperate.DeleteDirectory(folder);
+            }
+            catch (Exception ex)
+            {
+                // A file still open elsewhere stays; the folder is written over next time.
+                FileIOOperate.WriteLog(ex.ToString(), folder);
+            }
+        }
+
+        /// <summary>
+        /// Creates the temp folder a template's files are written into.
+        /// </summary>
+        public void creatTempFolder(string folder)
+        {
+            Directory.CreateDirectory(folder);
         }
 
         #endregion

@@ -263,7 +263,7 @@ namespace MileRex.Business
                         {
                             // Chart id 6 takes its coordinates from GetCurveTempCoor instead of
                             // the two stored points.
-                            case 6:
+                            case (Graphic)6:
                                 GetCurveTempCoor(fAnalysis, chartInfo.sn);
                                 break;
                             default:
@@ -279,7 +279,7 @@ namespace MileRex.Business
                         {
                             // Chart id 3 has no corner coordinates; its two values from
                             // getCycleData go to columns 12 and 13.
-                            case 3:
+                            case (Graphic)3:
                                 listView.Items[index].SubItems[8].Text = "-";
                                 listView.Items[index].SubItems[9].Text = "-";
                                 listView.Items[index].SubItems[10].Text = "-";
@@ -289,7 +289,7 @@ namespace MileRex.Business
                                 listView.Items[index].SubItems[12].Text = cycStr[0];
                                 listView.Items[index].SubItems[13].Text = cycStr[1];
                                 break;
-                            case 4:
+                            case (Graphic)4:
                                 listView.Items[index].SubItems[8].Text = chartInfo.point[0].X.ToString();
                                 listView.Items[index].SubItems[9].Text = chartInfo.point[0].Y.ToString();
                                 listView.Items[index].SubItems[10].Text = chartInfo.point[1].X.ToString();
@@ -552,7 +552,7 @@ namespace MileRex.Business
                 // with false passed to deleteFormTrend.
                 for (int i = dfm.formTrendList.Count - 1; i >= 0; i--)
                 {
-                    FormTrend form = dfm.formTrendList[i];
+                    MileRex.Component.FormTrend form = dfm.formTrendList[i];
                     if ( !form.redoUndoDeleteFlag)
                     {
                         form.deleteFormTrend(false);
@@ -1055,7 +1055,7 @@ namespace MileRex.Business
         /// <param name="fm">主窗体</param>
         public void anlaysisMerge(FormMain fm)
         {           
-            using (Component.FormMerge fAnalysisMerge = new Component.FormMerge(fm))
+            using (MileRex.FormMerge fAnalysisMerge = new MileRex.FormMerge(fm))
             {                
                 fAnalysisMerge.ShowDialog();
             }         

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Forms;
 using MileRex.Business;
-using MileRex.Business.OperateTrend;
-using MileRex.Component.Trend;
 using MileRex.Data;
-using MileRex.Data.Trend;
 using MileRex.FrameWork;
 using MileRex.UserControls.Trend;
 using MileRex.UserControls.UserC_Channel;
@@ -119,7 +116,7 @@ namespace MileRex.Component
         /// <summary>
         /// 设置趋势图
         /// </summary>
-        public WPFChart3D.Vertex3D[] setSurfacePlot(UserC_IR_SubWin UC_IR_subwin, string chartSn, Axis_Data axis_data)
+        public WPFChart3D.Vertex3D[] setSurfacePlot(UserC_IR_SubWin UC_IR_subwin, string chartSn, MileRex.Business.OperateTrend.Axis_Data axis_data)
         {
             float[] basicTempData = new float[3];
             // A chart serial of "-1" plots without XY points. Temperature statistics are always
@@ -153,7 +150,7 @@ namespace MileRex.Component
         /// This works like setSurfacePlot but passes existing vertices to SurfacePlotEx and returns
         /// nothing. Exceptions from plotting are dropped.
         /// </summary>
-        public void setSurfacePlotEx(UserC_IR_SubWin UC_IR_subwin, string chartSn, Axis_Data axis_data, Vertex3D[] arg_vertices)
+        public void setSurfacePlotEx(UserC_IR_SubWin UC_IR_subwin, string chartSn, MileRex.Business.OperateTrend.Axis_Data axis_data, Vertex3D[] arg_vertices)
         {
             float[] basicTempData = new float[3];
             if (chartSn == "-1")
@@ -173,7 +170,7 @@ namespace MileRex.Component
         /// <summary>
         ///  设置散点图
         /// </summary>
-        public bool setScatterPlot(UserC_IR_SubWin UC_IR_subwin, string chartSn, Axis_Data axis_data)
+        public bool setScatterPlot(UserC_IR_SubWin UC_IR_subwin, string chartSn, MileRex.Business.OperateTrend.Axis_Data axis_data)
         {
 
             bool isIruvi = false;

@@ -135,7 +135,7 @@ namespace MileRex.Component
 
             float tmpHighF = 0.0f;
             float tmpLowF = 0.0f;
-            Data.Common.TempRangeItemData dataItem = new Data.Common.TempRangeItemData();
+            TempRangeItemData dataItem = new TempRangeItemData();
             uint tmpIndex = 0;
             #region 逻辑
             for (int i = 0; i < lensCount; i++)
@@ -148,7 +148,7 @@ namespace MileRex.Component
                 for (int j = 0; j < lensRangleCount; j++)
                 {
                     string[] tmpStrs = new string[3];
-                    dataItem = new Data.Common.TempRangeItemData();
+                    dataItem = new TempRangeItemData();
                     dataItem.lensId = (int)lensIdList[i];
                     dataItem.lensRangeId = (int)lensRangleIdList[j];
                     // Running index across all lenses, so each row's Tag holds its place in the

@@ -91,7 +91,7 @@ namespace MileRex.Component
             0,
             65536});
             this.numUD_minTemp.IsTempParameter = false;
-            this.numUD_minTemp.LengthType = MileRex.Business.LengthStandard.Null;
+            this.numUD_minTemp.LengthType = LengthStandard.Null;
             this.numUD_minTemp.Location = new System.Drawing.Point(-1, 271);
             this.numUD_minTemp.Maximum = new decimal(new int[] {
             9999,
@@ -107,7 +107,7 @@ namespace MileRex.Component
             this.numUD_minTemp.Size = new System.Drawing.Size(50, 21);
             this.numUD_minTemp.Symbol = null;
             this.numUD_minTemp.TabIndex = 2;
-            this.numUD_minTemp.ValueType = MileRex.Business.TemperatureStandard.Null;
+            this.numUD_minTemp.ValueType = TemperatureStandard.Null;
             this.numUD_minTemp.ValueChanged += new System.EventHandler(this.numUD_minTemp_ValueChanged);
             this.numUD_minTemp.Leave += new System.EventHandler(this.numUD_minTemp_Leave);
             this.numUD_minTemp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numUD_minTemp_KeyPress);
@@ -123,7 +123,7 @@ namespace MileRex.Component
             0,
             65536});
             this.numUD_maxTemp.IsTempParameter = false;
-            this.numUD_maxTemp.LengthType = MileRex.Business.LengthStandard.Null;
+            this.numUD_maxTemp.LengthType = LengthStandard.Null;
             this.numUD_maxTemp.Location = new System.Drawing.Point(3, 0);
             this.numUD_maxTemp.Maximum = new decimal(new int[] {
             9999,
@@ -144,7 +144,7 @@ namespace MileRex.Component
             0,
             0,
             0});
-            this.numUD_maxTemp.ValueType = MileRex.Business.TemperatureStandard.Null;
+            this.numUD_maxTemp.ValueType = TemperatureStandard.Null;
             this.numUD_maxTemp.ValueChanged += new System.EventHandler(this.numUD_maxTemp_ValueChanged);
             this.numUD_maxTemp.Leave += new System.EventHandler(this.numUD_maxTemp_Leave);
             this.numUD_maxTemp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numUD_maxTemp_KeyPress);

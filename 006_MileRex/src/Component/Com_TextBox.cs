@@ -9,12 +9,22 @@ namespace MileRex.Component
 {
 	/// <summary>
 	/// Text box that re-checks its value on every text change and shows ErrTips beside itself
-	/// through an ErrorProvider when the check fails.
+	/// through an ErrorProvider when the check fails. TextShowed (from Com_textBox_scriptDisplay)
+	/// keeps the end of a long path in view; DataTypeLimit refuses typed characters that DataType
+	/// cannot hold.
 	/// </summary>
 	[ Serializable(), 
 	  Localizable(true) ]
-	public class Com_TextBox : TextBox
+	public class Com_TextBox : Com_textBox_scriptDisplay
 	{
+		/// <summary>
+		/// ValidatingResult of a text that passed the check.
+		/// </summary>
+		public static class Result
+		{
+			public const int isTrue = 0;
+		}
+
 		#region 定义一个结构，记录文本框中的数据类型
 		public enum NumberType
 		{
@@ -48,7 +58,7 @@ namespace MileRex.Component
 		//存储验证结果
 		int validatingResult	= 0;
 		//定义验证的类型
-		NumberType dataType;
+		global::NumberType dataType;
 		//是否要建立最大值最小值验证(针对数值类型)
 		bool activation_max_min	= false;
 		//最大值验证的最小值
@@ -57,6 +67,8 @@ namespace MileRex.Component
 		float max				= 100.0f;
 		//失败时提示内容
 		string errTips			= null;
+		//是否限制输入的字符
+		bool limitToDataType	= false;
 		#endregion
 		
 		/// <summary>
@@ -100,7 +112,7 @@ namespace MileRex.Component
 		[Category("Access Data Type"),
 		Description("判断输入的值类型是否是选择的类型")
 		]
-		public NumberType DataType
+		public global::NumberType DataType
 		{
 			get{return dataType;}
 			set{dataType = value;}
@@ -157,6 +169,24 @@ namespace MileRex.Component
 			get{return errTips;}
 			set{errTips = value;}
 		}
+
+		/// <summary>
+		/// 是否只能输入数据类型允许的字符
+		/// </summary>
+		[Category("Access Data Type"),
+		DefaultValue(false)
+		]
+		public bool DataTypeLimit
+		{
+			get{return limitToDataType;}
+			set{limitToDataType = value;}
+		}
+
+		public bool dataTypeLimit
+		{
+			get{return DataTypeLimit;}
+			set{DataTypeLimit = value;}
+		}
 		#endregion
 
 		#region Component Designer generated code
@@ -187,6 +217,39 @@ namespace MileRex.Component
 		
 		#region Event processing
 		/// <summary>
+		/// With DataTypeLimit set, a typed character the DataType cannot hold is dropped.
+		/// </summary>
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (this.limitToDataType && !char.IsControl(e.KeyChar) && !acceptsChar(e.KeyChar))
+			{
+				e.Handled = true;
+			}
+			base.OnKeyPress(e);
+		}
+
+		private bool acceptsChar(char c)
+		{
+			switch (this.DataType)
+			{
+				case global::NumberType.Integer:
+					return char.IsDigit(c) || c == '-';
+				case global::NumberType.IsFloat:
+				case global::NumberType.NumberLimit:
+					return char.IsDigit(c) || c == '-' || c == '.' || c == ',';
+				case global::NumberType.IsIPAddress:
+					return char.IsDigit(c) || c == '.';
+				case global::NumberType.FileName:
+					return Array.IndexOf(Path.GetInvalidFileNameChars(), c) < 0;
+				case global::NumberType.FilePath:
+				case global::NumberType.File:
+					return Array.IndexOf(Path.GetInvalidPathChars(), c) < 0;
+				default:
+					return true;
+			}
+		}
+
+		/// <summary>
 		/// 文本框失去焦点时验证数据
 		/// </summary>
 		private void Com_TextBox_Validating(object sender,CancelEventArgs e)
@@ -212,7 +275,7 @@ namespace MileRex.Component
             // Each assignment to Text that changes it raises TextChanged and runs this method
             // again.
             this.Text = DataConverter.ToDBC(this.Text);			
-			if(this.DataType == NumberType.IsFloat)
+			if(this.DataType == global::NumberType.IsFloat)
 			{
 				// Both ',' and '.' become the first character of the UI culture's decimal
 				// separator, so "1,5" turns into "1.5" where that separator is '.'.
@@ -231,14 +294,14 @@ namespace MileRex.Component
                 this.Text=DataConverter.ToDBC(this.Text);
 				switch(this.DataType)
 				{
-					case NumberType.IsNull:
+					case global::NumberType.IsNull:
 						// Only the empty string fails; spaces count as a value.
 						if ( "" == this.Text )
 						{	resv = false;	}
 						else
 						{	resv = true;	}
 						break;
-					case NumberType.Integer:
+					case global::NumberType.Integer:
 						int int_Num = int.MinValue;
 						if (RegularFun.IsInteger(this.Text))
 						{	resv = true;	}
@@ -256,7 +319,7 @@ namespace MileRex.Component
 						if ((resv==true) && ( ((this.max)<=int_Num) || ((this.min)>=int_Num) ))
 						{	resv = false;	}
 						break;
-					case NumberType.IsFloat:
+					case global::NumberType.IsFloat:
 						float float_Num = float.MinValue;
                         bool receiveType = false;
                         // checkAsComma decides which pattern a decimal must match: IsFloatDEU when
@@ -286,19 +349,19 @@ namespace MileRex.Component
 						if ( (resv==true) && (this.activation_max_min) && (((this.max)<=float_Num) || ((this.min)>=float_Num)))
 						{	resv = false;	}
 						break;
-					case NumberType.IsIPAddress:
+					case global::NumberType.IsIPAddress:
 						if (RegularFun.IsIPAddress(this.Text))
 						{	resv = true;	}
 						else
 						{	resv = false;	}
 						break;
-					case NumberType.FilePath:
+					case global::NumberType.FilePath:
 						if(Directory.Exists(this.Text))
 						{	resv = true;	}
 						else
 						{	resv = false;	}
 						break;
-					case NumberType.File:
+					case global::NumberType.File:
 						if(File.Exists(this.Text))
 						{	resv = true;	}
 						else

@@ -9,8 +9,6 @@ using MileRex.FrameWork;
 using MileRex.Data;
 using MileRex.Business;
 using MileRex.CustomerControls;
-using MileRex.Languages;
-using MileRex.Languages.UILanguage.FormMainForm;
 
 namespace MileRex.Component
 {
@@ -29,7 +27,7 @@ namespace MileRex.Component
         private string dsitrbut = "dsitrbut";
         public int m_ChannelFlag = -1;
         public short m_fileFlag = -1;
-        public int m_file_dataFlag = -1;
+        public short m_file_dataFlag = -1;
         public bool m_pixelFlag = true;
         public bool debug = true;
         public FormMain fm;
@@ -537,7 +535,7 @@ namespace MileRex.Component
                     if (chartSn != "-1")
                     {
                         string chartStr = "IR" + this.formIndex.ToString() + "_" + this.chartInfo.chart_name.ToString() + this.chartInfo.chart_no.ToString();
-                        short chartType = this.chartInfo.chart_id;
+                        short chartType = (short)this.chartInfo.chart_id;
                         // Chart id 1 gets only the red line. Every other chart, and the
                         // whole-image case, also gets a green one.
                         if (1 != chartType)

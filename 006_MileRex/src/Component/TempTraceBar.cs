@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using MileRex.Data;
-using MileRex.WelroTecDeviceApi;
 using MileRex.DataAccess;
 
 

@@ -247,7 +247,7 @@ namespace MileRex.CustomerControls
             // com_TextBox_minT
             // 
             this.com_TextBox_minT.Activation_max_min = false;
-            this.com_TextBox_minT.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.com_TextBox_minT.DataType = NumberType.IsFloat;
             this.com_TextBox_minT.Enabled = false;
             this.com_TextBox_minT.ErrTips = "err data";
             this.com_TextBox_minT.Location = new System.Drawing.Point(109, 21);
@@ -260,7 +260,7 @@ namespace MileRex.CustomerControls
             // com_TextBox_maxT
             // 
             this.com_TextBox_maxT.Activation_max_min = false;
-            this.com_TextBox_maxT.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.com_TextBox_maxT.DataType = NumberType.IsFloat;
             this.com_TextBox_maxT.Enabled = false;
             this.com_TextBox_maxT.ErrTips = "err data";
             this.com_TextBox_maxT.Location = new System.Drawing.Point(319, 21);
@@ -327,7 +327,7 @@ namespace MileRex.CustomerControls
             // T_tBoxTempAdjust
             // 
             this.T_tBoxTempAdjust.Activation_max_min = true;
-            this.T_tBoxTempAdjust.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.T_tBoxTempAdjust.DataType = NumberType.IsFloat;
             this.T_tBoxTempAdjust.ErrTips = "请输入数值";
             this.T_tBoxTempAdjust.Location = new System.Drawing.Point(140, 76);
             this.T_tBoxTempAdjust.Max = 999999F;
@@ -340,7 +340,7 @@ namespace MileRex.CustomerControls
             // T_tBoxEffDistance
             // 
             this.T_tBoxEffDistance.Activation_max_min = false;
-            this.T_tBoxEffDistance.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.T_tBoxEffDistance.DataType = NumberType.IsFloat;
             this.T_tBoxEffDistance.ErrTips = "请输出小于99999的整数";
             this.T_tBoxEffDistance.Location = new System.Drawing.Point(335, 48);
             this.T_tBoxEffDistance.Max = 99999F;
@@ -364,7 +364,7 @@ namespace MileRex.CustomerControls
             // T_tBoxEntirTemp
             // 
             this.T_tBoxEntirTemp.Activation_max_min = true;
-            this.T_tBoxEntirTemp.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.T_tBoxEntirTemp.DataType = NumberType.IsFloat;
             this.T_tBoxEntirTemp.ErrTips = "范围是-273度~999999度";
             this.T_tBoxEntirTemp.Location = new System.Drawing.Point(140, 48);
             this.T_tBoxEntirTemp.Max = 999999F;
@@ -377,7 +377,7 @@ namespace MileRex.CustomerControls
             // T_tBoxRelHumidity
             // 
             this.T_tBoxRelHumidity.Activation_max_min = true;
-            this.T_tBoxRelHumidity.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.T_tBoxRelHumidity.DataType = NumberType.IsFloat;
             this.T_tBoxRelHumidity.ErrTips = "范围是0-100之间";
             this.T_tBoxRelHumidity.Location = new System.Drawing.Point(335, 22);
             this.T_tBoxRelHumidity.Max = 100F;
@@ -399,7 +399,7 @@ namespace MileRex.CustomerControls
             // T_tBoxRadiance
             // 
             this.T_tBoxRadiance.Activation_max_min = true;
-            this.T_tBoxRadiance.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.T_tBoxRadiance.DataType = NumberType.IsFloat;
             this.T_tBoxRadiance.ErrTips = "范围是0~1之间";
             this.T_tBoxRadiance.Location = new System.Drawing.Point(140, 21);
             this.T_tBoxRadiance.Max = 1.000001F;
@@ -528,7 +528,7 @@ namespace MileRex.CustomerControls
             // 
             this.textBox_minTemp.Activation_max_min = true;
             this.textBox_minTemp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox_minTemp.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.textBox_minTemp.DataType = NumberType.IsFloat;
             this.textBox_minTemp.Enabled = false;
             this.textBox_minTemp.ErrTips = "数据有误";
             this.textBox_minTemp.Location = new System.Drawing.Point(116, 18);
@@ -541,7 +541,7 @@ namespace MileRex.CustomerControls
             // textBox_maxTemp
             // 
             this.textBox_maxTemp.Activation_max_min = true;
-            this.textBox_maxTemp.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.textBox_maxTemp.DataType = NumberType.IsFloat;
             this.textBox_maxTemp.Enabled = false;
             this.textBox_maxTemp.ErrTips = "数据有误";
             this.textBox_maxTemp.Location = new System.Drawing.Point(303, 18);

@@ -2,14 +2,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using WelroTecLib;
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.Setting;
 using MileRex.Language;
-using MileRex.StateHandle;
-using MileRex.ProcessEntity;
-using ReportDiconary;
 
 
 
@@ -243,7 +238,7 @@ namespace MileRex.CustomerControls
 
             hashT.Add("fileMaxTemp", fm.dfm.fileMaxTemp.ToString(fm.cultureInfo));
             hashT.Add("fileMinTemp", fm.dfm.fileMinTemp.ToString(fm.cultureInfo));
-            config.configModify("MileRex/Comm/fileFilter", hashT);
+            config.configModify("MileRex/Comm/fileFilter", hashT, false);
 
             hashT.Clear();
 
@@ -255,7 +250,7 @@ namespace MileRex.CustomerControls
             hashT.Add("evn_temp", T_tBoxEntirTemp.Text);
             hashT.Add("humidity", T_tBoxRelHumidity.Text);
             hashT.Add("temp_adjust", T_tBoxTempAdjust.Text);
-            config.configModify("MileRex/Comm/fileParameter", hashT);
+            config.configModify("MileRex/Comm/fileParameter", hashT, false);
 
             hashT.Clear();
 
@@ -315,7 +310,7 @@ namespace MileRex.CustomerControls
                     }
             }
 
-            config.configModify("MileRex/Comm/fileAdOpen", hashT);
+            config.configModify("MileRex/Comm/fileAdOpen", hashT, false);
             if (openFlag)
                 config.save();
             hashT = null;
@@ -374,7 +369,7 @@ namespace MileRex.CustomerControls
             try
             {
 
-                hashT = config.configValueGet("MileRex/Comm/fileFilter");
+                hashT = config.configValueGet("MileRex/Comm/fileFilter", null);
                 if (hashT != null)
                 {
                     // Convert.ToBoolean returns false for a missing key, so the filter stays off.
@@ -437,7 +432,7 @@ namespace MileRex.CustomerControls
                     }
                 }
 
-                hashT = config.configValueGet("MileRex/Comm/fileParameter");
+                hashT = config.configValueGet("MileRex/Comm/fileParameter", null);
                 if (hashT != null)
                 {
                     checkGroupBox_parameter.Checked = Convert.ToBoolean(hashT["parameter"]);
@@ -460,7 +455,7 @@ namespace MileRex.CustomerControls
 
                 }
 
-                hashT = config.configValueGet("MileRex/Comm/fileAdOpen");
+                hashT = config.configValueGet("MileRex/Comm/fileAdOpen", null);
                 if (hashT != null)
                 {
                     // "1" means manual. The bTempAdjust key is consulted only in manual mode, and

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using MileRex.AF;
 
 namespace MileRex.CustomerControls
 {

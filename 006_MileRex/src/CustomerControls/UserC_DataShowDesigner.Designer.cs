@@ -30,10 +30,10 @@ namespace MileRex.CustomerControls
 			this.tabPage_listView_point = new System.Windows.Forms.TabPage();
 			this.tabPage_listView_Line = new System.Windows.Forms.TabPage();
 			this.tabPage_listView_Area = new System.Windows.Forms.TabPage();
-			this.doubleBufferListView_all = new MileRex.Business.DoubleBufferListView();
-			this.doubleBufferListView_point = new MileRex.Business.DoubleBufferListView();
-			this.doubleBufferListView_line = new MileRex.Business.DoubleBufferListView();
-			this.doubleBufferListView_area = new MileRex.Business.DoubleBufferListView();
+			this.doubleBufferListView_all = new MileRex.Component.DoubleBufferListView();
+			this.doubleBufferListView_point = new MileRex.Component.DoubleBufferListView();
+			this.doubleBufferListView_line = new MileRex.Component.DoubleBufferListView();
+			this.doubleBufferListView_area = new MileRex.Component.DoubleBufferListView();
 			this.panel_analysisDataShow.SuspendLayout();
 			this.panel_dataShow_select.SuspendLayout();
 			this.panel_fanalysis_listViewDataShow.SuspendLayout();
@@ -252,9 +252,9 @@ namespace MileRex.CustomerControls
 		public System.Windows.Forms.TabPage tabPage_listView_Line;
 		public System.Windows.Forms.TabPage tabPage_listView_Area;
 		private Button button1;
-		public Business.DoubleBufferListView doubleBufferListView_all;
-		public Business.DoubleBufferListView doubleBufferListView_point;
-		public Business.DoubleBufferListView doubleBufferListView_line;
-		public Business.DoubleBufferListView doubleBufferListView_area;
+		public MileRex.Component.DoubleBufferListView doubleBufferListView_all;
+		public MileRex.Component.DoubleBufferListView doubleBufferListView_point;
+		public MileRex.Component.DoubleBufferListView doubleBufferListView_line;
+		public MileRex.Component.DoubleBufferListView doubleBufferListView_area;
 	}
 }

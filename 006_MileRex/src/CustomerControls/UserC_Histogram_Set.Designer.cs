@@ -118,7 +118,7 @@ namespace MileRex.CustomerControls
             // textBox_axisCount
             // 
             this.textBox_axisCount.Activation_max_min = true;
-            this.textBox_axisCount.DataType = MileRex.Component.Com_TextBox.NumberType.Integer;
+            this.textBox_axisCount.DataType = NumberType.Integer;
             this.textBox_axisCount.ErrTips = null;
             this.textBox_axisCount.Location = new System.Drawing.Point(188, 24);
             this.textBox_axisCount.Max = 256F;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using MileRex.FrameWork;
 using System.Drawing.Drawing2D;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex.CustomerControls
 {
@@ -141,39 +142,39 @@ namespace MileRex.CustomerControls
                 // Mode 0 uses chartID 240, as case 240 does, but clears pointIndex and selects no
                 // button.
                 case 0:
-                    dg.chartID = 240;//归纳背景放大
+                    dg.chartID = (Graphic)240;//归纳背景放大
                     dg.pointIndex = -1;
                     break;
                 case 2:
-                    dg.chartID = 2;//鉴标曲线缩放
+                    dg.chartID = (Graphic)2;//鉴标曲线缩放
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 3:
-                    dg.chartID = 3;//图像放大操作
+                    dg.chartID = (Graphic)3;//图像放大操作
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 4:
-                    dg.chartID = 4;//色标拉伸操作
+                    dg.chartID = (Graphic)4;//色标拉伸操作
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 5:
-                    dg.chartID = 5;//伪彩图横坐标放大操作
+                    dg.chartID = (Graphic)5;//伪彩图横坐标放大操作
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 128:
-                    dg.chartID = 128;//等值图
+                    dg.chartID = (Graphic)128;//等值图
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 129:
-                    dg.chartID = 129;//发射率图
+                    dg.chartID = (Graphic)129;//发射率图
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 1:
-                    dg.chartID = 1;//帧前后图片确认操作
+                    dg.chartID = (Graphic)1;//帧前后图片确认操作
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 6:
-                    dg.chartID = 6;//去除毛刺操作
+                    dg.chartID = (Graphic)6;//去除毛刺操作
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 133:
@@ -183,11 +184,11 @@ namespace MileRex.CustomerControls
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 241:
-                    dg.chartID = 241;//美化区域放大
+                    dg.chartID = (Graphic)241;//美化区域放大
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 case 240:
-                    dg.chartID = 240;//归纳背景放大
+                    dg.chartID = (Graphic)240;//归纳背景放大
                     fm.aFunction.setSelectedButton(dg.chartID, fAnalysis);
                     break;
                 default:

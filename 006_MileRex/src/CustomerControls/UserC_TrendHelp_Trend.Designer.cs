@@ -21,7 +21,7 @@ namespace MileRex.CustomerControls
             this.textBox_showDataInv = new System.Windows.Forms.TextBox();
             this.groupBox_connect = new System.Windows.Forms.GroupBox();
             this.panel_color = new System.Windows.Forms.Panel();
-            this.listView_data = new MileRex.Business.DoubleBufferListView();
+            this.listView_data = new MileRex.Component.DoubleBufferListView();
             this.columnHeader_name = new System.Windows.Forms.ColumnHeader();
             this.columnHeader_tempData = new System.Windows.Forms.ColumnHeader();
             this.panel_LineInfo.SuspendLayout();
@@ -140,7 +140,7 @@ namespace MileRex.CustomerControls
         public System.Windows.Forms.TextBox textBox_showDataInv;
         public System.Windows.Forms.GroupBox groupBox_connect;
         private System.Windows.Forms.Panel panel_color;
-        public MileRex.Business.DoubleBufferListView listView_data;
+        public MileRex.Component.DoubleBufferListView listView_data;
         public System.Windows.Forms.ColumnHeader columnHeader_name;
         public System.Windows.Forms.ColumnHeader columnHeader_tempData;
     }

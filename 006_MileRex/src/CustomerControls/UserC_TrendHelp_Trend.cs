@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using MileRex.FrameWork;
-using MileRex.Version;
 using System.Runtime.InteropServices;
 using MileRex.Data;
-using gl = CSOpenGL.CSGL;
 using MileRex.Analysis;
-using MileRex.Analysis.picture;
 using MileRex.Component;
 namespace MileRex.CustomerControls
 {
@@ -231,7 +228,7 @@ namespace MileRex.CustomerControls
         /// </summary>
         public int updataImage_delete(string chartSn, FormAnalysis fAnalysis)
         {
-            switch (fAnalysis.dg.chartInfoDic[chartSn].chart_id)
+            switch ((int)fAnalysis.dg.chartInfoDic[chartSn].chart_id)
             {
                 case (int)ChartModel.STEMP:
                     getPointData();
@@ -256,7 +253,7 @@ namespace MileRex.CustomerControls
             // The analysis parameters are refreshed from the chart before any case reads the
             // temperatures.
             ChartAnalysis.GetAnalysisParaTest(ref m_chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.m_pRegion);
-            switch (fAnalysis.dg.chartInfoDic[chartSn].chart_id)
+            switch ((int)fAnalysis.dg.chartInfoDic[chartSn].chart_id)
             {
                 case (int)ChartModel.STEMP:
                     lineTemp = this.getPointData();
@@ -574,7 +571,7 @@ namespace MileRex.CustomerControls
                     {
                         break;
                     }
-                    if (fAnalysis.dg.chartInfoDic[dataTrendSet.chartSn].chart_id != (int)ChartModel.STEMP)
+                    if ((int)fAnalysis.dg.chartInfoDic[dataTrendSet.chartSn].chart_id != (int)ChartModel.STEMP)
                     {
                         break;
                     }
@@ -1061,7 +1058,7 @@ namespace MileRex.CustomerControls
             float[] lineTemps;
             // point[2] holds the vernier position (see getVerTemp); line charts whose point[2].X
             // is not 9999 get a fourth slot that repeats the max.
-            if (chartInfo.chart_id == (int)ChartModel.LINETEMP && chartInfo.point[2].X != 9999)
+            if ((int)chartInfo.chart_id == (int)ChartModel.LINETEMP && chartInfo.point[2].X != 9999)
             {
                 lineTemps = new float[4];
                 lineTemps[0] = fm.aFunction.convertTempData(fm.dfm.tempFormat, fAnalysis.ca.maxTemp, false);

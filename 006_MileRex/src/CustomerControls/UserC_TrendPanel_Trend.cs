@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MileRex.Component;
 using System.IO;
 using System.Text;
-using MileRex.Function;
 using MileRex.FrameWork;
 using System.Runtime.InteropServices;
 using MileRex.Data;
@@ -14,7 +13,7 @@ namespace MileRex.CustomerControls
 {
     public partial class UserC_TrendPanel_Trend : UserControl
     {
-        public FormTrend fTrend;
+        public MileRex.Component.FormTrend fTrend;
         public FormAnalysis fAnalysis;
         public int m_ChannelFlag = -1;//界面类型0-Panel_Analysis 1-回放 2-实时
         public int m_ChartFlag = -1;
@@ -28,7 +27,7 @@ namespace MileRex.CustomerControls
         /// do not reach this control's fields, and endRecordData and startRecordsData read those
         /// fields.
         /// </summary>
-        public UserC_TrendPanel_Trend(FormTrend fTrend)
+        public UserC_TrendPanel_Trend(MileRex.Component.FormTrend fTrend)
         {
             InitializeComponent();
             this.fTrend = fTrend;
@@ -240,7 +239,7 @@ namespace MileRex.CustomerControls
                             }
                             // The temperature-difference item appears only for charts whose info
                             // exists and has chart_id 1.
-                            if (fm.dfm.addNewFunction && fAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && fAnalysis.dg.chartInfoDic[chartSn].chart_id == 1) 
+                            if (fm.dfm.addNewFunction && fAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && (int)fAnalysis.dg.chartInfoDic[chartSn].chart_id == 1) 
                             {
                                 tSpMenuItem_trendDiff.Visible = true;
                             }
@@ -487,7 +486,7 @@ namespace MileRex.CustomerControls
         public void upDataVernierImage(FormAnalysis fAnalysis, string chartSn, int index)
         {
             ChartInfo chartInfo = fAnalysis.dg.chartInfoDic[chartSn];
-            if (chartInfo.chart_id == 2 && chartInfo.point[2].X != 9999)
+            if ((int)chartInfo.chart_id == 2 && chartInfo.point[2].X != 9999)
             {
                 float percentLoc = 0.0f;
                 if (chartInfo.point[0].X != chartInfo.point[1].X)
@@ -762,7 +761,7 @@ namespace MileRex.CustomerControls
                 string now = "_" + System.DateTime.Now.ToString("yyyyMMddhhmmss");
                 // chart_id 1 saves one file with no timestamp. formId 2, chart_name "L" and
                 // chart_no 1 give "IR2_L1.csv".
-                if (fAnalysis != null && fAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && chartInfo.chart_id == 1)
+                if (fAnalysis != null && fAnalysis.dg.chartInfoDic.ContainsKey(chartSn) && (int)chartInfo.chart_id == 1)
                 {
                     chartName = "IR" + formId + "_" + chartInfo.chart_name + chartInfo.chart_no;
                     newFormAnalysisName = tempDataDir + "\\" + chartName + ".csv";

@@ -60,7 +60,7 @@ namespace MileRex.CustomerControls
         public MileRex.Component.Com_TextBox com_TextBox_filePath;
         public System.Windows.Forms.GroupBox checkGroupBox_saveTempData;
         //----------------------------------------------------------------------------------------------------------
-        FormTrend fTrend;
+        MileRex.Component.FormTrend fTrend;
         public FormMain fm;
         FormTrendSet fTrendSet;
         /// <summary>
@@ -396,7 +396,7 @@ namespace MileRex.CustomerControls
             // com_TextBox_filePath
             //
             this.com_TextBox_filePath.Activation_max_min = false;
-            this.com_TextBox_filePath.DataType = MileRex.Component.Com_TextBox.NumberType.FilePath;
+            this.com_TextBox_filePath.DataType = NumberType.FilePath;
             this.com_TextBox_filePath.ErrTips = "路径错误！";
             this.com_TextBox_filePath.Location = new System.Drawing.Point(32, 46);
             this.com_TextBox_filePath.Max = 100F;
@@ -463,7 +463,7 @@ namespace MileRex.CustomerControls
             // textBox_Y_Precision
             //
             this.textBox_Y_Precision.Activation_max_min = false;
-            this.textBox_Y_Precision.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.textBox_Y_Precision.DataType = NumberType.IsFloat;
             this.textBox_Y_Precision.ErrTips = "数据格式输入有误，请重新输入！";
             this.textBox_Y_Precision.Location = new System.Drawing.Point(27, 39);
             this.textBox_Y_Precision.Max = 100F;
@@ -476,7 +476,7 @@ namespace MileRex.CustomerControls
             // com_TextBox_Y_Precision_lesser
             //
             this.com_TextBox_Y_Precision_lesser.Activation_max_min = false;
-            this.com_TextBox_Y_Precision_lesser.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.com_TextBox_Y_Precision_lesser.DataType = NumberType.IsFloat;
             this.com_TextBox_Y_Precision_lesser.ErrTips = "数据格式输入有误，请重新输入！";
             this.com_TextBox_Y_Precision_lesser.Location = new System.Drawing.Point(27, 84);
             this.com_TextBox_Y_Precision_lesser.Max = 100F;
@@ -577,7 +577,7 @@ namespace MileRex.CustomerControls
             // textBox_tempMin
             //
             this.textBox_tempMin.Activation_max_min = false;
-            this.textBox_tempMin.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.textBox_tempMin.DataType = NumberType.IsFloat;
             this.textBox_tempMin.ErrTips = "数据格式输入有误，请重新输入！";
             this.textBox_tempMin.Location = new System.Drawing.Point(27, 39);
             this.textBox_tempMin.Max = 9999F;
@@ -590,7 +590,7 @@ namespace MileRex.CustomerControls
             // textBox_tempMax
             //
             this.textBox_tempMax.Activation_max_min = false;
-            this.textBox_tempMax.DataType = MileRex.Component.Com_TextBox.NumberType.IsFloat;
+            this.textBox_tempMax.DataType = NumberType.IsFloat;
             this.textBox_tempMax.ErrTips = "数据格式输入有误，请重新输入！";
             this.textBox_tempMax.Location = new System.Drawing.Point(26, 84);
             this.textBox_tempMax.Max = 100F;

@@ -9,13 +9,9 @@ namespace MileRex.Data
     /// Serializable so the whole per-image settings record can be written and read as one object;
     /// every field added here becomes part of that stored form.
     /// </summary>
-    [Serializable]
-    public class ChartInfo
+    public partial class ChartInfo
     {
-        public string sn;//红外图片序列号
         public string id;//图片编号
-        public short channel_id;//图片所属通道-是类DataChannel中的channels[channelId-1]的编号
-        public short chart_id;//图片序号-是DataChannel中channels[channelId-1]的成员集合charts中的元素对象个数值
         public string chart_name;//图片命名
         public short chart_no;
         public short point_no;
@@ -108,12 +104,6 @@ namespace MileRex.Data
         public bool tempTransparentFlag1;//等温线温度透明度
         public bool tempTransparentFlag2;
         public string chartDescription = "";//图片说明
-        /// <summary>
-        /// Starts empty rather than null, and CopyFrom does not copy it, so a target keeps its own
-        /// area list after a copy.
-        /// </summary>
-        public string selectAreas = "";//查找的所有区域
-        public Point DesLoc;//图片说明位置
         public int imageWidth;//图片宽
         public int imageHeight;//图片高
         /// <summary>
@@ -136,11 +126,6 @@ namespace MileRex.Data
         public bool trendColorSetFlag1;//温度最值颜色设置标志
         public Color colorTrendMax1;//设置最大值颜色
         public Color colorTrendMin1;//设置最小值颜色
-        /// <summary>
-        /// Keyed byte arrays; CopyFrom sets this to null, while CreateDeepCopy rebuilds it with
-        /// cloned arrays.
-        /// </summary>
-        public Dictionary<int, byte[]> chartByte;//记录图像属性中的值
         public bool ccdDataFlag;//是否可十字线测温
         public bool chartAdjust;
 

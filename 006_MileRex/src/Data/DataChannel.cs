@@ -17,6 +17,227 @@ namespace MileRex.Data
         /// </summary>
         public DataChannelSubItem.ImageSize imageSize;
 
+        public string ip_address;
+        public float distance;
+        public float evn_temp;
+        public float humidity;
+        public float emissivity;
+        public int record_inv = 1;
+        public int record_max_time = 1;
+        public int speedNums = 25;
+        public int record_span = 1;
+        public bool getPointTempFlag;
+        public bool isRecording;
+        public bool recordOp;
+        public string ad_path;
+        public string ad_decp;
+        public bool IsCompress;
+        public bool showMaxTemp;
+        public bool showMaxTempData;
+        public bool showMaxTempPos;
+        public bool showMinTemp;
+        public bool showMinTempData;
+        public bool showMinTempPos;
+        public bool showCursorTemp;
+        public bool showPointCoordinate;
+        public bool reportInit;
+
+        #region 分析窗体的通道 (the older analysis window's channel state)
+        public string fileName;                 //窗体标题中的文件名
+        public string fileOldName;
+        public string description = "";
+        public uint machineType;
+        public uint playMode;                   //1 监测 2 文件 3 网络 4 CCD 6 合并
+        public bool isPlaying;
+        public bool formActived;
+        public bool mergeFlag;
+        public int factor;
+        public string shootTime;
+
+        // Image and window sizes
+        public int imageWidth = 320;
+        public int imageHeight = 240;
+        public int compWidth = 320;
+        public int compHeight = 240;
+        public int screenWidth = 320;
+        public int screenheight = 240;
+        public int lastWidth;
+        public int lastHeight;
+        public Point channelLastPoint;
+        public Point locationTrend;
+
+        // Palette, temperature range and adjustment
+        [NonSerialized]
+        private DataPallete _dp;
+        /// <summary>
+        /// The channel's palette, read from the palette table the first time it is asked for.
+        /// </summary>
+        public DataPallete dp
+        {
+            get
+            {
+                if (_dp == null)
+                {
+                    _dp = new DataPallete();
+                }
+                return _dp;
+            }
+            set { _dp = value; }
+        }
+        public int selectedPaletteIndex = -1;
+        public bool palleteOpFlag;
+        public float[] TempRange;
+        public float[] lastF = new float[3];
+        public short lastChoiseFlag;            //0 自动 1 手动 3 区域
+        public bool initManualFlag;
+        public bool chartAdjust;
+        public string arearChartSn = "";
+        public int AVG_Lx = 127;
+        public int Max_Lx = byte.MaxValue;
+        public int Min_Lx = 1;
+        public bool showflag;
+        public bool showAllflag;
+        public string checkedTempRange = "0-0";
+        public bool autoChangeRangeFlag;
+        public bool TempChangeFlag;
+        public float temp_adjust;
+        public bool tempParChangeFlag;
+        public bool advacedSetFlag;
+        public Color maxTempColor = Color.Red;
+        public Color minTempColor = Color.Blue;
+
+        // Isotherms
+        public bool isothremOpFlag;
+        public bool isotherm_flag;
+        public bool isotherm_flag2;
+        public float max_isotherm;
+        public float min_isotherm;
+        public float max_isotherm2;
+        public float min_isotherm2;
+        public Color lastIsothermColor;
+        public Color lastIsothermColor2;
+        public Color isotherm1_color;
+        public Color isotherm2_color;
+        public int lastIsothermHeight;
+        public int lastIsothermHeight2;
+        public Point lastIsothermLocation;
+        public Point lastIsothermLocation2;
+        public bool transparentFlag1;
+        public bool transparentFlag2;
+        public bool tempTransparentFlag1;
+        public bool tempTransparentFlag2;
+        public bool loacationUp1;
+        public bool loacationUp2;
+        public bool locationDown1;
+        public bool locationDown2;
+        public bool showIsothremRate1;
+        public bool showIsothremRate2;
+        public float IsothremRate1;
+        public float IsothremRate2;
+        public bool showIsothrem1;
+        public bool showIsothrem2;
+        public bool modifiedFlag1;
+        public bool modifiedFlag2;
+        public float max_temp_palette;
+        public float min_temp_palette;
+
+        // Trends
+        public bool trendFlag;
+        public bool trendSetFlag;
+        public bool wholeTrendFlag;
+        public int trendInterv = 1;
+        public short delineationType;
+        public Color colorTrendMax1 = Color.Red;
+        public Color colorTrendMin1 = Color.Blue;
+
+        // Overlay with the CCD image
+        public bool overLayFlag;
+        public int overLayType;
+        public int trackBarIRValue;
+        public bool macthflag;
+        public List<string> layerChartSn = new List<string>();
+
+        // Shown on the image
+        public bool lableAllTemp;
+        public bool showAD;
+        public bool showTempDelt;
+        public bool showMark;
+        public bool clearAll;
+        public float selectAreas;
+        public string selectDistance;
+        public string selectLensName;
+
+        // Device and recording
+        public ConnectState connectState;
+        public int comPort;
+        public int usbPosition;
+        public int netPort;
+        public string dataLoadBinPath;
+        public string strPath_NUC;
+        public bool flag_NUC;
+        public bool IsWave;
+        public bool recordInit;
+        public bool recordShow;
+        public bool recordTempFlag;
+        public bool record_alternation;
+        public int recordFileType = 1;
+        public int recordPlaySpeed = 25;
+        public int lastSpeed = 25;
+        public bool IsWriteGrapFlag;
+        public int fileRecordType = 1;
+        public bool fileRecordCompress;
+        public bool fileRecordWriteGrap;
+        public string fileRecordPath;
+        /// <summary>
+        /// Timed recordings: one row per start time ("Time") with its cycle ("Cycle").
+        /// </summary>
+        public System.Data.DataTable recordTimeDT = newRecordTimeTable();
+        public DateTime nextRecordTime;
+        public int nextRecordCycle;
+
+        // Temperatures brought in from a data file
+        public bool dataImport;
+        public float[] importData;
+        public float importMaxTemp;
+        public float importMinTemp;
+
+        // Commands of the CCD camera's serial port
+        public byte[] preset_exec;
+        public byte[] zoom_wide;
+        public byte[] zoom_tele;
+        public byte[] af_stop;
+
+        // Playback of the oldest file format
+        /// <summary>
+        /// The frames of a played record: a temperature per frame, the frame shown and its time.
+        /// </summary>
+        [Serializable]
+        public class RecordHead
+        {
+            public float[] Tempr;
+            public int index;
+            public string FrameTime;
+        }
+        public RecordHead rh;                   //null while no record is played
+        public bool isMerge;
+        public bool isFusion;
+        public string SelectedFile;
+        public bool bCurveSelected;
+        public bool isEnSubParent;
+        public bool[] subJuduge = new bool[2];
+        public object curvetrend;
+        public float ReduceScale;
+        public float SensorT;
+
+        static System.Data.DataTable newRecordTimeTable()
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("Time", typeof(string));
+            dt.Columns.Add("Cycle", typeof(int));
+            return dt;
+        }
+        #endregion
+
         private ChannelMode _channelMode;
         /// <summary>
         /// Not serialized, so a copy made through CopyTo or a loaded channel always has the default
@@ -296,6 +517,14 @@ namespace MileRex.Data
         {
             return MileRex.DataAccess.IFormatterSet.CopyTo<DataChannel>(this);
         }
+
+        /// <summary>
+        /// An independent copy of inputcls (through CopyTo), or null when inputcls is null.
+        /// </summary>
+        public DataChannel CreateDeepCopy(DataChannel inputcls)
+        {
+            return inputcls == null ? null : inputcls.CopyTo();
+        }
         /// <summary>
         /// 赋值文件名
         /// </summary>
@@ -449,7 +678,7 @@ namespace MileRex.Data
     /// for chart
     /// </summary>
     [Serializable]
-    public class ChartInfo
+    public partial class ChartInfo
     {
         public int chartIndex;                                              //菜单的chart编号
         public string sn;

@@ -128,7 +128,7 @@ namespace MileRex.Data
     /// copied instance never has null sections.
     /// </summary>
     [Serializable()]
-    public class DataTrendSet
+    public partial class DataTrendSet
     {
         public DataTrendSet()
         {
@@ -197,7 +197,7 @@ namespace MileRex.Data
         /// </summary>
         public DimensionalSet CopyTo()
         {
-            return IFormatterSet.CopyTo<DimensionalSet>(this);
+            return (DimensionalSet)(object)IFormatterSet.CopyTo(this);
         }
 
         public bool flag_vernierY;

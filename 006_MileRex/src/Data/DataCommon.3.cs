@@ -118,7 +118,13 @@ namespace MileRex.Data
             ENG,
             JPN,
             DEU,
-            FRA
+            FRA,
+            CHT,
+            HUN,
+            IT,
+            RUS,
+            SPA,
+            TRU
         };
 
         /// <summary>
@@ -465,6 +471,7 @@ namespace MileRex.Data
         public const uint NETCHANNELNULL = 65535;
 
         public int showLastIndex;
+        public int satFrameSum;     //当前SAT文件的帧数
         public int showIndex;
 
         //expnd

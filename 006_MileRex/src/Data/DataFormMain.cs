@@ -3,20 +3,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using CSOpenGL;
 using MileRex.Business;
-using MileRex.Resource;
-using MileRex.FaultWareHouse;
-using MileRex.ISO;
 using MileRex.Report;
-using MileRex.DataChannelSubItem;
-using MileRex.DataSystemSubItem;
-using MileRex.Forms;
+using MileRex.Data.DataChannelSubItem;
+using MileRex.Data.DataSystemSubItem;
 using System.Security;
 using System.Collections;
 using System.Collections.Generic;
 using MileRex.FrameWork;
 using MileRex.Report.UserControls;
 using System.Diagnostics.Eventing.Reader;
-using MileRex.Forms.UserControls;
 using MileRex.DataAccess;
 using MileRex.Data.DataChannelSubItem;
 using MileRex.Data.DataSystemSubItem;
@@ -61,7 +56,7 @@ namespace MileRex.Data
         public bool flag_InstallOffice;
         public int m_GDICount;
         public OFFICEVERSION officeVersion;
-        public MileRex.FrameWork.FrameWork.SystemMode m_systemMode;
+        public SystemMode m_systemMode;
         private TemperatureStandard _tempStandard;
         public TemperatureStandard tempStandard
         {
@@ -85,13 +80,13 @@ namespace MileRex.Data
             set { _lengthStandard = value; }
         }
 
-        public MileRex.FrameWork.FrameWork.AGENT systemAgent;
+        public AGENT systemAgent;
 
-        public LANGUAGE systempLanguage = LANGUAGE.CHN;
+        public DataCommon.LANGUAGE systempLanguage = DataCommon.LANGUAGE.CHN;
 
         public MachineType m_machineType = MachineType.DEVICETYPE_G90;
 
-        public MileRex.FrameWork.FrameWork.ChannelMode m_channelMode;
+        public ChannelMode m_channelMode;
 
         public int m_channelID;
 
@@ -220,6 +215,209 @@ namespace MileRex.Data
         public bool flag_AddCommand = true;
 
         public bool flag_VidzardOpenCCDfile = true; //导入CCD图片时，开启关联文件的勾选框
+
+        #region 分析平台 (the older main window's state)
+        /// <summary>
+        /// Zoom step of the analysis windows, added to their width and height factors.
+        /// </summary>
+        [Serializable]
+        public struct Factor
+        {
+            public float X;
+            public float Y;
+        }
+
+        public string systemLanguage = "CHN";      //界面语言 (LanguageType)
+        public string tempFormat = "c";            //温度单位 "c" / "f"
+        public char systemEditionType = 'V';       //版本 V/S/P/T
+        public string systemLimitTime = "";
+        /// <summary>
+        /// The culture numbers are written in: the same as cultureInfo.
+        /// </summary>
+        public System.Globalization.CultureInfo sysCultureInfo
+        {
+            get { return cultureInfo; }
+            set { cultureInfo = value; }
+        }
+        /// <summary>
+        /// 调试模式: the same as flag_debug.
+        /// </summary>
+        public bool DebugMode
+        {
+            get { return flag_debug; }
+            set { flag_debug = value; }
+        }
+        public bool FRAStd;
+        public bool flag_changeToDeuMin;
+
+        // Open windows
+        /// <summary>
+        /// The open analysis windows: the same list as manageObjList.list_fAnalysis.
+        /// </summary>
+        public List<FormAnalysis> formsList
+        {
+            get { return manageObjList.list_fAnalysis; }
+            set { manageObjList.list_fAnalysis = value; }
+        }
+        public List<MileRex.Component.FormTrend> formTrendList = new List<MileRex.Component.FormTrend>();
+        public List<FormWholeTrend> formWTrendList = new List<FormWholeTrend>();
+        public List<FormReportPreview> formReportPreviewList = new List<FormReportPreview>();
+        public List<FormAnalysis> dataImportList = new List<FormAnalysis>();
+        public Dictionary<string, string> formList_formList = new Dictionary<string, string>();   //复制的窗体: 原窗体Sn -> 新窗体Sn
+        /// <summary>
+        /// The active analysis window: the same as curObject.fAnalysis.
+        /// </summary>
+        public FormAnalysis curFAnalysis
+        {
+            get { return curObject.fAnalysis; }
+            set { curObject.fAnalysis = value; }
+        }
+        public FormAnalysis fAnalysis_origin;
+        public FormCCDPLAY curFCCD;
+        public uint curChannelID;                  //最后分配的通道号
+        public uint lastActivChannelID;
+        public short operateFormFileType;
+        public bool analysisDataShow;
+        public bool showFileDataBlag;
+        public bool realTimeMonitorInit;
+        public bool customFlag;
+        public bool addNewFunction;
+        public bool mergeFlag;
+        public bool fuseFlag;
+        public bool IsMergeData;
+        public bool recordShow;
+        public bool showAD;
+        public bool showflag;
+        public bool getPointTempFlag;
+        public bool actualDistance;
+
+        // Non-client size of a sizable window, added to a client size to get the window size.
+        public int form_border_width = 2 * SystemInformation.FrameBorderSize.Width;
+        public int form_border_hegiht = SystemInformation.CaptionHeight + 2 * SystemInformation.FrameBorderSize.Height;
+
+        // Drawing tools
+        public short currentSelect;                //当前选中的绘图工具 (0 无)
+        public short lastSelect;
+        public bool borderOver;
+        public Factor factor;
+        public short delineationType;
+
+        // Device
+        public uint machineType;
+        public uint machineType_merge;
+        public uint playMode;
+        public uint curPlayMode;
+        public uint lastPlayMode;
+        public string ip_address = "";
+        public int netPort;
+        public int comPort;
+        public int usbPosition;
+        public string dataLoadBinPath = "";
+        public int imageWidth = 320;
+        public int imageHeight = 240;
+        public int imageWidth_merge = 320;
+        public int imageHeight_merge = 240;
+        public int imageWidthRate = 1;
+        public int imageHeightRate = 1;
+        public int ccdOpenModel;
+        public short ccdImageType;
+        public string file_chart_Name = "";
+        public string filePath = "";
+        public string selectFilePath = "";
+        public string fileCutFullPath;
+        public int satInfoFlag;
+        public List<int> selectItemIndex = new List<int>();
+        public string relatingFileDic;
+        public string relatingTempFileDic;
+        public string defualtWorkFolder = "";
+        public int defReportType;
+        public bool printCCDFlag;
+
+        // Defaults of the channels opened from files
+        public FileFilter Filter = FileFilter.None;
+        public FileFilter fileFilter = FileFilter.None;
+        public bool filterFlag;
+        public bool filterResever;
+        public bool filterMaxFlag;
+        public bool filterMinFlag;
+        public bool tempRangeFlag;
+        public float fileMaxTemp;
+        public float fileMinTemp;
+        public bool bTempAdjust;
+        public float adjustMax;
+        public float adjustMin;
+        public float adjustMdi;
+        public short lastChoiseFlag;
+        public string initPalleteID = "-1";
+        public bool m_Pramaterflag;
+        public float m_distance;
+        public float m_emissivity;
+        public float m_evn_temp;
+        public float m_humidity;
+        public float m_temp_adjust;
+        public bool showMaxTemp;
+        public bool showMinTemp;
+        public bool ISOFlag;
+        public bool emissionInitFlag;
+        public Color lastIsothermColor;
+        public Color lastIsothermColor2;
+        public int trendInterv = 1;
+
+        // Recording
+        public int record_max_time = 1;
+        public int speedNums = 25;
+        public int recordPlaySpeed = 25;
+        public int recordFileType = 1;
+        public bool IsCompress;
+        public bool IsWriteGrapFlag;
+        public string ad_path = "";
+        public string ad_ReAviPath = "";
+        public float emissivity;
+        public float evn_temp;
+        public float distance;
+        public float humidity;
+        public float temp_adjust;
+        public int fileRecordType = 1;
+        public bool fileRecordCompress;
+        public bool fileRecordWriteGrap;
+        public string fileRecordPath = "";
+        public string fileRecordSatPath = "";
+        public string fileRecordAviPath = "";
+
+        // Save as / snap
+        public int saveAsCount;
+        public string saveAsType = ".jpg";
+        public string saveAsFolder = "";
+        public string saveAsJpgFolder = "";
+        public string saveAsBmpFolder = "";
+        public string saveAsSatFolder = "";
+        public bool saveAsTempData;
+        public bool saveAsScaleSave;
+        public bool saveAsShowForm;
+        public bool saveAsGrapFlag;
+        public ImageCount imageCount = ImageCount.singleImage;
+        public ImageType fileType = ImageType.JPG;
+        public int snapObj;
+        public int snapCount = 1;
+        public string snapSaveType = ".jpg";
+        public string snapFolder = "";
+        public string snapJpgFolder = "";
+        public string snapBmpFolder = "";
+        public string snapSatFolder = "";
+        public bool snapTempData;
+        public bool snapScaleSave;
+        public bool snapShowForm;
+        public bool snapGrapFlag;
+
+        // Data export
+        public int dataExportType;                 //0 txt, 1 csv, 2 xls
+        public string dataExportPath = "";
+        public string dataExportTXTPath = "";
+        public string dataExportCSVPath = "";
+        public string dataExportXLSPath = "";
+        public string importFilePath = "";
+        public bool showDataExportDig;
+        #endregion
 
         /// <summary>
         /// Order matters: filePathSystem must exist before ReatIDE_Data reads files under its

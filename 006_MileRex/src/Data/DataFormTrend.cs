@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using MileRex.Graphics;
 using MileRex.DataAccess;
 namespace MileRex.Data
 {

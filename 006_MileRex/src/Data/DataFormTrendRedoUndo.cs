@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MileRex.Graphics;
 using MileRex.DataAccess;
 namespace MileRex.Data
 {

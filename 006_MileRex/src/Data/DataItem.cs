@@ -1,14 +1,10 @@
 using System.Windows.Forms;
 using CSOpenGL;
-using MileRex.DataChannelSubItem;
-using MileRex.Forms;
-using MileRex.ShowPalette;
+using MileRex.Data.DataChannelSubItem;
 using MileRex.Report;
 using MileRex.Analysis;
 using MileRex.Business;
-using MileRex.FaultWareHouse;
 using MileRex.Report.UserControls;
-using MainFormLoading;
 using MileRex.Data;
 
 namespace MileRex.Data

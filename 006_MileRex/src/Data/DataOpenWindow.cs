@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MileRex.DataChannelSubItem;
+using MileRex.Data.DataChannelSubItem;
 using MileRex.DataAccess;
 using MileRex.Data.DataChannelSubItem;
 namespace MileRex.Data

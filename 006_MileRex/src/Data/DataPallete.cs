@@ -28,6 +28,11 @@ namespace MileRex.Data
 		/// 色标数组序号
 		/// </summary>
 		public short index;
+		/// <summary>
+		/// 卷积温度表 (L160)
+		/// </summary>
+		[NonSerialized]
+		public MileRex.Business.DataConvoluteH_L160 cclL160;
 		public int[] areaData = new int[4];
 		public short chartIndex=-1;
 		public string chartSn="";
@@ -111,6 +116,34 @@ namespace MileRex.Data
 			}	
 		}
 		
+		/// <summary>
+		/// Slot of the first of the palettes a window picks by number, counted from it.
+		/// </summary>
+		public int ERainbow;
+
+		/// <summary>
+		/// Temperatures of the frame shown while a record plays (IRDataFrame.signal).
+		/// </summary>
+		public float[] signalF;
+
+		/// <summary>
+		/// The palettes switch themselves: setPalette works on the tables held here.
+		/// </summary>
+		public DataPallete pM
+		{
+			get { return this; }
+		}
+
+		/// <summary>
+		/// Makes table i the current palette (from PALLETECOUNT on, the reversed tables).
+		/// </summary>
+		public void setPalette(int i)
+		{
+			red = pallete[i].red;
+			green = pallete[i].green;
+			blue = pallete[i].blue;
+		}
+
 		/// <summary>
 		/// Builds table i from the '%'-separated strings and the reversed table at i+PALLETECOUNT;
 		/// each string needs at least 256 values in 0..255 or Convert.ToByte throws.

@@ -12,7 +12,7 @@ namespace MileRex.Data
     /// <summary>
     /// Property of the Trend Single Leading Edit Parameters
     /// </summary>
-    public class DataTrendSet
+    public partial class DataTrendSet
     {
         public bool timeSpanflag = false;
         public bool tempSpanflag = false;

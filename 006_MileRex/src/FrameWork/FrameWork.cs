@@ -204,7 +204,7 @@ namespace MileRex.FrameWork
             // real width and height back through the ref parameters.
             int nWidth = 10, nHeight = 10;
             //计算所需的缓冲区大小
-            iBuffSize = SDKAPI.File2RGBEx(FilePath, iFrameIdx, IntPtr.Zero, 0, ref nWidth, ref nHeight);
+            iBuffSize = (int)SDKAPI.File2RGBEx(FilePath, iFrameIdx, IntPtr.Zero, 0, ref nWidth, ref nHeight);
             // The buffer must hold exactly 4 bytes per pixel, to match Format32bppRgb. For
             // example, 320 × 240 needs 307200 bytes. Any other size, or a zero or negative return,
             // skips the conversion and leaves the result null.
@@ -1807,6 +1807,7 @@ namespace MileRex.FrameWork
             // clipboard straight away, so other clipboard activity in between can change the
             // result.
             SDKAPI.CaptureWindow(hWnd, 0);
+            copyWindowFromScreen(hWnd);
             Bitmap bitmap = getClipboardImage();
 
             // With an empty path, the capture still happens and replaces the clipboard contents,
@@ -1833,7 +1834,33 @@ namespace MileRex.FrameWork
         public static Bitmap CaptureWindow(IntPtr hWnd)
         {
             SDKAPI.CaptureWindow(hWnd, 0);
+            copyWindowFromScreen(hWnd);
             return getClipboardImage();
+        }
+
+        /// <summary>
+        /// The picture the native side last handed over through the clipboard (a window capture or
+        /// a visible image). getClipboardImage hands it out where the clipboard holds no image, as
+        /// under Mono, whose clipboard native code cannot fill.
+        /// </summary>
+        private static Bitmap handedOverImage;
+
+        /// <summary>
+        /// The window's client area as it is on the screen, with what the native side drew in it.
+        /// </summary>
+        private static void copyWindowFromScreen(IntPtr hWnd)
+        {
+            Control control = Control.FromHandle(hWnd);
+            handedOverImage = null;
+            if (control == null || control.ClientSize.Width <= 0 || control.ClientSize.Height <= 0)
+            {
+                return;
+            }
+            handedOverImage = new Bitmap(control.ClientSize.Width, control.ClientSize.Height);
+            using (Graphics g = Graphics.FromImage(handedOverImage))
+            {
+                g.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.ClientSize);
+            }
         }
 
         /// <summary>
@@ -1851,6 +1878,10 @@ namespace MileRex.FrameWork
                 if (Clipboard.ContainsImage())
                 {
                     bitmap = (Bitmap)Clipboard.GetImage();
+                }
+                else if (handedOverImage != null)
+                {
+                    bitmap = new Bitmap(handedOverImage);
                 }
             }
             catch
@@ -2692,7 +2723,17 @@ namespace MileRex.FrameWork
         [SuppressUnmanagedCodeSecurity]
         public static int CCDChannelSaveAs(int iChannelId, string strFilePath)
         {
-            return SDKAPI.CCDChannelSaveAs(iChannelId, strFilePath);
+            int ret = SDKAPI.CCDChannelSaveAs(iChannelId, strFilePath);
+            // The native save also leaves the picture on the clipboard; it is kept here as well.
+            int size = SDKAPI.GetChannelRGB(iChannelId, null, 0, (int)SaveAsStyle.E_UNTEMP_UNGRAPH);
+            handedOverImage = null;
+            if (size > 0)
+            {
+                byte[] data = new byte[size];
+                SDKAPI.GetChannelRGB(iChannelId, data, size, (int)SaveAsStyle.E_UNTEMP_UNGRAPH);
+                handedOverImage = new Bitmap(new MemoryStream(data));
+            }
+            return ret;
         }
 
         /// <summary>

@@ -24,6 +24,16 @@ namespace MileRex.FrameWork
             public char szTypeName;
         };
         /// <summary>
+        /// uFlags bits of SHGetFileInfo.
+        /// </summary>
+        public enum FileInfoFlags : uint
+        {
+            SHGFI_LARGEICON = 0x000000000,
+            SHGFI_SMALLICON = 0x000000001,
+            SHGFI_ICON = 0x000000100,
+            SHGFI_SYSICONINDEX = 0x000004000
+        }
+        /// <summary>
         /// Returns the icon handle as an int; the index picks which icon to take from the file.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("Shell32.dll", EntryPoint = "ExtractIcon")]

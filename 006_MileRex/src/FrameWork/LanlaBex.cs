@@ -2602,7 +2602,7 @@ namespace MileRex.FrameWork
         [DllImport("Channels.dll", CharSet = CharSet.Unicode)]
         public static extern bool GetSATplusCCDOverLayInfo(
                 UInt32 ChannelID,
-                ref MileRex.Data.DataGraph.CCDType pCCDInfo
+                ref MileRex.Data.DataChannelSubItem.DataGraph.CCDType pCCDInfo
         );
 
         /// <summary>
@@ -3094,7 +3094,7 @@ namespace MileRex.FrameWork
         [DllImport("Channels.dll", CharSet = CharSet.Unicode)]
         public static extern bool CCD_GetSATplusCCDOverLayInfo(
                 UInt32 ChannelID,
-                ref MileRex.Data.DataGraph.CCDType pCCDInfo
+                ref MileRex.Data.DataChannelSubItem.DataGraph.CCDType pCCDInfo
         );
         /// <summary>
         /// 获取一体机图像数据CCD_ImgAddress_param.

@@ -1,5 +1,4 @@
 using System;
-using Earth.ControlLibrary;
 
 
 namespace MileRex.Language

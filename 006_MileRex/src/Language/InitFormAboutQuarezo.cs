@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using MileRex;
 using MileRex.DataAccess;
-using MileRex.Dataviews;
 using MileRex.Data;
 
 namespace MileRex.Language

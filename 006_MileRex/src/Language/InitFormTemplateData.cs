@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using MileRex.CommonMethod;
 using MileRex.DataAccess;
 using MileRex.Data;
 using MileRex.ReportView;

@@ -1,7 +1,6 @@
 using System;
 using MileRex.DataAccess;
 using MileRex.Data;
-using MileRex.CommonMethod;
 
 using System.Drawing;
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MileRex.Business;
 using MileRex.Component;
 using MileRex.Properties;
+using MileRex.Data;
 
 namespace MileRex.Language
 {
@@ -98,7 +99,7 @@ namespace MileRex.Language
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(Settings.Default.Language);
             // The stored language is the LCID cast to LANGUAGE, so it only works if the enum
             // values equal Windows LCIDs.
-            fm.dfm.systempLanguage = (LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
+            fm.dfm.systempLanguage = (DataCommon.LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
             //set system font
             SetSystemFont();
 
@@ -125,7 +126,7 @@ namespace MileRex.Language
                     // report panel.
                     fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.operateReport.initReportInfo(fm.dfm.curObject.com_reportPanel.UC_template);
                 }
-                fm.dfm.systempLanguage = (LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
+                fm.dfm.systempLanguage = (DataCommon.LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
             }
             // These steps run after the culture switch because each one reads resources for the
             // new culture.
@@ -158,7 +159,7 @@ namespace MileRex.Language
                     {
                         fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.operateReport.initReportInfo(fm.dfm.curObject.com_reportPanel.UC_template);
                     }
-                    fm.dfm.systempLanguage = (LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
+                    fm.dfm.systempLanguage = (DataCommon.LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
                 }
             }
             else 
@@ -172,7 +173,7 @@ namespace MileRex.Language
                 {
                     fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.operateReport.initReportInfo(fm.dfm.curObject.com_reportPanel.UC_template);
                 }
-                fm.dfm.systempLanguage = (LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
+                fm.dfm.systempLanguage = (DataCommon.LANGUAGE)Thread.CurrentThread.CurrentUICulture.LCID;
             }
             SetChannelInfoLanguage();
             setFormMainLanguageButton();
@@ -1023,6 +1024,30 @@ namespace MileRex.Language
         public string GetCodeText(string code)
         { 
             return getResourceStr(DataResouce.Code, code);
+        }
+
+        /// <summary>
+        /// The form text of a language number, the number of the _L#### key: 1602 reads L1602.
+        /// </summary>
+        public string GetTextValue(int id)
+        {
+            return GetFormText("L" + id.ToString("0000"));
+        }
+
+        /// <summary>
+        /// The text of key in the embedded resource set baseName, in the UI language; "" when the
+        /// set or the key is missing.
+        /// </summary>
+        public string getString(string baseName, string key)
+        {
+            try
+            {
+                return new ResourceManager(baseName, typeof(LanguageFunction).Assembly).GetString(key) ?? "";
+            }
+            catch (MissingManifestResourceException)
+            {
+                return "";
+            }
         }
 
         public string getResourceStr(DataResouce dataResouce, string code)

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using MileRex.Data;
+using MileRex.Data.DataChannelSubItem;
 
 namespace MileRex.ReDoOnDoData
 {

@@ -1,5 +1,4 @@
 using ChannelSub;
-using ChannelSub.Analysis;
 using System;
 
 namespace MileRex.ReDoOnDoData

@@ -4,7 +4,6 @@ using MileRex.Report.UserControls;
 using System.ComponentModel;
 using System.Drawing;
 using MileRex.Data;
-using MileRex.Function;
 using MileRex.Component;
 
 

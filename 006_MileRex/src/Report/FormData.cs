@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MileRex.Data;
 using MileRex.Business;
 using MileRex.Properties;
-using MileRex.UserControls.Mainfrm.Chart;
 using MileRex.FrameWork;
 namespace MileRex.Report
 {

@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Interop.Excel;
-using office = Microsoft.Office.Core;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using MileRex.Report.UserControls;

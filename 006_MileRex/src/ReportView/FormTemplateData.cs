@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MileRex.Data;
 using MileRex.Language;
-using MileRex.Function;
 using System.Collections;
 
 namespace MileRex.ReportView
@@ -697,7 +696,7 @@ namespace MileRex.ReportView
             int i = 0;
             foreach (ChartInfo chart in fAnalysis.dg.chartInfoDic.Values)
             {
-                if (chart.chart_id == chartId)
+                if ((short)chart.chart_id == chartId)
                 {
                     ++i;
                     chartName = chart.chart_name + chart.chart_no;
@@ -800,7 +799,7 @@ namespace MileRex.ReportView
             foreach (String chartKey in fAnalysis.dg.chartInfoDic.Keys)
             {
                 chart = fAnalysis.dg.chartInfoDic[chartKey];
-                if (addChartID == chart.chart_id)
+                if (addChartID == (short)chart.chart_id)
                 {
                     foreach (DictionaryEntry value in addValues)
                     {

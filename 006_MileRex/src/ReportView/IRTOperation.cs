@@ -14,6 +14,7 @@ using MileRex.Component;
 using MileRex.Business;
 using MileRex.CustomerControls;
 using MileRex.Data;
+using MileRex.Data.DataChannelSubItem;
 
 
 namespace MileRex.ReportView
@@ -866,7 +867,7 @@ namespace MileRex.ReportView
                             fAnalysis.dg.chartInfoDic[guid].id = ppNode.InnerText;
                             break;
                         case "Chart_ID":
-                            fAnalysis.dg.chartInfoDic[guid].chart_id = Convert.ToInt16(ppNode.InnerText);
+                            fAnalysis.dg.chartInfoDic[guid].chart_id = (Graphic)Convert.ToInt16(ppNode.InnerText);
                             break;
                         case "Chart_Name":
                             fAnalysis.dg.chartInfoDic[guid].chart_name = ppNode.InnerText;
@@ -1081,7 +1082,7 @@ namespace MileRex.ReportView
                 }
                 // Each chart serial needs a byte buffer. Adding a serial that already has one
                 // throws.
-                creatPalleteRangeIRTest(guid, fAnalysis.dg.chartInfoDic[guid].chart_id);
+                creatPalleteRangeIRTest(guid, (short)fAnalysis.dg.chartInfoDic[guid].chart_id);
             }
             return 0;
         }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ChannelSub;
-using Microsoft.Office.Interop.Word;
 using System.Collections;
 
 namespace MileRex.ReportView

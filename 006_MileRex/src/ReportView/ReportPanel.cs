@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ChannelSub;
 using MileRex.Component;
 using MileRex.Language;
-using MileRex.Operation;
 using MileRex.CustomerControls;
 using MileRex.Data;
 using ChannelSub.Collections.Generic;
@@ -23,7 +22,7 @@ namespace MileRex.ReportView
 		public List<ReportDataGridView> list_DataGridList;                  //报表上的数据表格控件列表
 		public List<FormAnalysis> list_FormAnalysisList;                    //报表上的分析表格
 		public List<FormCCDPLAY> list_FormCCFList;                          //报表上的直方图
-		public List<FormTrend> list_FormTrendList;                          //趋势图类
+		public List<MileRex.Component.FormTrend> list_FormTrendList;                          //趋势图类
 		public List<FormWholeTrend> list_FormWholeTrendList;                //整个场景趋势图类
 		public List<ExRichTextBox> list_RichTextBox;                        //报表上可编辑文本框
 		public List<MyPanel> list_MyPanel;                                  //管理绘制到报表页面的控件的容器
@@ -77,7 +76,7 @@ namespace MileRex.ReportView
 			list_DataGridList = new List<ReportDataGridView>();
 			list_FormAnalysisList = new List<FormAnalysis>();
 			list_FormCCFList = new List<FormCCDPLAY>();
-			list_FormTrendList = new List<FormTrend>();
+			list_FormTrendList = new List<MileRex.Component.FormTrend>();
 			list_FormWholeTrendList = new List<FormWholeTrend>();
 			list_RichTextBox = new List<ExRichTextBox>();
 			list_MyPanel = new List<MyPanel>();

@@ -98,7 +98,7 @@ namespace MileRex.ReportView
 			float[] array = new float[3];
 			// Curves (chart id 6) get their readings from the curve interface. Every other shape
 			// first loads its analysis parameters from chartByteDic, which must hold chartInfo.sn.
-			if (chartInfo.chart_id == 6)
+			if ((int)chartInfo.chart_id == 6)
 			{
 				array = getCurLineChartTemp(fAnalysis, chartInfo);
 				return array;
@@ -208,7 +208,7 @@ namespace MileRex.ReportView
 		public string getPos(ChartInfo chartInfo, short posType)
 		{
 			string result = "";
-			switch (chartInfo.chart_id)
+			switch ((int)chartInfo.chart_id)
 			{
 				case 2:
 				switch (posType)
@@ -256,7 +256,7 @@ namespace MileRex.ReportView
 			float[] array = new float[3];
 			// A vernier exists only on lines (id 2) whose third point is set. The value 9999 in
 			// point[2].X marks it unset, and then all three values stay 0.
-			if (chartInfo.chart_id == 2 && chartInfo.point[2].X != 9999)
+			if ((int)chartInfo.chart_id == 2 && chartInfo.point[2].X != 9999)
 			{
 				ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.chartByteDic[chartInfo.sn]);
 				LanlaBex.GetVERNIERCoorTemp(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, chartInfo.point[2].X, chartInfo.point[2].Y, ref row, ref col, ref temp);
@@ -275,7 +275,7 @@ namespace MileRex.ReportView
 			float[] chartData = getChartData(fAnalysis, chartInfo);
 			short[] array = new short[3];
 			float[] array2 = new float[3];
-			switch (chartInfo.chart_id)
+			switch ((int)chartInfo.chart_id)
 			{
 				case 3:
 				array = getCycleInfo(chartInfo);
@@ -447,7 +447,7 @@ namespace MileRex.ReportView
 
 				// The layout box is the panel's rectangle shrunk by its margin on each side, in
 				// the panel's client pixels.
-				Rectangle layout = new Rectangle(control.Location.X + control.Margin.Size.Width, control.Location.Y + control.Margin.Size.Height, control.Size.Width - 2 * control.Margin.Size.Width, control.Size.Height - 2 * control.Margin.Size.Height);
+				System.Drawing.Rectangle layout = new System.Drawing.Rectangle(control.Location.X + control.Margin.Size.Width, control.Location.Y + control.Margin.Size.Height, control.Size.Width - 2 * control.Margin.Size.Width, control.Size.Height - 2 * control.Margin.Size.Height);
 				if (control.Controls.Count <= 0)
 				{
 					continue;
@@ -714,7 +714,7 @@ namespace MileRex.ReportView
 			foreach (string key in fAnalysis.dg.chartInfoDic.Keys)
 			{
 				ChartInfo chartInfo = fAnalysis.dg.chartInfoDic[key];
-				if (addChartID != chartInfo.chart_id)
+				if (addChartID != (short)chartInfo.chart_id)
 				{
 					continue;
 				}

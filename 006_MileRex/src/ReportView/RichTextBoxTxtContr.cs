@@ -25,6 +25,34 @@ namespace MileRex.ReportView
         private ExRichTextBox rtbTemp = new ExRichTextBox();
         private int IndentIncrementFraction = 10;
 
+        /// <summary>
+        /// The text box's own editing tools. The alignment, strikeout, numbering and font tools
+        /// run the same handlers as the main window's; the table, text and save tools have none.
+        /// </summary>
+        public class TextBoxTools
+        {
+            public ToolStripButton toolStripBtn_inSerTabelBtn = new ToolStripButton();
+            public ToolStripButton toolStripBtn_addText = new ToolStripButton();
+            public ToolStripButton toolStripButton_save = new ToolStripButton();
+            public ToolStripButton toolStripBtn_fontLeft = new ToolStripButton();
+            public ToolStripButton toolStripBtn_fontCenter = new ToolStripButton();
+            public ToolStripButton toolStripBtn_fontRight = new ToolStripButton();
+            public ToolStripButton toolStripBtn_txtStrikeout = new ToolStripButton();
+            public ToolStripMenuItem toolStripBtn_noNumber = new ToolStripMenuItem { Tag = "NoNumber" };
+            public ToolStripMenuItem toolStripBtn_number123 = new ToolStripMenuItem { Tag = "Number" };
+            public ToolStripMenuItem toolStripBtn_lowerAlphabets = new ToolStripMenuItem { Tag = "LowerCaseLetter" };
+            public ToolStripMenuItem toolStripBtn_upperAlphabets = new ToolStripMenuItem { Tag = "UpperCaseLetter" };
+            public ToolStripMenuItem toolStripBtn_lowerRomans = new ToolStripMenuItem { Tag = "LowerCaseRoman" };
+            public ToolStripMenuItem toolStripBtn_upperRomans = new ToolStripMenuItem { Tag = "UpperCaseRoman" };
+            public ToolStripMenuItem list_none = new ToolStripMenuItem { Tag = "Plain" };
+            public ToolStripMenuItem list_period = new ToolStripMenuItem { Tag = "Period" };
+            public ToolStripMenuItem list_rightBrackets = new ToolStripMenuItem { Tag = "RightParenthesis" };
+            public ToolStripMenuItem list_doubleBrackets = new ToolStripMenuItem { Tag = "DoubleParenthesis" };
+            public ToolStripComboBox toolStripComboBox_txtFontSize = new ToolStripComboBox();
+            public ToolStripComboBox toolStripComboBox_txtFontType = new ToolStripComboBox();
+        }
+        public TextBoxTools txtBox_ContrP = new TextBoxTools();
+
         public RichTextBoxTxtContr(FormMain fm)
         {
             this.fm = fm;
@@ -32,6 +60,35 @@ namespace MileRex.ReportView
             this.initToolStripButtonClickEvent();
             this.initBulletTypeClick();
             this.initBulletStyleClick();
+            this.initTextBoxTools();
+        }
+
+        private void initTextBoxTools()
+        {
+            TextBoxTools t = txtBox_ContrP;
+            t.toolStripBtn_fontLeft.Click += new EventHandler(toolStripButton_fontLeft_Click);
+            t.toolStripBtn_fontCenter.Click += new EventHandler(toolStripButton_fontCenter_Click);
+            t.toolStripBtn_fontRight.Click += new EventHandler(toolStripButton_fontRight_Click);
+            t.toolStripBtn_txtStrikeout.Click += new EventHandler(toolStripButton_Strikeout_Click);
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { t.toolStripBtn_noNumber, t.toolStripBtn_number123, t.toolStripBtn_lowerAlphabets, t.toolStripBtn_upperAlphabets, t.toolStripBtn_lowerRomans, t.toolStripBtn_upperRomans })
+            {
+                item.Click += new EventHandler(setBulletType);
+            }
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { t.toolStripBtn_noNumber, t.list_none, t.list_period, t.list_rightBrackets, t.list_doubleBrackets })
+            {
+                item.Click += new EventHandler(setBulletStyle);
+            }
+            // The same names and sizes as the main window's boxes offer.
+            foreach (object item in fm.toolStripComboBox_fontType.Items)
+            {
+                t.toolStripComboBox_txtFontType.Items.Add(item);
+            }
+            foreach (object item in fm.toolStripComboBox_fontSize.Items)
+            {
+                t.toolStripComboBox_txtFontSize.Items.Add(item);
+            }
+            t.toolStripComboBox_txtFontType.SelectedIndexChanged += new EventHandler(toolStripComboBox_fontType_SelectedIndexChanged);
+            t.toolStripComboBox_txtFontSize.SelectedIndexChanged += new EventHandler(toolStripComboBox_fontSize_SelectedIndexChanged);
         }
 
         /// <summary>

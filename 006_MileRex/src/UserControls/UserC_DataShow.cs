@@ -20,6 +20,10 @@ namespace MileRex.UserControls
 
 
         public List<string> list_chartInfoSn;
+        /// <summary>
+        /// Time of the frame shown while a record of the older main window plays.
+        /// </summary>
+        public Label UC_TimeLabel_AViewTime = new Label();
 
 
         public Panel panel_analysisDataShow;

@@ -717,7 +717,7 @@ namespace MileRex.UserControls
                     ListViewItem l = new ListViewItem(s);
                     l.Tag = c;
                     this.listView_graph.Items.Add(l);
-                    if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != TPTPosition.TPP_Null)
+                    if (UC_IR_subwin.dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
                     {
                         ChartInfo cc = null;
                         cc = UC_IR_subwin.dg.chartInfoDic[UC_IR_subwin.dwg.m_ModifyInfo.sn];

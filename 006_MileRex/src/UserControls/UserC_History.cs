@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using MileRex.UserControls.Layer2;
 using MileRex.Properties;
 using System.Security.Cryptography;
 using Microsoft.Win32;

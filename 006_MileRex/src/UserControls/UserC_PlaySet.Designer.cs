@@ -141,7 +141,7 @@ namespace MileRex.UserControls
             // 
             this.com_UpDown_EndFrame.Amplification = 1;
             this.com_UpDown_EndFrame.IsTempParameter = true;
-            this.com_UpDown_EndFrame.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_EndFrame.LengthType = LengthStandard.Null;
             this.com_UpDown_EndFrame.Location = new System.Drawing.Point(175, 39);
             this.com_UpDown_EndFrame.Maximum = new decimal(new int[] {
             99999,
@@ -162,13 +162,13 @@ namespace MileRex.UserControls
             0,
             0,
             0});
-            this.com_UpDown_EndFrame.ValueType = MileRex.Component.TemperatureStandard.Null;
+            this.com_UpDown_EndFrame.ValueType = TemperatureStandard.Null;
             // 
             // com_UpDown_startFrame
             // 
             this.com_UpDown_startFrame.Amplification = 1;
             this.com_UpDown_startFrame.IsTempParameter = true;
-            this.com_UpDown_startFrame.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_startFrame.LengthType = LengthStandard.Null;
             this.com_UpDown_startFrame.Location = new System.Drawing.Point(26, 39);
             this.com_UpDown_startFrame.Maximum = new decimal(new int[] {
             9999,
@@ -189,13 +189,13 @@ namespace MileRex.UserControls
             0,
             0,
             0});
-            this.com_UpDown_startFrame.ValueType = MileRex.Component.TemperatureStandard.Null;
+            this.com_UpDown_startFrame.ValueType = TemperatureStandard.Null;
             // 
             // com_UpDown_palySeep
             // 
             this.com_UpDown_palySeep.Amplification = 1;
             this.com_UpDown_palySeep.IsTempParameter = true;
-            this.com_UpDown_palySeep.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_palySeep.LengthType = LengthStandard.Null;
             this.com_UpDown_palySeep.Location = new System.Drawing.Point(19, 278);
             this.com_UpDown_palySeep.Maximum = new decimal(new int[] {
             25,
@@ -216,7 +216,7 @@ namespace MileRex.UserControls
             0,
             0,
             0});
-            this.com_UpDown_palySeep.ValueType = MileRex.Component.TemperatureStandard.Null;
+            this.com_UpDown_palySeep.ValueType = TemperatureStandard.Null;
             this.com_UpDown_palySeep.Visible = false;
             // 
             // radioGroupBox_temp
@@ -243,7 +243,7 @@ namespace MileRex.UserControls
             // 
             this.com_UpDown_temp.Amplification = 1;
             this.com_UpDown_temp.IsTempParameter = true;
-            this.com_UpDown_temp.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_temp.LengthType = LengthStandard.Null;
             this.com_UpDown_temp.Location = new System.Drawing.Point(27, 39);
             this.com_UpDown_temp.Maximum = new decimal(new int[] {
             9999,
@@ -259,7 +259,7 @@ namespace MileRex.UserControls
             this.com_UpDown_temp.Size = new System.Drawing.Size(120, 21);
             this.com_UpDown_temp.Symbol = null;
             this.com_UpDown_temp.TabIndex = 2;
-            this.com_UpDown_temp.ValueType = MileRex.Component.TemperatureStandard.C;
+            this.com_UpDown_temp.ValueType = TemperatureStandard.C;
             // 
             // radioGroupBox_time
             // 

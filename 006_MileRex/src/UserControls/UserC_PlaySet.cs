@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using MileRex.Data;
-using DeviceIR.MileRex;
 using MileRex.FrameWork;
 using MileRex.Business;
 using MileRex.UserControls.UserC_Channel;
-using ADProject;
 
 //添加命名空间
 using MileRex.Component;

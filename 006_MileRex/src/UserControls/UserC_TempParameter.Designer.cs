@@ -187,7 +187,7 @@ namespace MileRex.UserControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.com_UpDown_reflectionTemp.DecimalPlaces = 1;
             this.com_UpDown_reflectionTemp.IsTempParameter = false;
-            this.com_UpDown_reflectionTemp.LengthType = MileRex.Business.LengthStandard.Null;
+            this.com_UpDown_reflectionTemp.LengthType = LengthStandard.Null;
             this.com_UpDown_reflectionTemp.Location = new System.Drawing.Point(11, 325);
             this.com_UpDown_reflectionTemp.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.com_UpDown_reflectionTemp.Minimum = new decimal(new int[] { 9999, 0, 0, -2147483648 });
@@ -196,7 +196,7 @@ namespace MileRex.UserControls
             this.com_UpDown_reflectionTemp.Symbol = null;
             this.com_UpDown_reflectionTemp.TabIndex = 30;
             this.com_UpDown_reflectionTemp.ThousandsSeparator = true;
-            this.com_UpDown_reflectionTemp.ValueType = MileRex.Business.TemperatureStandard.C;
+            this.com_UpDown_reflectionTemp.ValueType = TemperatureStandard.C;
             this.com_UpDown_reflectionTemp.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // userC_GridView_emissivity
@@ -215,14 +215,14 @@ namespace MileRex.UserControls
             this.numericUpDown_distance.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDown_distance.IsTempParameter = false;
-            this.numericUpDown_distance.LengthType = MileRex.Business.LengthStandard.Meter;
+            this.numericUpDown_distance.LengthType = LengthStandard.Meter;
             this.numericUpDown_distance.Location = new System.Drawing.Point(11, 149);
             this.numericUpDown_distance.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
             this.numericUpDown_distance.Name = "numericUpDown_distance";
             this.numericUpDown_distance.Size = new System.Drawing.Size(248, 21);
             this.numericUpDown_distance.Symbol = null;
             this.numericUpDown_distance.TabIndex = 23;
-            this.numericUpDown_distance.ValueType = MileRex.Business.TemperatureStandard.Null;
+            this.numericUpDown_distance.ValueType = TemperatureStandard.Null;
             this.numericUpDown_distance.ValueChanged += new System.EventHandler(this.numericUpDown_distance_ValueChanged);
             // 
             // numericUpDown_evn_temp
@@ -232,7 +232,7 @@ namespace MileRex.UserControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDown_evn_temp.DecimalPlaces = 1;
             this.numericUpDown_evn_temp.IsTempParameter = false;
-            this.numericUpDown_evn_temp.LengthType = MileRex.Business.LengthStandard.Null;
+            this.numericUpDown_evn_temp.LengthType = LengthStandard.Null;
             this.numericUpDown_evn_temp.Location = new System.Drawing.Point(11, 193);
             this.numericUpDown_evn_temp.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
             this.numericUpDown_evn_temp.Minimum = new decimal(new int[] { 999, 0, 0, -2147483648 });
@@ -241,7 +241,7 @@ namespace MileRex.UserControls
             this.numericUpDown_evn_temp.Symbol = null;
             this.numericUpDown_evn_temp.TabIndex = 20;
             this.numericUpDown_evn_temp.ThousandsSeparator = true;
-            this.numericUpDown_evn_temp.ValueType = MileRex.Business.TemperatureStandard.C;
+            this.numericUpDown_evn_temp.ValueType = TemperatureStandard.C;
             this.numericUpDown_evn_temp.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // com_Label_temparame_L0576
@@ -263,7 +263,7 @@ namespace MileRex.UserControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDown_temp_adjust.DecimalPlaces = 1;
             this.numericUpDown_temp_adjust.IsTempParameter = false;
-            this.numericUpDown_temp_adjust.LengthType = MileRex.Business.LengthStandard.Null;
+            this.numericUpDown_temp_adjust.LengthType = LengthStandard.Null;
             this.numericUpDown_temp_adjust.Location = new System.Drawing.Point(11, 281);
             this.numericUpDown_temp_adjust.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.numericUpDown_temp_adjust.Minimum = new decimal(new int[] { 9999, 0, 0, -2147483648 });
@@ -272,7 +272,7 @@ namespace MileRex.UserControls
             this.numericUpDown_temp_adjust.Symbol = null;
             this.numericUpDown_temp_adjust.TabIndex = 25;
             this.numericUpDown_temp_adjust.ThousandsSeparator = true;
-            this.numericUpDown_temp_adjust.ValueType = MileRex.Business.TemperatureStandard.C;
+            this.numericUpDown_temp_adjust.ValueType = TemperatureStandard.C;
             this.numericUpDown_temp_adjust.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // numericUpDown_humidity
@@ -281,13 +281,13 @@ namespace MileRex.UserControls
             this.numericUpDown_humidity.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDown_humidity.IsTempParameter = true;
-            this.numericUpDown_humidity.LengthType = MileRex.Business.LengthStandard.Null;
+            this.numericUpDown_humidity.LengthType = LengthStandard.Null;
             this.numericUpDown_humidity.Location = new System.Drawing.Point(11, 237);
             this.numericUpDown_humidity.Name = "numericUpDown_humidity";
             this.numericUpDown_humidity.Size = new System.Drawing.Size(248, 21);
             this.numericUpDown_humidity.Symbol = "%";
             this.numericUpDown_humidity.TabIndex = 22;
-            this.numericUpDown_humidity.ValueType = MileRex.Business.TemperatureStandard.Null;
+            this.numericUpDown_humidity.ValueType = TemperatureStandard.Null;
 
             // 
             // UserC_TempParameter

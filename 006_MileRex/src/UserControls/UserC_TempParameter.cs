@@ -12,7 +12,7 @@ namespace MileRex.UserControls
     {
         public FormMain fm;
         UserC_IR_SubWin UC_IR_subwin;
-        public DataChannelSubItem.DataTempParameter temp_DataTempParameter;
+        public MileRex.Data.DataChannelSubItem.DataTempParameter temp_DataTempParameter;
 
         public UserC_DataShow uc_DataShow;
         private bool flagInit = true; 

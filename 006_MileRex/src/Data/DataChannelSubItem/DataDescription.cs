@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using MileRex.Data;
 using MileRex.DataAccess;
-using MileRex.DataChannelSubItem;
+using MileRex.Data.DataChannelSubItem;
 namespace MileRex.Data.DataChannelSubItem
 {
     /// <summary>

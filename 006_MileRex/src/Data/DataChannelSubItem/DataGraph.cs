@@ -92,11 +92,12 @@ namespace MileRex.Data.DataChannelSubItem
         /// must not reuse a value already taken.
         /// </summary>
         public byte currentCursorType;//光标类型
-        public Graphic chartOperation; //图形操作
+        public short chartOperation; //图形操作
         public Graphic chartID;    //图形操作
         public Graphic lastChartID;                       //最后图形操作类型
         public Graphic currentChartID;//按图形类型 
         public Point lastPoint1 = new Point();
+        public Point lastPoint2;
         public bool chartFinish;             //新的图形创建完成,开始存储最后鼠标消息
         public string lastMouseEnvent;     //最后鼠标信息
         /// <summary>
@@ -116,6 +117,15 @@ namespace MileRex.Data.DataChannelSubItem
         /// </summary>
         public short selectedIndex = -1;   //图形的型号
         public string selectedSn = "-1";//图形SN号
+        public struct CHARTARRAY
+        {
+            public short chart_id;
+            public string chart_name;
+            public string chart_no;
+            public short point_no;
+            public short X;
+            public short Y;
+        }
         /// <summary>
         /// Fixed at CHART_POINT_LEN entries, so a shape can store at most 100 data points.
         /// </summary>
@@ -131,7 +141,18 @@ namespace MileRex.Data.DataChannelSubItem
         public short[] modifyAction = new short[2];		//修改点, 做什么操作
         public short[] countChart = new short[CHART_MAX];	//保存各种图像的数目
         public Dictionary<string, ChartInfo> chartInfoDic = new Dictionary<string, ChartInfo>();
+        public List<ChartInfo> deleteChartInfo = new List<ChartInfo>();
         public string sn = "-1";
+        public struct DLL_CHART
+        {
+            public short sn;
+            public short[] x1;
+            public short[] y1;
+            public short[] x2;
+            public short[] y2;
+            public short item_no;
+            public short chart_id;
+        }
         /// <summary>
         /// Sized to one so a single chart is handed over per move or draw call.
         /// </summary>
@@ -145,11 +166,40 @@ namespace MileRex.Data.DataChannelSubItem
         public bool dllMovefilled;//图形是否填充
         public bool flag_alternationWithDLL = true;//是否颠覆与DLL图像采用绘制方式，ture：采用Native，false:采用DLL
         public LAYER_PARAM chartParam;
+
+        /// <summary>
+        /// Where the IR image of a combined IR/CCD file lies on its CCD picture, filled by
+        /// GetSATplusCCDOverLayInfo.
+        /// </summary>
+        [Serializable]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+        public struct CCDType
+        {
+            public uint mode;           //5: 一体机全景图
+            public uint ImgW;
+            public uint ImgH;
+            public uint length;         //图像数据的字节数
+            public uint Alpha;          //融合透明度
+            public uint overLayCol;     //红外图像在CCD图像上的位置
+            public uint overLayRow;
+        }
+        public CCDType ccdType;
+        /// <summary>
+        /// Indexed by chart kind; slot 0 is left null by the constructor.
+        /// </summary>
+        public string[] chartName = new string[7];
+
         /// <summary>
         /// 构造函数
         /// </summary>
         public DataGraph()
         {
+            chartName[1] = "P";
+            chartName[2] = "L";
+            chartName[3] = "C";
+            chartName[4] = "R";
+            chartName[5] = "Pol";
+            chartName[6] = "Cur";
             this.lastMouseEnvent = "NA";
         }
 

@@ -4,20 +4,17 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using cn_Report.UserControls;
 using MileRex.UserControls;
 using MileRex.Report.UserControls;
 using MileRex.Report.Data;
 using System.Runtime.InteropServices;
 using MileRex.Business;
-using MileRex.UserControls.Report.Component;
 using System.ComponentModel;
 using System.Linq;
 using MileRex.Component;
-using MileRex.Report.Component.DGVCell;
-using norlanor.utilities;
 using MileRex.FrameWork;
 using MileRex.Analysis;
+using MileRex.ReportView;
 
 namespace MileRex.Report.Component
 {
@@ -281,7 +278,7 @@ namespace MileRex.Report.Component
                     iCurrentSelectedMergeIndex = iMergeIndex;
                     dgvMergeData dgvMD = dgvMD_list[iMergeIndex];
 
-                    Rectangle rect = calcRectangleInDGVWithdgvMergeData(this, dgvMD);
+                    System.Drawing.Rectangle rect = calcRectangleInDGVWithdgvMergeData(this, dgvMD);
                     // The editor is made slightly smaller than the block so the block's right and
                     // bottom grid lines stay visible.
                     rect.Size = new Size(rect.Width - 2, rect.Height - 1);
@@ -997,15 +994,15 @@ namespace MileRex.Report.Component
         /// <param name="dgv"></param>
         /// <param name="dgvMD"></param>
         /// <returns></returns>
-        public Rectangle calcRectangleInDGVWithdgvMergeData(DataGridView dgv, dgvMergeData dgvMD)
+        public System.Drawing.Rectangle calcRectangleInDGVWithdgvMergeData(DataGridView dgv, dgvMergeData dgvMD)
         {
-            Rectangle result = Rectangle.Empty;
+            System.Drawing.Rectangle result = System.Drawing.Rectangle.Empty;
 
             // The block spans from the display rectangle of its first cell to that of its last
             // cell. Example: a first cell at (10,20) and a last cell at (110,40) that is 50×20
             // give width 150 and height 40.
-            Rectangle exLeftUpCR = dgv.GetCellDisplayRectangle(dgvMD.topCol, dgvMD.leftRow, false);
-            Rectangle exRightDownCR = dgv.GetCellDisplayRectangle(dgvMD.bottomCol, dgvMD.rightRow, false);
+            System.Drawing.Rectangle exLeftUpCR = dgv.GetCellDisplayRectangle(dgvMD.topCol, dgvMD.leftRow, false);
+            System.Drawing.Rectangle exRightDownCR = dgv.GetCellDisplayRectangle(dgvMD.bottomCol, dgvMD.rightRow, false);
 
             result.X = exLeftUpCR.X;
             result.Y = exLeftUpCR.Y;
@@ -1724,15 +1721,15 @@ namespace MileRex.Report.Component
                         {
                             StringFormat aStringFormat = StringFormat.GenericDefault;
 
-                            Rectangle aMergeRectangle = calcRectangleInDGVWithdgvMergeData(dgv, dgvMD);
+                            System.Drawing.Rectangle aMergeRectangle = calcRectangleInDGVWithdgvMergeData(dgv, dgvMD);
                             if (dgvMD.bSelected)
                             {
                                 using (SolidBrush fillBrush = new SolidBrush(dgv.DefaultCellStyle.SelectionBackColor))
                                 {
-                                    Rectangle cR = e.CellBounds;
+                                    System.Drawing.Rectangle cR = e.CellBounds;
                                     // The extra pixel of height covers the gap left by the raised
                                     // cell border when a block is shown as selected.
-                                    Rectangle fillR = new Rectangle(cR.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height + 1);
+                                    System.Drawing.Rectangle fillR = new System.Drawing.Rectangle(cR.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height + 1);
                                     e.Graphics.FillRectangle(fillBrush, fillR);
                                 }
                             }

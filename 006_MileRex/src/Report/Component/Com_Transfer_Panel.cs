@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using MileRex;
 using MileRex.Report.Data;
-using MileRex.Functions;
 using System.Security.Permissions;
 using System.Security;
 
@@ -14,14 +13,10 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
-using MileRex.Report.Import;
 using MileRex.Report.UserControls;
-using MileRex.Report.Layout;
 
 using MileRex.Data;
 using MileRex.DataAccess;
-using MileRex.DataProcess;
-using MileRex.DataProcess.Equipment;
 using MileRex.Report.Component;
 using MileRex.UserControls;
 

@@ -837,7 +837,7 @@ namespace MileRex.Report.ReportFunction
         {
             switch (dgv.dataGridView.e_gridViewVersion)
             {
-                case Report.Data.E_DataTempGridViewVersion.V1_0:
+                case E_GridViewVersion.V1:
                     creatFreeDataGridViewV1(dgv);
                     break;
                 default:

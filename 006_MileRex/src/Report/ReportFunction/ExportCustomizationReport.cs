@@ -9,10 +9,6 @@ using WordProcess = Microsoft.Office.Interop.Word;
 using MileRex.Report;
 using MileRex.Report.Component;
 using MileRex.Report.UserControls;
-using MileRex.Report.SubFunction;
-using MileRex.Visual.Analysis;
-using MileRex.Visual.Trend;
-using MileRex.Arithmetic.SubJudge;
 using MileRex.Data;
 
 namespace MileRex.Report.ReportFunction
@@ -752,6 +748,33 @@ namespace MileRex.Report.ReportFunction
                 System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
+        /// <summary>
+        /// Adds a page table at the end of the document: 21 rows of 3 columns (the cells
+        /// getAssignCell hands out), outer and inner borders drawn in the given style.
+        /// </summary>
+        public WordProcess.Table creatManageTable(WordProcess.WdLineStyle lineStyle)
+        {
+            object oUnit = WordProcess.WdUnits.wdStory;
+            object oExten = WordProcess.WdMovementType.wdMove;
+            oWord.Selection.EndKey(ref oUnit, ref oExten);
+            WordProcess.Table newTable = oDoc.Tables.Add(oWord.Selection.Range, 21, 3, ref oMissing, ref oMissing);
+            newTable.Borders.OutsideLineStyle = lineStyle;
+            newTable.Borders.InsideLineStyle = lineStyle;
+            return newTable;
+        }
+
+        /// <summary>
+        /// The next page table starts on a new page.
+        /// </summary>
+        private void PageBreak()
+        {
+            object oUnit = WordProcess.WdUnits.wdStory;
+            object oExten = WordProcess.WdMovementType.wdMove;
+            oWord.Selection.EndKey(ref oUnit, ref oExten);
+            object oPageBreak = WordProcess.WdBreakType.wdPageBreak;
+            oWord.Selection.InsertBreak(ref oPageBreak);
+        }
+
         private string clewTextStart(int pageIndex)
         {
             return fm.languageFun.GetCodeText("C066") + pageIndex.ToString();

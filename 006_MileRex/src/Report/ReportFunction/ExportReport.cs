@@ -606,7 +606,7 @@ namespace MileRex.Report.ReportFunction
                 }
             }
             itemIndex = 0;
-            foreach (FormTrend fTrend in wordPannel.dataTemplatePage.manageObjList.list_fTrend)
+            foreach (MileRex.FormTrend fTrend in wordPannel.dataTemplatePage.manageObjList.list_fTrend)
             {
                 str_fileName = getImageFileName();
                 itemIndex++;
@@ -970,7 +970,7 @@ namespace MileRex.Report.ReportFunction
         {
 
             #region
-            tARROWSTRUCT as1;
+            MileRex.Business.CreatPDF.tARROWSTRUCT as1;
             as1.fTheta = 10.1f;
             as1.nWidth = 8;
 

@@ -575,6 +575,17 @@ namespace MileRex.Report.ReportFunction
 
        
         /// <summary>
+        /// A framed one-cell table at the cursor, as wide as InsertTable's four columns, to hold a
+        /// chart.
+        /// </summary>
+        public void insertTable1()
+        {
+            Word.Table newTable = oDoc.Tables.Add(oWordApplic.Selection.Range, 1, 1, ref missing, ref missing);
+            newTable.Borders.OutsideLineStyle = Word.WdLineStyle.wdLineStyleSingle;
+            newTable.Columns[1].Width = 420;
+        }
+
+        /// <summary>
         /// Same top layout as InsertTable, with 27 rows. Rows 16–27 are each merged into one
         /// full-width cell, with sections for remarks, distribution and histogram.
         /// </summary>

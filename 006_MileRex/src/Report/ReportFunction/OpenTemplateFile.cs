@@ -10,39 +10,21 @@ using System.Windows.Forms;
 using System.Xml;
 using MileRex.Business;
 using MileRex.Data;
-using MileRex.DataProcess;
 using MileRex.Report.Component;
 using MileRex.Report.Data;
-using MileRex.Report.Report.Data;
-using MileRex.Report.Report.Report.Component;
-using MileRex.Report.Report.ReportFunction;
-using MileRex.Report.UserControls;
-using MileRex.Report.UserControls.UserC_Channel;
-using MileRex.Wizard;
-using ChannelMode = MileRex.Report.ChannelMode;
 using MileRex.Report.Data;
-using MileRex.Report.FormChannel;
+using MileRex.Report.Component;
+using MileRex.Report.ReportFunction;
+using MileRex.Report.UserControls;
+using ChannelMode = MileRex.ChannelMode;
+using MileRex.Report.Data;
 using MileRex.Report.Business;
-using MileRex.Report.UserControls.UserC_DataSumary;
-using MileRex.DataProcess.Operate;
 using MileRex.DataAccess;
 using MileRex.UserControls;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.Report.Business.Vizard;
-using MileRex.Report.Component.UserC_Report;
 using MileRex.FrameWork;
 using MileRex.Component;
-using MileRex.Report.UserControls.UserC_Template;
-using MileRex.Wizard.Interface;
-using MileRex.Report.Data.NotSerialize;
-using MileRex.Report.FormTrend;
-using MileRex.Report.UserControls.UserC_Common;
-using MileRex.Report.UserControls.UserC_Trend;
-using MileRex.DataProcess.Data;
-using MileRex.Data.Record;
-using MileRex.CaseDiagnosis.Data;
 using MileRex.Data.DataChannelSubItem;
-using MileRex.Report.UserControls.UserC_DataSumary.UserC_ChannelSummary;
 
 namespace MileRex.Report.ReportFunction
 {
@@ -270,7 +252,7 @@ namespace MileRex.Report.ReportFunction
                     this.initDataFormMainConfig(dfmConfig);
                     //依据表的方式进行创建
                     UC_template1 = this.createTemplate(templateParam, i);
-                    if (templateParam.type == AddReportType.New_Create_IR_Merge)
+                    if (templateParam.type == TemplateType.New_Create_IR_Merge)
                     {
                         flag_creatTemplate = true;
                     }
@@ -394,7 +376,7 @@ namespace MileRex.Report.ReportFunction
                     this.initDataFormMainConfig(dfmConfig);
                     //依据表的方式进行创建
                     UC_template1 = this.createTemplate(templateParam, i);
-                    if (templateParam.type == AddReportType.New_Create_IR_Merge)
+                    if (templateParam.type == TemplateType.New_Create_IR_Merge)
                     {
                         flag_creatTemplate = true;
                     }
@@ -618,7 +600,7 @@ namespace MileRex.Report.ReportFunction
             }
             else
             {
-                if (templateParam.type == AddReportType.New_Create_IR_Merge)
+                if (templateParam.type == TemplateType.New_Create_IR_Merge)
                 {
                     UC_template = fm.openInterfaceFun.createTemplate(templateParam.templatePath, flagAddState);
                 }

@@ -3,18 +3,15 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using Drabevo.COM;
 using System.Security.Permissions;
 using System.Security;
 using System.Management;
 using System.Collections;
 using System.Resources;
-using Utility;
 using MileRex.Report.UserControls;
 
 using MileRex.Data;
 using MileRex.DataAccess;
-using MileRex.DataProcess;
 using MileRex.Report.Data;
 using MileRex.UserControls;
 
@@ -659,7 +656,7 @@ namespace MileRex.Report.ReportFunction
         {
             // Layer renames reach the template tables only in report mode, and never in analysis
             // app mode.
-            if (fm.dfm.m_appMode == AppMode.Analysis)
+            if (fm.dfm.m_appMode == ApplicationMode.Analysis)
             {
                 return;
             }

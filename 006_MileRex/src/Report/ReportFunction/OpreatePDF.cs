@@ -9,7 +9,6 @@ namespace MileRex.Report.ReportFunction
     using MileRex.Report.Component;
     using MileRex.Report.Data;
     using MileRex.Report.UserControls;
-    using MileRex.Report.UserControls.Trend;
     using MileRex.Business;
     using MileRex.UserControls;
     using MileRex.UserControls.Trend;
@@ -157,14 +156,14 @@ namespace MileRex.Report.ReportFunction
                     // The capture places the window image on the clipboard, and the next call
                     // reads it back. The two calls must stay in this order and must not be
                     // separated by other clipboard use.
-                    FrameWork.FrameWork.CaptureWindow(trend.UC_C_trend.com_3DIrImage.Handle);
-                    bmp = FrameWork.FrameWork.getClipboardImage();
+                    FrameWork.CaptureWindow(trend.UC_C_trend.com_3DIrImage.Handle);
+                    bmp = FrameWork.getClipboardImage();
                     height -= UserC_3D_Twirling.H_Control;
                 }
                 else
                 {
-                    bmp = FrameWork.FrameWork.CaptureWindow(trend.UC_C_trend.Handle);
-                    bmp = FrameWork.FrameWork.getClipboardImage();
+                    bmp = FrameWork.CaptureWindow(trend.UC_C_trend.Handle);
+                    bmp = FrameWork.getClipboardImage();
                 }
                 if (bmp != null)
                 {
@@ -194,8 +193,8 @@ namespace MileRex.Report.ReportFunction
             {
                 // The arrow is captured only to confirm it renders. The PDF itself gets a vector
                 // line drawn between the converted start and end points.
-                FrameWork.FrameWork.CaptureWindow(obj2.Handle);
-                bmp = FrameWork.FrameWork.getClipboardImage();
+                FrameWork.CaptureWindow(obj2.Handle);
+                bmp = FrameWork.getClipboardImage();
                 if (bmp != null)
                 {
                     Point lineStartP = obj2.dataVercotrUC.dataArrowLine.lineStartP;
@@ -217,7 +216,7 @@ namespace MileRex.Report.ReportFunction
                     float num10 = (float)point8.X;
                     float num11 = (float)point8.Y;
                     this.writer.DirectContent.LineTo(num10, num11);
-                    this.writer.DirectContent.SetColorStroke(BaseColor.BLACK);
+                    this.writer.DirectContent.SetColorStroke(BaseColor.Black);
                     this.writer.DirectContent.Stroke();
                     num = 1;
                 }
@@ -561,7 +560,7 @@ namespace MileRex.Report.ReportFunction
                         numArray2[0] = r.Width;
                         table2.AddCell(cell2);
                         table2.SetWidths(numArray2);
-                        Business.MyTableEvent event3 = new Business.MyTableEvent();
+                        MyTableEvent event3 = new MyTableEvent();
                         table2.TableEvent = event3;
                         table2.TotalWidth = r.Width * this.zoomFactor.X_zoom;
                         this.writer.DirectContent.SaveState();
@@ -907,7 +906,7 @@ namespace MileRex.Report.ReportFunction
             // The copy is taken before any rotation, so Rotate works on a fresh rectangle rather
             // than the one built from the template.
             pageSize = new iTextSharp.text.Rectangle(pageSize);
-            if (pageParameter.pageState == ReportPageParameter.PageState.S_Landscape)
+            if (pageParameter.pageState == PageState.Horizontal)
             {
                 pageSize = pageSize.Rotate();
             }
@@ -959,7 +958,8 @@ namespace MileRex.Report.ReportFunction
                 {
                     // The bitmap is first converted to an iText image in BMP format, so the images
                     // carry no lossy compression.
-                    iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(bmp, ImageFormat.Bmp);
+                    MemoryStream bmpBytes = new MemoryStream(); bmp.Save(bmpBytes, ImageFormat.Bmp);
+                    iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(bmpBytes.ToArray());
                     System.Drawing.Point point = this.convertLocation(bmp.Size, location);
                     image.SetAbsolutePosition((float)point.X, (float)point.Y);
                     image.ScaleAbsolute(bmp.Width * this.zoomFactor.X_zoom, bmp.Height * this.zoomFactor.Y_zoom);
@@ -982,7 +982,8 @@ namespace MileRex.Report.ReportFunction
             {
                 try
                 {
-                    iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(bmp, ImageFormat.Bmp);
+                    MemoryStream bmpBytes = new MemoryStream(); bmp.Save(bmpBytes, ImageFormat.Bmp);
+                    iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(bmpBytes.ToArray());
                     System.Drawing.Point point = this.convertLocation(bmp.Size, location);
                     image.SetAbsolutePosition((float)point.X, (float)point.Y);
                     image.ScaleAbsolute(bmp.Width * this.zoomFactor.X_zoom, bmp.Height * this.zoomFactor.Y_zoom);
@@ -991,7 +992,7 @@ namespace MileRex.Report.ReportFunction
                     float x = point.X + (this.zoomFactor.X_zoom * bmp.Width);
                     float y = point.Y + (this.zoomFactor.Y_zoom * bmp.Height);
                     this.writer.DirectContent.LineTo(x, y);
-                    this.writer.DirectContent.SetColorStroke(BaseColor.BLACK);
+                    this.writer.DirectContent.SetColorStroke(BaseColor.Black);
                     this.writer.DirectContent.Stroke();
                 }
                 catch (DocumentException exception)

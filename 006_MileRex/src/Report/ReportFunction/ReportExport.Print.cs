@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Media;
     
 using System.Drawing;
 using System.Drawing.Printing;
@@ -9,12 +8,9 @@ using System.Drawing.Imaging;
 using System.Data;
 
 using MileRex;
-using MileRex.Global;
-using MileRex.FrameWork.Exceptions;
 using MileRex.Data;
 using MileRex.Report;
 using MileRex.Report.Component;
-using MileRex.Report.ReportPrint;
 using MileRex.UserControls;
 using MileRex.FrameWork;
 

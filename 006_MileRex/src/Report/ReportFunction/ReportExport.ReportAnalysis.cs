@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using MileRex;
-using MileRex.FrameWork.Exceptions;
 using MileRex.Data;
 using MileRex.Report;
 using MileRex.Report.Component;
-using MileRex.Report.ReportPrint;
 using MileRex.UserControls;
 using MileRex.UserControls.Trend;
-using MileRex.UserControls.SelectControl2;
-using MileRex.Data.ChannelData;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.FrameWork;
 

@@ -9,8 +9,6 @@ using MileRex.UserControls;
 using MileRex.Report.Component;
 using System.Drawing.Imaging;
 using MileRex.UserControls.Trend;
-using MileRex.UserControls.FormStyle;
-using MileRex.FrameWork.FrameStyle;
 using MileRex.FrameWork;
 using MileRex.Data;
 using System.Drawing.Drawing2D;

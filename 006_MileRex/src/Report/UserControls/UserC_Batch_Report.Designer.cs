@@ -11,7 +11,7 @@ namespace MileRex.Report.UserControls
         public System.Windows.Forms.RadioButton radioButton_moreTemplate_L0846;
         public System.Windows.Forms.Button button_Breast_L0220;
         public System.Windows.Forms.GroupBox groupBox_batchStyle_L0842;
-        private Component.Com_TextBox com_TextBox_templatePath_L0895;
+        private MileRex.Component.Com_TextBox com_TextBox_templatePath_L0895;
         private System.Windows.Forms.Label label_TemplatesFolder_L0843;
         private System.Windows.Forms.Label label_TemplatesList_L0844;
         public System.Windows.Forms.Button button_saveReport_L0405;
@@ -21,7 +21,7 @@ namespace MileRex.Report.UserControls
         private System.Windows.Forms.Panel panel_tempLate_path;
         private System.Windows.Forms.Panel panel_tempLate;
         private System.Windows.Forms.Panel panel_batchReprotSet;
-        public Component.ListView_File listView_files;
+        public MileRex.Component.ListView_File listView_files;
         public System.Windows.Forms.ColumnHeader columnHeader_fileName;
         public System.Windows.Forms.ColumnHeader columnHeader_size;
         public System.Windows.Forms.ColumnHeader columnHeader_framCount;
@@ -251,7 +251,7 @@ namespace MileRex.Report.UserControls
             this.com_TextBox_templatePath_L0895.Activation_max_min = false;
             this.com_TextBox_templatePath_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_templatePath_L0895.DataType = MileRex.NumberType.FilePath;
+            this.com_TextBox_templatePath_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_templatePath_L0895.DataTypeLimit = false;
             this.com_TextBox_templatePath_L0895.ErrTips = "输入文件路径有误!";
             this.com_TextBox_templatePath_L0895.Location = new System.Drawing.Point(5, 17);

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using MileRex.Business;
 using MileRex.Component;
 using MileRex.Data;
-using MileRex.OperateXml;
 using MileRex.Properties;
 using MileRex.Report;
-using MileRex.RunSystem;
 using MileRex.UserControls.Vidzard;
 using MileRex.Language;
 using MileRex.UserControls.FileExplorer;
@@ -182,11 +180,11 @@ namespace MileRex.Report.UserControls
                 // it.
                 if (this.radioButton_Image_L20032.Checked)
                 {
-                    fm.dfm.data_System_Report.reportDataStyle = Data.ReportDataAssignStyle.FileData;
+                    fm.dfm.data_System_Report.reportDataStyle = ReportDataAssignStyle.FileData;
                 }
                 else if (this.radioButton_template_L20033.Checked)
                 {
-                    fm.dfm.data_System_Report.reportDataStyle = Data.ReportDataAssignStyle.CopyMemory;
+                    fm.dfm.data_System_Report.reportDataStyle = ReportDataAssignStyle.CopyMemory;
                 }
                 initBatchReportData();
 
@@ -474,19 +472,19 @@ namespace MileRex.Report.UserControls
             try
             {
                 string tempPath = Settings.Default.open_BatchReport_path;
-                // Only the Current agent picks a folder by UI language; Traditional and Simplified
+                // Only the SAT agent picks a folder by UI language; Traditional and Simplified
                 // Chinese each have their own.
-                if (string.IsNullOrEmpty(tempPath) && fm.dfm.systemAgent == AgentType.Current)
+                if (string.IsNullOrEmpty(tempPath) && fm.dfm.systemAgent == AGENT.SAT)
                 {
-                    LANGUAGE language = fm.dfm.systempLanguage;
+                    DataCommon.LANGUAGE language = fm.dfm.systempLanguage;
                     switch (language)
                     {
-                        case LANGUAGE.CHT:
+                        case DataCommon.LANGUAGE.CHT:
                             {
                                 tempPath = fm.dfm.filePathSystem.systemIRFileCHT;
                                 break;
                             }
-                        case LANGUAGE.CHN:
+                        case DataCommon.LANGUAGE.CHN:
                             {
                                 tempPath = fm.dfm.filePathSystem.systemIRFileCHN;
                                 break;
@@ -498,7 +496,7 @@ namespace MileRex.Report.UserControls
                             }
                     }
                 }
-                else if (string.IsNullOrEmpty(tempPath) && fm.dfm.systemAgent != AgentType.Current)
+                else if (string.IsNullOrEmpty(tempPath) && fm.dfm.systemAgent != AGENT.SAT)
                 {
                     tempPath = fm.dfm.filePathSystem.systemIRFile;
                 }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MileRex.Function;
-using MileRex.Theme;
 
 namespace MileRex.UserControls.About
 {

@@ -217,7 +217,7 @@ namespace MileRex.UserControls.FileExplorer
             // com_TextBox_path_L0895
             // 
             this.com_TextBox_path_L0895.Activation_max_min = false;
-            this.com_TextBox_path_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_path_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_path_L0895.DataTypeLimit = false;
             this.com_TextBox_path_L0895.ErrTips = "保存文件路径错误！";
             this.com_TextBox_path_L0895.Location = new System.Drawing.Point(386, 69);

@@ -185,10 +185,10 @@ namespace MileRex.UserControls.FileExplorer
 
                 // In file mode only SAR lists are screened. Ticked image files go on to conversion
                 // as they are.
-                MileRex.FrameWork.OpenFileFilter cur_FilterNotRadioBtnLink = ConvertExplorer.fOpenFile.UC_listView_files.listView_files.cur_FileFilter;
-                if (cur_FilterNotRadioBtnLink == MileRex.FrameWork.OpenFileFilter.SAR_SAZ)
+                OpenFileFilter cur_FilterNotRadioBtnLink = ConvertExplorer.fOpenFile.UC_listView_files.listView_files.cur_FileFilter;
+                if (cur_FilterNotRadioBtnLink == OpenFileFilter.SAR_SAZ)
                 {
-                    files = this.checkFile(MileRex.FrameWork.OpenFileFilter.SAR_SAZ, files);
+                    files = this.checkFile(OpenFileFilter.SAR_SAZ, files);
                 }
             }
             else
@@ -220,20 +220,20 @@ namespace MileRex.UserControls.FileExplorer
                         bmps.CopyTo(files, 0);
                         jpgs.CopyTo(files, bmps.Length);
                         ccds.CopyTo(files, bmps.Length + jpgs.Length);
-                        files = this.checkFile(MileRex.FrameWork.OpenFileFilter.CCD_JPG_BMP, files);
+                        files = this.checkFile(OpenFileFilter.CCD_JPG_BMP, files);
                         break;
                     case OpenFileFilter.IR_BMP_JPG:
                         files = new string[bmps.Length + jpgs.Length + sats.Length];
                         bmps.CopyTo(files, 0);
                         jpgs.CopyTo(files, bmps.Length);
                         sats.CopyTo(files, bmps.Length + jpgs.Length);
-                        files = this.checkFile(MileRex.FrameWork.OpenFileFilter.IR_BMP_JPG, files);
+                        files = this.checkFile(OpenFileFilter.IR_BMP_JPG, files);
                         break;
 
                     case OpenFileFilter.SAR_SAZ:
                         // SAR files are screened before copying, so the array is sized to the
                         // files that passed.
-                        sars = this.checkFile(MileRex.FrameWork.OpenFileFilter.SAR_SAZ, sars);
+                        sars = this.checkFile(OpenFileFilter.SAR_SAZ, sars);
                         files = new string[sars.Length];
                         sars.CopyTo(files, 0);
                         break;
@@ -252,17 +252,17 @@ namespace MileRex.UserControls.FileExplorer
         /// Returns a new array in input order, holding only the files that pass for the given
         /// filter and the current combo choice. An empty input gives an empty array.
         /// </summary>
-        public string[] checkFile(MileRex.FrameWork.OpenFileFilter openFileFilter, string[] files)
+        public string[] checkFile(OpenFileFilter openFileFilter, string[] files)
         {
             List<string> newFiles = new List<string>();
             // Requires a combo selection. SetConvertItem leaves one only for the four listed
             // filters.
             FileType selectType = (FileType)((EnumItem)this.comboBox_convertType.SelectedItem).obj;
-            MileRex.FrameWork.ChannelMode mode;
+            MileRex.ChannelMode mode;
             int iFrameCount;
             foreach (string f in files)
             {
-                mode = (MileRex.FrameWork.ChannelMode)MileRex.FrameWork.FrameWork.GetFileChannelType(f);
+                mode = (MileRex.ChannelMode)MileRex.FrameWork.FrameWork.GetFileChannelType(f);
 
                 switch (openFileFilter)
                 {
@@ -282,9 +282,9 @@ namespace MileRex.UserControls.FileExplorer
                         // the warning in Apply.
                         if (iFrameCount > 1)
                         {
-                            if (mode == MileRex.FrameWork.ChannelMode.D_From_IDE_D
-                                || mode ==MileRex.FrameWork.ChannelMode.S_AD_From_IDE_D
-                                || mode == MileRex.FrameWork.ChannelMode.S_AD_From_IDE_H264_Video)
+                            if (mode == MileRex.ChannelMode.D_From_IDE_D
+                                || mode ==MileRex.ChannelMode.S_AD_From_IDE_D
+                                || mode == MileRex.ChannelMode.S_AD_From_IDE_H264_Video)
                             {
                                 newFiles.Add(f);
                             }

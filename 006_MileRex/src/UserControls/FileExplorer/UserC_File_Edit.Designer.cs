@@ -305,7 +305,7 @@ namespace MileRex.UserControls.FileExplorer
             // 
             this.numUD_op_fileCut_indexStart.Amplification = 1;
             this.numUD_op_fileCut_indexStart.IsTempParameter = false;
-            this.numUD_op_fileCut_indexStart.LengthType = MileRex.Component.LengthStandard.Null;
+            this.numUD_op_fileCut_indexStart.LengthType = LengthStandard.Null;
             this.numUD_op_fileCut_indexStart.Location = new System.Drawing.Point(159, 36);
             this.numUD_op_fileCut_indexStart.Maximum = new decimal(new int[] {
             9999999,
@@ -326,13 +326,13 @@ namespace MileRex.UserControls.FileExplorer
             0,
             0,
             0});
-            this.numUD_op_fileCut_indexStart.ValueType = MileRex.Component.TemperatureStandard.Null;
+            this.numUD_op_fileCut_indexStart.ValueType = TemperatureStandard.Null;
             // 
             // numUD_op_fileCut_indexEnd
             // 
             this.numUD_op_fileCut_indexEnd.Amplification = 1;
             this.numUD_op_fileCut_indexEnd.IsTempParameter = false;
-            this.numUD_op_fileCut_indexEnd.LengthType = MileRex.Component.LengthStandard.Null;
+            this.numUD_op_fileCut_indexEnd.LengthType = LengthStandard.Null;
             this.numUD_op_fileCut_indexEnd.Location = new System.Drawing.Point(243, 37);
             this.numUD_op_fileCut_indexEnd.Maximum = new decimal(new int[] {
             999999,
@@ -353,12 +353,12 @@ namespace MileRex.UserControls.FileExplorer
             0,
             0,
             0});
-            this.numUD_op_fileCut_indexEnd.ValueType = MileRex.Component.TemperatureStandard.Null;
+            this.numUD_op_fileCut_indexEnd.ValueType = TemperatureStandard.Null;
             // 
             // com_TextBox_savePath_L0895
             // 
             this.com_TextBox_savePath_L0895.Activation_max_min = false;
-            this.com_TextBox_savePath_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_savePath_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_savePath_L0895.DataTypeLimit = false;
             this.com_TextBox_savePath_L0895.ErrTips = "保存文件路径错误";
             this.com_TextBox_savePath_L0895.Location = new System.Drawing.Point(464, 161);

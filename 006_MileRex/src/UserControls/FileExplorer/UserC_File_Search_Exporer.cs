@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using MileRex.Data;
 using MileRex.UserControls.OpenFile;
-using MileRex.Component.MeToolStripMenuItems;
-using MileRex.Function;
 
 namespace MileRex.UserControls.FileExplorer
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using MileRex.Data;
 using MileRex.Business;
-using MileRex.Business.QF;
 using MileRex.Component;
 
 namespace MileRex.UserControls.FileExplorer

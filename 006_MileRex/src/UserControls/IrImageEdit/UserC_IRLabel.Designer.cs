@@ -7,7 +7,6 @@ using MileRex.Component;
 using MileRex.Data;
 using MileRex.Data.DataChannelSubItem;
 using MileRex.FrameWork;
-using MileRex.Language_International;
 using MileRex.UserControls.UserC_Channel;
 
 namespace MileRex.UserControls.IrImageEdit

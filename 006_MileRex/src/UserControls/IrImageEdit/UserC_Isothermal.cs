@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 
-using MileRex.Channel;
 using MileRex.Component;
 using MileRex.Data;
 using MileRex;
@@ -19,7 +18,7 @@ namespace MileRex.UserControls.IrImageEdit
         private FormMain _fm;  //公共操作管理对象  
         private FormIRSetting _fIrSet;
         private UserC_IR_SubWin UC_IR_subwin;
-        public DataChannelSubItem.DataIsotherm temp_DataIsotherm;
+        public MileRex.Data.DataChannelSubItem.DataIsotherm temp_DataIsotherm;
 
         public bool flag_SystemSet;
         public bool flagReSetIsothermal = true;
@@ -268,8 +267,8 @@ namespace MileRex.UserControls.IrImageEdit
             {
                 // In system mode temp_DataIsotherm must be a Data_System_Isotherm, or this cast
                 // throws InvalidCastException.
-                float maxF = ((DataSystemSubItem.Data_System_Isotherm)temp_DataIsotherm).temp_MaxScale;
-                float minF = ((DataSystemSubItem.Data_System_Isotherm)temp_DataIsotherm).temp_MinScale;
+                float maxF = ((MileRex.Data.DataSystemSubItem.Data_System_Isotherm)temp_DataIsotherm).temp_MaxScale;
+                float minF = ((MileRex.Data.DataSystemSubItem.Data_System_Isotherm)temp_DataIsotherm).temp_MinScale;
                 maxMinTemp1 = new float[] { maxF, minF };
             }
             // These must be set before the loop below, since checkMaxMinTemp and GetRect read
@@ -527,7 +526,7 @@ namespace MileRex.UserControls.IrImageEdit
             bool isIsoth = false;
             // When isSave is true the edited copy is drawn; otherwise the channel's stored set is
             // drawn.
-            DataChannelSubItem.DataIsotherm dIsioth = isSave ? temp_DataIsotherm.CopyTo() : UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
+            MileRex.Data.DataChannelSubItem.DataIsotherm dIsioth = isSave ? temp_DataIsotherm.CopyTo() : UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
             bmp = fIrSet.UC_Image_adjust.UC_adjust_distribution.changePaletteState(bmp);
             int index = 0;
             foreach (ColorPice colorPice in dIsioth.colorPices)
@@ -600,7 +599,7 @@ namespace MileRex.UserControls.IrImageEdit
             {
                 bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
             }
-            DataChannelSubItem.DataIsotherm dIsioth = UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
+            MileRex.Data.DataChannelSubItem.DataIsotherm dIsioth = UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
 
 
             bmp = fIrSet.UC_Image_adjust.UC_adjust_distribution.changePaletteState(bmp);
@@ -688,7 +687,7 @@ namespace MileRex.UserControls.IrImageEdit
                 // With no data loaded yet, only the resized palette is returned.
                 return bmpOrginal;
             }
-            DataChannelSubItem.DataIsotherm dIsioth = isSave ? temp_DataIsotherm.CopyTo() : UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
+            MileRex.Data.DataChannelSubItem.DataIsotherm dIsioth = isSave ? temp_DataIsotherm.CopyTo() : UC_IR_subwin.dcl.IrSet_DataIsotherm.CopyTo();
             bmpOrginal = fIrSet.UC_Image_adjust.UC_adjust_distribution.changePaletteState(bmpOrginal);
             int index = 0;
             foreach (ColorPice colorPice in dIsioth.colorPices)

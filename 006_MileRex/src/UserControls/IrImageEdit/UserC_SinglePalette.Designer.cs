@@ -75,7 +75,7 @@ namespace MileRex.UserControls.IrImageEdit
         #endregion
         public System.Windows.Forms.PictureBox pictureBox_palette;
         private MileRex.Component.Com_Palette com_palette;
-        private Business.Palette palette;
+        private MileRex.Palette palette;
         private System.Windows.Forms.RadioButton radioButton_index;
     }
 }

@@ -1,5 +1,4 @@
 using MileRex.Data;
-using MileRex.Data.SelectData;
 using MileRex.FrameWork;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.Component;

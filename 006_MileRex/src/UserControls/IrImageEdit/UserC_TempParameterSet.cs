@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MileRex.Data;
-using MileRex.Data.SelectData;
 using MileRex.FrameWork;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.Component;
 using MileRex.UserControls.IrImageEdit;
 using MileRex.Data.DataChannelSubItem;
+using ADJUST_MODE = ImageAdjustMode;
 
 namespace MileRex.UserControls.IrImageEdit
 {

@@ -133,7 +133,7 @@ namespace MileRex.UserControls.IrImageEdit
             this.numericUpDown_Specific.Amplification = 1;
             this.numericUpDown_Specific.Enabled = false;
             this.numericUpDown_Specific.IsTempParameter = false;
-            this.numericUpDown_Specific.LengthType = MileRex.Component.LengthStandard.Null;
+            this.numericUpDown_Specific.LengthType = LengthStandard.Null;
             this.numericUpDown_Specific.Location = new System.Drawing.Point(56, 3);
             this.numericUpDown_Specific.Maximum = new decimal(new int[] {
             999999,
@@ -149,7 +149,7 @@ namespace MileRex.UserControls.IrImageEdit
             this.numericUpDown_Specific.Size = new System.Drawing.Size(83, 21);
             this.numericUpDown_Specific.Symbol = null;
             this.numericUpDown_Specific.TabIndex = 23;
-            this.numericUpDown_Specific.ValueType = MileRex.Component.TemperatureStandard.C;
+            this.numericUpDown_Specific.ValueType = TemperatureStandard.C;
             // 
             // com_Label_tempRangeSet_L0904_L0575
             // 
@@ -179,7 +179,7 @@ namespace MileRex.UserControls.IrImageEdit
             this.com_TextBox_dataloadPath_L0895.Activation_max_min = false;
             this.com_TextBox_dataloadPath_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_dataloadPath_L0895.DataType = MileRex.Component.NumberType.File;
+            this.com_TextBox_dataloadPath_L0895.DataType = NumberType.File;
             this.com_TextBox_dataloadPath_L0895.Enabled = false;
             this.com_TextBox_dataloadPath_L0895.ErrTips = "文件存在，请重新选择！";
             this.com_TextBox_dataloadPath_L0895.Location = new System.Drawing.Point(13, 39);

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.Component;
-using MileRex.Collect;
 
 namespace MileRex.UserControls.IrImageEdit
 {

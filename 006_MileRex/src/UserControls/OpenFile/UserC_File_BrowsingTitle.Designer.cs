@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.Component.Bean;
 using MileRex.Data;
 using MileRex.Properties;
-using MileRex.Tools;
 using MileRex.UserControls;
 using MileRex.UserControls.OpenFile;
-using MileRex.UserControls.SystemSetForm;
 using MileRex.WinShell;
 
 namespace MileRex.UserControls.OpenFile
@@ -206,7 +203,7 @@ namespace MileRex.UserControls.OpenFile
 				item.ImageScaling = ToolStripItemImageScaling.None;
 				if (fileView == (View)item.Tag)
 				{
-					item.Image = Resources.checkTrue;
+					item.Image = Properties.Resources.checkTrue;
 				}
 			}
 		}
@@ -266,7 +263,7 @@ namespace MileRex.UserControls.OpenFile
 				item.ImageScaling = ToolStripItemImageScaling.None;
 				if ((OpenFileFilter)item.Tag == openFileFilter)
 				{
-					item.Image = Resources.checkTrue;
+					item.Image = Properties.Resources.checkTrue;
 					Connection(item, openFileFilter);
 				}
 			}
@@ -275,73 +272,73 @@ namespace MileRex.UserControls.OpenFile
 				case OpenFileFilter.CCD_JPG_BMP:
 					if (fm.dfm.systemAgent == AGENT.TIR)
 					{
-						tspBtn_fileType_L0357.Image = Resources.CCD;
+						tspBtn_fileType_L0357.Image = Properties.Resources.CCD;
 					}
 					else
 					{
-						tspBtn_fileType_L0357.Image = Resources.CCD;
+						tspBtn_fileType_L0357.Image = Properties.Resources.CCD;
 					}
 					break;
 				case OpenFileFilter.IR_BMP_JPG:
-					tspBtn_fileType_L0357.Image = Resources.IRJPGBMP;
+					tspBtn_fileType_L0357.Image = Properties.Resources.IRJPGBMP;
 					break;
 				case OpenFileFilter.IRT_IRW_IRTX_IRWX:
-					tspBtn_fileType_L0357.Image = Resources.IRTIRW;
+					tspBtn_fileType_L0357.Image = Properties.Resources.IRTIRW;
 					break;
 				case OpenFileFilter.SAR_SAZ:
-					tspBtn_fileType_L0357.Image = Resources.SAR;
+					tspBtn_fileType_L0357.Image = Properties.Resources.SAR;
 					break;
 				case OpenFileFilter.SAT:
 					switch (fm.dfm.systemAgent)
 					{
 						case AGENT.UIR:
-							tspBtn_fileType_L0357.Image = Resources.TIR;
+							tspBtn_fileType_L0357.Image = Properties.Resources.TIR;
 							break;
 						case AGENT.TIR:
-							tspBtn_fileType_L0357.Image = Resources.TIR;
+							tspBtn_fileType_L0357.Image = Properties.Resources.TIR;
 							break;
 						case AGENT.ZALSAFEN:
-							tspBtn_fileType_L0357.Image = Resources.ZALSAFENType;
+							tspBtn_fileType_L0357.Image = Properties.Resources.ZALSAFENType;
 							break;
 						case AGENT.DEUMIR:
-							tspBtn_fileType_L0357.Image = Resources.IR;
+							tspBtn_fileType_L0357.Image = Properties.Resources.IR;
 							break;
 						case AGENT.CA:
-							tspBtn_fileType_L0357.Image = Resources.mir;
+							tspBtn_fileType_L0357.Image = Properties.Resources.mir;
 							break;
 						default:
-							tspBtn_fileType_L0357.Image = Resources.SAT;
+							tspBtn_fileType_L0357.Image = Properties.Resources.SAT;
 							break;
 					}
 					break;
 				case OpenFileFilter.SAT_SAR_JPG_BMP:
-					tspBtn_fileType_L0357.Image = Resources.IR;
+					tspBtn_fileType_L0357.Image = Properties.Resources.IR;
 					break;
 				case OpenFileFilter.MELVIRIX:
 					switch (fm.dfm.systemAgent)
 					{
 						case AGENT.UIR:
-							tspBtn_fileType_L0357.Image = Resources.TIRCCD;
+							tspBtn_fileType_L0357.Image = Properties.Resources.TIRCCD;
 							break;
 						case AGENT.TIR:
-							tspBtn_fileType_L0357.Image = Resources.TIRCCD;
+							tspBtn_fileType_L0357.Image = Properties.Resources.TIRCCD;
 							break;
 						case AGENT.DEUMIR:
-							tspBtn_fileType_L0357.Image = Resources.IRCCD;
+							tspBtn_fileType_L0357.Image = Properties.Resources.IRCCD;
 							break;
 						case AGENT.ZALSAFEN:
-							tspBtn_fileType_L0357.Image = Resources.ICICCD;
+							tspBtn_fileType_L0357.Image = Properties.Resources.ICICCD;
 							break;
 						case AGENT.CA:
-							tspBtn_fileType_L0357.Image = Resources.MIRCCD;
+							tspBtn_fileType_L0357.Image = Properties.Resources.MIRCCD;
 							break;
 						default:
-							tspBtn_fileType_L0357.Image = Resources.MELVIRIX;
+							tspBtn_fileType_L0357.Image = Properties.Resources.MELVIRIX;
 							break;
 					}
 					break;
 				case OpenFileFilter.MELVIRIX_SAR_JPG_BMP_IRT_IRW_IRTX_IRWX:
-					tspBtn_fileType_L0357.Image = Resources.IRALL;
+					tspBtn_fileType_L0357.Image = Properties.Resources.IRALL;
 					break;
 			}
 			if (Parent != null)
@@ -525,13 +522,13 @@ namespace MileRex.UserControls.OpenFile
 			tspBtn_View_L0873.AutoSize = false;
 			tspBtn_View_L0873.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			tspBtn_View_L0873.DropDownItems.AddRange(new ToolStripItem[] { tspMun_LargeIcon_L0874, tspMnu_Tile_L0877, tspMnu_SmallIcon_L0875, tspMun_Details_L0876 });
-			tspBtn_View_L0873.Image = Resources.Thumbnail;
+			tspBtn_View_L0873.Image = Properties.Resources.Thumbnail;
 			tspBtn_View_L0873.ImageTransparentColor = Color.Magenta;
 			tspBtn_View_L0873.Name = "tspBtn_View_L0873";
 			tspBtn_View_L0873.Size = new Size(50, 36);
 			tspBtn_View_L0873.Text = "缩略图";
 			tspBtn_View_L0873.ButtonClick += tspBtn_View_ButtonClick;
-			tspMun_LargeIcon_L0874.Image = Resources.checkTrue;
+			tspMun_LargeIcon_L0874.Image = Properties.Resources.checkTrue;
 			tspMun_LargeIcon_L0874.ImageScaling = ToolStripItemImageScaling.None;
 			tspMun_LargeIcon_L0874.Name = "tspMun_LargeIcon_L0874";
 			tspMun_LargeIcon_L0874.Size = new Size(124, 22);
@@ -553,7 +550,7 @@ namespace MileRex.UserControls.OpenFile
 			tspMun_Details_L0876.Click += tspMun_View_Click;
 			tspBtn_fileType_L0357.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			tspBtn_fileType_L0357.DropDownItems.AddRange(new ToolStripItem[] { ToolStripMenuItem_FileSAT_L0319, toolStripMenuItem_MELVIRIX_L0320, ToolStripMenuItem_FileSAR_L0322, ToolStripMenuItem_FileIRW_L0324, ToolStripMenuItem_FileBMPIR_L0321, ToolStripMenuItem_FileVisible_L0327, ToolStripMenuItem_FileIR_L0328, ToolStripMenuItem_FileIAll_L0329 });
-			tspBtn_fileType_L0357.Image = Resources.fileType;
+			tspBtn_fileType_L0357.Image = Properties.Resources.fileType;
 			tspBtn_fileType_L0357.ImageTransparentColor = Color.Magenta;
 			tspBtn_fileType_L0357.Name = "tspBtn_fileType_L0357";
 			tspBtn_fileType_L0357.Size = new Size(48, 36);
@@ -601,21 +598,21 @@ namespace MileRex.UserControls.OpenFile
 			ToolStripMenuItem_FileIAll_L0329.Text = "所有文件(*.*)";
 			ToolStripMenuItem_FileIAll_L0329.Click += ToolStripMenuItem_FileIAll_L0329_Click;
 			toolStripButton_Search_L0130.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			toolStripButton_Search_L0130.Image = Resources.find;
+			toolStripButton_Search_L0130.Image = Properties.Resources.find;
 			toolStripButton_Search_L0130.ImageTransparentColor = Color.Magenta;
 			toolStripButton_Search_L0130.Name = "toolStripButton_Search_L0130";
 			toolStripButton_Search_L0130.Size = new Size(36, 36);
 			toolStripButton_Search_L0130.Text = "toolStripButton1";
 			toolStripButton_Search_L0130.Click += toolStripButton_Switch_Click;
 			toolStripButton_openSet_L0119.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			toolStripButton_openSet_L0119.Image = Resources.VideoSet1;
+			toolStripButton_openSet_L0119.Image = Properties.Resources.VideoSet1;
 			toolStripButton_openSet_L0119.ImageTransparentColor = Color.Magenta;
 			toolStripButton_openSet_L0119.Name = "toolStripButton_openSet_L0119";
 			toolStripButton_openSet_L0119.Size = new Size(36, 36);
 			toolStripButton_openSet_L0119.Text = "打开文件设置";
 			toolStripButton_openSet_L0119.Click += toolStripButton_openSet_Click;
 			toolStripButton_updataThumbnail_L1098.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			toolStripButton_updataThumbnail_L1098.Image = Resources.refresh;
+			toolStripButton_updataThumbnail_L1098.Image = Properties.Resources.refresh;
 			toolStripButton_updataThumbnail_L1098.ImageTransparentColor = Color.Magenta;
 			toolStripButton_updataThumbnail_L1098.Name = "toolStripButton_updataThumbnail_L1098";
 			toolStripButton_updataThumbnail_L1098.Size = new Size(36, 36);

@@ -165,9 +165,7 @@ namespace MileRex.UserControls.OpenFile
             // When a filter is off, its range keeps the values from the last search that used it.
             if (temp_fileSearch.flag_Temp)
             {
-                // The index is cast straight to SpecificPointsType, so the items added in
-                // initFormData must stay in the same order as that enum's values.
-                temp_fileSearch.pointsType = (SpecificPointsType)this.comboBox_findTempStyle_L1005.SelectedIndex;
+                temp_fileSearch.pointsType = (SpecificPointsType)((EnumItem)this.comboBox_findTempStyle_L1005.SelectedItem).obj;
                 temp_fileSearch.findTemp[0] = (float)this.numericUpDown_formTemp.Value;
                 temp_fileSearch.findTemp[1] = (float)this.numericUpDown_toTemp.Value;
             }

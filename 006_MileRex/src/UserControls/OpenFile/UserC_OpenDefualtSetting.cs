@@ -5,7 +5,6 @@ using MileRex.Component;
 using MileRex.Business;
 using MileRex.Data;
 using MileRex.Properties;
-using MileRex.Business.IrLockSection;
 
 namespace MileRex.UserControls.OpenFile
 {

@@ -953,7 +953,7 @@ namespace MileRex.UserControls.OpenFile
             trackBar_Calibration.AutoSize = false;
             trackBar_Calibration.Location = new System.Drawing.Point(9, 22);
             trackBar_Calibration.Name = "trackBar_Calibration";
-            trackBar_Calibration.Orientation = Orientation.Vertical;
+            trackBar_Calibration.Orientation = System.Windows.Forms.Orientation.Vertical;
             trackBar_Calibration.Size = new System.Drawing.Size(10, 115);
             trackBar_Calibration.TabIndex = 86;
             trackBar_Calibration.TickStyle = TickStyle.TopLeft;

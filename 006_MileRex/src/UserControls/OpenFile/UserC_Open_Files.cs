@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MileRex.Business;
-using MileRex.Business.ParseFile;
 using MileRex.Properties;
 using MileRex.UserControls;
 

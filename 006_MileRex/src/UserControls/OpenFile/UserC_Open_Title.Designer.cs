@@ -174,7 +174,7 @@ namespace MileRex.UserControls.OpenFile
             this.com_TextBox_Dic.Activation_max_min = false;
             this.com_TextBox_Dic.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_Dic.DataType = MileRex.Business.NumberType.FilePath;
+            this.com_TextBox_Dic.DataType = NumberType.FilePath;
             this.com_TextBox_Dic.ErrTips = null;
             this.com_TextBox_Dic.Location = new System.Drawing.Point(197, 9);
             this.com_TextBox_Dic.Max = 100F;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using MileRex.Properties;
+using MileRex.Data;
 
 namespace MileRex.UserControls.RealTimeRecord {
     public partial class UserC_Record_Des_L0403 : UserControl {
@@ -28,7 +29,7 @@ namespace MileRex.UserControls.RealTimeRecord {
             textBox_recordDes.Text = UC_record.temp_dataRecord.recordDes;
             // Chinese text is limited to 64 characters and other languages to 128. This replaces
             // the designer's 128.
-            if (UC_record.fm.dfm.systempLanguage == LANGUAGE.CHN) {
+            if (UC_record.fm.dfm.systempLanguage == DataCommon.LANGUAGE.CHN) {
                 textBox_recordDes.MaxLength = 64;
             }
             else textBox_recordDes.MaxLength = 128;

@@ -1,6 +1,5 @@
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.Comon;
 
 namespace MileRex.UserControls.RealTimeRecord
 {

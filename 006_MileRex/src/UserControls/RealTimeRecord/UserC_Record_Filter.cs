@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.Comon;
 
 namespace MileRex.UserControls.RealTimeRecord
 {

@@ -97,27 +97,27 @@ namespace MileRex.UserControls.RealTimeRecord
         /// </summary>
         public void Apply()
         {
-            UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.Temprature] = (int)com_UpDown_startTemp.Value;
+            UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.Temprature] = (int)com_UpDown_startTemp.Value;
 
-            UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.Speed] = (int)numericUpDown_FixTemp_Frame.Value;
-            UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.Span] = DataChannelSubItem.DataRecording.RECORDINGTIME;
+            UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.Speed] = (int)numericUpDown_FixTemp_Frame.Value;
+            UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.Span] = MileRex.Data.DataChannelSubItem.DataRecording.RECORDINGTIME;
             if (checkBox_stopTemp_L104562.Checked)
             {
-                UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.EndTemprature] = com_UpDown_endTemp.Value;
+                UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.EndTemprature] = com_UpDown_endTemp.Value;
             }
             else
             {
                 // DBNull marks a stop condition that is not used. At most one of the two columns
                 // is non-null, because the check boxes exclude each other.
-                UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.EndTemprature] = System.DBNull.Value;
+                UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.EndTemprature] = System.DBNull.Value;
             }
             if (checkBox_stopTime_L104563.Checked)
             {
-                UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.EndTime] = dateTimePicker_stopTime_L0410.Value;
+                UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.EndTime] = dateTimePicker_stopTime_L0410.Value;
             }
             else
             {
-                UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.EndTime] = System.DBNull.Value;
+                UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.EndTime] = System.DBNull.Value;
             }
 
             Properties.Settings.Default.Record_FixTemp = com_UpDown_startTemp.Value;
@@ -280,7 +280,7 @@ namespace MileRex.UserControls.RealTimeRecord
             // 
             this.com_UpDown_startTemp.Amplification = 1;
             this.com_UpDown_startTemp.IsTempParameter = false;
-            this.com_UpDown_startTemp.LengthType = MileRex.LengthStandard.Null;
+            this.com_UpDown_startTemp.LengthType = LengthStandard.Null;
             this.com_UpDown_startTemp.Location = new System.Drawing.Point(22, 63);
             this.com_UpDown_startTemp.Maximum = new decimal(new int[] {
             10000,
@@ -301,14 +301,14 @@ namespace MileRex.UserControls.RealTimeRecord
             0,
             0,
             0});
-            this.com_UpDown_startTemp.ValueType = MileRex.TemperatureStandard.C;
+            this.com_UpDown_startTemp.ValueType = TemperatureStandard.C;
             // 
             // com_UpDown_endTemp
             // 
             this.com_UpDown_endTemp.Amplification = 1;
             this.com_UpDown_endTemp.Enabled = false;
             this.com_UpDown_endTemp.IsTempParameter = false;
-            this.com_UpDown_endTemp.LengthType = MileRex.LengthStandard.Null;
+            this.com_UpDown_endTemp.LengthType = LengthStandard.Null;
             this.com_UpDown_endTemp.Location = new System.Drawing.Point(22, 107);
             this.com_UpDown_endTemp.Maximum = new decimal(new int[] {
             10000,
@@ -329,13 +329,13 @@ namespace MileRex.UserControls.RealTimeRecord
             0,
             0,
             0});
-            this.com_UpDown_endTemp.ValueType = MileRex.TemperatureStandard.C;
+            this.com_UpDown_endTemp.ValueType = TemperatureStandard.C;
             // 
             // numericUpDown_FixTemp_Frame
             // 
             this.numericUpDown_FixTemp_Frame.Amplification = 1;
             this.numericUpDown_FixTemp_Frame.IsTempParameter = false;
-            this.numericUpDown_FixTemp_Frame.LengthType = MileRex.LengthStandard.Null;
+            this.numericUpDown_FixTemp_Frame.LengthType = LengthStandard.Null;
             this.numericUpDown_FixTemp_Frame.Location = new System.Drawing.Point(212, 63);
             this.numericUpDown_FixTemp_Frame.Maximum = new decimal(new int[] {
             50,
@@ -356,7 +356,7 @@ namespace MileRex.UserControls.RealTimeRecord
             0,
             0,
             0});
-            this.numericUpDown_FixTemp_Frame.ValueType = MileRex.TemperatureStandard.Null;
+            this.numericUpDown_FixTemp_Frame.ValueType = TemperatureStandard.Null;
             // 
             // UserC_Record_FixTemp
             // 

@@ -180,10 +180,10 @@ namespace MileRex.UserControls.RealTimeRecord
         {
             // Row 0 of the data table must already exist. Speed is stored as long in the table,
             // while the same value goes to framSpeed as int.
-            UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.Speed] = (long)numUpDown_speed.Value;
+            UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.Speed] = (long)numUpDown_speed.Value;
             // Span is always reset to RECORDINGTIME, whatever the user entered.
-            UC_record.temp_dataRecord.dataTable.Rows[0][DataChannelSubItem.DataRecording.Span] =
-                DataChannelSubItem.DataRecording.RECORDINGTIME;
+            UC_record.temp_dataRecord.dataTable.Rows[0][MileRex.Data.DataChannelSubItem.DataRecording.Span] =
+                MileRex.Data.DataChannelSubItem.DataRecording.RECORDINGTIME;
             // The 1..50 range makes the int cast exact; for example, 25 stays 25.
             UC_record.temp_dataRecord.framSpeed = (int)numUpDown_speed.Value;
         }

@@ -73,7 +73,7 @@ namespace MileRex.UserControls.RealTimeRecord
             // 
             this.numUpDown_speed.Amplification = 1;
             this.numUpDown_speed.IsTempParameter = false;
-            this.numUpDown_speed.LengthType = MileRex.Data.LengthStandard.Null;
+            this.numUpDown_speed.LengthType = LengthStandard.Null;
             this.numUpDown_speed.Location = new System.Drawing.Point(14, 21);
             this.numUpDown_speed.Maximum = new decimal(new int[] {
             50,
@@ -94,7 +94,7 @@ namespace MileRex.UserControls.RealTimeRecord
             0,
             0,
             0});
-            this.numUpDown_speed.ValueType = MileRex.Data.TemperatureStandard.Null;
+            this.numUpDown_speed.ValueType = TemperatureStandard.Null;
             this.numUpDown_speed.ValueChanged += new System.EventHandler(this.numUpDown_speed_ValueChanged);
             // 
             // com_listView_Space

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MileRex.Business;
-using MileRex.Agent;
 using MileRex.Component;
 using MileRex.Data;
 
@@ -76,8 +75,8 @@ namespace MileRex.UserControls.RealTimeRecord
             Component.com_item column1 = new com_item();
             Component.com_item column2 = new com_item();
             Component.com_item column3 = new com_item();
-            column1.ItemType = LittleTools.ControlType.DateTimePicker;
-            column2.ItemType = LittleTools.ControlType.DateTimePicker;
+            column1.ItemType = ControlType.DateTimePicker;
+            column2.ItemType = ControlType.DateTimePicker;
             column3.Flag_Edit = false;
             column3.Num_MaxValue = 25;
             column3.Num_minValue = 1;
@@ -95,17 +94,17 @@ namespace MileRex.UserControls.RealTimeRecord
             for (int i = 0; i < UC_record.temp_dataRecord.dataTable.Rows.Count; i++)
             {
                 ListViewItem item = new ListViewItem();
-                item.Text = UC_record.temp_dataRecord.dataTable.Rows[i][DataChannelSubItem.DataRecording.StartTime].ToString();
+                item.Text = UC_record.temp_dataRecord.dataTable.Rows[i][MileRex.Data.DataChannelSubItem.DataRecording.StartTime].ToString();
                 ListViewItem.ListViewSubItem subItem1 = new ListViewItem.ListViewSubItem();
 
                 // Only the hour, minute and second of the decoded span are used. For example, a
                 // start of 10:00:00 with a 1:30:00 span shows as 11:30:00.
-                DateTime datetime = UC_record.LongToDataTime((long)UC_record.temp_dataRecord.dataTable.Rows[i][DataChannelSubItem.DataRecording.Span]);
+                DateTime datetime = UC_record.LongToDataTime((long)UC_record.temp_dataRecord.dataTable.Rows[i][MileRex.Data.DataChannelSubItem.DataRecording.Span]);
                 TimeSpan ts = new TimeSpan(datetime.Hour, datetime.Minute, datetime.Second);
-                subItem1.Text = Convert.ToDateTime(UC_record.temp_dataRecord.dataTable.Rows[i][DataChannelSubItem.DataRecording.StartTime]).Add(ts).ToString("HH:mm:ss");
+                subItem1.Text = Convert.ToDateTime(UC_record.temp_dataRecord.dataTable.Rows[i][MileRex.Data.DataChannelSubItem.DataRecording.StartTime]).Add(ts).ToString("HH:mm:ss");
 
                 ListViewItem.ListViewSubItem subItem2 = new ListViewItem.ListViewSubItem();
-                subItem2.Text = UC_record.temp_dataRecord.dataTable.Rows[i][DataChannelSubItem.DataRecording.Speed].ToString();
+                subItem2.Text = UC_record.temp_dataRecord.dataTable.Rows[i][MileRex.Data.DataChannelSubItem.DataRecording.Speed].ToString();
 
                 item.SubItems.Add(subItem1);
                 item.SubItems.Add(subItem2);
@@ -122,9 +121,9 @@ namespace MileRex.UserControls.RealTimeRecord
                     // seconds times framSpeed. For example, 300 s at 25 gives 7500.
                     ListViewItem item = new ListViewItem(new string[] 
                     {
-                         (Convert.ToDateTime(row[DataChannelSubItem.DataRecording.StartTime])).ToString("HH:mm:ss"),
-                         TimeSpan.FromSeconds(Convert.ToInt32(row[DataChannelSubItem.DataRecording.Span])).ToString(),
-                         (Convert.ToInt32(row[DataChannelSubItem.DataRecording.Span]) * UC_record.temp_dataRecord.framSpeed).ToString()
+                         (Convert.ToDateTime(row[MileRex.Data.DataChannelSubItem.DataRecording.StartTime])).ToString("HH:mm:ss"),
+                         TimeSpan.FromSeconds(Convert.ToInt32(row[MileRex.Data.DataChannelSubItem.DataRecording.Span])).ToString(),
+                         (Convert.ToInt32(row[MileRex.Data.DataChannelSubItem.DataRecording.Span]) * UC_record.temp_dataRecord.framSpeed).ToString()
                     });
                     com_listView_Space.Items.Add(item);
                 }
@@ -198,8 +197,8 @@ namespace MileRex.UserControls.RealTimeRecord
 
                 DateTime date = DateTime.Now;
                 date = Convert.ToDateTime(com_listView_Space.Items[i].Text);
-                row[DataChannelSubItem.DataRecording.StartTime] = date;
-                row[DataChannelSubItem.DataRecording.Span] = Convert.ToDateTime(com_listView_Space.Items[i].SubItems[1].Text).TimeOfDay.TotalSeconds;
+                row[MileRex.Data.DataChannelSubItem.DataRecording.StartTime] = date;
+                row[MileRex.Data.DataChannelSubItem.DataRecording.Span] = Convert.ToDateTime(com_listView_Space.Items[i].SubItems[1].Text).TimeOfDay.TotalSeconds;
                 UC_record.temp_dataRecord.dataTable.Rows.Add(row);
             }
             UC_record.temp_dataRecord.recordTime = TotalSecond;

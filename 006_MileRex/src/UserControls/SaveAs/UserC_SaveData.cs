@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MileRex.Business;
+using MileRex.Data;
 
 namespace MileRex.UserControls.SaveAs
 {

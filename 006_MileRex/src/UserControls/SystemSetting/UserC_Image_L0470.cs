@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MileRex.Script;
 using MileRex.Data.DataSystemSubItem;
 using MileRex.Component;
 using MileRex.UserControls.OpenFile.OpenDefalutSet;
 using MileRex.Business;
-using ImageAdjust = MileRex.Data.ImageAdjust;
 
 namespace MileRex.UserControls.SystemSetting
 {
@@ -63,24 +61,24 @@ namespace MileRex.UserControls.SystemSetting
             {
                 // IR is tested first. When neither IR nor Auto is checked, the mode saved is
                 // Manual.
-                temp_System_Image.imageAdjust.adjustMode = MileRex.Data.ImageAdjust.ImageAdjustMode.IR;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.IR;
             }
             else
             {
                 if (this.radioButton_auto_L0254.Checked)
                 {
-                    temp_System_Image.imageAdjust.adjustMode = MileRex.Data.ImageAdjust.ImageAdjustMode.Auto;
+                    temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Auto;
                 }
                 else
                 {
-                    temp_System_Image.imageAdjust.adjustMode = MileRex.Data.ImageAdjust.ImageAdjustMode.Manual;
+                    temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Manual;
                 }
             }
             this.userC_LevelSpan1.SaveLevelSpanData(temp_System_Image.imageAdjust);
             this.com_Palette.saveSystemPaletteActive();
 
             // Always Distribution, whatever the checkbox shows.
-            temp_System_Image.imageAdjust.adjustShowStyle = MileRex.Data.ImageAdjust.ImageAdjustShowStyle.Distribution;
+            temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjustShowStyle.Distribution;
             temp_System_Image.palette = com_Palette.SelectPalette.CopyTo();
             // defineTemp is filled from temp_Lx only after SaveLevelSpanData has run on the same
             // imageAdjust, and is stored as float.
@@ -92,11 +90,11 @@ namespace MileRex.UserControls.SystemSetting
                 // If neither radio button is checked, unTemp_mode keeps its earlier value.
                 if (radioButton_Area_L01991.Checked)
                 {
-                    temp_System_Image.imageAdjust.unTemp_mode = MileRex.Data.ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_OUT_RANGE;
+                    temp_System_Image.imageAdjust.unTemp_mode = GRAY_GENERATION_MODE.E_GRAY_GEN_OUT_RANGE;
                 }
                 if (radioButton_all_L01990.Checked)
                 {
-                    temp_System_Image.imageAdjust.unTemp_mode = MileRex.Data.ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_WHOLE;
+                    temp_System_Image.imageAdjust.unTemp_mode = GRAY_GENERATION_MODE.E_GRAY_GEN_WHOLE;
                 }
                 // Taken in both mapping modes. SelectedIndex is -1 when nothing is selected.
                 temp_System_Image.imageAdjust.unTempPalette = this.comboBox_palette.SelectedIndex;
@@ -104,7 +102,7 @@ namespace MileRex.UserControls.SystemSetting
             else
             {
                 // With the group unchecked, unTempPalette keeps its earlier value.
-                temp_System_Image.imageAdjust.unTemp_mode = MileRex.Data.ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_FROM_TEMP;
+                temp_System_Image.imageAdjust.unTemp_mode = GRAY_GENERATION_MODE.E_GRAY_GEN_FROM_TEMP;
             }
             //----save data to system
             fm.dfm.data_System_Image = temp_System_Image.CopyTo();
@@ -162,10 +160,10 @@ namespace MileRex.UserControls.SystemSetting
             // handlers, which write the same mode back.
             switch (temp_System_Image.imageAdjust.adjustMode)
             {
-                case ImageAdjust.ImageAdjustMode.Auto:
+                case ImageAdjustMode.Auto:
                     this.radioButton_auto_L0254.Checked = true;
                     break;
-                case ImageAdjust.ImageAdjustMode.Manual:
+                case ImageAdjustMode.Manual:
                     this.radioButton_manual_L0253.Checked = true;
                     this.userC_LevelSpan1.checkBox_Distribution_L0150.Enabled = true;
                     this.userC_LevelSpan1.com_UpDown_adjustImage_max.Enabled = true;
@@ -175,7 +173,7 @@ namespace MileRex.UserControls.SystemSetting
                     this.userC_LevelSpan1.trackBar_Contrast.Enabled = true;
                     this.userC_LevelSpan1.trackBar_Brightness.Enabled = true;
                     break;
-                case ImageAdjust.ImageAdjustMode.IR:
+                case ImageAdjustMode.IR:
                     this.radioButton_IR_L1063.Checked = true;
                     break;
                 default:
@@ -183,15 +181,15 @@ namespace MileRex.UserControls.SystemSetting
                     break;
             }
             //--分布图调节参数
-            temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjust.ImageAdjustShowStyle.Distribution;
+            temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjustShowStyle.Distribution;
             // adjustShowStyle was just set to Distribution, so the checkbox is always shown
             // checked.
             switch (temp_System_Image.imageAdjust.adjustShowStyle)
             {
-                case ImageAdjust.ImageAdjustShowStyle.Brightness:
+                case ImageAdjustShowStyle.Brightness:
                     this.userC_LevelSpan1.checkBox_Distribution_L0150.Checked = false;
                     break;
-                case ImageAdjust.ImageAdjustShowStyle.Distribution:
+                case ImageAdjustShowStyle.Distribution:
                     this.userC_LevelSpan1.checkBox_Distribution_L0150.Checked = true;
                     break;
             }
@@ -247,15 +245,15 @@ namespace MileRex.UserControls.SystemSetting
             switch (temp_System_Image.imageAdjust.unTemp_mode)
             {
                 // A mode outside these three leaves the group unchanged.
-                case ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_FROM_TEMP:
+                case GRAY_GENERATION_MODE.E_GRAY_GEN_FROM_TEMP:
                     checkGroupBox_unTemp_L0199.Checked = false;
                     break;
-                case ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_OUT_RANGE:
+                case GRAY_GENERATION_MODE.E_GRAY_GEN_OUT_RANGE:
                     checkGroupBox_unTemp_L0199.Checked = true;
                     radioButton_Area_L01991.Checked = true;
                     this.comboBox_palette.Enabled = true;
                     break;
-                case ImageAdjust.GRAY_GENERATION_MODE.E_GRAY_GEN_WHOLE:
+                case GRAY_GENERATION_MODE.E_GRAY_GEN_WHOLE:
                     checkGroupBox_unTemp_L0199.Checked = true;
                     radioButton_all_L01990.Checked = true;
                     this.comboBox_palette.Enabled = false;
@@ -282,7 +280,7 @@ namespace MileRex.UserControls.SystemSetting
         {
             if (this.radioButton_auto_L0254.Checked)
             {
-                temp_System_Image.imageAdjust.adjustMode = ImageAdjust.ImageAdjustMode.Auto;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Auto;
                 this.panel_manual.Enabled = false;
             }
         }
@@ -311,7 +309,7 @@ namespace MileRex.UserControls.SystemSetting
         {
             if (this.radioGroupBox_manual_L0253.Checked)
             {
-                temp_System_Image.imageAdjust.adjustMode = ImageAdjust.ImageAdjustMode.Manual;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Manual;
                 this.radioButton_auto_L0254.Checked = false;
                 this.checkBox_Distribution_L0150.Enabled = true;
                 this.panel_manual.Enabled = true;
@@ -320,7 +318,7 @@ namespace MileRex.UserControls.SystemSetting
             }
             else
             {
-                temp_System_Image.imageAdjust.adjustMode = ImageAdjust.ImageAdjustMode.Auto;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Auto;
                 this.panel_manual.Enabled = false;
                 this.checkBox_Distribution_L0150.Enabled = false;
             }
@@ -335,7 +333,7 @@ namespace MileRex.UserControls.SystemSetting
             {
                 this.com_UpDown_adjustImage_max.Enabled = true;
                 this.com_UpDown_adjustImage_min.Enabled = true;
-                temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjust.ImageAdjustShowStyle.Distribution;
+                temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjustShowStyle.Distribution;
             }
         }
 
@@ -348,7 +346,7 @@ namespace MileRex.UserControls.SystemSetting
             {
                 this.com_UpDown_adjustImage_max.Enabled = false;
                 this.com_UpDown_adjustImage_min.Enabled = false;
-                temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjust.ImageAdjustShowStyle.Brightness;
+                temp_System_Image.imageAdjust.adjustShowStyle = ImageAdjustShowStyle.Brightness;
             }
         }
 
@@ -424,7 +422,7 @@ namespace MileRex.UserControls.SystemSetting
         {
             if (this.radioButton_manual_L0253.Checked)
             {
-                temp_System_Image.imageAdjust.adjustMode = ImageAdjust.ImageAdjustMode.Manual;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.Manual;
                 this.panel_manual.Enabled = false;
             }
             // The level span controls follow the manual radio button: enabled when it is checked,
@@ -444,7 +442,7 @@ namespace MileRex.UserControls.SystemSetting
             if (this.radioButton_IR_L1063.Checked)
             {
                 // IR takes the mode from the file values, so the manual panel is turned off.
-                temp_System_Image.imageAdjust.adjustMode = ImageAdjust.ImageAdjustMode.IR;
+                temp_System_Image.imageAdjust.adjustMode = ImageAdjustMode.IR;
                 this.panel_manual.Enabled = false;
                 this.radioButton_manual_L0253.Checked = false;
             }

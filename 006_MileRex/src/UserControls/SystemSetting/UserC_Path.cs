@@ -594,7 +594,7 @@ namespace MileRex.UserControls.SystemSetting
             this.com_TextBox_Diff_Path_L0895.Activation_max_min = false;
             this.com_TextBox_Diff_Path_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_Diff_Path_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_Diff_Path_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_Diff_Path_L0895.DataTypeLimit = false;
             this.com_TextBox_Diff_Path_L0895.ErrTips = "保存路径不正确!";
             this.com_TextBox_Diff_Path_L0895.Location = new System.Drawing.Point(11, 418);
@@ -611,7 +611,7 @@ namespace MileRex.UserControls.SystemSetting
             this.com_TextBox_Fuse_Path_L0895.Activation_max_min = false;
             this.com_TextBox_Fuse_Path_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_Fuse_Path_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_Fuse_Path_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_Fuse_Path_L0895.DataTypeLimit = false;
             this.com_TextBox_Fuse_Path_L0895.ErrTips = "保存路径不正确!";
             this.com_TextBox_Fuse_Path_L0895.Location = new System.Drawing.Point(11, 368);
@@ -639,7 +639,7 @@ namespace MileRex.UserControls.SystemSetting
             this.com_TextBox_Splice_Path_L0895.Activation_max_min = false;
             this.com_TextBox_Splice_Path_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_Splice_Path_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_Splice_Path_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_Splice_Path_L0895.DataTypeLimit = false;
             this.com_TextBox_Splice_Path_L0895.ErrTips = "保存路径不正确!";
             this.com_TextBox_Splice_Path_L0895.Location = new System.Drawing.Point(11, 318);
@@ -668,7 +668,7 @@ namespace MileRex.UserControls.SystemSetting
             this.com_TextBox_Snape_path_L0895.Activation_max_min = false;
             this.com_TextBox_Snape_path_L0895.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.com_TextBox_Snape_path_L0895.DataType = MileRex.Component.NumberType.FilePath;
+            this.com_TextBox_Snape_path_L0895.DataType = NumberType.FilePath;
             this.com_TextBox_Snape_path_L0895.DataTypeLimit = false;
             this.com_TextBox_Snape_path_L0895.ErrTips = "保存路径不正确!";
             this.com_TextBox_Snape_path_L0895.Location = new System.Drawing.Point(11, 268);

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MileRex.Function;
 using MileRex.Data.DataSystemSubItem;
-using MileRex.Component.MeContextMenuStrip;
 using Keys = System.Windows.Forms.Keys;
 
 namespace MileRex.UserControls.SystemSetting

@@ -671,7 +671,7 @@ namespace MileRex.UserControls.SystemSetting
             // 
             this.com_UpDown_DraphSize.Amplification = 1;
             this.com_UpDown_DraphSize.IsTempParameter = false;
-            this.com_UpDown_DraphSize.LengthType = MileRex.LengthStandard.Null;
+            this.com_UpDown_DraphSize.LengthType = LengthStandard.Null;
             this.com_UpDown_DraphSize.Location = new System.Drawing.Point(15, 213);
             this.com_UpDown_DraphSize.Maximum = new decimal(new int[] {
             5,
@@ -692,7 +692,7 @@ namespace MileRex.UserControls.SystemSetting
             0,
             0,
             0});
-            this.com_UpDown_DraphSize.ValueType = MileRex.TemperatureStandard.Null;
+            this.com_UpDown_DraphSize.ValueType = TemperatureStandard.Null;
             // 
             // com_Label_titleFont_L0954
             // 

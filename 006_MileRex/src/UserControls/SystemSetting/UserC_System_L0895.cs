@@ -754,7 +754,7 @@ namespace MileRex.UserControls.SystemSetting
 			this.PerformLayout();
 		}
 
-		private FormMain fm;
+		public FormMain fm;
 
 		private FormSetting formSet;
 

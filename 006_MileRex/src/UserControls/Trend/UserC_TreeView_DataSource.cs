@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using MileRex.Component;
 using MileRex.Business;
-using MileRex.Business.Trend;
 using MileRex.Data;
 using MileRex.UserControls.UserC_Channel;
-using MileRex.UserControls.Trend.UserC_ScatterPolt3D;
 using System.Xml.Serialization;
 
 

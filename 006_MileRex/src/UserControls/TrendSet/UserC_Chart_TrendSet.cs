@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using MileRex;
 using MileRex.Component;
-using Kodak;
-using ImageAnalysis;
 
 namespace MileRex.UserControls.TrendSet
 {

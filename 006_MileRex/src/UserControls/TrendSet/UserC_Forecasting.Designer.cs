@@ -94,7 +94,7 @@ namespace MileRex.UserControls.TrendSet
             0,
             0,
             0});
-            this.com_UpDown_forecastringNum.ValueType = MileRex.TemperatureStandard.Null;
+            this.com_UpDown_forecastringNum.ValueType = TemperatureStandard.Null;
             // 
             // checkBox_showError_L10068
             // 

@@ -19,7 +19,7 @@ namespace MileRex.UserControls.UserC_Channel
         #region 字 段
         private System.ComponentModel.IContainer components;
         public FormMain fm;
-        public BackGroundPanel Panel_CCD_subwin_L0488;
+        public MileRex.Component.BackGroundPanel Panel_CCD_subwin_L0488;
         public UserC_Container_SubWin UC_C_subwin;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_channelSwitch_L0076;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

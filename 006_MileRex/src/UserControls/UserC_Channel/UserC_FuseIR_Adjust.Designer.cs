@@ -264,7 +264,7 @@ namespace MileRex.UserControls.UserC_Channel
             // 
             this.numericUpDown_Ratio.Amplification = (byte)(1);
             this.numericUpDown_Ratio.IsTempParameter = false;
-            this.numericUpDown_Ratio.LengthType = MileRex.Data.LengthStandard.Null;
+            this.numericUpDown_Ratio.LengthType = LengthStandard.Null;
             this.numericUpDown_Ratio.Location = new System.Drawing.Point(229, 6);
             this.numericUpDown_Ratio.Name = "numericUpDown_Ratio";
             this.numericUpDown_Ratio.Size = new System.Drawing.Size(65, 21);
@@ -275,7 +275,7 @@ namespace MileRex.UserControls.UserC_Channel
             0,
             0,
             0});
-            this.numericUpDown_Ratio.ValueType = MileRex.Data.TemperatureStandard.Null;
+            this.numericUpDown_Ratio.ValueType = TemperatureStandard.Null;
             this.numericUpDown_Ratio.ValueChanged += new System.EventHandler(this.numericUpDown_Ratio_ValueChanged);
             // 
             // com_LabelWithDivider1

@@ -10,7 +10,6 @@ using MileRex.Component;
 using MileRex.Data;
 using ChartInfo = MileRex.Data.ChartInfo;
 using MileRex.FrameWork;
-using MileRex.UserControls.UserC_Chart;
 
 namespace MileRex.UserControls.UserC_Channel
 {
@@ -390,7 +389,7 @@ namespace MileRex.UserControls.UserC_Channel
                     sf.Filter = fm.languageFun.resourceCode.GetString("C022");
                     // FilterIndex is 1-based; JPG picks the first entry of the C022 filter and
                     // every other type the second.
-                    sf.FilterIndex = fm.dfm.data_System_File.fileType == Data.FileType.JPG ? 1 : 2;
+                    sf.FilterIndex = fm.dfm.data_System_File.fileType == FileType.JPG ? 1 : 2;
                     if (sf.ShowDialog() == DialogResult.OK)
                     {
                         fm.proFunction.saveMergerChannelImage(UC_IR_subwin, sf.FileName, SaveAsStyle.E_TEMP_UNGRAPH_THUMB);

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Microsoft.Office.Interop.Word;
-using MileRex._MileRex;
 using MileRex.Data;
 using Object = System.Object;
 using MileRex.Business;

@@ -788,7 +788,7 @@ namespace MileRex.UserControls.UserC_Channel
             bool flagEnabledParameter = false;
             // Whenever the position is not OutSide, m_ModifyInfo.sn must be a key in
             // dg.chartInfoDic, or the indexer throws.
-            if (dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+            if (dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
             {
                 TSpMenuItem_chart_lock_L0044.Enabled = true;
                 ChartInfo chartInfo = null;
@@ -950,7 +950,7 @@ namespace MileRex.UserControls.UserC_Channel
             {
                 return true;
             }
-            if (dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+            if (dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
             {
                 string sn = dwg.m_ModifyInfo.sn;
                 if (dg.chartInfoDic.ContainsKey(sn) && dg.chartInfoDic[sn].chart_id == Graphic.TempDiff)
@@ -1058,7 +1058,7 @@ namespace MileRex.UserControls.UserC_Channel
             ChartInfo chartInfo = null;
             DataImageLable dataImageLable = null;
             ToolStripMenuItem_RemoveLayerTempDiff_L1020.Visible = false;
-            if (dwg.m_ModifyInfo.m_position == ChartSelectPosition.OutSide)
+            if (dwg.m_ModifyInfo.m_position == GraphicPoisition.Null)
             {
                 return;
             }
@@ -1196,7 +1196,7 @@ namespace MileRex.UserControls.UserC_Channel
             {
                 sns.Add("-1");
             }
-            else if (dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+            else if (dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
             {
                 sns.Add(dwg.m_ModifyInfo.sn);
             }
@@ -1490,7 +1490,7 @@ namespace MileRex.UserControls.UserC_Channel
                 return;
             }
             ToolStripMenuItem_AreaImageSet_L0859.Checked = !ToolStripMenuItem_AreaImageSet_L0859.Checked;
-            if(dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+            if(dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
             {
                 ChartInfo chartInfo = null;
                 chartInfo = dg.chartInfoDic[dwg.m_ModifyInfo.sn];
@@ -1538,7 +1538,7 @@ namespace MileRex.UserControls.UserC_Channel
             TSpMenuItem_chart_lock_L0044.Checked = !TSpMenuItem_chart_lock_L0044.Checked;
             // The lock flag is stored only when a chart is selected; otherwise only the menu check
             // changes.
-            if (dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+            if (dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
             {
                 ChartInfo chartInfo = null;
                 chartInfo = dg.chartInfoDic[dwg.m_ModifyInfo.sn];
@@ -1619,7 +1619,7 @@ namespace MileRex.UserControls.UserC_Channel
                 ChartInfo chartInfo = null;
                 // Removes the framework layer, then the sn record, then redraws. Failures are
                 // logged and shown.
-                if (dwg.m_ModifyInfo.m_position != ChartSelectPosition.OutSide)
+                if (dwg.m_ModifyInfo.m_position != GraphicPoisition.Null)
                 {
                     chartInfo = dg.chartInfoDic[dwg.m_ModifyInfo.sn];
                     FrameWork.FrameWork.RemoveLayerTempDiff(dcl.channel_Id, chartInfo.chartParam.LayerId);

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MileRex.Component;
-using MileRex.DataStructure;
 using MileRex.Properties;
 using MileRex.UserControls.OpenFile;
-using MileRex.Utilities;
 
 namespace MileRex.UserControls.UserC_Channel
 {

@@ -1,5 +1,4 @@
 using MileRex.FrameWork;
-using MileRex.Comman;
 using MileRex.Business;
 namespace MileRex.UserControls.UserC_Channel
 {

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Data;
 using MileRex.FrameWork;
-using MileRex.Comman;
 using MileRex.Business;
-using MileRex.UserControls.UserC_IR;
 namespace MileRex.UserControls.UserC_Channel
 {
     public partial class UserC_PlayToolStrip_fAnalysis : UserControl

@@ -3,16 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MileRex.FrameWork;
-using MileRex.Component.pictureBoxModel;
 using MileRex.Business;
 using MileRex.Component;
-using MileRex.BussinessFacade;
-using MileRex.Common;
-using MileRex.UserControls.UserC_Design;
-using MileRex.Component.MessageNotify;
-using MileRex.UserControls.UserC_FunMenu;
-using MileRex.UserControls.UserC_ListView.Details.OperateDetails;
-using MileRex.BussinessFacade.TemperatureCal;
 
 namespace MileRex.UserControls.UserC_Channel
 {

@@ -247,7 +247,7 @@ namespace MileRex.UserControls.UserC_Channel {
             0,
             0,
             0});
-            this.numUpDown_height.ValueType = MileRex.Data.TemperatureStandard.Null;
+            this.numUpDown_height.ValueType = TemperatureStandard.Null;
             this.numUpDown_height.ValueChanged += new System.EventHandler(this.numUpDown_height_ValueChanged);
             this.numUpDown_height.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numUpDown_width_KeyUp);
             this.numUpDown_height.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numUpDown_width_KeyPress);
@@ -281,7 +281,7 @@ namespace MileRex.UserControls.UserC_Channel {
             0,
             0,
             0});
-            this.numUpDown_width.ValueType = MileRex.Data.TemperatureStandard.Null;
+            this.numUpDown_width.ValueType = TemperatureStandard.Null;
             this.numUpDown_width.ValueChanged += new System.EventHandler(this.numUpDown_width_ValueChanged);
             this.numUpDown_width.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numUpDown_width_KeyUp);
             this.numUpDown_width.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numUpDown_width_KeyPress);

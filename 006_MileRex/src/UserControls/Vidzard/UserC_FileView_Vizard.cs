@@ -90,18 +90,18 @@ namespace MileRex.UserControls.Vidzard
 			 * 默认环境变量配置路径 语言配置目录
 			 */
 			String path = Properties.Settings.Default.OpenVizardFilePath_analysis;
-			// With no saved analysis folder, admin agents get the IR sample folder for the UI
+			// With no saved analysis folder, the SAT agent gets the IR sample folder for the UI
 			// language. Other agents always get the default IR folder.
 			if (String.IsNullOrEmpty(path))
 			{
-				if (fm.dfm.systemAgent == SystemAgent.ADMIN_SYSTEM)
+				if (fm.dfm.systemAgent == AGENT.SAT)
 				{
 					switch (fm.dfm.systempLanguage)
 					{
-						case LANGUAGE.CHT://繁体
+						case DataCommon.LANGUAGE.CHT://繁体
 							path = fm.dfm.filePathSystem.systemIRFileCHT;
 							break;
-						case LANGUAGE.CHN://简体
+						case DataCommon.LANGUAGE.CHN://简体
 							path = fm.dfm.filePathSystem.systemIRFileCHN;
 							break;
 						default://英文（统一）
@@ -193,14 +193,14 @@ namespace MileRex.UserControls.Vidzard
 			String path = Properties.Settings.Default.OpenVizardFilePath_analysis;
 			if (String.IsNullOrEmpty(path))
 			{
-				if (fm.dfm.systemAgent == SystemAgent.ADMIN_SYSTEM)
+				if (fm.dfm.systemAgent == AGENT.SAT)
 				{
 					switch (fm.dfm.systempLanguage)
 					{
-						case LANGUAGE.CHT://繁体
+						case DataCommon.LANGUAGE.CHT://繁体
 							path = fm.dfm.filePathSystem.systemIRFileCHT;
 							break;
-						case LANGUAGE.CHN://简体
+						case DataCommon.LANGUAGE.CHN://简体
 							path = fm.dfm.filePathSystem.systemIRFileCHN;
 							break;
 						default://英文（统一）

@@ -299,7 +299,7 @@ namespace MileRex.UserControls.Vidzard
             int[] numArray3 = new int[4];
             numArray3[0] = 5;
             down3.Value = new decimal(numArray3);
-            this.button_arrawDown.BackgroundImage = Resources.arraw_down;
+            this.button_arrawDown.BackgroundImage = Properties.Resources.arraw_down;
             this.button_arrawDown.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_arrawDown.Location = new Point(120, 0x4d);
             this.button_arrawDown.Name = "button_arrawDown";
@@ -309,7 +309,7 @@ namespace MileRex.UserControls.Vidzard
             this.button_arrawDown.Click += new EventHandler(this.button_arrawDown_Click);
             this.button_arrawDown.MouseDown += new MouseEventHandler(this.button_arrawDown_MouseDown);
             this.button_arrawDown.MouseUp += new MouseEventHandler(this.button_arrawLeft_MouseUp);
-            this.button_arrawRight.BackgroundImage = Resources.arraw_right;
+            this.button_arrawRight.BackgroundImage = Properties.Resources.arraw_right;
             this.button_arrawRight.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_arrawRight.Location = new Point(0x8f, 0x3a);
             this.button_arrawRight.Name = "button_arrawRight";
@@ -319,7 +319,7 @@ namespace MileRex.UserControls.Vidzard
             this.button_arrawRight.Click += new EventHandler(this.button_arrawRight_Click);
             this.button_arrawRight.MouseDown += new MouseEventHandler(this.button_arrawRight_MouseDown);
             this.button_arrawRight.MouseUp += new MouseEventHandler(this.button_arrawLeft_MouseUp);
-            this.button_arrawUp.BackgroundImage = Resources.arraw_up;
+            this.button_arrawUp.BackgroundImage = Properties.Resources.arraw_up;
             this.button_arrawUp.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_arrawUp.Location = new Point(120, 0x27);
             this.button_arrawUp.Name = "button_arrawUp";
@@ -329,7 +329,7 @@ namespace MileRex.UserControls.Vidzard
             this.button_arrawUp.Click += new EventHandler(this.button_arrawUp_Click);
             this.button_arrawUp.MouseDown += new MouseEventHandler(this.button_arrawUp_MouseDown);
             this.button_arrawUp.MouseUp += new MouseEventHandler(this.button_arrawLeft_MouseUp);
-            this.button_arrawLeft.BackgroundImage = Resources.arraw_left;
+            this.button_arrawLeft.BackgroundImage = Properties.Resources.arraw_left;
             this.button_arrawLeft.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_arrawLeft.Location = new Point(0x61, 0x39);
             this.button_arrawLeft.Name = "button_arrawLeft";
@@ -406,7 +406,7 @@ namespace MileRex.UserControls.Vidzard
             this.label_CCDZoom_L0490.Text = "ratio";
             this.label_CCDZoom_L0490.Visible = false;
             this.button_zoomRestore.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button_zoomRestore.BackgroundImage = Resources.zoom;
+            this.button_zoomRestore.BackgroundImage = Properties.Resources.zoom;
             this.button_zoomRestore.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_zoomRestore.Location = new Point(0x8b, 0x1c);
             this.button_zoomRestore.Name = "button_zoomRestore";
@@ -415,7 +415,7 @@ namespace MileRex.UserControls.Vidzard
             this.button_zoomRestore.UseVisualStyleBackColor = true;
             this.button_zoomRestore.Click += new EventHandler(this.button_zoomRestore_Click);
             this.button_zoomDown.Anchor = AnchorStyles.Top;
-            this.button_zoomDown.BackgroundImage = Resources.zoomIn;
+            this.button_zoomDown.BackgroundImage = Properties.Resources.zoomIn;
             this.button_zoomDown.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_zoomDown.Location = new Point(0x6f, 0x1c);
             this.button_zoomDown.Name = "button_zoomDown";
@@ -423,7 +423,7 @@ namespace MileRex.UserControls.Vidzard
             this.button_zoomDown.TabIndex = 0;
             this.button_zoomDown.UseVisualStyleBackColor = true;
             this.button_zoomDown.Click += new EventHandler(this.button_zoomDown_Click);
-            this.button_ZoomUp.BackgroundImage = Resources.zoomOut;
+            this.button_ZoomUp.BackgroundImage = Properties.Resources.zoomOut;
             this.button_ZoomUp.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_ZoomUp.Location = new Point(0x53, 0x1c);
             this.button_ZoomUp.Name = "button_ZoomUp";
@@ -502,7 +502,7 @@ namespace MileRex.UserControls.Vidzard
             this.iZoomStep = 1f;
             // In this mode the fourth column, which holds the confirm button, is collapsed to zero
             // width so the button is hidden.
-            if (this.fm.dfm.m_appMode == eApplicationMode.Param_HecheLine)
+            if (this.fm.dfm.m_appMode == ApplicationMode.Param_HecheLine)
             {
                 this.tableLayoutPanel_set.ColumnStyles[3].Width = 0f;
             }

@@ -25,7 +25,7 @@ namespace MileRex.UserControls.Vidzard
         private DataChannel dcl;
         private UserC_IR_SubWin UC_IR_SubWin;
         private bool flagOpareat;
-        private ImageAdjust.OperateStyle tempStyle = ImageAdjust.OperateStyle.None;
+        private OperateStyle tempStyle = OperateStyle.None;
         
         #endregion
 
@@ -220,7 +220,7 @@ namespace MileRex.UserControls.Vidzard
             {
                 //属性页被选中时，重新 动态赋值所比较的数据
                 UserC_IR_SubWin UC_IR_subwin = fAnalysis.UC_C_subwin.UC_IR_subwin;
-                DataChannelSubItem.DataPalette dataPalette;
+                MileRex.Data.DataChannelSubItem.DataPalette dataPalette;
                 int iSelectIndex = colorComboBox_pallete_wizard.SelectedIndex;
                 bool bIsReverse = checkBox_Reverse_wizard_L0189.Checked;
                 int layerId = 0;
@@ -617,7 +617,7 @@ namespace MileRex.UserControls.Vidzard
         /// <summary>
         /// 控件属性更改
         /// </summary>
-        public void operateControlState(ImageAdjust.OperateStyle style)
+        public void operateControlState(OperateStyle style)
         {
             if (!flag_Init)
             {
@@ -627,7 +627,7 @@ namespace MileRex.UserControls.Vidzard
             // Re-entrancy guard. Setting track bar values, bar positions and up-down values below
             // can raise change events that come back here. While tempStyle is not None, those
             // nested calls return at once, so one user action produces one adjustImage.
-            if (tempStyle != ImageAdjust.OperateStyle.None)
+            if (tempStyle != OperateStyle.None)
             {
                 return;
             }
@@ -647,37 +647,37 @@ namespace MileRex.UserControls.Vidzard
             // rewrite the box being typed in.
             switch (style)
             {
-                case ImageAdjust.OperateStyle.MaxTemp://在Max Temp框中输入温度值
-                case ImageAdjust.OperateStyle.MinTemp://在Min Temp框中输入温度值
-                case ImageAdjust.OperateStyle.AvgTemp://在Mid Temp框中输入温度值
+                case OperateStyle.MaxTemp://在Max Temp框中输入温度值
+                case OperateStyle.MinTemp://在Min Temp框中输入温度值
+                case OperateStyle.AvgTemp://在Mid Temp框中输入温度值
                     setLevelSpanState(temp_MaxMinTemp);
                     setScrolBarState(temp_MaxMinTemp);
                     // A mid-temperature edit shifts both max and min, so the max and min boxes
                     // must be rewritten too.
-                    if (style == ImageAdjust.OperateStyle.AvgTemp)
+                    if (style == OperateStyle.AvgTemp)
                     {
                         setNumupNumberState(temp_MaxMinTemp);
                     }
                     break;
-                case ImageAdjust.OperateStyle.Level://在亮度框中输入值
-                case ImageAdjust.OperateStyle.Span://在对比度框中输入值
+                case OperateStyle.Level://在亮度框中输入值
+                case OperateStyle.Span://在对比度框中输入值
                     setNumupNumberState(temp_MaxMinTemp);
                     setScrolBarState(temp_MaxMinTemp);
                     break;
-                case ImageAdjust.OperateStyle.ScrolMax://最大值Bar框移动
-                case ImageAdjust.OperateStyle.ScrolMin://最小值Bar框移动
-                case ImageAdjust.OperateStyle.ScrolAvg://中间值Bar框移动
+                case OperateStyle.ScrolMax://最大值Bar框移动
+                case OperateStyle.ScrolMin://最小值Bar框移动
+                case OperateStyle.ScrolAvg://中间值Bar框移动
                     setLevelSpanState(temp_MaxMinTemp);
                     setNumupNumberState(temp_MaxMinTemp);
                     break;
-                case ImageAdjust.OperateStyle.Reset://复位
+                case OperateStyle.Reset://复位
                     return;
                 default:
                     break;
             }
             // Cleared before adjustImage so the image update itself is not treated as a nested
             // control change.
-            tempStyle = ImageAdjust.OperateStyle.None;
+            tempStyle = OperateStyle.None;
             adjustImage(temp_MaxMinTemp[0], temp_MaxMinTemp[1]);
 
         }
@@ -733,22 +733,22 @@ namespace MileRex.UserControls.Vidzard
         /// </summary>
         /// <param name="style"></param>
         /// <returns></returns>
-        private float[] getMaxMinTemp(ImageAdjust.OperateStyle style)
+        private float[] getMaxMinTemp(OperateStyle style)
         {
             float[] temp_MaxMinTemp = new float[3];
             switch (style)
             {
-                case ImageAdjust.OperateStyle.MaxTemp:
-                case ImageAdjust.OperateStyle.MinTemp:
+                case OperateStyle.MaxTemp:
+                case OperateStyle.MinTemp:
                     temp_MaxMinTemp[0] = (float)com_UpDown_max.Value;
                     temp_MaxMinTemp[1] = (float)com_UpDown_min.Value;
                     temp_MaxMinTemp[2] = (float)com_UpDown_avgTemp.Value;
                     break;
-                case ImageAdjust.OperateStyle.AvgTemp:
-                case ImageAdjust.OperateStyle.Level:
+                case OperateStyle.AvgTemp:
+                case OperateStyle.Level:
 
                     float spanTemp = 0;
-                    if (style == ImageAdjust.OperateStyle.AvgTemp)
+                    if (style == OperateStyle.AvgTemp)
                     {
                         temp_MaxMinTemp[2] = (float)com_UpDown_avgTemp.Value;
                         // Mid-temperature edits move the whole window by the change since the last
@@ -808,19 +808,19 @@ namespace MileRex.UserControls.Vidzard
                         }
                     }
                     break;
-                case ImageAdjust.OperateStyle.ScrolMax:
+                case OperateStyle.ScrolMax:
                     temp_MaxMinTemp = getMaxMinTemp1(DataType.MaxTemp);
                     break;
-                case ImageAdjust.OperateStyle.ScrolMin:
+                case OperateStyle.ScrolMin:
                     temp_MaxMinTemp = getMaxMinTemp1(DataType.MinTemp);
                     break;
-                case ImageAdjust.OperateStyle.ScrolAvg:
+                case OperateStyle.ScrolAvg:
                     temp_MaxMinTemp = getMaxMinTemp1(DataType.AvgTemp);
                     break;
-                case ImageAdjust.OperateStyle.Span:
+                case OperateStyle.Span:
                     temp_MaxMinTemp = getMaxMinTemp4(this.trackBar_constrast.Value, this.trackBar_constrast);
                     break;
-                case ImageAdjust.OperateStyle.Reset:
+                case OperateStyle.Reset:
 
                     temp_MaxMinTemp = this.temp_MaxMinTemp;
 
@@ -1146,12 +1146,12 @@ namespace MileRex.UserControls.Vidzard
 
         private void trackBar_brightness_Scroll(object sender, EventArgs e)
         {
-            operateControlState(ImageAdjust.OperateStyle.Level);
+            operateControlState(OperateStyle.Level);
         }
 
         private void trackBar_constrast_Scroll(object sender, EventArgs e)
         {
-            operateControlState(ImageAdjust.OperateStyle.Span);
+            operateControlState(OperateStyle.Span);
         }
 
         private void button_auto_L0291_Click(object sender, EventArgs e)
@@ -1159,7 +1159,7 @@ namespace MileRex.UserControls.Vidzard
 
             // Reset sequence. tempStyle is held at Reset while the sliders, bars and boxes are
             // rewritten directly, so any events they raise are ignored by operateControlState.
-            tempStyle = ImageAdjust.OperateStyle.Reset;
+            tempStyle = OperateStyle.Reset;
             fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, -9999.0f, 9999);
             // GetLevelSpanTemp fills min first and max second, here into [1] and then [0]. The
             // same argument order is used in updataMaxMinTemp.
@@ -1198,11 +1198,11 @@ namespace MileRex.UserControls.Vidzard
 
             // Cleared before the two calls below so they are not blocked by the guard. Level and
             // then Span recompute the mid, the bars and the boxes from the reset state.
-            tempStyle = ImageAdjust.OperateStyle.None;
+            tempStyle = OperateStyle.None;
             flagOpareat = true;
             operateLevelSpan();
-            operateControlState(ImageAdjust.OperateStyle.Level);
-            operateControlState(ImageAdjust.OperateStyle.Span);
+            operateControlState(OperateStyle.Level);
+            operateControlState(OperateStyle.Span);
             FrameWork.FrameWork.DrawChannel(UC_IR_SubWin.dcl.channel_Id);
             opreateIsotherm();
         }

@@ -30,7 +30,7 @@ namespace MileRex.UserControls.Vidzard
         //当前设置波段的窗口
         public UserC_IR_SubWin UC_IR_subwin = null;
         //临时的等温调色板设置数据
-        public DataChannelSubItem.DataIsotherm temp_DataIsotherm = null;
+        public MileRex.Data.DataChannelSubItem.DataIsotherm temp_DataIsotherm = null;
 
         private bool flagRegister = false;
 
@@ -246,7 +246,7 @@ namespace MileRex.UserControls.Vidzard
         /// <summary>
         /// Returns max then min of the first enabled band, or null when no band is enabled.
         /// </summary>
-        public Single[] getIsothermFlag(DataChannelSubItem.DataIsotherm temp_DataIsotherm)
+        public Single[] getIsothermFlag(MileRex.Data.DataChannelSubItem.DataIsotherm temp_DataIsotherm)
         {
             for (int i = 0; i < temp_DataIsotherm.colorPices.Length; i++)
             {
@@ -303,7 +303,7 @@ namespace MileRex.UserControls.Vidzard
             int isotherms_Count = 0;
 
             //记录
-            DataChannelSubItem.DataIsotherm temp = temp_DataIsotherm.CopyTo();
+            MileRex.Data.DataChannelSubItem.DataIsotherm temp = temp_DataIsotherm.CopyTo();
 
             for (int i = 0; i < this.temp_DataIsotherm.colorPices.Length; i++)
             {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MileRex.Data;
 using MileRex.Language;
 using MileRex.UserControls.Vidzard.ShortCut;
-using MileRex.UserControls.Vidzard.WizardForm;
 using MileRex.Properties;
 
 namespace MileRex.UserControls.Vidzard

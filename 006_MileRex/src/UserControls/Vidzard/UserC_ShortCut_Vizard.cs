@@ -1,11 +1,11 @@
 using Microsoft.Win32;
 using MileRex.Properties;
-using MileRex.UserControls.Layer2;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using MileRex.Data;
 
 namespace MileRex.UserControls.Vidzard
 {
@@ -57,52 +57,52 @@ namespace MileRex.UserControls.Vidzard
             switch (this.fm.dfm.systemAgent)
             {
                 case AGENT.BRIRETEC:
-                    this.pictureBox_Logo.BackgroundImage = Resources.briretec_Logo1;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.briretec_Logo1;
                     break;
 
                 case AGENT.VALDENIX:
-                    this.pictureBox_Logo.BackgroundImage = Resources.logoValdeNixBackground;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.logoValdeNixBackground;
                     break;
 
                 case AGENT.Omega:
-                    this.pictureBox_Logo.BackgroundImage = Resources.OmegaBGImage;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.OmegaBGImage;
                     break;
 
                 case AGENT.SAT:
-                    this.pictureBox_Logo.BackgroundImage = Resources.SAT_logo;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.SAT_logo;
                     break;
 
                 case AGENT.ZALSAFEN:
-                    this.pictureBox_Logo.BackgroundImage = Resources.ZALSAFEN_final_bg;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.ZALSAFEN_final_bg;
                     break;
 
                 case AGENT.GALVONIX:
-                    this.pictureBox_Logo.BackgroundImage = Resources.GALVONIX;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.GALVONIX;
                     break;
 
                 case AGENT.Garnonor:
-                    this.pictureBox_Logo.BackgroundImage = Resources.dwyerlogo_bg;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.dwyerlogo_bg;
                     break;
 
                 case AGENT.UIR:
-                    this.pictureBox_Logo.BackgroundImage = Resources.UIRbg;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.UIRbg;
                     break;
 
                 case AGENT.DalroTra:
-                    this.pictureBox_Logo.BackgroundImage = Resources.MinIRbg;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.MinIRbg;
                     break;
 
                 case AGENT.TIR:
-                    this.pictureBox_Logo.BackgroundImage = Resources.TIR1;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.TIR1;
                     break;
 
                 case AGENT.TALLAFEN:
-                    pictureBox_Logo.BackgroundImage = Resources.logo_tallafen_bg;
+                    pictureBox_Logo.BackgroundImage = Properties.Resources.logo_tallafen_bg;
                     break;
 
                 // This uses the same image as TALLAFEN.
                 case AGENT.QUAVIRO:
-                    this.pictureBox_Logo.BackgroundImage = Resources.logo_tallafen_bg;
+                    this.pictureBox_Logo.BackgroundImage = Properties.Resources.logo_tallafen_bg;
                     break;
 
                 default:

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using MileRex.Source;
 using MileRex.Business;
 using MileRex.Data;
 

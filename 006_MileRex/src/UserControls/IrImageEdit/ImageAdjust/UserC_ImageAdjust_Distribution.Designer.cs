@@ -206,7 +206,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             0,
             65536});
             this.com_UpDown_avgTemp.IsTempParameter = false;
-            this.com_UpDown_avgTemp.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_avgTemp.LengthType = LengthStandard.Null;
             this.com_UpDown_avgTemp.Location = new System.Drawing.Point(120, 252);
             this.com_UpDown_avgTemp.Maximum = new decimal(new int[] {
             999999,
@@ -222,7 +222,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             this.com_UpDown_avgTemp.Size = new System.Drawing.Size(90, 21);
             this.com_UpDown_avgTemp.Symbol = null;
             this.com_UpDown_avgTemp.TabIndex = 88;
-            this.com_UpDown_avgTemp.ValueType = MileRex.Component.TemperatureStandard.C;
+            this.com_UpDown_avgTemp.ValueType = TemperatureStandard.C;
             this.com_UpDown_avgTemp.ValueChanged += new System.EventHandler(this.com_UpDown_avgTemp_ValueChanged);
             // 
             // com_UpDown_max
@@ -236,7 +236,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             0,
             65536});
             this.com_UpDown_max.IsTempParameter = false;
-            this.com_UpDown_max.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_max.LengthType = LengthStandard.Null;
             this.com_UpDown_max.Location = new System.Drawing.Point(225, 252);
             this.com_UpDown_max.Maximum = new decimal(new int[] {
             999999,
@@ -252,7 +252,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             this.com_UpDown_max.Size = new System.Drawing.Size(90, 21);
             this.com_UpDown_max.Symbol = null;
             this.com_UpDown_max.TabIndex = 86;
-            this.com_UpDown_max.ValueType = MileRex.Component.TemperatureStandard.C;
+            this.com_UpDown_max.ValueType = TemperatureStandard.C;
             this.com_UpDown_max.ValueChanged += new System.EventHandler(this.com_UpDown_max_ValueChanged);
             this.com_UpDown_max.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.com_UpDown_max_KeyPress);
             // 
@@ -266,7 +266,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             0,
             65536});
             this.com_UpDown_min.IsTempParameter = true;
-            this.com_UpDown_min.LengthType = MileRex.Component.LengthStandard.Null;
+            this.com_UpDown_min.LengthType = LengthStandard.Null;
             this.com_UpDown_min.Location = new System.Drawing.Point(12, 252);
             this.com_UpDown_min.Maximum = new decimal(new int[] {
             999999,
@@ -282,7 +282,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             this.com_UpDown_min.Size = new System.Drawing.Size(90, 21);
             this.com_UpDown_min.Symbol = null;
             this.com_UpDown_min.TabIndex = 85;
-            this.com_UpDown_min.ValueType = MileRex.Component.TemperatureStandard.C;
+            this.com_UpDown_min.ValueType = TemperatureStandard.C;
             this.com_UpDown_min.ValueChanged += new System.EventHandler(this.com_UpDown_min_ValueChanged);
             this.com_UpDown_min.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.com_UpDown_min_KeyPress);
             // 

@@ -1526,7 +1526,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
         }
         public void adjustImageEx(float maxTemp, float minTemp, float avgTemp) {
             // This works on a copy, so the stored adjust data stays unchanged.
-            DataChannelSubItem.DataImageAdjust dataImageEx = UC_Image_adjust.temp_DataImageAdjust.CopyTo();
+            MileRex.Data.DataChannelSubItem.DataImageAdjust dataImageEx = UC_Image_adjust.temp_DataImageAdjust.CopyTo();
             dataImageEx.temp_Lx[0] = maxTemp;
             dataImageEx.temp_Lx[1] = minTemp;
             dataImageEx.temp_Lx[2] = avgTemp;

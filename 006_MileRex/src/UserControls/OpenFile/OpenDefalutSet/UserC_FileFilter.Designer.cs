@@ -161,7 +161,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet
             // 
             this.numericUpDown_Filter_maxTemp_L0382.Amplification = 1;
             this.numericUpDown_Filter_maxTemp_L0382.IsTempParameter = true;
-            this.numericUpDown_Filter_maxTemp_L0382.LengthType = MileRex.LengthStandard.Null;
+            this.numericUpDown_Filter_maxTemp_L0382.LengthType = LengthStandard.Null;
             this.numericUpDown_Filter_maxTemp_L0382.Location = new System.Drawing.Point(32, 44);
             this.numericUpDown_Filter_maxTemp_L0382.Maximum = new decimal(new int[] {
                                                                                         999999,
@@ -182,7 +182,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet
                                                                                       0,
                                                                                       0,
                                                                                       0});
-            this.numericUpDown_Filter_maxTemp_L0382.ValueType = MileRex.TemperatureStandard.C;
+            this.numericUpDown_Filter_maxTemp_L0382.ValueType = TemperatureStandard.C;
             this.numericUpDown_Filter_maxTemp_L0382.ValueChanged += new System.EventHandler(this.numericUpDown_Filter_maxTemp_ValueChanged);
             // 
             // label_min
@@ -200,7 +200,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet
             // 
             this.numericUpDown_Filter_minTemp_L0383.Amplification = 1;
             this.numericUpDown_Filter_minTemp_L0383.IsTempParameter = true;
-            this.numericUpDown_Filter_minTemp_L0383.LengthType = MileRex.LengthStandard.Null;
+            this.numericUpDown_Filter_minTemp_L0383.LengthType = LengthStandard.Null;
             this.numericUpDown_Filter_minTemp_L0383.Location = new System.Drawing.Point(32, 97);
             this.numericUpDown_Filter_minTemp_L0383.Maximum = new decimal(new int[] {
                                                                                         999999,
@@ -216,7 +216,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet
             this.numericUpDown_Filter_minTemp_L0383.Size = new System.Drawing.Size(59, 21);
             this.numericUpDown_Filter_minTemp_L0383.Symbol = null;
             this.numericUpDown_Filter_minTemp_L0383.TabIndex = 84;
-            this.numericUpDown_Filter_minTemp_L0383.ValueType = MileRex.TemperatureStandard.C;
+            this.numericUpDown_Filter_minTemp_L0383.ValueType = TemperatureStandard.C;
             this.numericUpDown_Filter_minTemp_L0383.ValueChanged += new System.EventHandler(this.numericUpDown_Filter_minTemp_ValueChanged);
             // 
             // userC_ShowChannelInfo1

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MileRex.Data;
-using MileRex.DataDefinition;
 
 namespace MileRex.UserControls.OpenFile.OpenDefalutSet
 {

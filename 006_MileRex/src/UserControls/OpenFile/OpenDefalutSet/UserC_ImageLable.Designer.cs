@@ -87,7 +87,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet {
             | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDown_referenceTemp.DecimalPlaces = 1;
             this.numericUpDown_referenceTemp.IsTempParameter = false;
-            this.numericUpDown_referenceTemp.LengthType = MileRex.LengthStandard.Null;
+            this.numericUpDown_referenceTemp.LengthType = LengthStandard.Null;
             this.numericUpDown_referenceTemp.Location = new System.Drawing.Point(14, 37);
             this.numericUpDown_referenceTemp.Maximum = new decimal(new int[] {
             999999,
@@ -104,7 +104,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet {
             this.numericUpDown_referenceTemp.Symbol = null;
             this.numericUpDown_referenceTemp.TabIndex = 7;
             this.numericUpDown_referenceTemp.ThousandsSeparator = true;
-            this.numericUpDown_referenceTemp.ValueType = MileRex.TemperatureStandard.C;
+            this.numericUpDown_referenceTemp.ValueType = TemperatureStandard.C;
             // 
             // checkBox_maxTemp_L10457
             // 

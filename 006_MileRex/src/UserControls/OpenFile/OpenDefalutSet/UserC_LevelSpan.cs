@@ -5,7 +5,6 @@ using MileRex.UserControls.UserC_Channel;
 using MileRex.Component;
 using MileRex.Data.DataChannelSubItem;
 using MileRex.FrameWork;
-using MileRex.ChannelFrame;
 
 namespace MileRex.UserControls.OpenFile.OpenDefalutSet
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MileRex.DataCache;
 
 namespace MileRex.UserControls.Vidzard.Panel_Middle
 {  

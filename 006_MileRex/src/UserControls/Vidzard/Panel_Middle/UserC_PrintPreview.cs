@@ -99,7 +99,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             fm.aFunction.flag_setCloseState = true;
             // Outside wizard mode the bottom tab selection and the progress bar are left as they
             // are.
-            if (fm.dfm.m_appMode != AppMode.Wizard)
+            if (fm.dfm.m_appMode != ApplicationMode.Vidzard)
             {
                 return;
             }
@@ -173,7 +173,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             String templatePath = "";
             // In wizard mode the path comes from the template's own file name. Otherwise it comes
             // from the report view.
-            if (fm.dfm.m_appMode == AppMode.Wizard)
+            if (fm.dfm.m_appMode == ApplicationMode.Vidzard)
             {
                 templatePath = UC_template.dataTemplate.templateFileName;
             }
@@ -187,7 +187,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
         public string[] getReportFiles()
         {
             String[] files = null;
-            if (fm.dfm.m_appMode != AppMode.Wizard)
+            if (fm.dfm.m_appMode != ApplicationMode.Vidzard)
             {
                 files = fm.UC_Vizard.userC_Container_FileView.getReportFiles();
             }
@@ -198,17 +198,17 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             return files;
         }
 
-        private ReportData.OpenTemplateParam initBatchReportData(string saveFileName)
+        private OpenTemplateParam initBatchReportData(string saveFileName)
         {
-            ReportData.OpenTemplateParam tPara = new ReportData.OpenTemplateParam();
+            OpenTemplateParam tPara = new OpenTemplateParam();
             String templatePath = getTemplatePath();
             String savePath = saveFileName;
 
             tPara.appMode = fm.dfm.m_appMode;
             tPara.files = fm.aFunction.getBatchReportFile();
-            tPara.fileType = ReportData.FileType.DOC;
+            tPara.fileType = FileType.DOC;
             tPara.flag_bachReport = true;
-            tPara.reportDataAssignStyle = ReportData.ReportDataAssignStyle.FileData;
+            tPara.reportDataAssignStyle = ReportDataAssignStyle.FileData;
 
             // Only the extension picks the format, compared case-insensitively. Anything other
             // than PDF yields Doc, and fileType stays DOC either way.
@@ -216,21 +216,21 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             switch (extension)
             {
                 case "DOC":
-                    tPara.format = ReportData.TemplateFormat.Doc;
+                    tPara.format = TemplateFormat.Doc;
                     break;
                 case "PDF":
-                    tPara.format = ReportData.TemplateFormat.Pdf;
+                    tPara.format = TemplateFormat.Pdf;
                     break; 
                 default:
-                    tPara.format = ReportData.TemplateFormat.Doc;
+                    tPara.format = TemplateFormat.Doc;
                     break;
             }
 
-            tPara.openType = ReportData.OpenTemlateType.ByFile;
+            tPara.openType = OpenTemlateType.ByFile;
             tPara.savePath = savePath;
             tPara.templatePath = templatePath;
-            tPara.templateVersion = ReportData.TemplateVersion.V3;
-            tPara.type = ReportData.TemplateType.MorePage;
+            tPara.templateVersion = TemplateVersion.V3;
+            tPara.type = TemplateType.MorePage;
 
             return tPara;
         }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MileRex.UserControls.UserC_Channel;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MileRex.UserControls.Vidzard.Panel_Right
 {

@@ -11,7 +11,6 @@ using MileRex.Data;
 using MileRex.UserControls.UserC_Channel;
 using MileRex.UserControls;
 using MileRex.Component;
-using MileRex.UserControls.Analysis;
 
 namespace MileRex.UserControls.Vidzard.Panel_Right
 {

@@ -4,14 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MileRex.Business;
-using MileRex.Business.VideoWizard;
 using MileRex.Component;
 using MileRex.Data;
 using MileRex.Data.DataChannelSubItem;
 using MileRex.Language;
 using MileRex.Report;
-using MileRex.Resoure;
-using MileRex.Resoure.PublicConst;
 using MileRex.UserControls.UserC_Channel;
 
 namespace MileRex.UserControls.Vidzard.Panel_Right

@@ -661,7 +661,7 @@ namespace MileRex.UserControls.Vidzard.ShortCut
               {
                   this.initDataObject();
                   this.initFunctionObject();
-                  this._fm.languageFun.LaguageChangeEvent += new LanguageFunction.LaguageChange(this.setToolStriptext);
+                  this._fm.languageFun.LaguageChangeEvent += new MileRex.Language.LanguageFunction.LaguageChange(this.setToolStriptext);
               }
           }
       }

@@ -542,34 +542,34 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 		{
 			switch (this.fm.dfm.systempLanguage)
 			{
-			case LANGUAGE.CHN:
+			case DataCommon.LANGUAGE.CHN:
 				this.radioButton_CHN_L20035.Checked = true;
 				break;
-			case LANGUAGE.CHT:
+			case DataCommon.LANGUAGE.CHT:
 				this.radioButton_TW_L20036.Checked = true;
 				break;
-			case LANGUAGE.DEU:
+			case DataCommon.LANGUAGE.DEU:
 				this.radioButton_Deu_L20046.Checked = true;
 				break;
-			case LANGUAGE.ENG:
+			case DataCommon.LANGUAGE.ENG:
 				this.radioButton_ENG_L20044.Checked = true;
 				break;
-			case LANGUAGE.FRA:
+			case DataCommon.LANGUAGE.FRA:
 				this.radioButton_frc_L20045.Checked = true;
 				break;
-			case LANGUAGE.HUN:
+			case DataCommon.LANGUAGE.HUN:
 				this.radioButton_HUN_L20048.Checked = true;
 				break;
-			case LANGUAGE.IT:
+			case DataCommon.LANGUAGE.IT:
 				this.radioButton_Italy_L20069.Checked = true;
 				break;
-			case LANGUAGE.TRU:
+			case DataCommon.LANGUAGE.TRU:
 				this.radioButton_TRU_L20047.Checked = true;
 				break;
-			case LANGUAGE.SPA:
+			case DataCommon.LANGUAGE.SPA:
 				this.radioButton_SPA_L20083.Checked = true;
 				break;
-			case LANGUAGE.RUS:
+			case DataCommon.LANGUAGE.RUS:
 				this.radioButton_RUS_L20084.Checked = true;
 				break;
 			default:
@@ -630,70 +630,70 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			// name from the button's Tag, for example "de-DE".
 			if (this.radioButton_CHN_L20035.Checked)
 			{
-				this.tempSettingStruct.lang = LANGUAGE.CHN;
+				this.tempSettingStruct.lang = DataCommon.LANGUAGE.CHN;
 				this.tempSettingStruct.langIndex = this.radioButton_CHN_L20035.Tag.ToString();
 			}
 			else
 			{
 				if (this.radioButton_ENG_L20044.Checked)
 				{
-					this.tempSettingStruct.lang = LANGUAGE.ENG;
+					this.tempSettingStruct.lang = DataCommon.LANGUAGE.ENG;
 					this.tempSettingStruct.langIndex = this.radioButton_ENG_L20044.Tag.ToString();
 				}
 				else
 				{
 					if (this.radioButton_TW_L20036.Checked)
 					{
-						this.tempSettingStruct.lang = LANGUAGE.CHT;
+						this.tempSettingStruct.lang = DataCommon.LANGUAGE.CHT;
 						this.tempSettingStruct.langIndex = this.radioButton_TW_L20036.Tag.ToString();
 					}
 					else
 					{
 						if (this.radioButton_frc_L20045.Checked)
 						{
-							this.tempSettingStruct.lang = LANGUAGE.FRA;
+							this.tempSettingStruct.lang = DataCommon.LANGUAGE.FRA;
 							this.tempSettingStruct.langIndex = this.radioButton_frc_L20045.Tag.ToString();
 						}
 						else
 						{
 							if (this.radioButton_Deu_L20046.Checked)
 							{
-								this.tempSettingStruct.lang = LANGUAGE.DEU;
+								this.tempSettingStruct.lang = DataCommon.LANGUAGE.DEU;
 								this.tempSettingStruct.langIndex = this.radioButton_Deu_L20046.Tag.ToString();
 							}
 							else
 							{
 								if (this.radioButton_TRU_L20047.Checked)
 								{
-									this.tempSettingStruct.lang = LANGUAGE.TRU;
+									this.tempSettingStruct.lang = DataCommon.LANGUAGE.TRU;
 									this.tempSettingStruct.langIndex = this.radioButton_TRU_L20047.Tag.ToString();
 								}
 								else
 								{
 									if (this.radioButton_HUN_L20048.Checked)
 									{
-										this.tempSettingStruct.lang = LANGUAGE.HUN;
+										this.tempSettingStruct.lang = DataCommon.LANGUAGE.HUN;
 										this.tempSettingStruct.langIndex = this.radioButton_HUN_L20048.Tag.ToString();
 									}
 									else
 									{
 										if (this.radioButton_Italy_L20069.Checked)
 										{
-											this.tempSettingStruct.lang = LANGUAGE.IT;
+											this.tempSettingStruct.lang = DataCommon.LANGUAGE.IT;
 											this.tempSettingStruct.langIndex = this.radioButton_Italy_L20069.Tag.ToString();
 										}
 										else
 										{
 											if (this.radioButton_SPA_L20083.Checked)
 											{
-												this.tempSettingStruct.lang = LANGUAGE.SPA;
+												this.tempSettingStruct.lang = DataCommon.LANGUAGE.SPA;
 												this.tempSettingStruct.langIndex = this.radioButton_SPA_L20083.Tag.ToString();
 											}
 											else
 											{
 												if (this.radioButton_RUS_L20084.Checked)
 												{
-													this.tempSettingStruct.lang = LANGUAGE.RUS;
+													this.tempSettingStruct.lang = DataCommon.LANGUAGE.RUS;
 													this.tempSettingStruct.langIndex = this.radioButton_RUS_L20084.Tag.ToString();
 												}
 											}
@@ -906,15 +906,15 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 		{
 			string text = null;
 			// text starts as null, so the folder depends only on the agent mode and the language.
-			// Only SAT_OFFICER with CHN or CHT gets a language-specific folder.
-			if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent == SYSTEM_AGENT_MODE.SAT_OFFICER)
+			// Only the SAT agent with CHN or CHT gets a language-specific folder.
+			if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent == AGENT.SAT)
 			{
 				switch (this.fm.dfm.systempLanguage)
 				{
-				case LANGUAGE.CHN:
+				case DataCommon.LANGUAGE.CHN:
 					text = this.fm.dfm.filePathSystem.systemIRFileCHN;
 					break;
-				case LANGUAGE.CHT:
+				case DataCommon.LANGUAGE.CHT:
 					text = this.fm.dfm.filePathSystem.systemIRFileCHT;
 					break;
 				default:
@@ -924,7 +924,7 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			}
 			else
 			{
-				if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent != SYSTEM_AGENT_MODE.SAT_OFFICER)
+				if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent != AGENT.SAT)
 				{
 					text = this.fm.dfm.filePathSystem.systemIRFile;
 				}

@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+namespace MileRex
+{
+    /// <summary>
+    /// 财会报表窗口（旧形态的 FormFile 所管理的子窗口之一）
+    /// </summary>
+    public partial class FormFileCon : Form
+    {
+        public FormFileCon()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,229 @@
+// Stand-in for the Word interop (Microsoft.Office.Interop.Word), part 1: what a document holds.
+// Word is a host program that cannot run here. A document is kept as stories (the body, each table
+// cell, header, footer and text box) of blocks: paragraphs of text, tables, pictures, shapes and
+// breaks. Saving writes it to the named file as plain text (an embedded picture goes into a file
+// beside it, named in the text); opening or inserting a file reads its lines back as paragraphs.
+// Layout and character formatting are kept on the objects but not saved.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace Microsoft.Office.Interop.Word
+{
+    /// <summary>A piece of a story.</summary>
+    public abstract class Block
+    {
+        internal Block()
+        {
+        }
+
+        internal abstract void Write(Output output, string indent);
+    }
+
+    /// <summary>A picture put in: the file it came from and, when embedded, its bytes.</summary>
+    internal class Picture
+    {
+        internal readonly string source;
+        internal readonly byte[] data;
+
+        internal Picture(string fileName, object saveWithDocument)
+        {
+            source = fileName;
+            bool embed = !(saveWithDocument is bool) || (bool)saveWithDocument;
+            if (embed && File.Exists(fileName)) data = File.ReadAllBytes(fileName);
+        }
+    }
+
+    /// <summary>Text of a document being saved; embedded pictures go into files beside it.</summary>
+    internal class Output
+    {
+        internal readonly StringBuilder text = new StringBuilder();
+        private readonly string fileName;
+        private readonly int[] pictures;
+
+        internal Output(string fileName)
+        {
+            this.fileName = fileName;
+            pictures = new int[1];
+        }
+
+        private Output(Output parent)
+        {
+            fileName = parent.fileName;
+            pictures = parent.pictures;
+        }
+
+        /// <summary>Another text, for a part written on its own (a table cell).</summary>
+        internal Output Part()
+        {
+            return new Output(this);
+        }
+
+        /// <summary>The picture's name in the text: an embedded one is written to "document.pictureN.ext" beside it.</summary>
+        internal string Put(Picture picture)
+        {
+            if (picture.data == null || fileName == null) return picture.source;
+            string name = Path.GetFileNameWithoutExtension(fileName) + ".picture" + ++pictures[0] + Path.GetExtension(picture.source);
+            File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), name), picture.data);
+            return name;
+        }
+    }
+
+    internal class TextBlock : Block
+    {
+        internal readonly StringBuilder text = new StringBuilder();
+
+        internal override void Write(Output output, string indent)
+        {
+            output.text.Append(indent).Append(text.ToString()).Append('\n');
+        }
+    }
+
+    internal class BreakBlock : Block
+    {
+        internal override void Write(Output output, string indent)
+        {
+            output.text.Append(indent).Append("---- page break ----\n");
+        }
+    }
+
+    /// <summary>A text run, table, picture and so on, in the order the code put them in.</summary>
+    internal class Story
+    {
+        internal readonly List<Block> blocks = new List<Block>();
+
+        internal string Text
+        {
+            get
+            {
+                StringBuilder text = new StringBuilder();
+                foreach (Block block in blocks)
+                {
+                    TextBlock t = block as TextBlock;
+                    if (t != null)
+                    {
+                        if (text.Length > 0) text.Append('\r');
+                        text.Append(t.text.ToString());
+                    }
+                }
+                return text.ToString();
+            }
+        }
+
+        /// <summary>The paragraph text goes on: the last block when it is text, else a new one.</summary>
+        internal TextBlock LastText()
+        {
+            TextBlock last = blocks.Count > 0 ? blocks[blocks.Count - 1] as TextBlock : null;
+            if (last == null)
+            {
+                last = new TextBlock();
+                blocks.Add(last);
+            }
+            return last;
+        }
+
+        /// <summary>Appends text; a line break (\r, \n or \v) starts a new paragraph.</summary>
+        internal void Append(string text)
+        {
+            string[] lines = (text ?? "").Replace("\r\n", "\r").Split('\r', '\n', '\v');
+            LastText().text.Append(lines[0]);
+            for (int i = 1; i < lines.Length; i++)
+            {
+                TextBlock paragraph = new TextBlock();
+                paragraph.text.Append(lines[i]);
+                blocks.Add(paragraph);
+            }
+        }
+
+        internal void SetText(string text)
+        {
+            blocks.Clear();
+            Append(text);
+        }
+
+        internal List<TextBlock> Paragraphs
+        {
+            get
+            {
+                List<TextBlock> list = new List<TextBlock>();
+                foreach (Block block in blocks)
+                {
+                    if (block is TextBlock) list.Add((TextBlock)block);
+                }
+                return list;
+            }
+        }
+
+        internal void Write(Output output, string indent)
+        {
+            foreach (Block block in blocks)
+            {
+                block.Write(output, indent);
+            }
+        }
+
+        /// <summary>Every story inside this one (table cells, text boxes), this one first.</summary>
+        internal IEnumerable<Story> All()
+        {
+            yield return this;
+            foreach (Block block in blocks)
+            {
+                Table table = block as Table;
+                if (table != null)
+                {
+                    foreach (Cell cell in table.cells)
+                    {
+                        foreach (Story inner in cell.story.All()) yield return inner;
+                    }
+                }
+                Shape shape = block as Shape;
+                if (shape != null && shape.text != null)
+                {
+                    foreach (Story inner in shape.text.All()) yield return inner;
+                }
+            }
+        }
+
+        /// <summary>Reads a saved file back: each line a paragraph.</summary>
+        internal void Load(string fileName)
+        {
+            foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+            {
+                TextBlock paragraph = new TextBlock();
+                paragraph.text.Append(line);
+                blocks.Add(paragraph);
+            }
+        }
+    }
+
+    /// <summary>A picture in the text.</summary>
+    internal class PictureBlock : Block
+    {
+        internal readonly Picture picture;
+        internal InlineShape inline;
+
+        internal PictureBlock(Picture picture)
+        {
+            this.picture = picture;
+        }
+
+        internal override void Write(Output output, string indent)
+        {
+            output.text.Append(indent).Append("[picture: ").Append(output.Put(picture));
+            if (inline != null && inline.Width > 0) output.text.Append(", ").Append(inline.Width).Append(" x ").Append(inline.Height).Append(" pt");
+            output.text.Append("]\n");
+        }
+    }
+
+    /// <summary>An embedded Graph chart: its type and the rows of its data sheet.</summary>
+    internal class ChartBlock : Block
+    {
+        internal readonly Graph.Chart chart = new Graph.Chart();
+
+        internal override void Write(Output output, string indent)
+        {
+            output.text.Append(indent).Append("[chart: ").Append(chart.ChartType).Append("]\n").Append(chart.SheetText(indent + "    "));
+        }
+    }
+}
