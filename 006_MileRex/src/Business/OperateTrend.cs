@@ -298,54 +298,8 @@ namespace MileRex.Business
                             editChart.upDataLegendText(fTrend.UC_C_trend, chartInfo, percentTurnegData, chart_Series);
                             break;
                         case TrendType.ScatterPlot3D://三维散点图
-                            if (fTrend.UC_C_trend.com_3DIrImage == null)
-                            {
-                                // The 3D view is created lazily on the first update for this
-                                // chart.
-                                fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
-                                fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Scatter);
-                            }
-                            bool addFlag = false;
-                            addFlag = fTrend.UC_C_trend.com_3DIrImage.setScatterPlot(UC_IR_subwin, chartInfo.sn, axis_data);
-                            if (!addFlag)
-                            {
-                                // If setScatterPlot reports that the point was not added, it is
-                                // drawn as a realtime point at the index before the current dot
-                                // count. The minimum point is green; the maximum and all other
-                                // types are red.
-                                int count = fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.setDotNo();
-                                Color ptColor = Color.Red;
-                                switch (axis_data.pointType)
-                                {
-                                    case SpecificPointsType.MinPoint:
-                                        ptColor = Color.Green;
-                                        break;
-                                    case SpecificPointsType.MaxPoint:
-                                    default:
-                                        ptColor = Color.Red;
-                                        break;
-                                }
-                                fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.realTimeScatterPolt(axis_data.XY_Pt, axis_data.Z_AxisData, --count, ptColor);
-                            }
-                            break;
                         case TrendType.Distribution3D:
-                            try
-                            {
-                                if (fTrend.UC_C_trend.com_3DIrImage == null)
-                                {
-                                    fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
-                                    fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Surface);
-                                }
-                                fTrend.Text = fm.languageFun.GetFormText("L0072");
-                                fTrend.Data3D = fTrend.UC_C_trend.com_3DIrImage.setSurfacePlot(UC_IR_subwin, chartInfo.sn, axis_data);
-                                fTrend.UC_IR_subwin = UC_IR_subwin;
-                            }
-                            catch (Exception)
-                            {
-                                string content = fm.languageFun.GetCodeText("M065");
-                                MessageBox.Show(content);
-                                Application.Exit();
-                            }
+                            update3DChart(UC_IR_subwin, chartInfo, axis_data);
                             break;
                         default:
                             break;
@@ -355,6 +309,67 @@ namespace MileRex.Business
                 }
             }
             return sInfo;
+        }
+
+        /// <summary>
+        /// The 3D cases of updateChart, kept apart because the 3D view needs WPF: under Mono a method
+        /// that touches it fails as a whole, and updateChart serves every trend.
+        /// </summary>
+        private void update3DChart(UserControls.UserC_Channel.UserC_IR_SubWin UC_IR_subwin, ChartInfo chartInfo, Axis_Data axis_data)
+        {
+            switch (dataTrend.trendType)
+            {
+                case TrendType.ScatterPlot3D://三维散点图
+                    if (fTrend.UC_C_trend.com_3DIrImage == null)
+                    {
+                        // The 3D view is created lazily on the first update for this
+                        // chart.
+                        fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
+                        fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Scatter);
+                    }
+                    bool addFlag = false;
+                    addFlag = fTrend.UC_C_trend.com_3DIrImage.setScatterPlot(UC_IR_subwin, chartInfo.sn, axis_data);
+                    if (!addFlag)
+                    {
+                        // If setScatterPlot reports that the point was not added, it is
+                        // drawn as a realtime point at the index before the current dot
+                        // count. The minimum point is green; the maximum and all other
+                        // types are red.
+                        int count = fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.setDotNo();
+                        Color ptColor = Color.Red;
+                        switch (axis_data.pointType)
+                        {
+                            case SpecificPointsType.MinPoint:
+                                ptColor = Color.Green;
+                                break;
+                            case SpecificPointsType.MaxPoint:
+                            default:
+                                ptColor = Color.Red;
+                                break;
+                        }
+                        fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.realTimeScatterPolt(axis_data.XY_Pt, axis_data.Z_AxisData, --count, ptColor);
+                    }
+                    break;
+                case TrendType.Distribution3D:
+                    try
+                    {
+                        if (fTrend.UC_C_trend.com_3DIrImage == null)
+                        {
+                            fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
+                            fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Surface);
+                        }
+                        fTrend.Text = fm.languageFun.GetFormText("L0072");
+                        fTrend.Data3D = fTrend.UC_C_trend.com_3DIrImage.setSurfacePlot(UC_IR_subwin, chartInfo.sn, axis_data);
+                        fTrend.UC_IR_subwin = UC_IR_subwin;
+                    }
+                    catch (Exception)
+                    {
+                        string content = fm.languageFun.GetCodeText("M065");
+                        MessageBox.Show(content);
+                        Application.Exit();
+                    }
+                    break;
+            }
         }
         #endregion
 
