@@ -252,12 +252,13 @@ public enum SystemMode
 
     // Modes named by the other parts of the program; each is a value of its own.
     Normal,
-    IRTemper,
     Operate,
     Measure,
     MileRex,
     SingleCom,
     None,
+    // Analysis under its other name: single files analysed in their own windows.
+    IRTemper = Analysis,
 }
 
 /// <summary>

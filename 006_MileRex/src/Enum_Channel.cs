@@ -15,13 +15,16 @@ public enum ApplicationMode
     Advanced,
     Vidzard,
     Analysis,
-    Report,
     MileRex,
     Window,
     /// <summary>
     /// 参数合成线模式: the fusion panel hides its confirm column.
     /// </summary>
     Param_HecheLine,
+    /// <summary>
+    /// Advanced under its other name: the layout with menus, tool bars and side panels.
+    /// </summary>
+    Report = Advanced,
 }
 
 /// <summary>

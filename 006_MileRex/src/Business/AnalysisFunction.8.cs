@@ -1347,7 +1347,9 @@ namespace MileRex.Business
         #region 主窗体状态
 
         /// <summary>
-        /// Start: the edition choice (when asked for at start) and the menus of that edition.
+        /// Start: the edition choice, when asked for at start; a chosen edition gets its menus. The
+        /// menus of the edition in use stay as the start leaves them: the wizard layout that the start
+        /// opens next takes the batch report page, which the edition menus may remove.
         /// </summary>
         public void setEditionState()
         {
@@ -1366,10 +1368,8 @@ namespace MileRex.Business
                 if (result == DialogResult.OK && chosen != edition)
                 {
                     switchEdition(chosen);
-                    return;
                 }
             }
-            fm.setEdition.SetFormMainButton();
         }
 
         /// <summary>
@@ -1522,14 +1522,14 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The zoom steps of the zoom box.
+        /// The zoom steps of the zoom box, those of the window size setting: item n is 0.5 × (n + 1).
         /// </summary>
         public void addZoomItem(ToolStripComboBox comboBox)
         {
             comboBox.Items.Clear();
-            foreach (int percent in new[] { 25, 50, 75, 100, 150, 200, 300, 400 })
+            foreach (float factor in new[] { 0.5f, 1f, 1.5f, 2f, 2.5f, 3f })
             {
-                comboBox.Items.Add(percent.ToString() + "%");
+                comboBox.Items.Add(new ListItemZoom(factor));
             }
         }
 

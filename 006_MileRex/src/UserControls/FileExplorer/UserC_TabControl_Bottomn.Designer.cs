@@ -37,7 +37,6 @@ namespace MileRex.UserControls.FileExplorer
             this.tabControl_bottom.Location = new System.Drawing.Point(0, 0);
             this.tabControl_bottom.Margin = new System.Windows.Forms.Padding(0);
             this.tabControl_bottom.Name = "tabControl_bottom";
-            this.tabControl_bottom.SelectedIndex = 0;
             this.tabControl_bottom.Size = new System.Drawing.Size(1031, 25);
             this.tabControl_bottom.TabIndex = 0;
             // 

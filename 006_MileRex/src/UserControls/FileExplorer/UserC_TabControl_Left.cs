@@ -166,6 +166,11 @@ namespace MileRex.UserControls.FileExplorer
                 return;
             }
             fm.dfm.m_systemMode = systemMode;
+            // Report mode works on a current report page: without a template one is opened.
+            if (systemMode == SystemMode.Report && fm.dfm.manageObjList.list_UC_template.Count == 0)
+            {
+                fm.openInterfaceFun.createTemplate();
+            }
             fm.redoUndoFun.changeUndoRedoManager(systemMode);
             fm.toolStrip_reportControl.Visible = systemMode == SystemMode.Report;
             fm.toolStrip_font.Visible = systemMode == SystemMode.Report;
