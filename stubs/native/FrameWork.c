@@ -156,7 +156,7 @@ static unsigned long g_main_wnd;
 static int g_default_palette = -1;  /* SetDefaultPalette; -1 = the first palette */
 
 /* ---- palettes ---- */
-typedef struct { uint32_t c[256]; } Palette;
+typedef struct { uint32_t c[256]; char *path; } Palette;
 static Palette *g_pal; static int g_npal;
 
 /* ---- utilities ---- */
@@ -1526,19 +1526,22 @@ EXPORT int SetShowLayerTemp(int id, const int *ids, int n, int station, int type
 EXPORT int SetHideLayerTemp(int id, const int *ids, int n) { (void)ids; (void)n; CH(id); request_draw(c, 0.04); RET(0); }
 
 /* =========================== F: palettes, image adjustment, colour scale =========================== */
-/* a palette is a bitmap at least 256 rows high; its middle column, bottom row = coldest */
+/* a palette is a bitmap at least 256 rows high; its middle column, bottom row = coldest; a file
+   added again is read again and keeps its id */
 EXPORT int PaletteAdd(const wchar16 *file)
 {
     char *p = path8(file);
     int w = 0, h = 0;
     uint32_t *px = bmp_load(p, &w, &h);
-    free(p);
     LOCK;
-    g_pal = realloc(g_pal, (g_npal + 1) * sizeof(Palette));
-    Palette *pl = &g_pal[g_npal];
+    int id = 0;
+    while (id < g_npal && strcmp(g_pal[id].path, p) != 0) id++;
+    if (id == g_npal) { g_pal = realloc(g_pal, (g_npal + 1) * sizeof(Palette)); g_pal[g_npal++].path = p; }
+    else free(p);
+    Palette *pl = &g_pal[id];
     for (int i = 0; i < 256; i++) pl->c[i] = px && h > 0 ? px[(h - 1 - (long)i * (h - 1) / 255) * w + w / 2] : (uint32_t)(i << 16 | i << 8 | i);
     free(px);
-    RET(g_npal++);
+    RET(id);
 }
 #define CH_SET(name, field, extra) \
     EXPORT int name(int id, int lid, int v) { (void)lid; CH(id); c->field = v; extra; request_draw(c, 0.04); RET(0); }

@@ -81,10 +81,16 @@ namespace MileRex.Tests
                 .Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
             var uses = new Dictionary<Type, List<string>>();
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-            foreach (Type t in App.GetTypes())
+            Type[] types;
+            try { types = App.GetTypes(); }
+            // Types built on WPF don't load under Mono; they read no form resources.
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            foreach (Type t in types)
                 foreach (MethodBase m in t.GetMethods(all).Cast<MethodBase>().Concat(t.GetConstructors(all)))
                 {
-                    byte[] body = m.GetMethodBody()?.GetILAsByteArray();
+                    byte[] body;
+                    try { body = m.GetMethodBody()?.GetILAsByteArray(); }
+                    catch (TypeLoadException) { continue; }
                     if (body == null) continue;
                     byte[] il = new byte[body.Length + 4];
                     body.CopyTo(il, 0);
@@ -105,7 +111,7 @@ namespace MileRex.Tests
                         {
                             MethodBase callee = null;
                             try { callee = m.Module.ResolveMethod(token, t.IsGenericType ? t.GetGenericArguments() : null, m.IsGenericMethod ? m.GetGenericArguments() : null); }
-                            catch (ArgumentException) { }
+                            catch (Exception e) when (e is ArgumentException || e is TypeLoadException || e is System.IO.FileNotFoundException) { }
                             if (callee?.DeclaringType == typeof(ComponentResourceManager) && callee.IsConstructor && callee.GetParameters().Length == 1)
                                 owner = lastType;
                             else if (callee?.Name == "GetObject" && typeof(ResourceManager).IsAssignableFrom(callee.DeclaringType))
