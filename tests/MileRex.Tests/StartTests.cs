@@ -27,7 +27,7 @@ namespace MileRex.Tests
         const string Features = "[{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":0,\"key\":\"fm_REC\",\"explain\":\"\"}]";
 
         /// <summary>Runs Main in a child process with its own home folder; the exit code and all it printed.</summary>
-        static (int code, string output) Start(params string[] args)
+        internal static (int code, string output) Start(params string[] args)
         {
             string home = Path.Combine(Path.GetTempPath(), "milerex-start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -72,21 +72,21 @@ namespace MileRex.Tests
         [Fact]
         public void BehindTheGateTheMainWindowShowsWithItsMenusAndToolbars()
         {
-            var (code, output) = Start("main-window");
+            var (code, output) = Start(nameof(MainWindow));
             Assert.True(code == 0, output);
         }
 
         [Fact]
         public void AFileGivenAtStartOpensWithTheTemperaturesItHolds()
         {
-            var (code, output) = Start("open-file");
+            var (code, output) = Start(nameof(OpenFile));
             Assert.True(code == 0, output);
         }
 
         [Fact]
         public void WithoutAKeyTheStartShowsTheRegisterDialogAndEnds()
         {
-            var (code, output) = Start("no-key");
+            var (code, output) = Start(nameof(NoKey));
             Assert.True(code == 0, output);
         }
 
@@ -117,10 +117,11 @@ namespace MileRex.Tests
             watcher.Start();
             try
             {
-                string failure = args[0] == "main-window" ? MainWindow(dialogs)
-                    : args[0] == "open-file" ? OpenFile(dialogs)
-                    : args[0] == "no-key" ? NoKey(dialogs)
-                    : "unknown start " + args[0];
+                // args[0] names a static string X(List<string> dialogs) of a test class of this assembly.
+                MethodInfo start = typeof(StartTests).Assembly.GetTypes()
+                    .Select(t => t.GetMethod(args[0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(List<string>) }, null))
+                    .FirstOrDefault(m => m != null);
+                string failure = start == null ? "unknown start " + args[0] : (string)start.Invoke(null, new object[] { dialogs });
                 foreach (string d in dialogs)
                     Console.WriteLine("dialog: " + d);
                 Console.WriteLine(failure ?? "passed");
@@ -136,7 +137,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>Lets the window handle its messages (paint, the stand-in's posted messages) for a while.</summary>
-        static void Pump(int ms)
+        internal static void Pump(int ms)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until)
@@ -146,10 +147,10 @@ namespace MileRex.Tests
             }
         }
 
-        static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+        internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
         /// <summary>The start behind the gate, as Program.Main runs it; null when the window shows.</summary>
-        static FormMain StartBehindTheGate(string[] args, List<string> dialogs, out string failure)
+        internal static FormMain StartBehindTheGate(string[] args, List<string> dialogs, out string failure)
         {
             StubRegisterEdition(EditionAll);
             StubSetFeatureTable(Features);
@@ -200,7 +201,7 @@ namespace MileRex.Tests
         /// A SIR image (README, "SIR files") of 8 x 6 pixels at 20 °C with one at 36.5 °C and one
         /// at 12.25 °C, written with emissivity 1 and no adjustment.
         /// </summary>
-        static string WriteImage()
+        internal static string WriteImage()
         {
             const int w = 8, h = 6;
             string path = Path.Combine(Environment.CurrentDirectory, "image.sat");
