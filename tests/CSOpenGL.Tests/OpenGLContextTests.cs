@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CSOpenGL;
 using Xunit;
+using PIXELFORMATDESCRIPTOR = CSOpenGLProxy.tagPIXELFORMATDESCRIPTOR;
 
 namespace CSOpenGL.Tests
 {
