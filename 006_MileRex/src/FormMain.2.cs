@@ -117,6 +117,9 @@ namespace MileRex
         {
             dfm = new DataFormMain();
             dfmConfig = new DataFormMainConfig();
+            // The text look-ups and the input checks of the dialogs.
+            ds = new MileRex.DataAccess.DataSql();
+            epv = new ErrorProviderValidating(this);
 
             //RTRecordSet
             dRTRecord = new DataMonitorsConnectSet();

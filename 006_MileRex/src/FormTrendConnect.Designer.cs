@@ -49,7 +49,6 @@ namespace MileRex
             // button_ok_L0405
             // 
             this.button_ok_L0405.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_ok_L0405.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.button_ok_L0405.Enabled = false;
             this.button_ok_L0405.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.button_ok_L0405.Location = new System.Drawing.Point(226, 5);

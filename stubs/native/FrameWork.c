@@ -426,11 +426,11 @@ static void win_size(Channel *c, int *w, int *h)
     }
 }
 
-/* window point to image pixel */
+/* a point the program gives (image pixels, DrawGraphs.changeLocation) to a pixel inside the image */
 static PT to_img(Channel *c, PT p, int ww, int wh)
 {
-    PT q = { (int)((long)p.x * c->f.w / (ww > 0 ? ww : 1)), (int)((long)p.y * c->f.h / (wh > 0 ? wh : 1)) };
-    q.x = clampi(q.x, 0, c->f.w - 1); q.y = clampi(q.y, 0, c->f.h - 1);
+    (void)ww; (void)wh;
+    PT q = { clampi(p.x, 0, c->f.w - 1), clampi(p.y, 0, c->f.h - 1) };
     return q;
 }
 
@@ -564,9 +564,10 @@ static void line(uint32_t *px, int w, int h, PT a, PT b, uint32_t col)
     free(o);
 }
 
-/* the channel's picture at w x h; layers are given in window coordinates ww x wh */
+/* the channel's picture at w x h; layers are given in image pixels */
 static void render(Channel *c, uint32_t *px, int w, int h, int graph, int ww, int wh)
 {
+    ww = c->f.w ? c->f.w : c->ccdw; wh = c->f.h ? c->f.h : c->ccdh;
     if (has_ir(c)) {
         float lo, hi;
         display_range(c, &lo, &hi);
@@ -646,13 +647,13 @@ static void paint(Channel *c)
         if (c->has_cursor && c->cursor_opt.bShow && c->cursor_opt.bShowTemp && nl < 8) {
             PT q = to_img(c, c->cursor, ww, wh);
             snprintf(lines[nl], 96, "%.1f", to_unit(c->temp[q.y * c->f.w + q.x]));
-            at[nl] = (PT){ c->cursor.x + 8, c->cursor.y - 4 }; cols[nl++] = colorref(c->cursor_opt.crColor);
+            at[nl] = (PT){ c->cursor.x * ww / c->f.w + 8, c->cursor.y * wh / c->f.h - 4 }; cols[nl++] = colorref(c->cursor_opt.crColor);
         }
         for (Layer *l = c->layers; l && nl < 8; l = l->next)
             if (l->visible && l->nver > 0 && l->show.bShowName && l->name[0]) {
                 int k = 0; for (; l->name[k] && k < 40; k++) lines[nl][k] = l->name[k] < 128 ? l->name[k] : '?';
                 lines[nl][k] = 0;
-                at[nl] = (PT){ l->ver[0].x + 4, l->ver[0].y - 4 }; cols[nl++] = colorref(l->bcolor);
+                at[nl] = (PT){ l->ver[0].x * ww / c->f.w + 4, l->ver[0].y * wh / c->f.h - 4 }; cols[nl++] = colorref(l->bcolor);
             }
     }
     XWindowAttributes a;
@@ -1017,17 +1018,24 @@ EXPORT int CreateChannel(int id, int type, const SDK_LAYER_PARAM *opt)
     return c ? 0 : -1;
 }
 EXPORT int InitChannel(int id, const wchar16 *path) { CH(id); RET(load_file(c, path)); }
-EXPORT int CreateChannelByFile(int id, const wchar16 *path, const SDK_LAYER_PARAM *opt)
+/* the SDK picks the new channel's id and returns it (-1 on failure); the program's own ids are small.
+   A camera pipe "IR-<model>:<ip>:<port>" or "CCD-..." makes a channel that BindChannelToConn starts. */
+EXPORT int CreateChannelByFile(int kind, const wchar16 *path, const SDK_LAYER_PARAM *opt)
 {
-    (void)opt;
+    (void)opt; (void)kind;
     LOCK;
+    int id = 1000;
+    while (chan(id)) id++;
     Channel *c = new_channel(id, 0);
-    int r = c ? load_file(c, path) : -1;
+    char *p = path8(path);
+    int pipe = !strncmp(p, "IR-", 3) ? CM_NET : !strncmp(p, "CCD-", 4) ? CM_CCD_NET : 0;
+    free(p);
+    int r = !c ? -1 : pipe ? 0 : load_file(c, path);
     if (c) {
-        c->type = has_ir(c) ? (c->f.frames > 1 ? CM_IDE_D : CM_IDE_S) : CM_CCD;
+        c->type = pipe ? pipe : has_ir(c) ? (c->f.frames > 1 ? CM_IDE_D : CM_IDE_S) : CM_CCD;
         if (r) close_channel(c);
     }
-    RET(r);
+    RET(r ? -1 : id);
 }
 EXPORT int CloseChannel(int id) { CH(id); close_channel(c); RET(0); }
 EXPORT int GetChannelType(int id) { CH(id); RET(c->type); }

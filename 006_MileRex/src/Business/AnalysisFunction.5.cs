@@ -61,9 +61,9 @@ public partial class AnalysisFunction
         {
             return;
         }
-        foreach (string key in fAnalysis.dg.chartInfoDic.Keys)
+        foreach (string key in fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.Keys)
         {
-            value = fAnalysis.dg.chartInfoDic[key];
+            value = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[key];
             // With arearOnly set, line ("L"), cursor ("Cur") and point ("P") regions are left out,
             // so only area-type regions remain.
             if (!value.ccdDataFlag && (!arearOnly || (!(value.chart_name == "L") && !(value.chart_name == "Cur") && !(value.chart_name == "P"))))

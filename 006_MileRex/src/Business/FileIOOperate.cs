@@ -109,7 +109,8 @@ namespace MileRex.Business
                 string backFilePath = fm.dfm.filePathSystem.sysSaveFilePath;
                 // backFilePath must end with a separator, because the folder name is appended
                 // directly.
-                fm.dfm.systemTempDir = this.FormatPath(backFilePath + "TempWelroTec\\", true);
+                // With the system's separator, as image files saved there don't map backslashes.
+                fm.dfm.systemTempDir = this.FormatPath(backFilePath + "TempWelroTec\\", true).Replace('\\', Path.DirectorySeparatorChar);
                 Directory.CreateDirectory(fm.dfm.systemTempDir);
                 System.IO.File.SetAttributes(fm.dfm.systemTempDir, FileAttributes.Hidden);
                 return fm.dfm.systemTempDir;

@@ -356,7 +356,8 @@ namespace MileRex.Component
 						{	resv = false;	}
 						break;
 					case global::NumberType.FilePath:
-						if(Directory.Exists(this.Text))
+						// A folder, or a file to be written in one (the recording's .sar path).
+						if(Directory.Exists(this.Text) || (this.Text.IndexOfAny(Path.GetInvalidPathChars()) < 0 && Path.HasExtension(this.Text) && Directory.Exists(Path.GetDirectoryName(this.Text))))
 						{	resv = true;	}
 						else
 						{	resv = false;	}

@@ -1859,7 +1859,11 @@ namespace MileRex.FrameWork
             handedOverImage = new Bitmap(control.ClientSize.Width, control.ClientSize.Height);
             using (Graphics g = Graphics.FromImage(handedOverImage))
             {
-                g.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.ClientSize);
+                // Only the part on the screen is copied (X11 refuses a region beyond it).
+                Point origin = control.PointToScreen(Point.Empty);
+                Rectangle r = Rectangle.Intersect(new Rectangle(origin, control.ClientSize), SystemInformation.VirtualScreen);
+                if (!r.IsEmpty)
+                    g.CopyFromScreen(r.Location, new Point(r.X - origin.X, r.Y - origin.Y), r.Size);
             }
         }
 

@@ -239,7 +239,8 @@ namespace MileRex.UserControls
             {
                 // Saved as BMP data despite the .pal extension; SetListViewImageData reads it back
                 // as an image.
-                panel_userDefine.BackgroundImage.Save(fm.dfm.filePathSystem.paletteUserPath + "\\" + textBox_name.Text + ".pal", System.Drawing.Imaging.ImageFormat.Bmp);
+                using (FileStream palFile = File.Create(fm.dfm.filePathSystem.paletteUserPath + "\\" + textBox_name.Text + ".pal"))
+                    panel_userDefine.BackgroundImage.Save(palFile, System.Drawing.Imaging.ImageFormat.Bmp);
                 temp_Palette.dataPath = fm.dfm.filePathSystem.paletteUserPath + "\\" + textBox_name.Text + ".pal";
                 temp_Palette.image = bitmap_palttel;
                 temp_Palette.fileName = textBox_name.Text;

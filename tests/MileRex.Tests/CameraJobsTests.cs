@@ -1,0 +1,264 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace MileRex.Tests
+{
+    /// <summary>
+    /// The camera jobs (live picture over USB and the network, recording, record and monitor
+    /// settings), each through the handler the designer wires to its menu item or button, in a
+    /// child start (StartTests.Start). The camera is the SDK stand-in's simulated one: a warm spot
+    /// of 65 °C moving over a 25 °C scene.
+    /// </summary>
+    public class CameraJobsTests
+    {
+        [DllImport("FrameWork.dll")] static extern void StubRegisterEdition(int edition);
+        [DllImport("FrameWork.dll", CharSet = CharSet.Unicode)] static extern void StubSetFeatureTable(string json);
+
+        [Fact]
+        public void MonitorUsbShowsTheCamerasPictureInAnAnalysisWindow() => Run(nameof(CameraUsb));
+
+        [Fact]
+        public void MonitorNetShowsTheCamerasPictureInAnAnalysisWindow() => Run(nameof(CameraNet));
+
+        [Fact]
+        public void RecordSettingsThenRecordAndStopWriteASequenceThatOpensAgain() => Run(nameof(CameraRecord));
+
+        [Fact]
+        public void MonitorSettingShowsTheAlarmSettingsOfTheLiveWindow() => Run(nameof(CameraAlarmSet));
+
+        static void Run(string start)
+        {
+            var (code, output) = StartTests.Start(start);
+            Assert.True(code == 0, output);
+        }
+
+        // ===== The child process =====
+
+        /// <summary>StartTests.StartBehindTheGate with the camera features, in the advanced layout.</summary>
+        static FormMain StartWithCamera(List<string> dialogs, out string failure)
+        {
+            StubRegisterEdition(5);
+            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_Monitor_USB", "fm_Monitor_NET", "fm_Monitor_Setting", "fm_REC" }
+                .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":600,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]");
+            var fm = new FormMain(new string[0]);
+            failure = !fm.proFunction.checkCDkey() ? "the licence gate refused a registered edition" : dialogs.Count > 0 ? "the start showed a dialog" : null;
+            if (failure != null)
+                return null;
+            fm.Show();
+            StartTests.Pump(2000);
+            fm.setMainInterface(ApplicationMode.Advanced);
+            // The analysis work: the file explorer page on the left, as a user picks it.
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_FileExplorer;
+            StartTests.Pump(500);
+            failure = fm.dfm.m_systemMode != SystemMode.Analysis ? "the window is in " + fm.dfm.m_systemMode + " mode" : dialogs.Count > 0 ? "the layout showed a dialog" : null;
+            return failure == null ? fm : null;
+        }
+
+        /// <summary>
+        /// Runs act for each modal dialog while it is open, ahead of the start's watcher, which
+        /// records and closes what is still open: the timer is put first in the toolkit's list of
+        /// this thread's timers, which fires them in that order.
+        /// </summary>
+        static Timer OnDialog(Action<Form> act)
+        {
+            var t = new Timer { Interval = 10 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    act(f);
+            };
+            t.Start();
+            var queues = (Hashtable)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("MessageQueues", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            object queue = queues[Thread.CurrentThread];
+            var timers = (ArrayList)queue.GetType().GetField("timer_list", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(queue);
+            timers.Remove(t);
+            timers.Insert(0, t);
+            return t;
+        }
+
+        static string MessageText(Form f) => f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+
+        /// <summary>
+        /// Connects the camera of the mode through the Monitor menu item's handler, with the connect
+        /// dialog's "default settings" box checked at an earlier connect, so that it connects at
+        /// once; answers Yes to its question whether the settings are made.
+        /// </summary>
+        static void Connect(FormMain fm, string item, string handler)
+        {
+            string question = fm.languageFun.resourceCode.GetString("M048");
+            Timer t = OnDialog(f =>
+            {
+                if (MessageText(f) == question)
+                    f.DialogResult = DialogResult.Yes;
+            });
+            Invoke(fm, handler, Field(fm, item));
+            StartTests.Pump(1000);
+            t.Stop();
+        }
+
+        /// <summary>min, max and average of the current analysis window's channel; null without one.</summary>
+        static float[] Temperatures(FormMain fm)
+        {
+            var analysis = fm.dfm.curObject.fAnalysis;
+            if (analysis == null || analysis.IsDisposed)
+                return null;
+            float min = 0, max = 0, avg = 0;
+            return FrameWork.FrameWork.GetTempStatistics(analysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, 0, ref min, ref max, ref avg) ? new[] { min, max, avg } : null;
+        }
+
+        /// <summary>The start with the USB camera connected through Monitor→USB; null when no analysis window shows it.</summary>
+        static FormMain ConnectUsb(List<string> dialogs, out string failure)
+        {
+            FormMain fm = StartWithCamera(dialogs, out failure);
+            if (fm == null)
+                return null;
+            // The settings an earlier connect saved for the camera model (its calibration table),
+            // with the connect dialog's "default settings" box checked, so that it connects at once.
+            var saved = fm.dRTRecord.CopyTo();
+            saved.tempRange.dataloadFilePath = Path.Combine(Environment.CurrentDirectory, "camera.bin");
+            File.WriteAllBytes(saved.tempRange.dataloadFilePath, new byte[0]);
+            fm.dfm.dic_monitorDefaultSet[saved.machineType] = saved;
+            fm.dfm.data_System_Application.flag_USBdefaultSet = true;
+            Connect(fm, "tSpMnu_Monitor_USB_L0106", "tSpMnu_Monitor_USB_Click");
+            failure = Temperatures(fm) == null ? "no analysis window shows the camera" : dialogs.Count > 0 ? "connecting showed a dialog" : null;
+            return failure == null ? fm : null;
+        }
+
+        /// <summary>Runs a job and closes the main window with its live windows before the process ends.</summary>
+        static string Ended(Func<List<string>, string> job, List<string> dialogs)
+        {
+            string failure = job(dialogs);
+            foreach (FormMain fm in Application.OpenForms.OfType<FormMain>().ToList())
+                fm.Close();
+            StartTests.Pump(500);
+            return failure;
+        }
+
+        static string LiveCamera(float[] temps) =>
+            Math.Abs(temps[0] - 25) > 1 || Math.Abs(temps[1] - 65) > 2 ? "the window shows " + string.Join(" / ", temps) + ", not the camera's 25 °C scene with its 65 °C spot" : null;
+
+        static string CameraUsb(List<string> dialogs) => Ended(Usb, dialogs);
+
+        static string Usb(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            return fm == null ? failure : LiveCamera(Temperatures(fm));
+        }
+
+        static string CameraNet(List<string> dialogs) => Ended(Net, dialogs);
+
+        static string Net(List<string> dialogs)
+        {
+            FormMain fm = StartWithCamera(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // The camera's address, kept from an earlier connect, is this machine's (the dialog
+            // refuses loopback addresses).
+            fm.dRTRecord.ir_IP = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
+                .Where(n => n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up)
+                .SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address)
+                .FirstOrDefault(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(a))?.ToString();
+            if (fm.dRTRecord.ir_IP == null)
+                return "this machine has no network address";
+            fm.dfm.data_System_Application.flag_NETdefaultSet = true;
+            Connect(fm, "tSpMnu_Monitor_NET_L0107", "tSpMnu_Monitor_NET_Click");
+            float[] temps = Temperatures(fm);
+            if (temps == null)
+                return "no analysis window shows the camera";
+            return dialogs.Count > 0 ? "connecting showed a dialog" : LiveCamera(temps);
+        }
+    
+        /// <summary>Calls the handler the designer wires to the sender's event.</summary>
+        static void Invoke(object owner, string handler, object sender) =>
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(owner, new[] { sender, EventArgs.Empty });
+
+        static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+
+        static string CameraRecord(List<string> dialogs) => Ended(Record, dialogs);
+
+        static string Record(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var analysis = fm.dfm.curObject.fAnalysis;
+            var toolbar = analysis.UC_C_subwin.UC_RTS_fAnalysis;
+            string file = Path.Combine(Environment.CurrentDirectory, "record.sar");
+            bool set = false;
+            string openFolder = fm.languageFun.GetCodeText("M014");
+            Timer t = OnDialog(f =>
+            {
+                // Record settings: the file typed into the path box, then Save.
+                if (f is FormRecordOption o && !set)
+                {
+                    set = true;
+                    object save = Field(o.UC_record, "UC_record_save");
+                    ((Control)Field(save, "com_TextBox_Path_L0895")).Text = file;
+                    Invoke(save, "button_save_L0907_Click", Field(save, "button_save_L0907"));
+                }
+                // Stop asks whether to open the recording's folder: No.
+                else if (MessageText(f) == openFolder)
+                    f.DialogResult = DialogResult.No;
+            });
+            Invoke(fm, "ToolStripMenuItem_Record_Click", fm.ToolStripMenuItem_Record_L0109);
+            StartTests.Pump(300);
+            if (!set)
+                return "Monitor→Record setting showed no record settings";
+            Invoke(toolbar, "toolStripButton_Video_L0517_Click", toolbar.toolStripButton_Video_L1026);
+            StartTests.Pump(1500);
+            Invoke(toolbar, "toolStripButton_stop_L0518_Click", toolbar.toolStripButton_stop_L1025);
+            StartTests.Pump(500);
+            t.Stop();
+            if (dialogs.Count > 0)
+                return "recording showed a dialog";
+            if (!File.Exists(file))
+                return "no recording was written to " + file;
+            fm.openInterfaceFun.openSystemChannelFils(new[] { file });
+            StartTests.Pump(1000);
+            var opened = fm.dfm.curObject.fAnalysis;
+            if (opened == analysis || opened == null || opened.IsDisposed)
+                return "the recording did not open";
+            int frames = FrameWork.FrameWork.GetFileFrameCount(file);
+            if (opened.UC_C_subwin.UC_IR_subwin.dcl.channelMode != ChannelMode.S_AD_From_IDE_D || frames < 10)
+                return "the recording holds " + frames + " frames, not those of 1.5 s at 25 frames a second";
+            return dialogs.Count > 0 ? "opening the recording showed a dialog" : LiveCamera(Temperatures(fm));
+        }
+    
+        static string CameraAlarmSet(List<string> dialogs) => Ended(AlarmSet, dialogs);
+
+        static string AlarmSet(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            FormAlarmSet shown = null;
+            Timer t = OnDialog(f =>
+            {
+                if (f is FormAlarmSet a && shown == null)
+                {
+                    shown = a;
+                    a.DialogResult = DialogResult.Cancel;
+                }
+            });
+            Invoke(fm, "tSpMnu_Monitor_Setting_Click", fm.tSpMnu_Monitor_Setting_L0108);
+            StartTests.Pump(300);
+            t.Stop();
+            if (shown == null)
+                return "Monitor→Setting showed no alarm settings";
+            if (shown.UC_alarmSet == null || shown.UC_alarmSet.Parent != shown || shown.UC_C_subwin != fm.dfm.curObject.fAnalysis.UC_C_subwin)
+                return "the alarm settings are not those of the live window";
+            return dialogs.Count > 0 ? "Monitor→Setting showed " + string.Join(", ", dialogs) : null;
+        }
+    }
+}
