@@ -84,6 +84,13 @@ namespace MileRex.Tests
         }
 
         [Fact]
+        public void InAnalysisModeTheOpenedImageShowsAndInReportModeTheReportPage()
+        {
+            var (code, output) = Start(nameof(AnalysisAndReportMode));
+            Assert.True(code == 0, output);
+        }
+
+        [Fact]
         public void WithoutAKeyTheStartShowsTheRegisterDialogAndEnds()
         {
             var (code, output) = Start(nameof(NoKey));
@@ -243,6 +250,37 @@ namespace MileRex.Tests
             float expectedAvg = (46 * 20f + 36.5f + 12.25f) / 48;
             if (Math.Abs(min - 12.25f) > 0.01f || Math.Abs(max - 36.5f) > 0.01f || Math.Abs(avg - expectedAvg) > 0.01f)
                 return "the temperatures differ from the file's: expected min 12.25, max 36.5, average " + expectedAvg;
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The left tabs switch the mode: in analysis mode the bottom panel shrinks to its tabs and
+        /// the opened image's window shows in the document area; in report mode the report page
+        /// covers that area.
+        /// </summary>
+        static string AnalysisAndReportMode(List<string> dialogs)
+        {
+            string path = WriteImage();
+            FormMain fm = StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_FileExplorer;
+            fm.openInterfaceFun.openSystemChannelFils(new[] { path });
+            Pump(1500);
+            var analysis = fm.dfm.curObject.fAnalysis;
+            if (analysis == null || analysis.IsDisposed)
+                return "no analysis window opened for " + path;
+            var documents = fm.Controls.OfType<MdiClient>().Single();
+            if (!documents.ClientRectangle.Contains(analysis.Bounds))
+                return "the analysis window " + analysis.Bounds + " lies outside the document area " + documents.ClientRectangle;
+            var window = analysis.RectangleToScreen(analysis.ClientRectangle);
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_BatchReport;
+            Pump(1000);
+            var page = fm.UC_tab_bottomn.tabControl_bottom.SelectedTab;
+            if (page == null || !page.Visible || !page.RectangleToScreen(page.ClientRectangle).Contains(window))
+                return "in report mode the report page does not cover the document area";
             fm.Close();
             return null;
         }

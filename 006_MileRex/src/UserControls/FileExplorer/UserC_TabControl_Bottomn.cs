@@ -8,7 +8,8 @@ namespace MileRex.UserControls.FileExplorer
     /// The tabs of the main window's bottom panel, one page per open report template (the main
     /// window's tabControl_Manage_Analysis). The panel takes the height of the selected page
     /// (p_height); a template page fills the window under the menu and the tool bars, so its
-    /// height follows the window's size. The selected page's template is the current one.
+    /// height follows the window's size. The selected page's template is the current one. In
+    /// analysis mode the panel's strip shrinks it to its tabs, and the analysis windows show under it.
     /// </summary>
     public partial class UserC_TabControl_Bottomn : UserControl
     {
@@ -24,6 +25,11 @@ namespace MileRex.UserControls.FileExplorer
         /// True while the panel is shrunk to the strip.
         /// </summary>
         public bool hidenflag = false;
+
+        /// <summary>
+        /// The panel's strip; its delayed hide shrinks the panel to the tabs.
+        /// </summary>
+        public UserC_TabPageHiden UC_TabPageHiden;
         #endregion
 
         public UserC_TabControl_Bottomn(FormMain fm)
@@ -36,6 +42,8 @@ namespace MileRex.UserControls.FileExplorer
             this.Dock = DockStyle.Fill;
             this.Parent = fm.panel_Bottom;
             tabControl_bottom.SelectedIndexChanged += new EventHandler(tabControl_bottom_SelectedIndexChanged);
+            UC_TabPageHiden = new UserC_TabPageHiden(fm);
+            UC_TabPageHiden.UC_tab_bottom = this;
         }
 
         #region 功能方法
@@ -57,6 +65,15 @@ namespace MileRex.UserControls.FileExplorer
             {
                 fm.panel_Bottom.Height = comTabPage.p_height;
             }
+        }
+
+        /// <summary>
+        /// Opens the panel again on the selected page.
+        /// </summary>
+        public void showPanel()
+        {
+            hidenflag = false;
+            resizeUserControlSize(tabControl_bottom.SelectedTab as Com_TabPage);
         }
 
         /// <summary>

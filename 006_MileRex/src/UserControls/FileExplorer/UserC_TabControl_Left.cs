@@ -171,6 +171,16 @@ namespace MileRex.UserControls.FileExplorer
             {
                 fm.openInterfaceFun.createTemplate();
             }
+            // The analysis windows show under the bottom panel: analysis mode shrinks it to its
+            // strip, report mode opens it on the report page.
+            if (systemMode == SystemMode.Analysis)
+            {
+                fm.UC_tab_bottomn.UC_TabPageHiden.hidenUserControl();
+            }
+            else
+            {
+                fm.UC_tab_bottomn.showPanel();
+            }
             fm.redoUndoFun.changeUndoRedoManager(systemMode);
             fm.toolStrip_reportControl.Visible = systemMode == SystemMode.Report;
             fm.toolStrip_font.Visible = systemMode == SystemMode.Report;

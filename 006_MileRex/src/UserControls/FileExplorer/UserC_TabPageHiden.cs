@@ -218,6 +218,8 @@ namespace MileRex.UserControls.FileExplorer
                     }
                     break;
                 case TabPageLocation.Bottomn:
+                    // Back in report mode before the delay ended: the report page stays open.
+                    if (fm.dfm.m_systemMode == SystemMode.Report) { return; }
                     UC_tab_bottom.hidenflag = true;
                     fm.panel_Bottom.Height = TAB_W;
                     break;
