@@ -211,7 +211,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>A SIR sequence of 5 frames of 4 x 3 pixels; frame i is 20 + i °C throughout.</summary>
-        static string WriteSequence()
+        internal static string WriteSequence()
         {
             string path = Path.Combine(Environment.CurrentDirectory, "sequence.sar");
             using (var o = new BinaryWriter(File.Create(path)))

@@ -91,6 +91,13 @@ namespace MileRex.Tests
         }
 
         [Fact]
+        public void TheToolbarsEnableWhatTheSourceOfTheCurrentWindowAllows()
+        {
+            var (code, output) = Start(nameof(ToolbarsFollowTheWindow));
+            Assert.True(code == 0, output);
+        }
+
+        [Fact]
         public void WithoutAKeyTheStartShowsTheRegisterDialogAndEnds()
         {
             var (code, output) = Start(nameof(NoKey));
@@ -281,6 +288,38 @@ namespace MileRex.Tests
             var page = fm.UC_tab_bottomn.tabControl_bottom.SelectedTab;
             if (page == null || !page.Visible || !page.RectangleToScreen(page.ClientRectangle).Contains(window))
                 return "in report mode the report page does not cover the document area";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The toolbars and menu items follow the source of the current analysis window: an image
+        /// enables the single-image items, a sequence also Save as SAR and the voice; with the
+        /// last window closed they are off.
+        /// </summary>
+        static string ToolbarsFollowTheWindow(List<string> dialogs)
+        {
+            FormMain fm = StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_FileExplorer;
+            ToolStripItem[] image = { fm.tSpBtn_chart_Ratio_L0149, fm.tootSpBtn_chart_3DDistribution_L0072, fm.tSpBtn_Miscellaneous_Export_L0155, fm.tSpMnu_File_SaveAs_SAT_L0008 };
+            ToolStripItem[] sequence = { fm.tSpMnu_File_SaveAs_SAR_L00010, fm.tSpBtn_Miscellaneous_PlayVoice_L0159 };
+            Func<IEnumerable<ToolStripItem>, string> states = items => string.Join(", ", items.Select(i => i.Name + "=" + i.Enabled));
+            fm.openInterfaceFun.openSystemChannelFils(new[] { WriteImage() });
+            Pump(1000);
+            if (!image.All(i => i.Enabled) || sequence.Any(i => i.Enabled))
+                return "with an image: " + states(image.Concat(sequence));
+            fm.openInterfaceFun.openSystemChannelFils(new[] { FileJobsTests.WriteSequence() });
+            Pump(1000);
+            if (!sequence.All(i => i.Enabled))
+                return "with a sequence: " + states(sequence);
+            foreach (Form window in fm.MdiChildren)
+                window.Close();
+            Pump(1000);
+            if (image.Concat(sequence).Any(i => i.Enabled))
+                return "with the last window closed: " + states(image.Concat(sequence));
             fm.Close();
             return null;
         }

@@ -1490,25 +1490,34 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The image toolbars are usable while an analysis window is current.
+        /// The toolbars and menu items follow the current analysis window: the state of its
+        /// channel enables what its source allows; without a window they are off.
         /// </summary>
         public void SetFormToolStipButton_FocusIR()
         {
-            bool hasIR = !checkfAnalysisIsDispose(fm.dfm.curObject.fAnalysis);
-            fm.toolStrip_Graph.Enabled = hasIR;
-            fm.toolStrip_TempLabel.Enabled = hasIR;
-            fm.toolStrip_ImageEdit.Enabled = hasIR;
-            fm.toolStrip_chart.Enabled = hasIR;
-            fm.toolStrip_zoom.Enabled = hasIR;
+            FormAnalysis fAnalysis = fm.dfm.curObject.fAnalysis;
+            bool hasIR = !checkfAnalysisIsDispose(fAnalysis);
+            Factory_ChannelState channelState = (hasIR ? Factory_ChannelState.getChannelState(fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channelMode) : null)
+                ?? new Factory_ChannelState();
+            channelState.fm = fm;
+            channelState.fAnalysis = fAnalysis;
+            channelState.UC_IR_subwin = hasIR ? fAnalysis.UC_C_subwin.UC_IR_subwin : null;
+            if (!channelState.setChannelState())
+            {
+                channelState.setToolButtonState(hasIR);
+                channelState.setMenuToolButtonState(hasIR);
+            }
         }
 
         /// <summary>
-        /// The chart toolbar is usable while the window has a chart.
+        /// The charts of a window changed: when it is the current one, the toolbars follow it again.
         /// </summary>
         public void SetFormToolStipButton_FocusChart(FormAnalysis fAnalysis)
         {
-            fm.toolStrip_chart.Enabled = !checkfAnalysisIsDispose(fAnalysis) && !fAnalysis.IsDisposed
-                && fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.Count > 0;
+            if (fAnalysis == fm.dfm.curObject.fAnalysis)
+            {
+                SetFormToolStipButton_FocusIR();
+            }
         }
 
         /// <summary>

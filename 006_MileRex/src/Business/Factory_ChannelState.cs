@@ -49,6 +49,49 @@ namespace MileRex.Business
         }
 
         /// <summary>
+        /// The state of a channel of that source; null for a source without a state of its own.
+        /// </summary>
+        public static Factory_ChannelState getChannelState(ChannelMode channelMode)
+        {
+            switch (channelMode)
+            {
+                case ChannelMode.S_AD_From_IDE_S:
+                    return new ChannelState_S_AD_From_IDE_S();
+                case ChannelMode.S_Merge_From_IDE:
+                    return new ChannelState_S_Merge_From_IDE();
+                case ChannelMode.S_AD_From_IDE_D:
+                case ChannelMode.S_AD_From_IDE_H264_Video:
+                    return new ChannelState_S_AD_From_IDE_D();
+                case ChannelMode.S_AD_From_USB:
+                    return new ChannelState_S_AD_From_USB();
+                case ChannelMode.S_AD_From_NET:
+                    return new ChannelState_S_AD_From_NET();
+                case ChannelMode.S_AD_From_Merge:
+                    return new ChannelState_S_AD_From_Merge();
+                case ChannelMode.S_AD_From_Splicing:
+                    return new ChannelState_S_AD_From_Splicing();
+                case ChannelMode.S_AD_From_Memory:
+                    return new ChannelState_S_AD_From_Memory();
+                case ChannelMode.S_AD_From_Folder:
+                    return new ChannelState_S_AD_From_Folder();
+                case ChannelMode.D_From_IDE_S:
+                    return new ChannelState_D_From_IDE_S();
+                case ChannelMode.D_From_IDE_D:
+                    return new ChannelState_D_From_IDE_D();
+                case ChannelMode.D_From_NET:
+                    return new ChannelState_D_From_NET();
+                case ChannelMode.S_Splicing_From_IDE:
+                    return new ChannelState_S_Splicing_From_IDE();
+                case ChannelMode.S_AD_MergeCCD_From_IDE_S:
+                    return new ChannelState_S_AD_MergeCCD_From_IDE_S();
+                case ChannelMode.S_AD_MergeIR_From_IDE_S:
+                    return new ChannelState_S_AD_MergeIR_From_IDE_S();
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
         /// Base version touches no control and returns false. Subclasses return true once they have
         /// applied their state.
         /// </summary>

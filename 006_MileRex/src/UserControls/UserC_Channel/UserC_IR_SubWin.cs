@@ -871,57 +871,7 @@ namespace MileRex.UserControls.UserC_Channel
             }
             e.Cancel = dcl.flag_Magnifier;
 
-            switch (dcl.channelMode)
-            {
-                case ChannelMode.S_AD_From_IDE_S:
-                    channelState = new ChannelState_S_AD_From_IDE_S();
-                    break;
-                case ChannelMode.S_Merge_From_IDE:
-                    channelState = new ChannelState_S_Merge_From_IDE();
-                    break;
-                case ChannelMode.S_AD_From_IDE_D:
-                case ChannelMode.S_AD_From_IDE_H264_Video:
-                    channelState = new ChannelState_S_AD_From_IDE_D();
-                    break;
-                case ChannelMode.S_AD_From_USB:
-                    channelState = new ChannelState_S_AD_From_USB();
-                    break;
-                case ChannelMode.S_AD_From_NET:
-                    channelState = new ChannelState_S_AD_From_NET();
-                    break;
-                case ChannelMode.S_AD_From_Merge:
-                    channelState = new ChannelState_S_AD_From_Merge();
-                    break;
-                case ChannelMode.S_AD_From_Splicing:
-                    channelState = new ChannelState_S_AD_From_Splicing();
-                    break;
-                case ChannelMode.S_AD_From_Memory:
-                    channelState = new ChannelState_S_AD_From_Memory();
-                    break;
-                case ChannelMode.S_AD_From_Folder:
-                    channelState = new ChannelState_S_AD_From_Folder();
-                    break;
-                case ChannelMode.D_From_IDE_S:
-                    channelState = new ChannelState_D_From_IDE_S();
-                    break;
-                case ChannelMode.D_From_IDE_D:
-                    channelState = new ChannelState_D_From_IDE_D();
-                    break;
-                case ChannelMode.D_From_NET:
-                    channelState = new ChannelState_D_From_NET();
-                    break;
-                case ChannelMode.S_Splicing_From_IDE:
-                    channelState = new ChannelState_S_Splicing_From_IDE();
-                    break;
-                case ChannelMode.S_AD_MergeCCD_From_IDE_S:
-                    channelState = new ChannelState_S_AD_MergeCCD_From_IDE_S();
-                    break;
-                case ChannelMode.S_AD_MergeIR_From_IDE_S:
-                    channelState = new ChannelState_S_AD_MergeIR_From_IDE_S();
-                    break;
-                default:
-                    break;
-            }
+            channelState = Factory_ChannelState.getChannelState(dcl.channelMode) ?? channelState;
             //通过通道状态工厂类来设置菜单状态
             if (!setTSPMenuItemState(this))
             {
