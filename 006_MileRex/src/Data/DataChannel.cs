@@ -718,8 +718,8 @@ namespace MileRex.Data
         [NonSerialized]
         public bool flag_fromFile;                      //是否来自文件
         /// <summary>
-        /// Setting Graphic.Line creates a new vernier with two points; other types leave
-        /// vernierInfo unchanged.
+        /// Setting Graphic.Line or Graphic.TempDiff (both are handled as lines) creates a new
+        /// vernier with two points; other types leave vernierInfo unchanged.
         /// </summary>
         public Graphic chart_id
         {
@@ -756,7 +756,7 @@ namespace MileRex.Data
         }
         public void initVernierInfo(Graphic chart_id)
         {
-            if (chart_id == Graphic.Line)
+            if (chart_id == Graphic.Line || chart_id == Graphic.TempDiff)
             {
                 vernierInfo = new VernierInfo();
                 vernierInfo.point = new Point[2];
