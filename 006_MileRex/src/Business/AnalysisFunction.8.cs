@@ -1071,11 +1071,31 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The "show" items of the chart menu: the item's check mark is the chart's show flag.
+        /// The lock and hide items of the chart menu: the item's check mark becomes the lock or
+        /// hide flag of the selected charts. A locked chart is neither moved nor deleted; a
+        /// hidden one's layer is not drawn.
         /// </summary>
         public void setChartFlag(UserC_IR_SubWin UC_IR_subwin, ToolStripMenuItem item)
         {
             item.Checked = !item.Checked;
+            foreach (string sn in UC_IR_subwin.dwg.m_SelectedCharts)
+            {
+                if (!UC_IR_subwin.dg.chartInfoDic.ContainsKey(sn))
+                {
+                    continue;
+                }
+                ChartInfo chartInfo = UC_IR_subwin.dg.chartInfoDic[sn];
+                if (item == fm.tSpMnu_Tool_Paint_Lock_L0044)
+                {
+                    chartInfo.flag_lock = item.Checked;
+                }
+                else
+                {
+                    chartInfo.flag_hiden = item.Checked;
+                    FrameWork.FrameWork.SetLayerVisible(UC_IR_subwin.dcl.channel_Id, chartInfo.chartParam.LayerId, !item.Checked);
+                }
+            }
+            FrameWork.FrameWork.DrawChannel(UC_IR_subwin.dcl.channel_Id);
             UC_IR_subwin.Refresh();
         }
 

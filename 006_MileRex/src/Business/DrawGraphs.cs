@@ -327,8 +327,8 @@ namespace MileRex.Business
                 }
 
                 ChartInfo preInfo = this.m_dataGraph.chartInfoDic[m_ModifyInfo.sn].CopyTo();
-                // Charts carrying fused data cannot be deleted here.
-                if (this.getChartIsFuseData(preInfo))
+                // Charts carrying fused data and locked charts cannot be deleted here.
+                if (this.getChartIsFuseData(preInfo) || preInfo.flag_lock)
                 {
                     return;
                 }
