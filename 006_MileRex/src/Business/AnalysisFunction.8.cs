@@ -1011,7 +1011,8 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// On a new frame (message 1125) the trend curves of the window are brought up to date.
+        /// On a new frame or changed temperatures (message 1125: channel id, layer id) the rows of
+        /// the right-hand lists and the trend curves of the window are brought up to date.
         /// </summary>
         public void updateRelateToIRData(UserC_IR_SubWin UC_IR_subwin, Message message)
         {
@@ -1019,6 +1020,7 @@ namespace MileRex.Business
             {
                 return;
             }
+            fm.opeateListView.upDataListViewsItem((int)message.WParam, (int)message.LParam);
             foreach (FormTrend fTrend in getfTrendList())
             {
                 if (!checkTrendDispose(fTrend))
