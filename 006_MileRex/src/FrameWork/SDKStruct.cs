@@ -139,7 +139,8 @@ namespace MileRex
             lfUnderline = 0;
             lfStrikeOut = 0;
             lfPitchAndFamily = 32;
-            lfFaceName = "Arial";
+            // The sans-serif face of this machine, one the installed font lists offer.
+            lfFaceName = FontFamily.GenericSansSerif.Name;
             FontColor = 0;
         }
 
