@@ -97,6 +97,8 @@ namespace MileRex
                     _terrain = null;
                 }
                 _terrain= dt.loadTerrain(fileName,30);
+                // The terrain is made: the "generating" text no longer applies.
+                label1.Visible = false;
                 resetValue();
             }
             else

@@ -12,7 +12,9 @@ namespace MileRex.Terrain
     public class DrawTerrain
     {
         /// <summary>
-        /// Reads the image into a BmpImage of 3 bytes per pixel (R, G, B), rows from the top.
+        /// Reads the image into a BmpImage of 3 bytes per pixel (R, G, B), rows from the bottom as
+        /// a BMP file holds them, so that the view, which runs the rows upwards, shows the image
+        /// upright.
         /// </summary>
         public BmpImage loadBMP(string filename)
         {
@@ -29,7 +31,7 @@ namespace MileRex.Terrain
                         byte[] row = new byte[data.Stride];
                         for (int y = 0; y < h; y++)
                         {
-                            Marshal.Copy(new System.IntPtr(data.Scan0.ToInt64() + (long)y * data.Stride), row, 0, data.Stride);
+                            Marshal.Copy(new System.IntPtr(data.Scan0.ToInt64() + (long)(h - 1 - y) * data.Stride), row, 0, data.Stride);
                             for (int x = 0; x < w; x++)
                             {
                                 // Format24bppRgb stores B, G, R.

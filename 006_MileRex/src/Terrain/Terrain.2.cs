@@ -171,12 +171,13 @@ namespace MileRex.Terrain
                     }
 
                     // A zero vector, such as on a 1x1 grid with no neighbours, is replaced by
-                    // straight up so the normal always has a length.
+                    // straight up so the normal always has a length. The view lights unit
+                    // normals (it only rescales them for its own scaling).
                     if (sum.magnitude() == 0.0f)
                     {
                         sum = new Vec3f(0.0f, 1.0f, 0.0f);
                     }
-                    normals[z, x] = sum;
+                    normals[z, x] = sum.normalize();
                 }
             }
             normals2 = null;
