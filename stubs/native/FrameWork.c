@@ -126,6 +126,7 @@ typedef struct Channel {
     unsigned long wnd;
     unsigned long handlers[MAXH]; int nh;
     Layer *layers;
+    Layer whole;                  /* layer 0, the whole image: its marks and its comment */
     Isotherm iso[MAXL]; int niso;
     DiffLine diff[MAXL]; int ndiff, diff_line_color, diff_font_color;
     int palette, reverse, out_palette, gray_mode, brightness, contrast, alpha;
@@ -140,6 +141,9 @@ typedef struct Channel {
     wchar16 user_data[256];
     double draw_due;
     float scale_x, scale_y;
+    int rot;                      /* quarter turns clockwise from the picture as the file holds it */
+    int mag_on, mag_zoom; PT mag; /* magnifier lens around a window point, enlarged mag_zoom times */
+    int process;                  /* ChannelProcess: 0 none, 1 sharpen, 2 smooth */
 } Channel;
 
 #define MAXCH 64
@@ -200,6 +204,8 @@ static Layer *layer(Channel *c, int id)
     for (Layer *l = c ? c->layers : NULL; l; l = l->next) if (l->id == id) return l;
     return NULL;
 }
+/* the owner of marks and comments: layer 0 is the whole image */
+static Layer *owner(Channel *c, int id) { return c && id == 0 ? &c->whole : layer(c, id); }
 
 /* ---- X11: drawing thread and posted messages ---- */
 /* errors on this library's own connection (a window closed meanwhile) are ignored; others go to
@@ -556,12 +562,58 @@ static uint32_t blend(uint32_t a, uint32_t b, int alpha /* 0..255 of b */)
 static uint32_t colorref(int cr) { return (cr & 255) << 16 | (cr & 0xff00) | (cr >> 16 & 255); }
 
 static void put(uint32_t *px, int w, int h, int x, int y, uint32_t col) { if (x >= 0 && y >= 0 && x < w && y < h) px[y * w + x] = col; }
-static void line(uint32_t *px, int w, int h, PT a, PT b, uint32_t col)
+/* a dot of bw x bw pixels (the layer's border width) */
+static void dot(uint32_t *px, int w, int h, int x, int y, uint32_t col, int bw)
+{
+    if (bw < 1) bw = 1;
+    for (int dy = 0; dy < bw; dy++) for (int dx = 0; dx < bw; dx++) put(px, w, h, x - bw / 2 + dx, y - bw / 2 + dy, col);
+}
+static void wline(uint32_t *px, int w, int h, PT a, PT b, uint32_t col, int bw)
 {
     PT *o = NULL; int n = 0, cap = 0;
     seg_px(&o, &n, &cap, a, b, 0);
-    for (int i = 0; i < n; i++) put(px, w, h, o[i].x, o[i].y, col);
+    for (int i = 0; i < n; i++) dot(px, w, h, o[i].x, o[i].y, col, bw);
     free(o);
+}
+static void line(uint32_t *px, int w, int h, PT a, PT b, uint32_t col) { wline(px, w, h, a, b, col, 1); }
+static void cross(uint32_t *px, int w, int h, PT p, int r, uint32_t col, int bw)
+{
+    wline(px, w, h, (PT){ p.x - r, p.y }, (PT){ p.x + r, p.y }, col, bw);
+    wline(px, w, h, (PT){ p.x, p.y - r }, (PT){ p.x, p.y + r }, col, bw);
+}
+
+/* ChannelProcess: a 3 x 3 sharpening (1) or smoothing (2) filter over the picture */
+static void filter(uint32_t *px, int w, int h, int process)
+{
+    uint32_t *o = malloc((size_t)w * h * 4);
+    for (int y = 0; y < h; y++) for (int x = 0; x < w; x++) {
+        uint32_t r = 0;
+        for (int s = 0; s < 24; s += 8) {
+            int sum = 0, n = 0, mid = (px[y * w + x] >> s) & 255;
+            for (int dy = -1; dy <= 1; dy++) for (int dx = -1; dx <= 1; dx++) {
+                int xx = clampi(x + dx, 0, w - 1), yy = clampi(y + dy, 0, h - 1);
+                sum += (px[yy * w + xx] >> s) & 255; n++;
+            }
+            int v = process == 1 ? mid + (mid * n - sum) / 2 : sum / n;
+            r |= (uint32_t)clampi(v, 0, 255) << s;
+        }
+        o[y * w + x] = r;
+    }
+    memcpy(px, o, (size_t)w * h * 4);
+    free(o);
+}
+
+/* window point of an image pixel */
+static PT win_pt(PT p, int w, int h, int ww, int wh) { return (PT){ (int)((long)p.x * w / ww), (int)((long)p.y * h / wh) }; }
+
+/* the max, min and centre marks a layer (or the whole image, layer 0) shows */
+static void marks(Channel *c, Layer *l, uint32_t *px, int w, int h, int ww, int wh)
+{
+    Stats s;
+    if (!(l->show.sMax.bShow || l->show.sMin.bShow || l->show.sCenter.bShow) || stats(c, l == &c->whole ? 0 : l->id, &s)) return;
+    if (l->show.sMax.bShow) cross(px, w, h, win_pt(s.pmx, w, h, ww, wh), 5, colorref(l->show.sMax.crColor), 1);
+    if (l->show.sMin.bShow) cross(px, w, h, win_pt(s.pmn, w, h, ww, wh), 5, colorref(l->show.sMin.crColor), 1);
+    if (l->show.sCenter.bShow) cross(px, w, h, win_pt(s.center, w, h, ww, wh), 5, colorref(l->show.sCenter.crColor), 1);
 }
 
 /* the channel's picture at w x h; layers are given in image pixels */
@@ -571,24 +623,23 @@ static void render(Channel *c, uint32_t *px, int w, int h, int graph, int ww, in
     if (has_ir(c)) {
         float lo, hi;
         display_range(c, &lo, &hi);
-        float k = 1.f + c->contrast / 100.f;
-        for (int y = 0; y < h; y++) {
-            int sy = (int)((long)y * c->f.h / h);
-            for (int x = 0; x < w; x++) {
-                int sx = (int)((long)x * c->f.w / w);
-                float t = c->temp[sy * c->f.w + sx];
-                float v = (t - lo) / (hi - lo);
-                uint32_t col = (c->gray_mode && (v < 0 || v > 1)) ? pal_color(c->out_palette, 0, v < 0 ? 0.f : 1.f) : pal_color(c->palette, c->reverse, v < 0 ? 0 : v > 1 ? 1 : v);
-                if (c->brightness || c->contrast) {
-                    uint32_t r = 0;
-                    for (int s = 0; s < 24; s += 8) r |= clampi((int)((((col >> s) & 255) - 128) * k + 128 + c->brightness * 255 / 100), 0, 255) << s;
-                    col = r;
-                }
-                for (int i = 0; i < c->niso; i++)
-                    if (t >= c->iso[i].tmin && t <= c->iso[i].tmax) col = c->iso[i].alpha == 1 ? blend(col, colorref(c->iso[i].color), 128) : colorref(c->iso[i].color);
-                px[y * w + x] = col;
-            }
+        /* brightness and contrast are the positions of the program's level and span track bars
+           (0..300): the level at brightness / 300 of the range, the span contrast / 300 of it wide;
+           0, as the program sends to reset them, leaves level (mid-range) or span (whole range) */
+        float level = c->brightness > 0 ? c->brightness / 300.f : 0.5f, span = c->contrast > 0 ? c->contrast / 300.f : 1.f;
+        int fw = c->f.w, fh = c->f.h;
+        uint32_t *src = malloc((size_t)fw * fh * 4);
+        for (int i = 0; i < fw * fh; i++) {
+            float t = c->temp[i];
+            float v = ((t - lo) / (hi - lo) - level) / span + 0.5f;
+            uint32_t col = (c->gray_mode && (v < 0 || v > 1)) ? pal_color(c->out_palette, 0, v < 0 ? 0.f : 1.f) : pal_color(c->palette, c->reverse, v < 0 ? 0 : v > 1 ? 1 : v);
+            for (int k = 0; k < c->niso; k++)
+                if (t >= c->iso[k].tmin && t <= c->iso[k].tmax) col = c->iso[k].alpha == 1 ? blend(col, colorref(c->iso[k].color), 128) : colorref(c->iso[k].color);
+            src[i] = col;
         }
+        if (c->process == 1 || c->process == 2) filter(src, fw, fh, c->process);
+        for (int y = 0; y < h; y++) for (int x = 0; x < w; x++) px[y * w + x] = src[(long)y * fh / h * fw + (long)x * fw / w];
+        free(src);
     } else if (c->ccd) {
         for (int y = 0; y < h; y++) for (int x = 0; x < w; x++) px[y * w + x] = c->ccd[(long)y * c->ccdh / h * c->ccdw + (long)x * c->ccdw / w];
     } else {
@@ -596,27 +647,30 @@ static void render(Channel *c, uint32_t *px, int w, int h, int graph, int ww, in
     }
     if (!graph || ww <= 0 || wh <= 0) return;
     for (Layer *l = c->layers; l; l = l->next) {
-        if (!l->visible || l->nver <= 0 || !l->show.bShowBorder) continue;
+        if (!l->visible || l->nver <= 0) continue;
+        if (has_ir(c)) marks(c, l, px, w, h, ww, wh);
+        if (!l->show.bShowBorder) continue;
         PT v[l->nver];
-        for (int i = 0; i < l->nver; i++) v[i] = (PT){ (int)((long)l->ver[i].x * w / ww), (int)((long)l->ver[i].y * h / wh) };
+        for (int i = 0; i < l->nver; i++) v[i] = win_pt(l->ver[i], w, h, ww, wh);
         uint32_t col = colorref(l->bcolor);
+        int bw = l->bwidth;
         if (l->nver == 1 || l->type == 1) {
-            line(px, w, h, (PT){ v[0].x - 4, v[0].y }, (PT){ v[0].x + 4, v[0].y }, col);
-            line(px, w, h, (PT){ v[0].x, v[0].y - 4 }, (PT){ v[0].x, v[0].y + 4 }, col);
+            cross(px, w, h, v[0], 4, col, bw);
         } else if (l->type == 4 || l->type == 3) {
             int x0 = v[0].x < v[1].x ? v[0].x : v[1].x, x1 = v[0].x ^ v[1].x ^ x0, y0 = v[0].y < v[1].y ? v[0].y : v[1].y, y1 = v[0].y ^ v[1].y ^ y0;
             if (l->type == 4) {
-                line(px, w, h, (PT){ x0, y0 }, (PT){ x1, y0 }, col); line(px, w, h, (PT){ x1, y0 }, (PT){ x1, y1 }, col);
-                line(px, w, h, (PT){ x1, y1 }, (PT){ x0, y1 }, col); line(px, w, h, (PT){ x0, y1 }, (PT){ x0, y0 }, col);
+                wline(px, w, h, (PT){ x0, y0 }, (PT){ x1, y0 }, col, bw); wline(px, w, h, (PT){ x1, y0 }, (PT){ x1, y1 }, col, bw);
+                wline(px, w, h, (PT){ x1, y1 }, (PT){ x0, y1 }, col, bw); wline(px, w, h, (PT){ x0, y1 }, (PT){ x0, y0 }, col, bw);
             } else {
                 double cx = (x0 + x1) / 2.0, cy = (y0 + y1) / 2.0, rx = (x1 - x0) / 2.0, ry = (y1 - y0) / 2.0;
-                for (int a = 0; a < 360; a++) put(px, w, h, (int)(cx + rx * cos(a * M_PI / 180)), (int)(cy + ry * sin(a * M_PI / 180)), col);
+                for (int a = 0; a < 360; a++) dot(px, w, h, (int)(cx + rx * cos(a * M_PI / 180)), (int)(cy + ry * sin(a * M_PI / 180)), col, bw);
             }
         } else {
-            for (int i = 0; i + 1 < l->nver; i++) line(px, w, h, v[i], v[i + 1], col);
-            if (l->type == 5) line(px, w, h, v[l->nver - 1], v[0], col);
+            for (int i = 0; i + 1 < l->nver; i++) wline(px, w, h, v[i], v[i + 1], col, bw);
+            if (l->type == 5) wline(px, w, h, v[l->nver - 1], v[0], col, bw);
         }
     }
+    if (has_ir(c)) marks(c, &c->whole, px, w, h, ww, wh);
     for (int i = 0; i < c->ndiff; i++)
         line(px, w, h, (PT){ (int)((long)c->diff[i].b.x * w / ww), (int)((long)c->diff[i].b.y * h / wh) },
              (PT){ (int)((long)c->diff[i].e.x * w / ww), (int)((long)c->diff[i].e.y * h / wh) }, colorref(c->diff_line_color));
@@ -634,6 +688,65 @@ static void draw_text(unsigned long wnd, GC gc, int x, int y, const char *s, uin
     XDrawString(g_dpy, wnd, gc, x, y, s, strlen(s));
 }
 
+/* temperature difference between a difference line's two end points */
+static float diff_value(Channel *c, const DiffLine *d, int ww, int wh)
+{
+    ensure_temp(c);
+    PT a = to_img(c, d->b, ww, wh), b = to_img(c, d->e, ww, wh);
+    return to_unit(c->temp[b.y * c->f.w + b.x]) - to_unit(c->temp[a.y * c->f.w + a.x]);
+}
+
+#define MAXTEXT 48
+typedef struct { char s[MAXTEXT][96]; PT at[MAXTEXT]; uint32_t col[MAXTEXT]; int n; } Texts;
+/* text of the program in the window's Latin-1 font, one entry per line */
+static void text_w(Texts *t, const wchar16 *s, PT at, uint32_t col)
+{
+    while (t->n < MAXTEXT) {
+        int k = 0;
+        for (; *s && *s != '\n' && k < 95; s++) if (*s != '\r') t->s[t->n][k++] = *s < 256 ? (char)*s : '?';
+        t->s[t->n][k] = 0; t->at[t->n] = at; t->col[t->n++] = col;
+        while (*s && *s != '\n') s++;
+        if (!*s++) break;
+        at.y += 13;
+    }
+}
+/* a mark's text: its temperature and/or its position */
+static void mark_text(Texts *t, const TEMP_SHOW_OPTION *o, PT p, float temp, int ww, int wh, int fw, int fh)
+{
+    if (!o->bShow || !(o->bShowTemp || o->bShowCoordinate) || t->n >= MAXTEXT) return;
+    char *s = t->s[t->n]; s[0] = 0;
+    if (o->bShowTemp) snprintf(s, 96, "%.1f", to_unit(temp));
+    if (o->bShowCoordinate) snprintf(s + strlen(s), 96 - strlen(s), "%s(%d,%d)", s[0] ? " " : "", p.x, p.y);
+    int y = (int)((long)p.y * wh / fh) - 3;
+    t->at[t->n] = (PT){ (int)((long)p.x * ww / fw) + 7, y < 12 ? y + 16 : y }; t->col[t->n++] = colorref(o->crColor);
+}
+static void owner_texts(Channel *c, Layer *l, Texts *t, int ww, int wh)
+{
+    Stats s;
+    int fw = c->f.w, fh = c->f.h;
+    if ((l->show.sMax.bShow || l->show.sMin.bShow || l->show.sCenter.bShow) && stats(c, l == &c->whole ? 0 : l->id, &s) == 0) {
+        mark_text(t, &l->show.sMax, s.pmx, s.mx, ww, wh, fw, fh);
+        mark_text(t, &l->show.sMin, s.pmn, s.mn, ww, wh, fw, fh);
+        mark_text(t, &l->show.sCenter, s.center, s.tcenter, ww, wh, fw, fh);
+    }
+    if (l->has_comment && l->comment[0]) {
+        PT at = l == &c->whole ? (PT){ 4, 14 } : (PT){ (int)((long)l->ver[0].x * ww / fw) + 4, (int)((long)l->ver[0].y * wh / fh) + 12 };
+        text_w(t, l->comment, at, colorref(l->comment_color));
+    }
+}
+
+/* the magnifier: the window region around the lens point, enlarged mag_zoom times in an 80 x 80 lens */
+static void magnify(Channel *c, uint32_t *px, int w, int h)
+{
+    int r = 40, z = c->mag_zoom > 1 ? c->mag_zoom : 2;
+    uint32_t *o = malloc((size_t)4 * r * r * 4);
+    for (int y = 0; y < 2 * r; y++) for (int x = 0; x < 2 * r; x++)
+        o[y * 2 * r + x] = px[clampi(c->mag.y + (y - r) / z, 0, h - 1) * w + clampi(c->mag.x + (x - r) / z, 0, w - 1)];
+    for (int y = 0; y < 2 * r; y++) for (int x = 0; x < 2 * r; x++)
+        put(px, w, h, c->mag.x - r + x, c->mag.y - r + y, x == 0 || y == 0 || x == 2 * r - 1 || y == 2 * r - 1 ? 0xffffff : o[y * 2 * r + x]);
+    free(o);
+}
+
 /* paints the channel into its window (called with g_lock held) */
 static void paint(Channel *c)
 {
@@ -642,19 +755,26 @@ static void paint(Channel *c)
     win_size(c, &ww, &wh);
     uint32_t *px = malloc((size_t)ww * wh * 4);
     render(c, px, ww, wh, 1, ww, wh);
-    char lines[8][96]; int nl = 0; PT at[8]; uint32_t cols[8];
+    if (c->mag_on) magnify(c, px, ww, wh);
+    Texts tx; tx.n = 0;
     if (has_ir(c)) {
-        if (c->has_cursor && c->cursor_opt.bShow && c->cursor_opt.bShowTemp && nl < 8) {
+        if (c->has_cursor && c->cursor_opt.bShow && c->cursor_opt.bShowTemp && tx.n < MAXTEXT) {
             PT q = to_img(c, c->cursor, ww, wh);
-            snprintf(lines[nl], 96, "%.1f", to_unit(c->temp[q.y * c->f.w + q.x]));
-            at[nl] = (PT){ c->cursor.x * ww / c->f.w + 8, c->cursor.y * wh / c->f.h - 4 }; cols[nl++] = colorref(c->cursor_opt.crColor);
+            snprintf(tx.s[tx.n], 96, "%.1f", to_unit(c->temp[q.y * c->f.w + q.x]));
+            tx.at[tx.n] = (PT){ c->cursor.x * ww / c->f.w + 8, c->cursor.y * wh / c->f.h - 4 }; tx.col[tx.n++] = colorref(c->cursor_opt.crColor);
         }
-        for (Layer *l = c->layers; l && nl < 8; l = l->next)
-            if (l->visible && l->nver > 0 && l->show.bShowName && l->name[0]) {
-                int k = 0; for (; l->name[k] && k < 40; k++) lines[nl][k] = l->name[k] < 128 ? l->name[k] : '?';
-                lines[nl][k] = 0;
-                at[nl] = (PT){ l->ver[0].x * ww / c->f.w + 4, l->ver[0].y * wh / c->f.h - 4 }; cols[nl++] = colorref(l->bcolor);
+        for (Layer *l = c->layers; l; l = l->next)
+            if (l->visible && l->nver > 0) {
+                if (l->show.bShowName && l->name[0]) text_w(&tx, l->name, (PT){ l->ver[0].x * ww / c->f.w + 4, l->ver[0].y * wh / c->f.h - 4 }, colorref(l->bcolor));
+                owner_texts(c, l, &tx, ww, wh);
             }
+        owner_texts(c, &c->whole, &tx, ww, wh);
+        /* a difference line shows its value beside its middle, in its font colour */
+        for (int i = 0; i < c->ndiff && tx.n < MAXTEXT; i++) {
+            PT a = to_img(c, c->diff[i].b, ww, wh), b = to_img(c, c->diff[i].e, ww, wh);
+            snprintf(tx.s[tx.n], 96, "%.1f", diff_value(c, &c->diff[i], ww, wh));
+            tx.at[tx.n] = (PT){ (a.x + b.x) * ww / c->f.w / 2 + 4, (a.y + b.y) * wh / c->f.h / 2 - 4 }; tx.col[tx.n++] = colorref(c->diff_font_color);
+        }
     }
     XWindowAttributes a;
     pthread_mutex_lock(&g_xlock);
@@ -662,7 +782,7 @@ static void paint(Channel *c)
         XImage *img = XCreateImage(g_dpy, a.visual, a.depth, ZPixmap, 0, (char *)px, ww, wh, 32, ww * 4);
         GC gc = XCreateGC(g_dpy, c->wnd, 0, NULL);
         XPutImage(g_dpy, c->wnd, gc, img, 0, 0, 0, 0, ww, wh);
-        for (int i = 0; i < nl; i++) draw_text(c->wnd, gc, at[i].x, at[i].y, lines[i], cols[i]);
+        for (int i = 0; i < tx.n; i++) draw_text(c->wnd, gc, tx.at[i].x, tx.at[i].y, tx.s[i], tx.col[i]);
         if (c->msg[0]) draw_text(c->wnd, gc, 6, 16, c->msg, 0xffffff);
         XFreeGC(g_dpy, gc);
         img->data = NULL;
@@ -1040,7 +1160,7 @@ EXPORT int CreateChannelByFile(int kind, const wchar16 *path, const SDK_LAYER_PA
 EXPORT int CloseChannel(int id) { CH(id); close_channel(c); RET(0); }
 EXPORT int GetChannelType(int id) { CH(id); RET(c->type); }
 EXPORT void SetChannelShowWnd(int id, void *hwnd) { LOCK; Channel *c = chan(id); if (c) { c->wnd = (unsigned long)hwnd; request_draw(c, 0.04); } UNLOCK; }
-EXPORT void DrawChannel(int id) { LOCK; Channel *c = chan(id); if (c) request_draw(c, 0.04); UNLOCK; }
+EXPORT void DrawChannel(int id) { LOCK; Channel *c = chan(id); if (c) { c->mag_on = 0; request_draw(c, 0.04); } UNLOCK; }
 EXPORT void OnChannelResize(int id) { DrawChannel(id); }
 EXPORT void ResizeChannel(int id, int w, int h) { (void)w; (void)h; DrawChannel(id); }
 EXPORT void AddChannelMsgHandler(int id, void *hwnd)
@@ -1091,21 +1211,29 @@ EXPORT int GetChannelInfo(int id, void *info)
 }
 EXPORT int LoadChannelObject(int id, uint32_t opts) { (void)opts; CH(id); RET(0); }
 EXPORT int IsHaveReflecttionTemp(int id) { CH(id); RET(c->f.flags & 1 ? 1 : 0); }
-/* every frame turned a quarter: clockwise for a positive direction, else anticlockwise */
-EXPORT int RotateChannel(int id, int dir)
+/* every frame turned a quarter, clockwise (cw) or anticlockwise */
+static void turn(Channel *c, int cw)
 {
-    CH(id);
-    if (!has_ir(c)) RET(-1);
     int w = c->f.w, h = c->f.h; size_t n = (size_t)w * h;
     uint16_t *o = malloc(n * 2);
     for (int k = 0; k < c->f.frames; k++) {
         uint16_t *r = c->f.raw + n * k;
         for (int y = 0; y < h; y++) for (int x = 0; x < w; x++)
-            o[dir > 0 ? (x * h + (h - 1 - y)) : ((w - 1 - x) * h + y)] = r[y * w + x];
+            o[cw ? (x * h + (h - 1 - y)) : ((w - 1 - x) * h + y)] = r[y * w + x];
         memcpy(r, o, n * 2);
     }
     free(o);
     c->f.w = h; c->f.h = w; c->temp_valid = 0;
+    c->rot = (c->rot + (cw ? 1 : 3)) % 4;
+}
+/* a positive direction turns clockwise, a negative one anticlockwise; 0 turns the picture back
+   as the file holds it */
+EXPORT int RotateChannel(int id, int dir)
+{
+    CH(id);
+    if (!has_ir(c)) RET(-1);
+    if (dir == 0) while (c->rot) turn(c, 0);
+    else turn(c, dir > 0);
     request_draw(c, 0.04);
     RET(0);
 }
@@ -1119,8 +1247,17 @@ EXPORT int GetChannelScale(int id, float *sx, float *sy)
     *sx = (float)w / iw; *sy = (float)h / ih;
     RET(0);
 }
-EXPORT int SetMagnifySize(int id, int t) { (void)t; CH(id); RET(0); }
-EXPORT int ChannelLocalMagnify(int id, int x, int y) { (void)x; (void)y; CH(id); RET(0); }
+/* the magnifier enlarges 2 to 8 times: 1 (ZoomIn) once more, 2 (ZoomOut) once less */
+EXPORT int SetMagnifySize(int id, int t)
+{
+    CH(id);
+    int z = c->mag_zoom > 1 ? c->mag_zoom : 2;
+    c->mag_zoom = clampi(t == 1 ? z + 1 : t == 2 ? z - 1 : z, 2, 8);
+    if (c->mag_on) request_draw(c, 0);
+    RET(0);
+}
+/* the lens around the window point (x, y) is shown until the channel is next drawn */
+EXPORT int ChannelLocalMagnify(int id, int x, int y) { CH(id); c->mag_on = 1; c->mag = (PT){ x, y }; request_draw(c, 0); RET(0); }
 /* a copy of the channel; eCopyOption and the region are not applied: the whole image is copied */
 EXPORT int CopyChannel(int id, int nid, const SDK_CHANN_COPY_PARAM *p)
 {
@@ -1150,7 +1287,8 @@ EXPORT int GetChannelSetting(int id, CHANN_SETTING_INFO *s)
     s->PaletteId = c->f.palette; s->bReversePalette = c->f.reverse;
     RET(0);
 }
-EXPORT void ChannelProcess(int id, uint32_t p) { (void)p; DrawChannel(id); }
+/* 1 sharpens, 2 smooths the picture from now on, 0 shows it as it is */
+EXPORT void ChannelProcess(int id, uint32_t p) { LOCK; Channel *c = chan(id); if (c) c->process = p; UNLOCK; DrawChannel(id); }
 EXPORT int GetChannelUserData(int id, wchar16 *buf, int n)
 {
     CH(id);
@@ -1327,12 +1465,12 @@ LAYER_SET(SetLayerBorderColor, bcolor)
 LAYER_SET(SetLayerZIndex, zindex)
 EXPORT int SetLayerName(int id, int lid, const wchar16 *name) { CH(id); Layer *l = layer(c, lid); if (!l) RET(-1); wcopy(l->name, name, 40); request_draw(c, 0.04); RET(0); }
 EXPORT int SetLayerFontParam(int id, int lid, const FONT_PARAM *f) { CH(id); Layer *l = layer(c, lid); if (!l) RET(-1); l->font = *f; RET(0); }
-EXPORT int SetShowOption(int id, int lid, const SHOW_OPTION *o) { CH(id); Layer *l = layer(c, lid); if (!l) RET(-1); l->show = *o; request_draw(c, 0.04); RET(0); }
+EXPORT int SetShowOption(int id, int lid, const SHOW_OPTION *o) { CH(id); Layer *l = owner(c, lid); if (!l) RET(-1); l->show = *o; request_draw(c, 0.04); RET(0); }
 EXPORT int SetSpecificPointShowOption(int id, int lid, int type, const TEMP_SHOW_OPTION *o)
 {
-    CH(id); Layer *l = lid ? layer(c, lid) : NULL;
-    if (lid && !l) RET(-1);
-    if (l) { if (type == 0) l->show.sMax = *o; else if (type == 1) l->show.sMin = *o; else l->show.sCenter = *o; }
+    CH(id); Layer *l = owner(c, lid);
+    if (!l) RET(-1);
+    if (type == 0) l->show.sMax = *o; else if (type == 1) l->show.sMin = *o; else l->show.sCenter = *o;
     request_draw(c, 0.04);
     RET(0);
 }
@@ -1416,17 +1554,23 @@ EXPORT int GetObjectAtPoint(int id, int x, int y, int *obj)
     *obj = best;
     RET(best ? 1 : 0);
 }
-/* comments: a comment belongs to the layer whose id it carries */
-EXPORT int SetComment(int id, int lid, const wchar16 *text) { CH(id); Layer *l = layer(c, lid); if (!l) RET(-1); wcopy(l->comment, text, 256); l->has_comment = 1; RET(0); }
-EXPORT int DeleteComment(int id, int cid) { CH(id); Layer *l = layer(c, cid); if (!l) RET(-1); l->has_comment = 0; RET(0); }
-EXPORT int MoveComment(int id, int cid, const PT *p, int n) { (void)p; (void)n; CH(id); RET(layer(c, cid) ? 0 : -1); }
-EXPORT int SetCommentFontColor(int id, int cid, int col) { CH(id); Layer *l = layer(c, cid); if (!l) RET(-1); l->comment_color = col; RET(0); }
-EXPORT int SetCommentBKColor(int id, int cid, uint8_t r, uint8_t g, uint8_t b, uint8_t a) { CH(id); Layer *l = layer(c, cid); if (!l) RET(-1); l->comment_bk = r | g << 8 | b << 16; l->comment_alpha = a; RET(0); }
-EXPORT int SetCommentFontParam(int id, int cid, const FONT_PARAM *f) { CH(id); Layer *l = layer(c, cid); if (!l) RET(-1); l->font = *f; RET(0); }
+/* comments: a comment belongs to the layer whose id it carries, layer 0's to the whole image */
+EXPORT int SetComment(int id, int lid, const wchar16 *text) { CH(id); Layer *l = owner(c, lid); if (!l) RET(-1); wcopy(l->comment, text, 256); l->has_comment = 1; request_draw(c, 0.04); RET(0); }
+EXPORT int DeleteComment(int id, int cid) { CH(id); Layer *l = owner(c, cid); if (!l) RET(-1); l->has_comment = 0; request_draw(c, 0.04); RET(0); }
+EXPORT int MoveComment(int id, int cid, const PT *p, int n) { (void)p; (void)n; CH(id); RET(owner(c, cid) ? 0 : -1); }
+EXPORT int SetCommentFontColor(int id, int cid, int col) { CH(id); Layer *l = owner(c, cid); if (!l) RET(-1); l->comment_color = col; RET(0); }
+EXPORT int SetCommentBKColor(int id, int cid, uint8_t r, uint8_t g, uint8_t b, uint8_t a) { CH(id); Layer *l = owner(c, cid); if (!l) RET(-1); l->comment_bk = r | g << 8 | b << 16; l->comment_alpha = a; RET(0); }
+EXPORT int SetCommentFontParam(int id, int cid, const FONT_PARAM *f) { CH(id); Layer *l = owner(c, cid); if (!l) RET(-1); l->font = *f; RET(0); }
 EXPORT void SetChannelCommentArrowStyle(int id, int w, int col) { (void)id; (void)w; (void)col; }
 EXPORT int GetCommentRect(int id, int cid, RECTANGLE_DLL *r)
 {
-    CH(id); Layer *l = layer(c, cid);
+    CH(id); Layer *l = owner(c, cid);
+    if (l == &c->whole && has_ir(c)) {  /* the whole image's comment: its line of text at the top left */
+        int ww, wh; win_size(c, &ww, &wh);
+        r->left = 4 * c->f.w / ww; r->top = 2 * c->f.h / wh;
+        r->right = (int)((4 + 6 * (long)wlen(l->comment)) * c->f.w / ww); r->bottom = 16 * c->f.h / wh;
+        RET(0);
+    }
     if (!l || l->nver <= 0) RET(-1);
     r->left = r->right = l->ver[0].x; r->top = r->bottom = l->ver[0].y;
     for (int i = 1; i < l->nver; i++) { if (l->ver[i].x < r->left) r->left = l->ver[i].x; if (l->ver[i].x > r->right) r->right = l->ver[i].x; if (l->ver[i].y < r->top) r->top = l->ver[i].y; if (l->ver[i].y > r->bottom) r->bottom = l->ver[i].y; }
@@ -1509,10 +1653,8 @@ EXPORT int GetTempDiffLineValue(int id, int lid, float *v)
 {
     CH(id); DiffLine *d = diffline(c, lid);
     if (!d || !has_ir(c)) RET(-1);
-    ensure_temp(c);
     int ww, wh; win_size(c, &ww, &wh);
-    PT a = to_img(c, d->b, ww, wh), b = to_img(c, d->e, ww, wh);
-    *v = to_unit(c->temp[b.y * c->f.w + b.x]) - to_unit(c->temp[a.y * c->f.w + a.x]);
+    *v = diff_value(c, d, ww, wh);
     RET(0);
 }
 EXPORT int GetLayerRefTempDiffLines(int id, int lid, int *ids, int n)
@@ -1556,8 +1698,8 @@ EXPORT int PaletteAdd(const wchar16 *file)
 CH_SET(SetPalette, palette, )
 CH_SET(SetOutRangePalette, out_palette, )
 CH_SET(PaletteReverse, reverse, )
-CH_SET(SetBrightness, brightness, c->brightness = clampi(v, -100, 100))
-CH_SET(SetContrast, contrast, c->contrast = clampi(v, -100, 100))
+CH_SET(SetBrightness, brightness, )
+CH_SET(SetContrast, contrast, )
 EXPORT int SetChannelAlpha(int id, int a) { CH(id); c->alpha = a; RET(0); }
 EXPORT int SetChannelGrayMode(int id, int m) { CH(id); c->gray_mode = m; request_draw(c, 0.04); RET(0); }
 EXPORT int GetColorScaleId(int id) { CH(id); RET(c->palette); }
