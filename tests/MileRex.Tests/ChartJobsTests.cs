@@ -83,7 +83,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>Acts on the first modal dialog of type T as a user would.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
+        internal static void OnDialog<T>(Action<T> act) where T : Form
         {
             var watchers = Watchers();
             watchers.ForEach(w => w.Stop());

@@ -11,6 +11,24 @@ using Xunit;
 namespace MileRex.Tests
 {
     /// <summary>
+    /// Jobs whose result shows only on the screen: run alone after the others, so that no other
+    /// test's window lies over the picture.
+    /// </summary>
+    [CollectionDefinition(nameof(ImageScreenTests), DisableParallelization = true)]
+    public class ImageScreenCollection { }
+
+    [Collection(nameof(ImageScreenTests))]
+    public class ImageScreenTests
+    {
+        [Fact]
+        public void TheMagnifierEnlargesThePictureAroundTheCursor()
+        {
+            var (code, output) = StartTests.Start("Magnifier");
+            Assert.True(code == 0, output);
+        }
+    }
+
+    /// <summary>
     /// Jobs on an opened image, each through the handler the menu or toolbar wires in FormMain,
     /// in a child process (StartTests.Start).
     /// </summary>
@@ -19,7 +37,7 @@ namespace MileRex.Tests
         [DllImport("FrameWork.dll")] static extern void StubRegisterEdition(int edition);
         [DllImport("FrameWork.dll", CharSet = CharSet.Unicode)] static extern void StubSetFeatureTable(string json);
 
-        static readonly string Features = "[" + string.Join(",", new[] { "fm_REC", "fm_image_3D" }
+        static readonly string Features = "[" + string.Join(",", new[] { "fm_REC", "fm_image_3D", "fm_tool_Lock", "fm_tool_Hide", "fm_tool_DrwingSet", "fm_image_magnifier", "fm_image_sharpen", "fm_image_smoothness" }
             .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":0,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]";
 
         static void Run(string name)
@@ -33,6 +51,14 @@ namespace MileRex.Tests
         [Fact] public void SwitchingToFahrenheitShowsTheTemperaturesInFahrenheit() => Run(nameof(Fahrenheit));
         [Fact] public void The3DViewOpensWithTheImagesTerrain() => Run(nameof(Terrain));
         [Fact] public void RotatingClockwiseTurnsTheImage() => Run(nameof(Rotate));
+        [Fact] public void ResettingTheRotationShowsTheImageAsTheFileHoldsIt() => Run(nameof(RotateBack));
+        [Fact] public void ATemperatureDifferenceLineIsDrawnWithTheDifferenceOfItsEnds() => Run(nameof(TempDiff));
+        [Fact] public void ALockedShapeStaysAndAHiddenOneIsNotDrawn() => Run(nameof(LockHide));
+        [Fact] public void GraphSettingsOkGivesTheSelectedShapeItsBorderWidth() => Run(nameof(GraphSet));
+        [Fact] public void OkOnThePalettePageKeepsThePicturesDetail() => Run(nameof(PaletteOk));
+        [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
+        [Fact] public void SharpenAndSmoothChangeThePicture() => Run(nameof(SharpenSmooth));
+        [Fact] public void AnEmissivityChangeShowsInTheImagesListRow() => Run(nameof(Emissivity));
 
         // ===== In the child process =====
 
@@ -59,6 +85,25 @@ namespace MileRex.Tests
             return failure == null ? fm : null;
         }
 
+        /// <summary>
+        /// The start behind the gate, the image then opened from the analysis work of the advanced
+        /// layout, as a user opens it there: it has its rows in the right-hand lists and the
+        /// image settings of an opened file.
+        /// </summary>
+        static FormMain OpenFromAnalysis(List<string> dialogs, out string failure)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out failure);
+            if (fm == null)
+                return null;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_FileExplorer;
+            StartTests.Pump(500);
+            fm.openInterfaceFun.openSystemChannelFils(new[] { StartTests.WriteImage() });
+            StartTests.Pump(1000);
+            failure = fm.dfm.curObject.fAnalysis == null ? "the image did not open" : dialogs.Count > 0 ? "opening showed a dialog" : null;
+            return failure == null ? fm : null;
+        }
+
         static UserControls.UserC_Channel.UserC_IR_SubWin IrSub(FormMain fm) => fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
 
         /// <summary>Runs the handler FormMain's designer wires to the named control's Click.</summary>
@@ -80,6 +125,28 @@ namespace MileRex.Tests
 
         /// <summary>The panel point over the centre of image pixel (x, y).</summary>
         static Point Pixel(Control panel, int x, int y) => new Point((2 * x + 1) * panel.Width / 16, (2 * y + 1) * panel.Height / 12);
+
+        /// <summary>The channel's picture with its shapes and marks, as the program copies it: one pixel per image pixel.</summary>
+        static Bitmap Picture(FormMain fm) => fm.proFunction.getChannelBitmap(IrSub(fm).dcl.channel_Id, Size.Empty, false, "");
+
+        static Control Named(Form f, string name) => StartTests.Descendants(f).First(c => c.Name == name);
+
+        /// <summary>A rectangle over image pixels (1,0)-(3,2), selected as a user does: the tool released, a click on its corner.</summary>
+        static Data.ChartInfo SelectedRectangle(FormMain fm)
+        {
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
+            Mouse(panel, "OnMouseDown", Pixel(panel, 1, 0));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 2, 1));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 3, 2));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 3, 2));
+            if (fm.dfm.lastGraphic != Graphic.PreSelect)
+                Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
+            Mouse(panel, "OnMouseMove", Pixel(panel, 1, 0), MouseButtons.None);
+            Mouse(panel, "OnMouseDown", Pixel(panel, 1, 0));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 1, 0));
+            return IrSub(fm).dg.chartInfoDic.Values.FirstOrDefault();
+        }
 
         /// <summary>
         /// Toolbar rectangle over image pixels (1,0)-(3,2): the layer's temperatures are those of
@@ -166,20 +233,38 @@ namespace MileRex.Tests
         /// <summary>
         /// Image→3D: the terrain window opens (the child closes it as a user would) with the
         /// image's surface loaded and its GL view made (a GL failure throws out of the handler),
-        /// and no error shows.
+        /// and no error shows. The surface stands upright, its rows running up from the image's
+        /// bottom row, so the hottest pixel (2,1) is its highest point at row 4; its normals are of
+        /// unit length, as its lighting takes them; the "generating" text is gone once it shows.
         /// </summary>
         static string Terrain(List<string> dialogs)
         {
             FormMain fm = Open(dialogs, out string failure);
             if (fm == null)
                 return failure;
+            bool opened = false, generating = true;
+            ChartJobsTests.OnDialog<FormTerrain>(f =>
+            {
+                opened = true;
+                generating = ((Label)typeof(FormTerrain).GetField("label1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Visible;
+                f.Close();
+            });
             Click(fm, "tSpMnu_Image_3DImage_L0033", "tSpMnu_Image_3DImage_L0033_Click");
-            if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(FormTerrain) + " "))
+            if (!opened || dialogs.Count > 0)
                 return "the 3D view did not open alone";
-            if (typeof(FormTerrain).GetField("_terrain", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null) == null)
+            var t = FormTerrain._terrain;
+            if (t == null)
                 return "the 3D window loaded no terrain";
             if (FormTerrain.view == null)
                 return "the 3D window made no GL view";
+            var top = Enumerable.Range(0, t.width() * t.length()).OrderByDescending(i => t.getHeight(i % t.width(), i / t.width())).First();
+            if (top % t.width() != 2 || top / t.width() != 4)
+                return "the surface's highest point is at (" + top % t.width() + "," + top / t.width() + ")";
+            var n = t.getNormal(2, 4);
+            if (Math.Abs(n.magnitude() - 1) > 0.001f)
+                return "a normal of the surface is " + n.magnitude() + " long";
+            if (generating)
+                return "the 3D window still says it is generating the image";
             fm.Close();
             return null;
         }
@@ -204,6 +289,231 @@ namespace MileRex.Tests
                 return "rotating showed a dialog";
             fm.Close();
             return null;
+        }
+
+        /// <summary>Rotate anticlockwise, then reset: the image is 8 x 6 again with its hottest pixel at (2,1).</summary>
+        static string RotateBack(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            int channel = IrSub(fm).dcl.channel_Id, w = 0, h = 0;
+            Click(fm, "tSBtn_Anticlockwise_L20078", "tSBtn_Anticlockwise_L20078_Click");
+            Click(fm, "tSBtn_reduction_L20079", "tSBtn_reduction_L20079_Click");
+            FrameWork.FrameWork.GetChannelOriginalSize(channel, ref w, ref h);
+            var max = new Data.SpecificPoint();
+            FrameWork.FrameWork.GetSpecificPointTemp(channel, 0, 0, ref max);
+            if (w != 8 || h != 6 || max.point != new Point(2, 1))
+                return "after the reset the image is " + w + " x " + h + " with its hottest pixel at " + max.point;
+            fm.Close();
+            return dialogs.Count > 0 ? "rotating showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Tool→Paint→temperature difference line from the hottest pixel (2,1) to the ground at
+        /// (4,1): it ends without an error, its difference is that of its ends (20 - 36.5), and a
+        /// later press on the picture shows no error either.
+        /// </summary>
+        static string TempDiff(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var ir = IrSub(fm);
+            Control panel = ir.Panel_Ir_subwin;
+            Click(fm, "toolStripBtn_drawing_TempDiff_L1066", "toolStripBtn_drawing_TempDiff_Click");
+            Mouse(panel, "OnMouseDown", Pixel(panel, 2, 1));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 3, 1));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 4, 1));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 4, 1));
+            Mouse(panel, "OnMouseDown", Pixel(panel, 6, 4));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 6, 4));
+            var line = ir.dg.chartInfoDic.Values.FirstOrDefault(c => c.chart_id == Graphic.TempDiff);
+            if (line == null)
+                return "no difference line was drawn";
+            float diff = 0;
+            FrameWork.FrameWork.GetTempDiffLineValue(ir.dcl.channel_Id, line.chartParam.LayerId, ref diff);
+            if (Math.Abs(diff - (20 - 36.5f)) > 0.01f)
+                return "the line's difference is " + diff;
+            fm.Close();
+            return dialogs.Count > 0 ? "drawing the line showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Tool→Paint→Lock on the selected rectangle: dragging its corner and the delete tool
+        /// leave it. Tool→Paint→Hide: its border leaves the picture; Hide again brings it back.
+        /// </summary>
+        static string LockHide(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            var chart = SelectedRectangle(fm);
+            Click(fm, "tSpMnu_Tool_Paint_Lock_L0044", "tSpMnu_Tool_Paint_Lock_L0044_Click");
+            Mouse(panel, "OnMouseMove", Pixel(panel, 1, 0), MouseButtons.None);
+            Mouse(panel, "OnMouseDown", Pixel(panel, 1, 0));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 0, 3));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 0, 3));
+            if (chart.chartParam.pPoint[0] != new Point(1, 0))
+                return "the locked rectangle was moved to " + chart.chartParam.pPoint[0];
+            Click(fm, "toolStripBtn_drawing_delete_L0059", "toolStripBtn_drawing_delete_L0143_Click");
+            Mouse(panel, "OnMouseMove", Pixel(panel, 1, 0), MouseButtons.None);
+            Mouse(panel, "OnMouseDown", Pixel(panel, 1, 0));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 1, 0));
+            if (IrSub(fm).dg.chartInfoDic.Count != 1)
+                return "the delete tool removed the locked rectangle";
+            Color border = Picture(fm).GetPixel(2, 0), ground = Picture(fm).GetPixel(6, 0);
+            Click(fm, "tSpMnu_Tool_Paint_Hide_L0045", "tSpMnu_Tool_Paint_Hide_L0045_Click");
+            Color hidden = Picture(fm).GetPixel(2, 0);
+            Click(fm, "tSpMnu_Tool_Paint_Hide_L0045", "tSpMnu_Tool_Paint_Hide_L0045_Click");
+            Color shown = Picture(fm).GetPixel(2, 0);
+            if (border == ground || hidden != ground || shown != border)
+                return "the border is " + border + " on " + ground + ", hidden " + hidden + ", shown again " + shown;
+            fm.Close();
+            return dialogs.Count > 0 ? "locking or hiding showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Tool→Paint→Settings for the selected rectangle, border width 4, OK: the rectangle has
+        /// that border width (the font box offers the shapes' default face).
+        /// </summary>
+        static string GraphSet(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var chart = SelectedRectangle(fm);
+            ChartJobsTests.OnDialog<FormGraphSet>(f =>
+            {
+                ((NumericUpDown)Named(f, "com_UpDown_frameSize")).Value = 4;
+                ((Button)Named(f, "button_ok_L0405")).PerformClick();
+            });
+            Click(fm, "tSpMnu_Tool_Paint_Setting_L0061", "tSpMnu_Tool_Paint_Setting_L0061_Click");
+            if (chart.dataGraphSet.frameSize != 4)
+                return "after OK the border width is " + chart.dataGraphSet.frameSize;
+            fm.Close();
+            return dialogs.Count > 0 ? "the graph settings showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Image→Palette, Gray, OK: the picture keeps its detail, the ground (20 °C) grey between
+        /// the coldest (12.25 °C) and the hottest pixel (36.5 °C).
+        /// </summary>
+        static string PaletteOk(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            ChartJobsTests.OnDialog<FormIRSetting>(f =>
+            {
+                ((ComboBox)Named(f, "comboBox_palette")).SelectedIndex = 1;
+                ((Button)Named(f, "button_ok_L0405")).PerformClick();
+            });
+            Click(fm, "tSpMnu_Img_palette_L0021", "tSpMnu_Img_ImageProcessing_palette_Click");
+            Bitmap b = Picture(fm);
+            Color cold = b.GetPixel(5, 4), ground = b.GetPixel(0, 0), hot = b.GetPixel(2, 1);
+            if (!(cold.R < ground.R && ground.R < hot.R && ground.R == ground.B))
+                return "after OK the picture shows " + cold + ", " + ground + ", " + hot;
+            fm.Close();
+            return dialogs.Count > 0 ? "the palette page showed a dialog" : null;
+        }
+
+        /// <summary>The max and min temperature buttons mark the hottest (2,1) and the coldest pixel (5,4) in the picture.</summary>
+        static string Marks(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Bitmap before = Picture(fm);
+            Click(fm, "tSpBtn_TempLabel_maxTemp_L08301", "tSpBtn_TempLabel_maxTemp_Click");
+            Click(fm, "tSpBtn_TempLabel_minTemp_L08302", "tSpBtn_TempLabel_minTemp_Click");
+            Bitmap after = Picture(fm);
+            if (after.GetPixel(2, 1) == before.GetPixel(2, 1) || after.GetPixel(5, 4) == before.GetPixel(5, 4) || after.GetPixel(7, 5) != before.GetPixel(7, 5))
+                return "the marks don't sit on the hottest and the coldest pixel";
+            fm.Close();
+            return dialogs.Count > 0 ? "the marks showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The magnifier over the hottest pixel (2,1), on the screen (the wizard layout shows the
+        /// picture): the hot pixel is drawn wider than before around the cursor.
+        /// </summary>
+        static string Magnifier(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure, false);
+            if (fm == null)
+                return failure;
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Point p = Pixel(panel, 2, 1);
+            Func<int> hotWidth = () =>
+            {
+                var r = panel.RectangleToScreen(panel.ClientRectangle);
+                using (var b = new Bitmap(r.Width, 1))
+                {
+                    using (var g = Graphics.FromImage(b))
+                        g.CopyFromScreen(r.X, r.Y + p.Y, 0, 0, b.Size);
+                    return Enumerable.Range(0, b.Width).Count(x => b.GetPixel(x, 0).ToArgb() == Color.White.ToArgb());
+                }
+            };
+            Mouse(panel, "OnMouseMove", p, MouseButtons.None);
+            StartTests.Pump(300);
+            int before = hotWidth();
+            Click(fm, "tSpBtn_zoom_Magnifier_L0188", "tSpBtn_zoom_Magnifier_Click");
+            Mouse(panel, "OnMouseMove", p, MouseButtons.None);
+            StartTests.Pump(300);
+            int after = hotWidth();
+            Console.WriteLine("hot pixel " + before + " wide, under the magnifier " + after);
+            if (before == 0 || after <= before)
+                return "under the magnifier the hot pixel is " + after + " wide, before " + before;
+            fm.Close();
+            return dialogs.Count > 0 ? "the magnifier showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Sharpen darkens the ground beside the hottest pixel (2,1) against the ground further
+        /// off; smooth brightens it.
+        /// </summary>
+        static string SharpenSmooth(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Func<Color, int> sum = c => c.R + c.G + c.B;
+            Click(fm, "tSpBtn_sharpen_L1092", "tSpBtn_sharpen_Click");
+            Bitmap sharp = Picture(fm);
+            Click(fm, "tSpBtn_smoothness_L1093", "tSpBtn_smoothness_Click");
+            Bitmap smooth = Picture(fm);
+            if (sum(sharp.GetPixel(3, 1)) >= sum(sharp.GetPixel(7, 0)) || sum(smooth.GetPixel(3, 1)) <= sum(smooth.GetPixel(7, 0)))
+                return "beside the hot pixel sharpen shows " + sharp.GetPixel(3, 1) + ", smooth " + smooth.GetPixel(3, 1) + " on the ground " + sharp.GetPixel(7, 0);
+            fm.Close();
+            return dialogs.Count > 0 ? "sharpen or smooth showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Image→Temperature parameters, emissivity 0.9, OK: the image's row shows the new
+        /// emissivity and the maximum the channel now has.
+        /// </summary>
+        static string Emissivity(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            ChartJobsTests.OnDialog<FormIRSetting>(f =>
+            {
+                ((NumericUpDown)Named(f, "numericUpDown_Temp_Emissivty")).Value = 0.9m;
+                ((Button)Named(f, "button_ok_L0405")).PerformClick();
+            });
+            Click(fm, "tSpMnu_Img_TempSetting_L0024", "tSpMnu_Tool_TempSetting_Click");
+            StartTests.Pump(500);
+            float min = 0, max = 0, avg = 0;
+            FrameWork.FrameWork.GetTempStatistics(IrSub(fm).dcl.channel_Id, 0, ref min, ref max, ref avg);
+            var row = fm.com_listView[0].Items[0];
+            Console.WriteLine(string.Join(" | ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text)));
+            if (row.SubItems[1].Text != fm.opeateListView.getTempShowStr(max) || row.SubItems[4].Text != "0.9")
+                return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the channel " + max;
+            fm.Close();
+            return dialogs.Count > 0 ? "the emissivity change showed a dialog" : null;
         }
     }
 }
