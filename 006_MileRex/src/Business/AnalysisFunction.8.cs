@@ -1011,7 +1011,8 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// On a new frame (message 1125) the trend curves of the window are brought up to date.
+        /// On a new frame or changed temperatures (message 1125: channel id, layer id) the rows of
+        /// the right-hand lists and the trend curves of the window are brought up to date.
         /// </summary>
         public void updateRelateToIRData(UserC_IR_SubWin UC_IR_subwin, Message message)
         {
@@ -1019,6 +1020,7 @@ namespace MileRex.Business
             {
                 return;
             }
+            fm.opeateListView.upDataListViewsItem((int)message.WParam, (int)message.LParam);
             foreach (FormTrend fTrend in getfTrendList())
             {
                 if (!checkTrendDispose(fTrend))
@@ -1071,11 +1073,31 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The "show" items of the chart menu: the item's check mark is the chart's show flag.
+        /// The lock and hide items of the chart menu: the item's check mark becomes the lock or
+        /// hide flag of the selected charts. A locked chart is neither moved nor deleted; a
+        /// hidden one's layer is not drawn.
         /// </summary>
         public void setChartFlag(UserC_IR_SubWin UC_IR_subwin, ToolStripMenuItem item)
         {
             item.Checked = !item.Checked;
+            foreach (string sn in UC_IR_subwin.dwg.m_SelectedCharts)
+            {
+                if (!UC_IR_subwin.dg.chartInfoDic.ContainsKey(sn))
+                {
+                    continue;
+                }
+                ChartInfo chartInfo = UC_IR_subwin.dg.chartInfoDic[sn];
+                if (item == fm.tSpMnu_Tool_Paint_Lock_L0044)
+                {
+                    chartInfo.flag_lock = item.Checked;
+                }
+                else
+                {
+                    chartInfo.flag_hiden = item.Checked;
+                    FrameWork.FrameWork.SetLayerVisible(UC_IR_subwin.dcl.channel_Id, chartInfo.chartParam.LayerId, !item.Checked);
+                }
+            }
+            FrameWork.FrameWork.DrawChannel(UC_IR_subwin.dcl.channel_Id);
             UC_IR_subwin.Refresh();
         }
 
