@@ -58,9 +58,9 @@ namespace MileRex.Tests
         [InlineData(100f, TemperatureStandard.C, TemperatureStandard.F, 212f)]
         [InlineData(212f, TemperatureStandard.F, TemperatureStandard.C, 100f)]
         [InlineData(-40f, TemperatureStandard.F, TemperatureStandard.C, -40f)]
-        [InlineData(0f, TemperatureStandard.C, TemperatureStandard.K, 273.13f)]
-        [InlineData(300f, TemperatureStandard.K, TemperatureStandard.C, 26.87f)]
-        [InlineData(32f, TemperatureStandard.F, TemperatureStandard.K, 273.13f)]
+        [InlineData(0f, TemperatureStandard.C, TemperatureStandard.K, 273.15f)]
+        [InlineData(300f, TemperatureStandard.K, TemperatureStandard.C, 26.85f)]
+        [InlineData(32f, TemperatureStandard.F, TemperatureStandard.K, 273.15f)]
         [InlineData(7000f, TemperatureStandard.C, TemperatureStandard.F, 7000f)]   // above 6000: not a temperature, kept
         [InlineData(-300f, TemperatureStandard.C, TemperatureStandard.K, -300f)]   // below absolute zero: kept
         public void TemperaturesConvertBetweenTheThreeUnits(float value, TemperatureStandard from, TemperatureStandard to, float expected)
@@ -78,7 +78,7 @@ namespace MileRex.Tests
 
             Assert.Equal(212f, convert.convertTempData(100f, false), 2);          // Celsius from the SDK → shown in °F
             Assert.Equal(100f, convert.convertTempData(212f, true), 2);           // typed in °F → Celsius for the SDK
-            Assert.Equal("212.0 °F", convert.convertParameterTempDataToStrAddUnit(373.13f, TemperatureStandard.K));
+            Assert.Equal("212.0 °F", convert.convertParameterTempDataToStrAddUnit(373.15f, TemperatureStandard.K));
             // -9999 and 9999 are the SDK's "no reading": neither converted nor shown as a number.
             Assert.Equal(9999f, convert.convertTempData(9999f, false));
             Assert.Equal(-9999f, convert.convertTempData(-9999f, true));

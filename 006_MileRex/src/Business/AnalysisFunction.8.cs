@@ -1534,10 +1534,12 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// Checks the item of the temperature unit in use.
+        /// The temperature unit in use, kept for the next start, its item checked.
         /// </summary>
         public void SetTempStanderState(TemperatureStandard standard)
         {
+            fm.dfm.tempStandard = standard;
+            Properties.Settings.Default.tempStandard = standard.ToString();
             fm.tSpMnu_System_TempStandard_C_L011.Checked = standard == TemperatureStandard.C;
             fm.tSpMnu_System_TempStandard_F_L0114.Checked = standard == TemperatureStandard.F;
             fm.tSpMnu_System_TempStandard_K_L0115.Checked = standard == TemperatureStandard.K;
@@ -1545,6 +1547,8 @@ namespace MileRex.Business
 
         public void setLengthStanderState(LengthStandard standard)
         {
+            fm.dfm.lengthStandard = standard;
+            Properties.Settings.Default.lengthStandard = standard.ToString();
             fm.ToolStripMenuItem_meter_L1070.Checked = standard == LengthStandard.Meter;
             fm.ToolStripMenuItem_ft_L1071.Checked = standard == LengthStandard.Ft;
         }
@@ -1559,15 +1563,11 @@ namespace MileRex.Business
                 return;
             }
             fm.dfm.convertTemp(fm, fm.dfm.tempStandard, standard);
-            fm.dfm.tempStandard = standard;
-            Properties.Settings.Default.tempStandard = standard.ToString();
             SetTempStanderState(standard);
         }
 
         public void setSelectButtonLengthStanderState(LengthStandard standard)
         {
-            fm.dfm.lengthStandard = standard;
-            Properties.Settings.Default.lengthStandard = standard.ToString();
             setLengthStanderState(standard);
         }
 

@@ -177,7 +177,7 @@ namespace MileRex.Business
         /// <returns></returns>
         public Single convertTempToCData(Single tempData, TemperatureStandard tempStander)
         {
-            // Gives the value in Celsius, for example 212 °F to 100 and 300 K to 26.87. An unknown
+            // Gives the value in Celsius, for example 212 °F to 100 and 300 K to 26.85. An unknown
             // unit leaves the value unchanged.
             Single tempData_new = tempData;
             switch (tempStander)
@@ -189,7 +189,7 @@ namespace MileRex.Business
                     tempData_new = (Single)((tempData - 32) * 5.0 / 9.0);
                     break;
                 case TemperatureStandard.K:
-                    tempData_new = (Single)(tempData - 273.13);
+                    tempData_new = (Single)(tempData - 273.15);
                     break;
             }
             return tempData_new;
@@ -226,7 +226,7 @@ namespace MileRex.Business
                     tempData_new = (Single)((tempData - 32) * 5.0 / 9.0);
                     break;
                 case TemperatureStandard.K:
-                    tempData_new = (Single)(tempData - 273.13);
+                    tempData_new = (Single)(tempData - 273.15);
                     break;
             }
 
@@ -241,7 +241,7 @@ namespace MileRex.Business
                     tempData_new = (Single)(tempData_new * 9.0 / 5.0 + 32);
                     break;
                 case TemperatureStandard.K:
-                    tempData_new = tempData_new + (Single)273.13;
+                    tempData_new = tempData_new + (Single)273.15;
                     break;
                 default:
                     tempData_new = 0;
@@ -271,7 +271,7 @@ namespace MileRex.Business
                     tempData_new = (Single)(tempData * 9.0 / 5.0 + 32.0);
                     break;
                 case TemperatureStandard.K:
-                     tempData_new = tempData + (Single)273.13;
+                     tempData_new = tempData + (Single)273.15;
                      break;
                 default:
                          tempData_new = 0;
@@ -309,7 +309,7 @@ namespace MileRex.Business
                         tempData_new = (Single)((tempData - 32) * 5.0 / 9.0);
                         break;
                     case TemperatureStandard.K:
-                        tempData_new = (Single)(tempData - 273.13);
+                        tempData_new = (Single)(tempData - 273.15);
                         break;
                 }
             }
@@ -324,7 +324,7 @@ namespace MileRex.Business
                         tempData_new = (Single)(tempData * 9.0 / 5.0 + 32);
                         break;
                     case TemperatureStandard.K:
-                        tempData_new = tempData + (Single)273.13;
+                        tempData_new = tempData + (Single)273.15;
                         break;
                     default:
                         tempData_new = 0;

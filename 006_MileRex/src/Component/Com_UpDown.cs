@@ -306,7 +306,7 @@ namespace MileRex.Component
                     returnValue = ((float)Value - 32f) * 5f / 9f;
                     break;
                 case TemperatureStandard.K:
-                    returnValue = (float)Value - 273.13f;
+                    returnValue = (float)Value - 273.15f;
                     break;
                 default:
                     break;

@@ -675,7 +675,7 @@ namespace MileRex.Data
        
         /// <summary>
         /// Converts a Celsius value into tempStandard. C is unchanged, F is t*9/5+32 (100 gives
-        /// 212), and K adds 273.13 (0 gives 273.13). Any other unit gives 0.
+        /// 212), and K adds 273.15 (0 gives 273.15). Any other unit gives 0.
         /// </summary>
         float convertTemp(float tempData)
         {
@@ -689,7 +689,7 @@ namespace MileRex.Data
                     f = tempData * 9.0f/5.0f + 32.0f;
                     break;
                 case TemperatureStandard.K:
-                    f = tempData + 273.13f;
+                    f = tempData + 273.15f;
                     break;
                 default:
                     f = 0;
