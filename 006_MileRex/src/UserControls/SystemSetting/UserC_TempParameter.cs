@@ -82,7 +82,7 @@ namespace MileRex.UserControls.SystemSetting
 			this.numericUpDown_Temp_adjust.Value = (decimal)this.fm.convertTemp.convertTempData((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.temp_adjust, false);
 			// Humidity is stored as a fraction and shown as a percent, e.g. 0.65 shows as 65 %.
 			this.numericUpDown_temp_humidity.Value = 100m * (decimal)this.temp_System_TempSet.tempParameter.tempParameterStruct.humidity;
-			this.numericUpDown_temp_distance.Value = (decimal)this.fm.convertTemp.convertLengthByUnit((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.distance, this.fm.dfm.lengthStandard, true);
+			this.numericUpDown_temp_distance.Value = (decimal)this.fm.convertTemp.convertLengthByUnit((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.distance, this.fm.dfm.lengthStandard, false);
 			this.numericUpDown_Temp_evn.Value = (decimal)this.fm.convertTemp.convertTempData((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.evn_temp, false);
 			this.checkGroup_TempSet_L0949.Checked = this.temp_System_TempSet.tempParameter.flag_Modified;
 		}
