@@ -67,11 +67,11 @@ namespace MileRex.Tests
             foreach (string set in new[] { "Resource", "ResourceTip", "ResourceCode" })
                 Assert.Null(new ResourceManager("MileRex.Language." + set, App).GetString("no such key", new CultureInfo("de-DE")));
             var form = new ResourceManager("MileRex.Language.Resource", App) { IgnoreCase = true };
-            var en = new CultureInfo("en-US");
-            Assert.Equal("语言(&L)", form.GetString("l0111", en));
-            using (new Font(form.GetString("Font", en), Convert.ToSingle(form.GetString("FontSize", en)))) { }
+            var de = new CultureInfo("de-DE");
+            Assert.Equal("语言(&L)", form.GetString("l0111", de));
+            using (new Font(form.GetString("Font", de), Convert.ToSingle(form.GetString("FontSize", de)))) { }
             var code = new ResourceManager("MileRex.Language.ResourceCode", App) { IgnoreCase = true };
-            Assert.False(string.IsNullOrEmpty(code.GetString("C063", en)));
+            Assert.False(string.IsNullOrEmpty(code.GetString("C063", de)));
         }
 
         /// <summary>Each class that creates a ComponentResourceManager, with the names it reads.</summary>

@@ -110,21 +110,21 @@ namespace MileRex.Data
         };//图像叠加类型
 
         /// <summary>
-        /// 语系
+        /// 语系: the Windows LCID of the culture (LanguageFunction casts the UI culture's LCID)
         /// </summary>
         public enum LANGUAGE
         {
-            CHN,
-            ENG,
-            JPN,
-            DEU,
-            FRA,
-            CHT,
-            HUN,
-            IT,
-            RUS,
-            SPA,
-            TRU
+            CHN = 2052,
+            ENG = 1033,
+            JPN = 1041,
+            DEU = 1031,
+            FRA = 1036,
+            CHT = 1028,
+            HUN = 1038,
+            IT = 1040,
+            RUS = 1049,
+            SPA = 3082,
+            TRU = 1055
         };
 
         /// <summary>
