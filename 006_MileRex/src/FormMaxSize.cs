@@ -14,6 +14,10 @@ namespace MileRex
         FormAnalysis fAnalysis;
         FormVisualImage fVisualImage;
         FormMain fm;
+        // Where the panel was shown (its window, or the wizard's view), for formClose.
+        Control subwinParent;
+        DockStyle subwinDock;
+        System.Drawing.Rectangle subwinBounds;
 
         protected override void Dispose(bool disposing)
         {
@@ -35,6 +39,7 @@ namespace MileRex
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.Name = "FormMaxSize";
             this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "FormMaxSize";
             this.WindowState = FormWindowState.Maximized;
             this.FormClosed += new FormClosedEventHandler(FormMaxSize_FormClosed);
@@ -44,13 +49,14 @@ namespace MileRex
         public FormMaxSize(FormAnalysis fAnalysis)
         {
             InitializeComponent();
+            // Maximized asks the window manager; the bounds cover the screen where none does it.
+            this.Bounds = Screen.FromControl(fAnalysis).WorkingArea;
             this.fAnalysis = fAnalysis;
             fm = fAnalysis.fm;
 
             this.Text =fm.languageFun.GetCodeText("C055");
             // Reparenting takes the panel out of its analysis window until formClose puts it back.
-            fAnalysis.UC_C_subwin.Parent = this;
-            fAnalysis.UC_C_subwin.Dock = DockStyle.Fill;
+            takePanel(fAnalysis.UC_C_subwin);
             // The details picture box is off while maximized; formClose turns it back on.
             fm.aFunction.setDetailsPicturboxState(fAnalysis.UC_C_subwin, false);
 
@@ -60,12 +66,12 @@ namespace MileRex
         public FormMaxSize(FormVisualImage fVisualImage)
         {
             InitializeComponent();
+            this.Bounds = Screen.FromControl(fVisualImage).WorkingArea;
             this.fVisualImage = fVisualImage;
             fm = fVisualImage.fm;
 
             this.Text = fm.languageFun.GetCodeText("C055");
-            fVisualImage.UC_C_subwin.Parent = this;
-            fVisualImage.UC_C_subwin.Dock = DockStyle.Fill;
+            takePanel(fVisualImage.UC_C_subwin);
 
             fm.languageFun.setControlLanguage(this);
         }
@@ -75,21 +81,33 @@ namespace MileRex
             formClose();
         }
 
+        private void takePanel(Control subwin)
+        {
+            subwinParent = subwin.Parent;
+            subwinDock = subwin.Dock;
+            subwinBounds = subwin.Bounds;
+            subwin.Parent = this;
+            subwin.Dock = DockStyle.Fill;
+        }
+
+        private void putPanelBack(Control subwin)
+        {
+            subwin.Dock = subwinDock;
+            subwin.Bounds = subwinBounds;
+            subwin.Parent = subwinParent;
+        }
+
         private void formClose()
         {
             if (fAnalysis != null)
             {
-                // controlParent must still hold the original parent, or the panel is not returned
-                // to its window.
-                fAnalysis.UC_C_subwin.Parent = fAnalysis.UC_C_subwin.controlParent;
-                fAnalysis.UC_C_subwin.Dock = DockStyle.Fill;
+                putPanelBack(fAnalysis.UC_C_subwin);
                 fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.dclConfig.flag_max = false;
                 fm.aFunction.setDetailsPicturboxState(fAnalysis.UC_C_subwin, true);
             }
             else if (fVisualImage != null)
             {
-                fVisualImage.UC_C_subwin.Parent = fVisualImage.UC_C_subwin.controlParent;
-                fVisualImage.UC_C_subwin.Dock = DockStyle.Fill;
+                putPanelBack(fVisualImage.UC_C_subwin);
                 fVisualImage.UC_C_subwin.UC_CCD_subwin.dvcl.flag_max = false;
             }
         }
