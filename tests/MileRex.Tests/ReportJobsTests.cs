@@ -43,7 +43,7 @@ namespace MileRex.Tests
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
         /// <summary>A value of the program's saved settings.</summary>
-        static object Setting(string name)
+        internal static object Setting(string name)
         {
             object settings = typeof(FormMain).Assembly.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
             return settings.GetType().GetProperty(name).GetValue(settings);

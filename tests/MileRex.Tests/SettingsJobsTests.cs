@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MileRex.Tests
+{
+    /// <summary>
+    /// Units, feet, language, the wizard's report template and full screen, each through the
+    /// handler its form or menu wires, in a child start of the program (StartTests.Start).
+    /// </summary>
+    public class SettingsJobsTests
+    {
+        static void Check(string start)
+        {
+            var (code, output) = StartTests.Start(start);
+            Assert.True(code == 0, output);
+        }
+
+        [Fact] public void TheUnitsFormAndTheWizardSettingsSwitchTheShownTemperatures() => Check(nameof(Units));
+        [Fact] public void TheMeasurementDistanceShowsInFeet() => Check(nameof(Feet));
+        [Fact] public void EnglishRelabelsMenusToolbarsAndMessages() => Check(nameof(English));
+        [Fact] public void TheWizardsPrintPreviewShowsTheImageInTheShippedTemplate() => Check(nameof(WizardPreview));
+        [Fact] public void FullScreenCoversTheScreenAndGivesThePictureBack() => Check(nameof(FullScreen));
+
+        // ===== The child process =====
+
+        /// <summary>A field or property reached by a dotted path, public or not.</summary>
+        static object Member(object o, string path)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                FieldInfo f = o.GetType().GetField(name, all);
+                o = f != null ? f.GetValue(o) : o.GetType().GetProperty(name, all).GetValue(o);
+            }
+            return o;
+        }
+
+        /// <summary>Runs a handler of o as the designer wires it.</summary>
+        static void Handler(object o, string handler, object sender, EventArgs e)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Invoke(o, new[] { sender, e });
+            StartTests.Pump(500);
+        }
+
+        static string ScaleMax(FormMain fm) => ((Label)Member(fm, "UC_Vizard.userC_Container_Middel.UC_C_analysis.userC_Container_Vidzard.userC_Palette_Vizard.com_MovePanle_ISO.label_maxTemp")).Text;
+
+        /// <summary>
+        /// System→Units to °F, then the wizard settings back to °C: the scale of the image (max
+        /// 36.5 °C) follows each, the unit is kept for the next start and the language stays.
+        /// </summary>
+        static string Units(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new[] { StartTests.WriteImage() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var unit = new FormSystemUnit(fm);
+            unit.Show();
+            ((RadioButton)Member(unit, "radioButton_tempStandard_F_L0114")).Checked = true;
+            Handler(unit, "button_save_Click", unit, EventArgs.Empty);
+            Console.WriteLine("after °F: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
+            if (fm.dfm.tempStandard != TemperatureStandard.F || ScaleMax(fm) != "97.7 °F")
+                return "after °F in the units form the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
+            if ((string)ReportJobsTests.Setting("tempStandard") != "F")
+                return "the unit kept for the next start is " + ReportJobsTests.Setting("tempStandard");
+            var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
+            wizard.Show();
+            ((RadioButton)Member(wizard, "UC_systemSetting.radioButton_tempStandard__L011")).Checked = true;
+            Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
+            Console.WriteLine("after °C: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
+            if (fm.dfm.tempStandard != TemperatureStandard.C || ScaleMax(fm) != "36.5 °C")
+                return "after °C in the wizard settings the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
+            if (fm.dfm.systempLanguage != Data.DataCommon.LANGUAGE.CHN)
+                return "the wizard settings switched the language to " + fm.dfm.systempLanguage;
+            if (dialogs.Count > 0)
+                return "the unit switches showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>Feet chosen, the settings' measurement page shows 7 m as 23.0 ft.</summary>
+        static string Feet(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Handler(fm, "ToolStripMenuItem_ft_Click", fm.ToolStripMenuItem_ft_L1071, EventArgs.Empty);
+            var parameters = fm.dfm.data_System_TempCalculate.tempParameter;
+            parameters.tempParameterStruct.distance = 7f;
+            var settings = new FormSetting(fm);
+            decimal shown = ((NumericUpDown)Member(settings, "UC_temp.numericUpDown_temp_distance")).Value;
+            Console.WriteLine("7 m shows as " + shown + " " + fm.dfm.lengthStandard);
+            if (fm.dfm.lengthStandard != LengthStandard.Ft || Math.Abs(shown - 23.0m) > 0.05m)
+                return "7 m shows as " + shown + " in " + fm.dfm.lengthStandard;
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// System→Language→English: the menus, the toolbar's tips and the messages are English
+        /// (a malformed camera address is refused with its message), and the choice is saved.
+        /// </summary>
+        static string English(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            StartTests.Pump(500);
+            Handler(fm, "tSpMnu_System_language_Click", fm.tSpMnu_System_language_ENG, EventArgs.Empty);
+            var open = (ToolStripButton)Member(fm, "tspBtn_file_open_L0125");
+            Console.WriteLine("menu " + fm.tSpMnu_Report_NewReportMenu_L0079.Text + ", tip " + open.Text);
+            if (fm.tSpMnu_Report_NewReportMenu_L0079.Text != "&New" || open.Text != "Open" || !open.AutoToolTip)
+                return "after English Report→New reads \"" + fm.tSpMnu_Report_NewReportMenu_L0079.Text + "\" and the open button's tip \"" + open.Text + "\"";
+            if ((string)ReportJobsTests.Setting("Language") != "en-US")
+                return "the language saved is " + ReportJobsTests.Setting("Language");
+            var connect = new FormMonitorConnect(fm, ChannelMode.S_AD_From_NET);
+            connect.Show();
+            StartTests.Pump(300);
+            ((ComboBox)Member(connect, "UC_NET_connect.comboBox_IP")).Text = "10.0.x";
+            Handler(connect, "button_ok_L0405_Click", connect, EventArgs.Empty);
+            if (!dialogs.Any(d => d.EndsWith("Invalid IP address: 10.0.x")))
+                return "a malformed camera address showed " + string.Join("; ", dialogs);
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The wizard settings list the shipped template; chosen, Print Preview opens the preview
+        /// of its report page holding the opened image.
+        /// </summary>
+        static string WizardPreview(List<string> dialogs)
+        {
+            string image = StartTests.WriteImage();
+            FormMain fm = StartTests.StartBehindTheGate(new[] { image }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
+            wizard.Show();
+            StartTests.Pump(300);
+            var templates = (ListView)Member(wizard, "UC_systemSetting.listView_ImageTemplateList");
+            ListViewItem shipped = templates.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Report.irtx");
+            if (shipped == null)
+                return "the wizard settings list no shipped template";
+            shipped.Selected = true;
+            Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
+            var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
+            Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts, EventArgs.Empty);
+            if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(UserControls.Vidzard.FormPrintPreview_L0102) + " "))
+                return "Print Preview showed " + string.Join("; ", dialogs);
+            var page = fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel[0].dataTemplatePage.manageObjList;
+            string shown = page.list_fAnalysis.Count == 1 ? page.list_fAnalysis[0].UC_C_subwin.UC_IR_subwin.dcl.fileFullName : null;
+            Console.WriteLine("the report page shows " + shown);
+            if (shown != image)
+                return "the report page shows " + (shown ?? page.list_fAnalysis.Count + " images");
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The picture's full screen (the form its context menu shows) covers the screen's working
+        /// area; closed, the picture is back in the wizard's view as it was.
+        /// </summary>
+        static string FullScreen(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new[] { StartTests.WriteImage() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var subwin = fm.dfm.curObject.fAnalysis.UC_C_subwin;
+            Control parent = subwin.Parent;
+            Rectangle bounds = subwin.Bounds;
+            var full = new FormMaxSize(fm.dfm.curObject.fAnalysis);
+            full.Show();
+            StartTests.Pump(500);
+            Rectangle shown = full.Bounds, screen = Screen.FromControl(fm).WorkingArea;
+            full.Close();
+            StartTests.Pump(300);
+            Console.WriteLine("full screen " + shown + " on " + screen + "; back in " + subwin.Parent?.Name + " at " + subwin.Bounds);
+            if (shown != screen)
+                return "full screen showed at " + shown + ", the screen's working area is " + screen;
+            if (subwin.Parent != parent || subwin.Bounds != bounds)
+                return "after full screen the picture is in " + subwin.Parent?.Name + " at " + subwin.Bounds + ", not in " + parent.Name + " at " + bounds;
+            fm.Close();
+            return null;
+        }
+    }
+}
