@@ -165,9 +165,11 @@ static Palette *g_pal; static int g_npal;
 
 /* ---- utilities ---- */
 static double now_s(void) { struct timespec t; clock_gettime(CLOCK_MONOTONIC, &t); return t.tv_sec + t.tv_nsec / 1e9; }
-static float to_unit(float c) { return g_unit == 1 ? c * 9.f / 5.f + 32.f : g_unit == 2 ? c + 273.15f : c; }
-static float from_unit(float v) { return g_unit == 1 ? (v - 32.f) * 5.f / 9.f : g_unit == 2 ? v - 273.15f : v; }
-static float param_to_c(float v, int unit) { return unit == 1 ? (v - 32.f) * 5.f / 9.f : unit == 2 ? v - 273.15f : v; }
+/* Kelvin as the program converts it (ConvertTemperature): celsius + 273.13 */
+#define K_OFFSET 273.13f
+static float to_unit(float c) { return g_unit == 1 ? c * 9.f / 5.f + 32.f : g_unit == 2 ? c + K_OFFSET : c; }
+static float from_unit(float v) { return g_unit == 1 ? (v - 32.f) * 5.f / 9.f : g_unit == 2 ? v - K_OFFSET : v; }
+static float param_to_c(float v, int unit) { return unit == 1 ? (v - 32.f) * 5.f / 9.f : unit == 2 ? v - K_OFFSET : v; }
 #define LIMITED(lo, hi) ((lo) > -9999.f && (hi) < 9999.f && (lo) < (hi))
 static int clampi(int v, int lo, int hi) { return v < lo ? lo : v > hi ? hi : v; }
 
