@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using MileRex.Business;
 using MileRex.DataAccess;
 using System.IO;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MileRex.CustomerControls
 {
@@ -202,8 +203,8 @@ namespace MileRex.CustomerControls
 
             if (checkBox_MinTemp.Checked == true)
             {
-                // The MinTemp block opens with a line break so its header does not run onto the
-                // end of the MaxTemp values.
+                // The MinTemp and AveTemp blocks open with a line break so their headers do not
+                // run onto the end of the values before.
                 swWrite.Write("\r\n");
                 swWrite.Write("MinTemp");
                 swWrite.Write("\r\n");
@@ -220,6 +221,9 @@ namespace MileRex.CustomerControls
 
             if (checkBox_avegTemp.Checked == true)
             {
+                swWrite.Write("\r\n");
+                swWrite.Write("AveTemp");
+                swWrite.Write("\r\n");
                 for (int i = 0; i < AveTemp.Length; i++)
                 {
                     swWrite.Write(fm.aFunction.convertTempData(fm.dfm.tempFormat, (float)Math.Round(AveTemp[i], 2), false).ToString(fm.cultureInfo));
@@ -247,8 +251,48 @@ namespace MileRex.CustomerControls
             MessageBox.Show(ds.MessageLanguage(strexport, fm.dfm.systemLanguage) + " " + iRecord + " " + ds.MessageLanguage(strNumber, fm.dfm.systemLanguage), ds.MessageLanguage(strInfo, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Writes the chosen temperatures of the chosen object, the whole image or a drawn area, to
+        /// the file named in textBox_savePath in the format of its extension: TXT and CSV as text
+        /// (printTemp), XLS as a workbook of two rows, the names of the temperatures and their
+        /// values. Other extensions write nothing.
+        /// </summary>
         public void switchTemp(string strExtension)
         {
+            ListItem item = (ListItem)comboBox_channelName.SelectedItem;
+            // Maximum, minimum and average, of the whole image for "-1".
+            float[] temps = fm.opeateListView.getBasicTempData(fAnalysis.UC_C_subwin.UC_IR_subwin, item._sn);
+            switch (strExtension)
+            {
+                case ".TXT":
+                case ".CSV":
+                    printTemp(new float[] { temps[0] }, new float[] { temps[1] }, new float[] { temps[2] });
+                    break;
+                case ".XLS":
+                    // One sheet: the names of the chosen temperatures in row 1, their values in row 2.
+                    Excel.Application excel = new Excel.Application();
+                    excel.DisplayAlerts = false;
+                    Excel._Workbook book = excel.Workbooks.Add(Type.Missing);
+                    Excel.Worksheet sheet = (Excel.Worksheet)book.ActiveSheet;
+                    CheckBox[] boxes = { checkBox_MaxTemp, checkBox_MinTemp, checkBox_avegTemp };
+                    string[] names = { "MaxTemp", "MinTemp", "AveTemp" };
+                    int column = 1;
+                    for (int i = 0; i < boxes.Length; i++)
+                    {
+                        if (boxes[i].Checked)
+                        {
+                            sheet.Cells[1, column] = names[i];
+                            sheet.Cells[2, column] = fm.aFunction.convertTempData(fm.dfm.tempFormat, (float)Math.Round(temps[i], 2), false).ToString(fm.cultureInfo);
+                            column++;
+                        }
+                    }
+                    book.SaveAs(textBox_savePath.Text.Trim(), Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    book.Close(Type.Missing, Type.Missing, Type.Missing);
+                    excel.Quit();
+                    importXlsFormat();
+                    break;
+            }
         }
         /// <summary>
         /// Writes the separator after each value, including the last one. It is ',' normally and

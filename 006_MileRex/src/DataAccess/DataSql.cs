@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Resources;
 using MileRex.Data;
 using MileRex.Data.DataChannelSubItem;
 
@@ -75,7 +76,8 @@ namespace MileRex.DataAccess
 
         /// <summary>
         /// The text of a message box in the given language; the key itself when the language
-        /// database does not hold it.
+        /// database does not hold it. Without the language database, the program's code text of
+        /// that key (Language/ResourceCode), in the interface language.
         /// </summary>
         public string MessageLanguage(string key, string language)
         {
@@ -84,7 +86,8 @@ namespace MileRex.DataAccess
 
         /// <summary>
         /// The text of a label, column or file filter that belongs to no form, in the given
-        /// language; the key itself when the language database does not hold it.
+        /// language; the key itself when the language database does not hold it. Without the
+        /// database, as MessageLanguage.
         /// </summary>
         public string sysytemsurpluslang(string key, string language)
         {
@@ -96,7 +99,7 @@ namespace MileRex.DataAccess
             OleDbConnection conn = Connection.getlanguageConnection();
             if (conn == null)
             {
-                return key;
+                return new ResourceManager("MileRex.Language.ResourceCode", typeof(DataSql).Assembly) { IgnoreCase = true }.GetString(key) ?? key;
             }
             try
             {
