@@ -1,15 +1,15 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using MileRex.Data;
 
 namespace MileRex.DataAccess
 {
     /// <summary>
-    /// 辐射率表编辑: the emissivity table (emission database) behind the emissivity grids. It
-    /// keeps the table last read, binds grids to it, and adds, changes and deletes entries.
-    /// Numbers are stored with '#' as decimal mark and shown with the system's mark.
+    /// 辐射率表编辑: the emissivity table behind the emissivity grids, kept as the other tables of the
+    /// program are, in EmissionTable.init of the settings folder (IFormatterSet); without the file
+    /// the table is empty. It keeps the table last read, binds grids to it, and adds, changes and
+    /// deletes entries. Numbers are stored with '#' as decimal mark and shown with the system's mark.
     /// </summary>
     public class EditRadianceTable
     {
@@ -28,13 +28,28 @@ namespace MileRex.DataAccess
             get { return fm.aFunction.checkAsComma() ? ',' : '.'; }
         }
 
+        private string fileName
+        {
+            get { return fm.dfm.filePathSystem.tempPath + "EmissionTable.init"; }
+        }
+
         /// <summary>
-        /// Reads the table again; without the database the table is empty.
+        /// Reads the table again; without the file the table is empty.
         /// </summary>
         public void getEmissivityData()
         {
-            DataSet dataSet = fm.ds.getSuitableRadiance(fm, storedMark, decimalMark);
-            table = dataSet != null && dataSet.Tables.Count > 0 ? dataSet.Tables[0] : new DataTable();
+            table = readTable();
+            foreach (DataRow row in table.Rows)
+            {
+                foreach (DataColumn col in table.Columns)
+                {
+                    if (col.DataType == typeof(string) && !(row[col] is DBNull))
+                    {
+                        row[col] = ((string)row[col]).Replace(storedMark, decimalMark);
+                    }
+                }
+            }
+            table.AcceptChanges();
         }
 
         /// <summary>
@@ -63,12 +78,82 @@ namespace MileRex.DataAccess
             {
                 getEmissivityData();
             }
-            int max = 0;
-            if (!table.Columns.Contains("EmissionCode"))
+            return maxCode(table);
+        }
+
+        /// <summary>
+        /// Adds the entry as the user's own (owner "U"), with the code after the highest stored one.
+        /// </summary>
+        public void addDataEmissionTable(RadianceInfo ri)
+        {
+            DataTable stored = readTable();
+            stored.Rows.Add(ri.Name, ri.Type, toStored(ri.Temperature1), toStored(ri.Temperature2), toStored(ri.Ems1), toStored(ri.Ems2), toStored(ri.DefaultEms), maxCode(stored) + 1, "U");
+            IFormatterSet.WriteData(fileName, stored);
+        }
+
+        /// <summary>
+        /// Writes the entry over the one with its EmissionCode.
+        /// </summary>
+        public void UpdateEmissionTable(RadianceInfo ri)
+        {
+            DataTable stored = readTable();
+            foreach (DataRow row in stored.Rows)
             {
-                return max;
+                if ((int)row["EmissionCode"] == ri.EmissionCode)
+                {
+                    row["Name"] = ri.Name;
+                    row["Type"] = ri.Type;
+                    row["Temperature1"] = toStored(ri.Temperature1);
+                    row["Temperature2"] = toStored(ri.Temperature2);
+                    row["Ems1"] = toStored(ri.Ems1);
+                    row["Ems2"] = toStored(ri.Ems2);
+                    row["DefaultEms"] = toStored(ri.DefaultEms);
+                }
             }
-            foreach (DataRow row in table.Rows)
+            IFormatterSet.WriteData(fileName, stored);
+        }
+
+        /// <summary>
+        /// Deletes the entry with its EmissionCode.
+        /// </summary>
+        public void DelectEmission(RadianceInfo ri)
+        {
+            DataTable stored = readTable();
+            for (int i = stored.Rows.Count - 1; i >= 0; i--)
+            {
+                if ((int)stored.Rows[i]["EmissionCode"] == ri.EmissionCode)
+                {
+                    stored.Rows.RemoveAt(i);
+                }
+            }
+            IFormatterSet.WriteData(fileName, stored);
+        }
+
+        /// <summary>
+        /// The stored table (Name, Type, Temperature1, Temperature2, Ems1, Ems2, DefaultEms,
+        /// EmissionCode, Owner); a new empty one without the file.
+        /// </summary>
+        private DataTable readTable()
+        {
+            DataTable stored = IFormatterSet.ReadData<DataTable>(fileName, null);
+            if (stored != null)
+            {
+                return stored;
+            }
+            stored = new DataTable("Emission");
+            foreach (string name in new string[] { "Name", "Type", "Temperature1", "Temperature2", "Ems1", "Ems2", "DefaultEms" })
+            {
+                stored.Columns.Add(name, typeof(string));
+            }
+            stored.Columns.Add("EmissionCode", typeof(int));
+            stored.Columns.Add("Owner", typeof(string));
+            return stored;
+        }
+
+        private static int maxCode(DataTable t)
+        {
+            int max = 0;
+            foreach (DataRow row in t.Rows)
             {
                 if (!(row["EmissionCode"] is DBNull))
                 {
@@ -78,58 +163,9 @@ namespace MileRex.DataAccess
             return max;
         }
 
-        /// <summary>
-        /// Adds the entry as the user's own (owner "U").
-        /// </summary>
-        public void addDataEmissionTable(RadianceInfo ri)
-        {
-            execute("INSERT INTO Emission (Name, Type, Temperature1, Temperature2, Ems1, Ems2, DefaultEms, Owner) VALUES (?, ?, ?, ?, ?, ?, ?, 'U')",
-                ri.Name, ri.Type, toStored(ri.Temperature1), toStored(ri.Temperature2), toStored(ri.Ems1), toStored(ri.Ems2), toStored(ri.DefaultEms));
-        }
-
-        /// <summary>
-        /// Writes the entry over the one with its EmissionCode.
-        /// </summary>
-        public void UpdateEmissionTable(RadianceInfo ri)
-        {
-            execute("UPDATE Emission SET Name = ?, Type = ?, Temperature1 = ?, Temperature2 = ?, Ems1 = ?, Ems2 = ?, DefaultEms = ? WHERE EmissionCode = ?",
-                ri.Name, ri.Type, toStored(ri.Temperature1), toStored(ri.Temperature2), toStored(ri.Ems1), toStored(ri.Ems2), toStored(ri.DefaultEms), ri.EmissionCode);
-        }
-
-        /// <summary>
-        /// Deletes the entry with its EmissionCode.
-        /// </summary>
-        public void DelectEmission(RadianceInfo ri)
-        {
-            execute("DELETE FROM Emission WHERE EmissionCode = ?", ri.EmissionCode);
-        }
-
         private string toStored(string value)
         {
             return value == null ? null : value.Replace(decimalMark, storedMark);
-        }
-
-        private void execute(string sql, params object[] values)
-        {
-            OleDbConnection conn = Connection.getEmissionConnection();
-            if (conn == null)
-            {
-                return;
-            }
-            try
-            {
-                conn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                foreach (object value in values)
-                {
-                    cmd.Parameters.AddWithValue("?", value ?? (object)DBNull.Value);
-                }
-                cmd.ExecuteNonQuery();
-            }
-            finally
-            {
-                conn.Close();
-            }
         }
     }
 }

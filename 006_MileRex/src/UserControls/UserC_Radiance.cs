@@ -458,7 +458,9 @@ namespace MileRex.UserControls
             this.dgv_showEmissivity_Owner,
             this.E,
             this.D});
-            this.dgv_showEmissivity_L0587.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            // Editing starts on a key: under Mono a bound grid that edits on enter begins editing
+            // before its first row is bound and writes the empty edit text into that row.
+            this.dgv_showEmissivity_L0587.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgv_showEmissivity_L0587.Location = new System.Drawing.Point(10, 36);
             this.dgv_showEmissivity_L0587.MultiSelect = false;
             this.dgv_showEmissivity_L0587.Name = "dgv_showEmissivity_L0587";
