@@ -1223,7 +1223,7 @@ EXPORT int GetTempSplitPercent(int id, int lid, int nsplit, float mn, float mx, 
         int b = hi > lo ? (int)((v - lo) / (hi - lo) * nsplit) : 0;
         pct[clampi(b, 0, nsplit - 1)] += 1; inrange++;
     }
-    for (int i = 0; i < nsplit && inrange; i++) pct[i] = pct[i] * 100.f / inrange;
+    for (int i = 0; i < nsplit && inrange; i++) pct[i] = pct[i] / inrange;
     free(p);
     RET(0);
 }
