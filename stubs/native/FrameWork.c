@@ -1793,7 +1793,15 @@ EXPORT int MediaChannelPause(int id)
 EXPORT int MediaChannelSetFPS(int id, double fps) { CH(id); if (fps > 0) c->fps = fps; RET(0); }
 EXPORT void MediaChannelSetLoop(int id, int loop) { LOCK; Channel *c = chan(id); if (c) c->loop = loop; UNLOCK; }
 EXPORT int MediaChannelGetCurFrameTime(int id, int64_t *t) { CH(id); if (!has_ir(c)) RET(-1); *t = c->f.shot * 1000 + c->f.times[c->cur]; RET(0); }
-EXPORT int MediaChannelGetCurRelativeTime(int id) { CH(id); if (!has_ir(c)) RET(-1); RET((int)c->f.times[c->cur]); }
+/* the current frame's time from the first one in ms, also handed with the frame index to the places given */
+EXPORT int MediaChannelGetCurRelativeTime(int id, int *ms, int64_t *idx)
+{
+    CH(id);
+    if (!has_ir(c)) RET(-1);
+    if (ms) *ms = (int)c->f.times[c->cur];
+    if (idx) *idx = c->cur;
+    RET((int)c->f.times[c->cur]);
+}
 EXPORT int MediaChannelPlaySound(int id) { CH(id); RET(-1); }
 EXPORT int MediaChannelHasSound(int id) { CH(id); RET(0); }
 /* a folder channel plays the SIR files of the folder in name order, one frame each */

@@ -153,8 +153,8 @@ namespace MileRex.UserControls.Trend
                     // P_TrendLine charts are not refreshed by these messages.
                     if (dataTrend.trendType != TrendType.P_TrendLine)
                     {
-                        // Only an active TrendLine is throttled. With iFrameFrequency 5, counts
-                        // 1–4 are skipped, 5 and 6 both redraw, and 6 resets the counter to 0.
+                        // Only an active TrendLine is throttled: one redraw in iFrameFrequency
+                        // messages. With 5, counts 1–4 are skipped and 5 redraws and resets to 0.
                         bool bIsTrendLine = (dataTrend.trendType == TrendType.TrendLine) && dataTrend.data_TrendSet.trendLineSet.bActived;
                         if (bIsTrendLine)
                         {
@@ -166,7 +166,7 @@ namespace MileRex.UserControls.Trend
                         fTrend.operateTrend.updataChannelCharts(wParam, lParam, true);
                         if (bIsTrendLine)
                         {
-                            if (iFrameIndex > dataTrend.data_TrendSet.trendLineSet.iFrameFrequency)
+                            if (iFrameIndex >= dataTrend.data_TrendSet.trendLineSet.iFrameFrequency)
                                 iFrameIndex = 0;
                             // This bounds the counter so it cannot grow without limit if the
                             // frequency check never resets it.
