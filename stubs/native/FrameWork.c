@@ -1017,7 +1017,8 @@ EXPORT int CreateChannel(int id, int type, const SDK_LAYER_PARAM *opt)
     LOCK; Channel *c = new_channel(id, type); UNLOCK;
     return c ? 0 : -1;
 }
-EXPORT int InitChannel(int id, const wchar16 *path) { CH(id); RET(load_file(c, path)); }
+/* an empty path leaves the channel empty: a splicing channel, which SpliceChannel fills */
+EXPORT int InitChannel(int id, const wchar16 *path) { CH(id); RET(wlen(path) ? load_file(c, path) : 0); }
 /* the SDK picks the new channel's id and returns it (-1 on failure); the program's own ids are small.
    A camera pipe "IR-<model>:<ip>:<port>" or "CCD-..." makes a channel that BindChannelToConn starts. */
 EXPORT int CreateChannelByFile(int kind, const wchar16 *path, const SDK_LAYER_PARAM *opt)
@@ -1977,21 +1978,59 @@ EXPORT int ZoomMergeCCD(int m, float sx, float sy) { (void)m; (void)sx; (void)sy
 EXPORT int SetMergeCCDRect(int m, RECTANGLE_DLL r) { (void)m; (void)r; return 0; }
 EXPORT int AddMergeIRFile(int m, const wchar16 *path) { CH(m); RET(load_file(c, path)); }
 EXPORT int ExecChannelMerge(int m) { CH(m); request_draw(c, 0.04); RET(0); }
-/* the source channel's layer (0 = whole image) becomes the splicing channel's image */
+/* the source channel's layer (0 = the whole image, else the box around the layer's shape) is put
+   to the right of what the splicing channel holds, top-aligned, with the temperatures the source
+   shows (rows below a lower piece take the lowest one); the piece becomes a rectangle layer of the
+   splicing channel, whose id is returned; -1 past 32 pieces */
 EXPORT int SpliceChannel(int dst, int src, int lid)
 {
-    (void)lid;
     LOCK;
     Channel *s = chan(src), *d = chan(dst);
-    if (!s || !has_ir(s)) RET(-1);
-    if (!d) d = new_channel(dst, 7), s = chan(src);
-    size_t n = (size_t)s->f.w * s->f.h;
+    Layer *l = lid ? layer(s, lid) : NULL;
+    if (!has_ir(s) || (lid && !l)) RET(-1);
+    if (!d) d = new_channel(dst, 7);
+    int pieces = 0, id = 0;
+    for (Layer *e = d->layers; e; e = e->next) { pieces++; if (e->id > id) id = e->id; }
+    if (pieces >= 32) RET(-1);
+    int x0 = 0, y0 = 0, x1 = s->f.w - 1, y1 = s->f.h - 1;
+    if (l) {
+        PT *p; int k = shape_px(s, l, &p);
+        if (k == 0) { free(p); RET(-1); }
+        x0 = x1 = p[0].x; y0 = y1 = p[0].y;
+        for (int i = 1; i < k; i++) {
+            x0 = p[i].x < x0 ? p[i].x : x0; x1 = p[i].x > x1 ? p[i].x : x1;
+            y0 = p[i].y < y0 ? p[i].y : y0; y1 = p[i].y > y1 ? p[i].y : y1;
+        }
+        free(p);
+    }
+    ensure_temp(s);
+    int pw = x1 - x0 + 1, ph = y1 - y0 + 1, ox = has_ir(d) ? d->f.w : 0, oh = has_ir(d) ? d->f.h : 0;
+    int w = ox + pw, h = oh > ph ? oh : ph;
+    float *t = malloc((size_t)w * h * sizeof(float)), lo = 1e30f, hi = -1e30f;
+    for (int y = 0; y < h; y++) for (int x = 0; x < w; x++) {
+        float v = x < ox ? (y < oh ? d->f.offset + d->f.scale * d->f.raw[y * ox + x] : NAN)
+                         : (y < ph ? s->temp[(y0 + y) * s->f.w + x0 + x - ox] : NAN);
+        t[y * w + x] = v;
+        if (v < lo) lo = v;
+        if (v > hi) hi = v;
+    }
+    SIR hdr = has_ir(d) ? d->f : s->f;
+    if (!has_ir(d)) { memset(&d->tp, 0, sizeof d->tp); d->tp.emissivity = 1; }
     sir_free(&d->f);
-    d->f = s->f; d->f.frames = 1; d->f.raw = malloc(n * 2); d->f.times = calloc(1, 8);
-    memcpy(d->f.raw, s->f.raw + n * s->cur, n * 2);
-    d->cur = 0; d->temp_valid = 0; d->tp = s->tp;
+    d->f = hdr; d->f.w = w; d->f.h = h; d->f.frames = 1; d->frame_capacity = 1;
+    d->f.raw = malloc((size_t)w * h * 2); d->f.times = calloc(1, 8);
+    d->f.offset = lo; d->f.scale = hi > lo ? (hi - lo) / 65535.f : 0.01f;
+    for (size_t i = 0; i < (size_t)w * h; i++) d->f.raw[i] = (uint16_t)(((t[i] == t[i] ? t[i] : lo) - lo) / d->f.scale + 0.5f);
+    free(t);
+    Layer *n = calloc(1, sizeof *n), **e = &d->layers;
+    n->visible = 1; n->alpha = 255; n->bwidth = 1; n->bcolor = 0xffffff; n->show.bShowBorder = 1; n->show.bShowName = 1; n->show.bShowImage = 1;
+    n->id = id + 1; n->type = 4; n->nver = 2; n->ver = malloc(2 * sizeof(PT));
+    n->ver[0] = (PT){ ox, 0 }; n->ver[1] = (PT){ w - 1, ph - 1 };
+    while (*e) e = &(*e)->next;
+    *e = n;
+    d->cur = 0; d->temp_valid = 0;
     request_draw(d, 0.04);
-    RET(0);
+    RET(n->id);
 }
 /* A - B (or A + B) pixel by pixel into channel A_B; both images must have the same size */
 static int combine(int a, int b, int out, int sign)

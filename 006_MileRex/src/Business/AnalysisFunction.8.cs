@@ -166,16 +166,12 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The current analysis window of the mode.
+        /// The splicing window of the mode (Image→Merge), which the charts of the other windows
+        /// are spliced into; null while none is open.
         /// </summary>
         public FormAnalysis getfAnalysis(SystemMode systemMode)
         {
-            FormAnalysis fAnalysis = fm.dfm.curObject.fAnalysis;
-            if (checkfAnalysisIsDispose(fAnalysis) || fAnalysis.systemMode != systemMode)
-            {
-                return null;
-            }
-            return fAnalysis;
+            return getfAnalysisList(systemMode).FirstOrDefault(f => f.channelMode == ChannelMode.S_AD_From_Splicing);
         }
 
         public FormAnalysis getfAnalysisBySn(string sn)
