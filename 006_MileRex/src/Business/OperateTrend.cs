@@ -299,7 +299,16 @@ namespace MileRex.Business
                             break;
                         case TrendType.ScatterPlot3D://三维散点图
                         case TrendType.Distribution3D:
-                            update3DChart(UC_IR_subwin, chartInfo, axis_data);
+                            try
+                            {
+                                update3DChart(UC_IR_subwin, chartInfo, axis_data);
+                            }
+                            catch (Exception)
+                            {
+                                string content = fm.languageFun.GetCodeText("M065");
+                                MessageBox.Show(content);
+                                Application.Exit();
+                            }
                             break;
                         default:
                             break;
@@ -313,7 +322,8 @@ namespace MileRex.Business
 
         /// <summary>
         /// The 3D cases of updateChart, kept apart because the 3D view needs WPF: under Mono a method
-        /// that touches it fails as a whole, and updateChart serves every trend.
+        /// that touches it fails as a whole when it is compiled, so updateChart, which serves every
+        /// trend, calls it inside the 3D view's own failure handling.
         /// </summary>
         private void update3DChart(UserControls.UserC_Channel.UserC_IR_SubWin UC_IR_subwin, ChartInfo chartInfo, Axis_Data axis_data)
         {
@@ -351,23 +361,14 @@ namespace MileRex.Business
                     }
                     break;
                 case TrendType.Distribution3D:
-                    try
+                    if (fTrend.UC_C_trend.com_3DIrImage == null)
                     {
-                        if (fTrend.UC_C_trend.com_3DIrImage == null)
-                        {
-                            fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
-                            fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Surface);
-                        }
-                        fTrend.Text = fm.languageFun.GetFormText("L0072");
-                        fTrend.Data3D = fTrend.UC_C_trend.com_3DIrImage.setSurfacePlot(UC_IR_subwin, chartInfo.sn, axis_data);
-                        fTrend.UC_IR_subwin = UC_IR_subwin;
+                        fm.proFunction.show3DImage(fTrend.UC_C_trend, UC_IR_subwin);
+                        fTrend.UC_C_trend.com_3DIrImage.UC_3DInterface.initObject(this.dataTrend.zAxesDataType, Chart3DType.Surface);
                     }
-                    catch (Exception)
-                    {
-                        string content = fm.languageFun.GetCodeText("M065");
-                        MessageBox.Show(content);
-                        Application.Exit();
-                    }
+                    fTrend.Text = fm.languageFun.GetFormText("L0072");
+                    fTrend.Data3D = fTrend.UC_C_trend.com_3DIrImage.setSurfacePlot(UC_IR_subwin, chartInfo.sn, axis_data);
+                    fTrend.UC_IR_subwin = UC_IR_subwin;
                     break;
             }
         }
