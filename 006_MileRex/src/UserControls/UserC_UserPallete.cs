@@ -298,8 +298,8 @@ namespace MileRex.UserControls
             bitmap_palttel = (Bitmap)Pal_bitmap.Clone();
             panel_userDefine.BackgroundImage = (Image)bitmap_palttel;
             list_view.Items.Clear();
-            // Row 0 of the image is not listed. Items show rows 1 to 255, sampled at x = 1.
-            for (int i = 1; i < 256; i++)
+            // Item i shows row i of the image, sampled at x = 1; an edit writes the row of the item.
+            for (int i = 0; i < 256; i++)
             {
 
                 ListViewItem item = new ListViewItem(new string[] { i.ToString(), Pal_bitmap.GetPixel(1, i).R.ToString(), Pal_bitmap.GetPixel(1, i).G.ToString(), Pal_bitmap.GetPixel(1, i).B.ToString() });
