@@ -5,13 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
 namespace MileRex.Tests
 {
     /// <summary>
-    /// Analysis charts, each through the handler the toolbar wires in FormMain, in a child process
+    /// Analysis charts, merge, palette editor, data export and emissivity table, each through the
+    /// handler its menu item or toolbar button is wired to in FormMain, in a child process
     /// (StartTests.Start).
     /// </summary>
     public class ChartJobsTests
@@ -19,7 +21,7 @@ namespace MileRex.Tests
         [DllImport("FrameWork.dll")] static extern void StubRegisterEdition(int edition);
         [DllImport("FrameWork.dll", CharSet = CharSet.Unicode)] static extern void StubSetFeatureTable(string json);
 
-        static readonly string Features = "[" + string.Join(",", new[] { "fm_REC", "fm_Chart_Distribution", "fm_Chart_Histogram", "fm_System_CustomPalette" }
+        static readonly string Features = "[" + string.Join(",", new[] { "fm_REC", "fm_Chart_Distribution", "fm_Chart_Histogram", "fm_Chart_Trend", "fm_System_CustomPalette", "fm_System_Emissivty" }
             .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":0,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]";
 
         static void Run(string name)
@@ -31,6 +33,12 @@ namespace MileRex.Tests
         [Fact] public void TheDistributionChartOfALineHoldsTheTemperaturesAlongIt() => Run(nameof(Distribution));
         [Fact] public void TheRatioChartOfTheImageCoversItsTemperatures() => Run(nameof(Ratio));
         [Fact] public void ACustomPaletteIsSavedAsAPalFileAndRegistered() => Run(nameof(CustomPalette));
+        [Fact] public void ThePaletteEditorWritesTheRowPicked() => Run(nameof(PaletteRow));
+        [Fact] public void TheTrendOfAnAreaGetsAPointPerFrameFrequencyWhilePlaying() => Run(nameof(Trend));
+        [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
+        [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
+        [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
+        [Fact] public void TheEmissivityTableKeepsWhatIsAddedEditedAndDeleted() => Run(nameof(Emissivity));
 
         // ===== In the child process =====
 
@@ -113,16 +121,45 @@ namespace MileRex.Tests
 
         static UserControls.UserC_Channel.UserC_IR_SubWin IrSub(FormMain fm) => fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
 
-        static void Mouse(Control c, string on, Point p)
+        static void Mouse(Control c, string on, Point p, MouseButtons b = MouseButtons.Left)
         {
             typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+                .Invoke(c, new object[] { new MouseEventArgs(b, 1, p.X, p.Y, 0) });
             StartTests.Pump(100);
         }
 
         static Point Pixel(Control panel, int x, int y) => new Point((2 * x + 1) * panel.Width / 16, (2 * y + 1) * panel.Height / 12);
 
         static object Get(object o, string property) => o.GetType().GetProperty(property).GetValue(o);
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>Runs act while each modal dialog it opens is answered by answer, not cancelled by the watchers.</summary>
+        static void Answering(Action<Form> answer, Action act)
+        {
+            var watchers = Watchers();
+            watchers.ForEach(w => w.Stop());
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 10 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(d => d.Visible && d.Modal && seen.Add(d)).ToList())
+                    answer(f);
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); watchers.ForEach(w => w.Start()); }
+        }
+
+        /// <summary>Draws a rectangle with the toolbar's tool on the current picture from one point of it to another.</summary>
+        static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to)
+        {
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
+            Mouse(panel, "OnMouseDown", from(panel));
+            Mouse(panel, "OnMouseMove", to(panel));
+            Mouse(panel, "OnMouseUp", to(panel));
+        }
 
         /// <summary>The points (x, y values) of each series of the trend window's charts, by series name.</summary>
         static List<(string name, List<(double x, double[] y)> points)> TrendSeries(FormMain fm)
@@ -183,8 +220,8 @@ namespace MileRex.Tests
 
         static string Ratio(List<string> dialogs) => Chart(dialogs, "tSpBtn_chart_Ratio_L0149", "tSpBtn_chart_Ratio_Click",
             n => n.Nodes.Count == 0 && n.Parent != null && n.Parent.Parent != null, null,
-            // ratios in 1/10000 of the 48 pixels: one at 12.25 (the first class), 46 at 20, one at 36.5 (the last)
-            p => p.Where(q => q.y[0] > 0).Select(q => q.y[0]).SequenceEqual(new double[] { 208, 9583, 208 })
+            // percentages of the 48 pixels, rounded as the chart does: one at 12.25 (the first class), 46 at 20, one at 36.5 (the last)
+            p => p.Where(q => q.y[0] > 0).Select(q => Math.Round(q.y[0], 2)).SequenceEqual(new double[] { 2, 96, 2 })
                 && Math.Abs(p[0].x - 12.25) < 0.1 && p[0].y[0] > 0 && p[p.Count - 1].y[0] > 0);
 
         static string CustomPalette(List<string> dialogs)
@@ -207,6 +244,244 @@ namespace MileRex.Tests
                 return "the palette is not saved as a .pal and registered";
             fm.Close();
             return null;
+        }
+
+        /// <summary>
+        /// The row labelled 255 of the palette editor's list is the picture's last row: a colour
+        /// chosen for it changes that row and no other.
+        /// </summary>
+        static string PaletteRow(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new string[0], out string failure);
+            if (fm == null)
+                return failure;
+            Color chosen = Color.FromArgb(0, 255, 0), before = Color.Empty, after = Color.Empty, above = Color.Empty, aboveAfter = Color.Empty;
+            OnDialog<FormPallete>(f =>
+            {
+                var list = (ListView)Field(f.UC_Pallete, "ListView_paletteData_L0615");
+                var bitmap = (Func<Bitmap>)(() => (Bitmap)Field(f.UC_Pallete, "bitmap_palttel"));
+                ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == "255");
+                before = bitmap().GetPixel(0, 255);
+                above = bitmap().GetPixel(0, 254);
+                item.Selected = true;
+                Point at = new Point(list.Columns[0].Width + 3, item.Bounds.Y + item.Bounds.Height / 2);
+                Answering(d =>
+                {
+                    object colour = Field(d, "owner");
+                    ((Panel)Field(colour, "selectedColorPanel")).BackColor = chosen;
+                    ((Button)Field(colour, "okButton")).PerformClick();
+                }, () =>
+                {
+                    Mouse(list, "OnMouseMove", at, MouseButtons.None);
+                    Mouse(list, "OnMouseClick", at);
+                });
+                after = bitmap().GetPixel(0, 255);
+                aboveAfter = bitmap().GetPixel(0, 254);
+                f.Close();
+            });
+            Click(fm, "tSpMnu_System_CustomPalette_L0117", "tSpMnu_System_CustomPalette_Click");
+            Console.WriteLine("row 255 " + before + " -> " + after + ", row 254 " + above + " -> " + aboveAfter);
+            if (after.ToArgb() != chosen.ToArgb() || aboveAfter != above)
+                return "the colour picked for the row labelled 255 went to another row";
+            fm.Close();
+            return dialogs.Count > 0 ? "the palette editor showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A SIR sequence of 10 frames of 160 x 120 pixels at 20 °C; in frame k rows 50-59 are at
+        /// 60 °C up to x = 16 k + 15.
+        /// </summary>
+        static string WriteSequence()
+        {
+            string path = Path.Combine(Environment.CurrentDirectory, "sequence.sar");
+            using (var o = new BinaryWriter(File.Create(path)))
+            {
+                o.Write(Encoding.ASCII.GetBytes("SIRF"));
+                o.Write((ushort)1); o.Write((ushort)128); o.Write((ushort)160); o.Write((ushort)120); o.Write(10);
+                o.Write(0.01f); o.Write(-50f);
+                o.Write(25.0); o.Write(1700000000L); o.Write(0); o.Write(0);
+                o.Write(0); o.Write(25f); o.Write(0.5f); o.Write(1f); o.Write(1f); o.Write(0f); o.Write(25f); o.Write(30f);
+                o.Write(Encoding.ASCII.GetBytes("TEST".PadRight(16, '\0')));
+                o.Write(-9999f); o.Write(9999f); o.Write(-1); o.Write(0);
+                o.Write(new byte[16]);
+                for (int k = 0; k < 10; k++)
+                {
+                    o.Write(k * 40L);
+                    for (int p = 0; p < 160 * 120; p++)
+                        o.Write((ushort)((p / 160 >= 50 && p / 160 < 60 && p % 160 < 16 * (k + 1) ? 60 + 50 : 20 + 50) * 100));
+                }
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The trend line of the maximum of a rectangle over pixels (85,40)-(125,70), which the hot
+        /// rows enter in frame 5, with a point in every 2 frames while the sequence plays from its
+        /// first frame: 20 °C before, 60 °C after.
+        /// </summary>
+        static string Trend(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
+            if (fm == null)
+                return failure;
+            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
+            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
+            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
+            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
+            fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.dataTrend.data_TrendSet.trendLineSet.iFrameFrequency = 2;
+            var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
+            strip.GetType().GetMethod("toolStripButton_paly_L05020_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(strip, new object[] { Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            StartTests.Pump(2000);
+            var series = TrendSeries(fm);
+            if (series == null || series.Count != 1)
+                return "no trend series";
+            var temps = series[0].points.Select(q => Math.Round(q.y[0], 1)).ToList();
+            Console.WriteLine("trend " + string.Join(" ", temps));
+            // one point in 2 of the 9 frames played, 20 °C until the hot rows enter, then 60 °C
+            if (temps.Count < 4 || temps.Count > 5 || temps[0] != 20 || temps.Last() != 60 || temps.Zip(temps.Skip(1), (a, b) => a <= b).Any(up => !up))
+                return "the trend doesn't follow the frames";
+            fm.Close();
+            return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>The 3D distribution of a rectangle ends in the program's message that the 3D view can't start.</summary>
+        static string Chart3D(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
+            if (fm == null)
+                return failure;
+            string message = fm.languageFun.GetCodeText("M065");
+            DrawRectangle(fm, p => Pixel(p, 1, 0), p => Pixel(p, 3, 2));
+            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "R1"));
+            Click(fm, "tootSpBtn_chart_3DDistribution_L0072", "tootSpBtn_chart_3DDistribution_Click");
+            StartTests.Pump(1000);
+            return dialogs.Any(d => d.EndsWith("\" " + message)) ? null : "the 3D chart didn't end in its message \"" + message + "\"";
+        }
+
+        /// <summary>
+        /// Image→Merge with two images open, each added from its picture's menu: the splicing
+        /// window holds both side by side, each piece with the temperatures of its image.
+        /// </summary>
+        static string Splice(List<string> dialogs)
+        {
+            string first = StartTests.WriteImage(), second = Path.Combine(Environment.CurrentDirectory, "image2.sat");
+            File.Copy(first, second, true);
+            using (var o = new FileStream(second, FileMode.Open))
+            {
+                o.Position = 128 + 8;                                   // pixel (0,0) of the second image at 50 °C
+                o.Write(BitConverter.GetBytes((ushort)10000), 0, 2);
+            }
+            FormMain fm = Open(dialogs, new[] { first, second }, out string failure);
+            if (fm == null)
+                return failure;
+            var sources = fm.aFunction.getfAnalysisList();
+            Click(fm, "tSpMnu_Image_ImageMerging_L0030", "tSpMnu_Image_ImageMerging_L0030_Click");
+            FormAnalysis splice = fm.aFunction.getfAnalysisList().FirstOrDefault(f => f.channelMode == ChannelMode.S_AD_From_Splicing);
+            if (splice == null)
+                return "Merge opened no splicing window";
+            foreach (FormAnalysis source in sources)
+            {
+                var ir = source.UC_C_subwin.UC_IR_subwin;
+                Mouse(ir.Panel_Ir_subwin, "OnMouseDown", Pixel(ir.Panel_Ir_subwin, 0, 0), MouseButtons.Right);
+                Mouse(ir.Panel_Ir_subwin, "OnMouseUp", Pixel(ir.Panel_Ir_subwin, 0, 0), MouseButtons.Right);
+                ir.TSpMenuItem_addToSplit_L0978.PerformClick();
+                StartTests.Pump(300);
+            }
+            var target = splice.UC_C_subwin.UC_IR_subwin;
+            int id = target.dcl.channel_Id;
+            var stats = new[] { 0 }.Concat(target.dg.chartInfoDic.Values.Select(c => c.chartParam.LayerId)).Select(layer =>
+            {
+                float min = 0, max = 0, avg = 0;
+                FrameWork.FrameWork.GetTempStatistics(id, layer, ref min, ref max, ref avg);
+                return new[] { min, max, (float)Math.Round(avg, 2) };
+            }).ToList();
+            Console.WriteLine(string.Join(", ", stats.Select(t => string.Join("/", t))));
+            float sum = 46 * 20f + 36.5f + 12.25f;
+            var expected = new List<float[]>
+            {
+                new[] { 12.25f, 50, (float)Math.Round((2 * sum + 30) / 96, 2) },   // both images, 16 x 6
+                new[] { 12.25f, 36.5f, (float)Math.Round(sum / 48, 2) },
+                new[] { 12.25f, 50, (float)Math.Round((sum + 30) / 48, 2) },
+            };
+            if (stats.Count != 3 || !stats.Zip(expected, (a, b) => a.Zip(b, (x, y) => Math.Abs(x - y) < 0.01f).All(t => t)).All(t => t))
+                return "the splicing window doesn't hold both images with their temperatures";
+            fm.Close();
+            return dialogs.Count > 0 ? "merging showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Tool→Data export of the image's maximum, minimum and average: without a path it asks for
+        /// one, then it writes them as rows of a CSV file and as a sheet of an XLS file.
+        /// </summary>
+        static string DataExport(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
+            if (fm == null)
+                return failure;
+            string csv = Path.Combine(Environment.CurrentDirectory, "a1.csv"), xls = Path.ChangeExtension(csv, ".xls");
+            string askPath = fm.ds.MessageLanguage("selectpath", fm.dfm.systemLanguage), info = fm.ds.MessageLanguage("info", fm.dfm.systemLanguage);
+            var messages = new List<string>();
+            OnDialog<FormExport>(f => Answering(d => { messages.Add(d.Text + ": " + Field(d, "msgbox_text")); d.Close(); }, () =>
+            {
+                var export = (Control)Field(f, "UC_dataExport");
+                foreach (string box in new[] { "checkBox_MaxTemp", "checkBox_MinTemp", "checkBox_avegTemp" })
+                    ((CheckBox)Field(export, box)).Checked = true;
+                Press(export, "button_save");
+                ((TextBox)Field(export, "textBox_savePath")).Text = csv;
+                Press(export, "button_apply");
+                ((TextBox)Field(export, "textBox_savePath")).Text = xls;
+                Press(export, "button_save");
+            }));
+            Click(fm, "tSpMnu_Tool_DataExport_L0075", "tSpMnu_Tool_DataExport_Click");
+            Console.WriteLine(string.Join("; ", messages));
+            if (messages.Count == 0 || messages[0] != info + ": " + askPath || askPath == "selectpath")
+                return "the empty path's message is not its text";
+            if (!File.Exists(csv) || !File.Exists(xls))
+                return "the export wrote no file";
+            string[] rows = File.ReadAllLines(csv), sheet = File.ReadAllLines(xls);
+            Console.WriteLine(string.Join(" ", rows) + " / " + string.Join(" ", sheet));
+            if (!rows.SequenceEqual(new[] { "MaxTemp", "36.5,", "MinTemp", "12.25,", "AveTemp", "20.18," }))
+                return "the CSV file doesn't hold the image's temperatures as rows";
+            if (!sheet.Contains("MaxTemp\tMinTemp\tAveTemp") || !sheet.Contains("36.5\t12.25\t20.18"))
+                return "the XLS file doesn't hold the image's temperatures";
+            fm.Close();
+            return dialogs.Count > 0 ? "the export showed another dialog" : null;
+        }
+
+        /// <summary>
+        /// The emissivity table as System→Emissivity's save and delete links hand rows to it: Brick
+        /// and Wood added, Brick's default emissivity changed, Wood deleted. At the next start the
+        /// window shows Brick as changed.
+        /// </summary>
+        static string Emissivity(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new string[0], out string failure);
+            if (fm == null)
+                return failure;
+            Func<string, string, string, Data.RadianceInfo> entry = (name, range, ems) => new Data.RadianceInfo
+            { Name = name, Type = range, Temperature1 = "20", Temperature2 = "100", Ems1 = "0.93", Ems2 = "0.93", DefaultEms = ems };
+            fm.editRadiance.addDataEmissionTable(entry("Brick", "20-100 °C", "0.93"));
+            fm.editRadiance.addDataEmissionTable(entry("Wood", "20-100 °C", "0.9"));
+            Data.RadianceInfo brick = entry("Brick", "20-100 °C", "0.95");
+            brick.EmissionCode = 1;
+            fm.editRadiance.UpdateEmissionTable(brick);
+            fm.editRadiance.DelectEmission(new Data.RadianceInfo { EmissionCode = 2 });
+            // the next start's table, shown in the window
+            fm.editRadiance = new DataAccess.EditRadianceTable(fm);
+            var shown = new List<string>();
+            OnDialog<FormRadiance_L0654>(f =>
+            {
+                foreach (DataGridViewRow row in f.UC_radiance.dgv_showEmissivity_L0587.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                    shown.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Take(9).Select(c => c.Value)));
+                f.Close();
+            });
+            Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
+            Console.WriteLine("shown: " + string.Join("; ", shown));
+            if (shown.Count != 1 || shown[0] != "Brick|20-100 °C|20|100|0.93|0.93|0.95|1|U")
+                return "the table doesn't show what was added, changed and deleted";
+            fm.Close();
+            return dialogs.Count > 0 ? "the emissivity table showed a dialog" : null;
         }
     }
 }
