@@ -84,6 +84,9 @@ namespace MileRex.Report
             // UC_chartInfo is built on UC_templateData, so the template data control must exist
             // first.
             UC_chartInfo = new UserControls.UserC_ChartInfo(UC_templateData);
+            // The source tree is built once UC_chartInfo exists: selecting its node fills the
+            // value list there.
+            UC_templateData.initFunctionObject1();
             dicfAnalysis = new Dictionary<string, FormAnalysis>();
 
             dataAssign();

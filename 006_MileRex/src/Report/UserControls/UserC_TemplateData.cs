@@ -113,7 +113,6 @@ namespace MileRex.Report.UserControls
             this.InitializeComponent();
             this.fData = fData;
             this.initDataObject1();
-            this.initFunctionObject1();
         }
 
         /// <summary>
