@@ -82,8 +82,8 @@ namespace MileRex.Business
                     if (N.Contains(f1) || N.Contains(f2))
                     {
                         file_fontpath = fontsPath + "\\" + regKey.GetValue(N).ToString();
-                        // Dictionary.Add throws if the same key is added twice.
-                        dic_fontNamePath.Add(ff.Name, file_fontpath);
+                        // Mono lists a family once for each of its faces; each finds the same file.
+                        dic_fontNamePath[ff.Name] = file_fontpath;
                         break;
                     }
                 }
