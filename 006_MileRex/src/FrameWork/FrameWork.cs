@@ -1807,7 +1807,7 @@ namespace MileRex.FrameWork
             // clipboard straight away, so other clipboard activity in between can change the
             // result.
             SDKAPI.CaptureWindow(hWnd, 0);
-            copyWindowFromScreen(hWnd);
+            drawWindow(hWnd);
             Bitmap bitmap = getClipboardImage();
 
             // With an empty path, the capture still happens and replaces the clipboard contents,
@@ -1834,21 +1834,22 @@ namespace MileRex.FrameWork
         public static Bitmap CaptureWindow(IntPtr hWnd)
         {
             SDKAPI.CaptureWindow(hWnd, 0);
-            copyWindowFromScreen(hWnd);
+            drawWindow(hWnd);
             return getClipboardImage();
         }
 
         /// <summary>
         /// The picture the native side last handed over through the clipboard (a window capture or
-        /// a visible image). getClipboardImage hands it out where the clipboard holds no image, as
-        /// under Mono, whose clipboard native code cannot fill.
+        /// a visible image). Under Mono native code cannot fill the clipboard, so getClipboardImage
+        /// hands this out in place of what the program itself put there before.
         /// </summary>
         private static Bitmap handedOverImage;
 
         /// <summary>
-        /// The window's client area as it is on the screen, with what the native side drew in it.
+        /// The window's client area as the window and its child windows paint themselves, whatever
+        /// lies over it on the screen or outside the part of it that is shown.
         /// </summary>
-        private static void copyWindowFromScreen(IntPtr hWnd)
+        private static void drawWindow(IntPtr hWnd)
         {
             Control control = Control.FromHandle(hWnd);
             handedOverImage = null;
@@ -1859,12 +1860,32 @@ namespace MileRex.FrameWork
             handedOverImage = new Bitmap(control.ClientSize.Width, control.ClientSize.Height);
             using (Graphics g = Graphics.FromImage(handedOverImage))
             {
-                // Only the part on the screen is copied (X11 refuses a region beyond it).
-                Point origin = control.PointToScreen(Point.Empty);
-                Rectangle r = Rectangle.Intersect(new Rectangle(origin, control.ClientSize), SystemInformation.VirtualScreen);
-                if (!r.IsEmpty)
-                    g.CopyFromScreen(r.Location, new Point(r.X - origin.X, r.Y - origin.Y), r.Size);
+                paintWindow(control, g, Point.Empty);
             }
+        }
+
+        /// <summary>
+        /// Paints the control at the point, then its visible children over it within its bounds.
+        /// </summary>
+        private static void paintWindow(Control control, Graphics g, Point at)
+        {
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
+            g.IntersectClip(new Rectangle(at, control.Size));
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+                g.DrawImageUnscaled(bitmap, at);
+            }
+            // The first child lies on top, so the last is painted first.
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = control.Controls[i];
+                if (child.Visible && child.Width > 0 && child.Height > 0)
+                {
+                    paintWindow(child, g, new Point(at.X + child.Left, at.Y + child.Top));
+                }
+            }
+            g.Restore(state);
         }
 
         /// <summary>
@@ -1879,13 +1900,13 @@ namespace MileRex.FrameWork
             {
                 // Clipboard access requires an STA thread. Failures are caught so that the
                 // placeholder image is returned instead.
-                if (Clipboard.ContainsImage())
-                {
-                    bitmap = (Bitmap)Clipboard.GetImage();
-                }
-                else if (handedOverImage != null)
+                if (handedOverImage != null)
                 {
                     bitmap = new Bitmap(handedOverImage);
+                }
+                else if (Clipboard.ContainsImage())
+                {
+                    bitmap = (Bitmap)Clipboard.GetImage();
                 }
             }
             catch
