@@ -2,7 +2,8 @@
 // Word is a host program that cannot run here. A document is kept as stories (the body, each table
 // cell, header, footer and text box) of blocks: paragraphs of text, tables, pictures, shapes and
 // breaks. Saving writes it to the named file as plain text (an embedded picture goes into a file
-// beside it, named in the text); opening or inserting a file reads its lines back as paragraphs.
+// beside it, named in the text); opening or inserting a file reads its lines back as paragraphs,
+// and its pictures from beside it, so a document saved again writes them beside itself.
 // Layout and character formatting are kept on the objects but not saved.
 using System;
 using System.Collections.Generic;
@@ -185,11 +186,21 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        /// <summary>Reads a saved file back: each line a paragraph.</summary>
+        /// <summary>
+        /// Reads a saved file back: each line a paragraph, a picture line the picture written
+        /// beside the file, embedded again.
+        /// </summary>
         internal void Load(string fileName)
         {
             foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
             {
+                string name = line.TrimStart().StartsWith("[picture: ") ? line.TrimStart().Substring(10).Split(',', ']')[0] : null;
+                string picture = name == null ? null : Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), name);
+                if (picture != null && File.Exists(picture))
+                {
+                    blocks.Add(new PictureBlock(new Picture(picture, true)));
+                    continue;
+                }
                 TextBlock paragraph = new TextBlock();
                 paragraph.text.Append(line);
                 blocks.Add(paragraph);

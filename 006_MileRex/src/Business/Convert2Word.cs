@@ -330,7 +330,9 @@ namespace MileRex.Business
                 for (int i = 0; i <= control.Text.Length; i++)
                 {
                     control.Select(i, 1);//迭代第i个字符
-                    tempFont = control.SelectionFont;
+                    // Mono's RichTextBox throws for a selection at a line's end; the line break
+                    // there keeps the font of the text before it.
+                    try { tempFont = control.SelectionFont; } catch (NullReferenceException) { tempFont = lastFont; }
                     bool bIsSameFont = false;
                     // A null SelectionFont means the selection has mixed fonts or is empty; such a
                     // position is skipped and not counted in the run.
