@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -28,6 +30,11 @@ namespace MileRex.Tests
         [Fact] public void TheLanguageItemRelabelsTheWindowAndIsSaved() => Check(nameof(Language));
         [Fact] public void HelpAboutShowsTheAgentsPanel() => Check(nameof(About));
         [Fact] public void HelpActivationRefusesACodeAndStays() => Check(nameof(Activation));
+
+        // Report pages: table data, text boxes, pictures
+        [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTable() => Check(nameof(TableData));
+        [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesLieBesideIt() => Check(nameof(ReportDocPages));
+        [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
 
         // ===== The child process =====
 
@@ -116,9 +123,14 @@ namespace MileRex.Tests
 
         static string ReportPdf(List<string> dialogs)
         {
+            Setup(FontsSetup);
             FormMain fm = Moved(dialogs, out string failure);
             if (fm == null)
                 return failure;
+            var box = (Report.Component.ExRichTextBox)Put(fm, "toolStripBun_reportText_textBox_L0182", "toolStripBun_reportText_textBox_L0182_Click", new Rectangle(350, 20, 250, 60));
+            box.Text = "Furnace inspection";
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            grid[1, 0].Value = "36.5 °C";
             string file = Path.Combine(Environment.CurrentDirectory, "report.pdf");
             fm.exportReport.creatReport(file);
             StartTests.Pump(500);
@@ -129,6 +141,9 @@ namespace MileRex.Tests
             string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(file));
             if (!pdf.StartsWith("%PDF-") || !pdf.Contains("/Type /Page") && !pdf.Contains("/Type/Page"))
                 return "the file is not a PDF with pages";
+            string text = Run("pdftotext", "\"" + file + "\" -");
+            if (!text.Contains("Furnace inspection") || !text.Contains("36.5 °C"))
+                return "the PDF's text lacks the text box or the table: " + text;
             fm.Close();
             return null;
         }
@@ -219,6 +234,153 @@ namespace MileRex.Tests
             if ((bool)Setting("flag_Restart") || !fm.Visible || dialogs.Count != 1)
                 return "a refused code restarts the program";
             register.Close();
+            fm.Close();
+            return null;
+        }
+
+        // ===== Report pages: table data, text boxes, pictures =====
+
+        /// <summary>The README's setup of Mono's registry, for fonts and for Word.</summary>
+        const string FontsSetup = @"
+fonts=""${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/windows nt/currentversion/fonts""
+mkdir -p ""$fonts"" ~/.fonts
+{ echo '<values>'
+  fc-list -f '%{file}|%{fullname[0]}\n' | while IFS='|' read -r file name; do
+    ln -sf ""$file"" ~/.fonts/
+    echo ""<value name=\""$name (TrueType)\"" type=\""string\"">${file##*/}</value>""
+  done
+  echo '</values>'; } > ""$fonts/values.xml""";
+        const string WordSetup = @"
+word=""${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/office/16.0/common/installroot""
+mkdir -p ""$word"" ~/word && touch ~/word/WINWORD.EXE
+printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n' ~/word > ""$word/values.xml""";
+
+        /// <summary>Runs a setup in a registry of this start's own, before the program reads it.</summary>
+        static void Setup(string script)
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Environment.CurrentDirectory, "registry"));
+            var info = new ProcessStartInfo("bash", "-s") { UseShellExecute = false, RedirectStandardInput = true };
+            using (var p = Process.Start(info))
+            {
+                p.StandardInput.Write(script);
+                p.StandardInput.Close();
+                p.WaitForExit();
+            }
+        }
+
+        static string Run(string program, string arguments)
+        {
+            var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>Picks a page tool as its button does and draws its area on the page with the mouse.</summary>
+        static Control Put(FormMain fm, string button, string handler, Rectangle area)
+        {
+            Click(fm, button, handler);
+            Control page = fm.dfm.curObject.com_reportPanel;
+            foreach (var (name, at) in new[] { ("OnMouseDown", area.Location), ("OnMouseMove", area.Location + area.Size), ("OnMouseUp", area.Location + area.Size) })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            StartTests.Pump(300);
+            return ((UserControls.UserC_Drag_Drop_Object)page.Controls[0]).childControl;
+        }
+
+        static string TableData(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            string[] items = { "maxTemp", "minTemp", "averageTemp" };
+            for (int row = 0; row < items.Length; row++)
+            {
+                grid.CurrentCell = grid[0, row];
+                // The window the table's item 自由格式数据 (tSpMenuItem_freeData_Click) shows.
+                var data = new Report.FormData(grid, GridViewType.Free);
+                data.Show();
+                StartTests.Pump(300);
+                var values = data.UC_chartInfo.listView_resultDisplay;
+                values.FocusedItem = values.Items.Cast<ListViewItem>().First(i => (string)i.Tag == items[row]);
+                typeof(Report.FormData).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(data, new object[] { data.button_save_L0405, EventArgs.Empty });
+                StartTests.Pump(300);
+            }
+            string table = string.Join(" | ", Enumerable.Range(0, 3).Select(r => grid[0, r].Value + " = " + grid[1, r].Value));
+            Console.WriteLine(table);
+            if (table != "IR_image.maxTemp = 36.5 °C | IR_image.minTemp = 12.3 °C | IR_image.averageTemp = 20.2 °C")
+                return "the table holds " + table;
+            if (dialogs.Count > 0)
+                return "the table data showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        static string ReportDocPages(List<string> dialogs)
+        {
+            Setup(WordSetup);
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (!fm.dfm.flag_InstallOffice)
+                return "the program's Word check found no Word";
+            // A text box loaded from a template or a batch ends its lines so.
+            var box = (Report.Component.ExRichTextBox)Put(fm, "toolStripBun_reportText_textBox_L0182", "toolStripBun_reportText_textBox_L0182_Click", new Rectangle(350, 20, 250, 60));
+            box.Text = "Line one\nLine two\n";
+            fm.openTemplateFile.creatPage(fm.dfm.curObject.UC_template, false);
+            fm.openInterfaceFun.openSystemChannelFils(new[] { Path.Combine(Environment.CurrentDirectory, "image.sat") });
+            StartTests.Pump(500);
+            string file = Path.Combine(Environment.CurrentDirectory, "pages.doc");
+            fm.exportReport.creatReport(file);
+            StartTests.Pump(500);
+            if (dialogs.Count > 0)
+                return "saving the DOC showed a dialog";
+            if (!File.Exists(file))
+                return "no DOC written";
+            string doc = File.ReadAllText(file);
+            var pictures = new[] { "pages.picture1.bmp", "pages.picture2.bmp" }.Select(n => Path.Combine(Environment.CurrentDirectory, n)).ToArray();
+            if (!doc.Contains("Line two") || !doc.Contains("[picture: pages.picture2.bmp") || !pictures.All(File.Exists))
+                return "the DOC lacks the text box or its pictures beside it: " + doc;
+            using (Bitmap first = new Bitmap(pictures[0]), second = new Bitmap(pictures[1]))
+                if (first.Size != second.Size)
+                    return "the pages' pictures of the one image differ: " + first.Size + ", " + second.Size;
+            fm.Close();
+            return null;
+        }
+
+        static string PictureUncovered(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.dfm.flag_InstallOffice = true;
+            string file = Path.Combine(Environment.CurrentDirectory, "covered.doc");
+            // A window over the whole screen, as a dialog or another program may lie over the page.
+            using (var cover = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Lime, TopMost = true, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.Bounds })
+            {
+                cover.Show();
+                StartTests.Pump(500);
+                fm.exportReport.creatReport(file);
+            }
+            string doc = File.Exists(file) ? File.ReadAllText(file) : "";
+            int at = doc.IndexOf("[picture: ");
+            if (at < 0)
+                return "the DOC holds no picture: " + doc;
+            using (var picture = new Bitmap(Path.Combine(fm.fileIoOperate.checkTempDir(), doc.Substring(at + 10, doc.IndexOf(',', at) - at - 10))))
+            {
+                int covered = 0;
+                for (int y = 0; y < picture.Height; y++)
+                    for (int x = 0; x < picture.Width; x++)
+                        if (picture.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb())
+                            covered++;
+                if (covered > 0)
+                    return covered + " pixels of the picture show the window over the page";
+            }
             fm.Close();
             return null;
         }
