@@ -77,7 +77,7 @@ namespace MileRex.Report.Component
             {
                 this.Text = dataTextBoxConfig.content;
             }
-            rtf_lastSaved = this.Rtf;
+            rtf_lastSaved = dataTextBoxConfig.rtf = this.Rtf;
         }
         #endregion
 
@@ -85,7 +85,6 @@ namespace MileRex.Report.Component
         void initEvent()
         {
             this.Enter += ExRichTextBox_Enter;
-            this.Leave += ExRichTextBox_Leave;
             this.TextChanged += ExRichTextBox_TextChanged;
             fontSetEvent(true);
         }
@@ -123,22 +122,17 @@ namespace MileRex.Report.Component
         }
 
         /// <summary>
-        /// 离开时，内容有改动则记一条撤销/重做（旧内容）
+        /// 内容每次改动（输入、粘贴）记一条撤销/重做（旧内容），撤销按钮不取走焦点也能撤销它
         /// </summary>
-        void ExRichTextBox_Leave(object sender, EventArgs e)
-        {
-            if (this.Rtf == rtf_lastSaved)
-            {
-                return;
-            }
-            DataRichTextBoxConfig old = dataTextBoxConfig.CopyTo();
-            old.rtf = rtf_lastSaved;
-            fm.redoUndoFun.operateTextBoxCommand(old, "add TextBoxInfo");
-            rtf_lastSaved = this.Rtf;
-        }
-
         void ExRichTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (this.Rtf != rtf_lastSaved)
+            {
+                DataRichTextBoxConfig old = dataTextBoxConfig.CopyTo();
+                old.rtf = rtf_lastSaved;
+                fm.redoUndoFun.operateTextBoxCommand(old, "add TextBoxInfo");
+                rtf_lastSaved = this.Rtf;
+            }
             dataTextBoxConfig.rtf = this.Rtf;
             dataTextBoxConfig.content = this.Text;
         }
@@ -242,7 +236,6 @@ namespace MileRex.Report.Component
             fm.redoUndoFun.operateTextBoxCommand(dataTextBoxConfig, "delete TextBox");
             fontSetEvent(false);
             this.Enter -= ExRichTextBox_Enter;
-            this.Leave -= ExRichTextBox_Leave;
             this.TextChanged -= ExRichTextBox_TextChanged;
             reportPanel.dataTemplatePage.manageObjList.list_TextBox.Remove(this);
             reportPanel.dataTemplatePage.manageSelectObjList.list_TextBox.Remove(this);

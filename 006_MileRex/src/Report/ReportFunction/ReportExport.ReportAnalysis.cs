@@ -344,7 +344,7 @@ namespace MileRex.Report.ReportFunction
                             fm.reportAnalysis.deleteCutObject(fm.dfmConfig.list_com_reportPanelSelect);
                         }
                         fm.openTemplateFile.copyTemplatePageObj(fm.dfmConfig.singlePageSelectData);
-                        fm.dfm.flag_AddCommand = false;
+                        fm.dfm.flag_AddCommand = true;
                     }
                 }
             }
