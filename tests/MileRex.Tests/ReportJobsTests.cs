@@ -35,6 +35,7 @@ namespace MileRex.Tests
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTable() => Check(nameof(TableData));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesLieBesideIt() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
+        [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
 
         // ===== The child process =====
 
@@ -381,6 +382,36 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 if (covered > 0)
                     return covered + " pixels of the picture show the window over the page";
             }
+            fm.Close();
+            return null;
+        }
+
+        static string UndoRedo(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // The image copied and pasted (its menu's Copy, Edit→Paste), then a text box written in.
+            var image = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
+            typeof(UserControls.UserC_Channel.UserC_IR_SubWin).GetMethod("ToolStripMenuItem_copySelectItem_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(image, new object[] { image, EventArgs.Empty });
+            Click(fm, "tSpMnu_Edit_Paste_L0093", "tSpMnu_Edit_Paste_L0093_Click");
+            var box = (Report.Component.ExRichTextBox)Put(fm, "toolStripBun_reportText_textBox_L0182", "toolStripBun_reportText_textBox_L0182_Click", new Rectangle(350, 20, 250, 60));
+            box.Text = "Furnace";
+            box.SelectedText = "pasted ";
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            if (box.IsDisposed || box.Text.Trim() != "Furnace")
+                return "Undo after the paste leaves the text box " + (box.IsDisposed ? "gone" : "reading \"" + box.Text + "\"");
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            var boxes = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_TextBox;
+            if (boxes.Count != 0)
+                return "undoing the text box's adding leaves " + boxes.Count + " boxes";
+            Click(fm, "tSpMnu_Edit_Redo_L0090", "tSpMnu_Edit_Redo_L0090_Click");
+            if (boxes.Count != 1 || boxes[0].Bounds.Size != box.Bounds.Size)
+                return "Redo does not bring back the text box";
+            if (dialogs.Count > 0)
+                return "undo and redo showed a dialog";
             fm.Close();
             return null;
         }
