@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using MileRex.Report.Component;
 using MileRex.Report.Data;
 using MileRex.Report.UserControls;
+using MileRex.UserControls.Trend;
+using MileRex.UserControls.UserC_Channel;
 
 namespace MileRex.UserControls
 {
@@ -101,6 +103,9 @@ namespace MileRex.UserControls
         {
             this.childControl = control;
             this._childControlType = childControlType;
+            // An image or trend goes to the place its data holds (a template's, a copy's; a new
+            // one's is the page's corner), taken before the resizing below writes this one's back.
+            Point? place = getChildLocation();
             if (childControlType == ChildControlType.ArrowLine)
             {
                 Com_Transfer_Panel transferPanel = control as Com_Transfer_Panel;
@@ -115,6 +120,10 @@ namespace MileRex.UserControls
                 }
             }
             this.Size = new Size(control.Width + margin.Width * 2, control.Height + margin.Height * 2);
+            if (place.HasValue)
+            {
+                this.Location = place.Value;
+            }
             control.Location = new Point(margin.Width, margin.Height);
             control.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             if (!this.Controls.Contains(control))
@@ -171,6 +180,39 @@ namespace MileRex.UserControls
                 dataVercotrUC.dataArrowLine.location = this.Location;
                 dataVercotrUC.dataArrowLine.size = childControl.Size;
             }
+            UserC_Container_SubWin subWin = childControl as UserC_Container_SubWin;
+            UserC_Container_Trend trend = childControl as UserC_Container_Trend;
+            if (subWin != null && _childControlType == ChildControlType.FormAnalysis)
+            {
+                subWin.UC_IR_subwin.dcl.dclConfig.location = this.Location;
+            }
+            else if (subWin != null)
+            {
+                subWin.UC_CCD_subwin.dvcl.location = this.Location;
+            }
+            else if (trend != null && trend.dataTrend != null)
+            {
+                trend.dataTrend.location = this.Location;
+            }
+        }
+
+        /// <summary>
+        /// 图像、可见光图像和趋势图在页面上的位置（其数据中保存的）；其他对象为 null
+        /// </summary>
+        Point? getChildLocation()
+        {
+            UserC_Container_SubWin subWin = childControl as UserC_Container_SubWin;
+            UserC_Container_Trend trend = childControl as UserC_Container_Trend;
+            switch (_childControlType)
+            {
+                case ChildControlType.FormAnalysis:
+                    return subWin.UC_IR_subwin.dcl.dclConfig.location;
+                case ChildControlType.FormVisualImage:
+                    return subWin.UC_CCD_subwin.dvcl.location;
+                case ChildControlType.FormTrend:
+                    return trend.dataTrend.location;
+            }
+            return null;
         }
 
         #region 边框拖动改变大小
