@@ -72,6 +72,18 @@ namespace MileRex.UserControls.Vidzard
         {
             // Only the Window application mode releases resources here.
             if (appMode == ApplicationMode.Window) disposeResouce(true);
+            // The advanced layout shows the wizard's report page: the two charts kept on it for
+            // the wizard leave it, and the wizard opens them again for its next image.
+            if (appMode == ApplicationMode.Advanced && fTrend_distribution != null)
+            {
+                fTrend_distribution.closeForm(CloseReason.UserClosing, false);
+                fTrend_histogram.closeForm(CloseReason.UserClosing, false);
+                tabPage_distribution_L0150.Controls.Clear();
+                tabPage_histogram_L0149.Controls.Clear();
+                fm.UC_Vizard.fTrend_histogram = fm.UC_Vizard.fTrend_distribution = null;
+                fTrend_histogram = fTrend_distribution = null;
+                UC_IR_subwin = null;
+            }
         }
 
         private void delegateBase_EventDrawChart(TrendType trendType)
