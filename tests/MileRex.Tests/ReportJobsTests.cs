@@ -36,6 +36,8 @@ namespace MileRex.Tests
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesLieBesideIt() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
         [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
+        [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
+        [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
 
         // ===== The child process =====
 
@@ -412,6 +414,48 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 return "Redo does not bring back the text box";
             if (dialogs.Count > 0)
                 return "undo and redo showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        static string IrtPlace(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // Dragging the picture moves its place on the page.
+            var place = new Point(180, 88);
+            var page = fm.dfm.curObject.com_reportPanel;
+            page.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.controlParent.Location = place;
+            string irt = Path.Combine(Environment.CurrentDirectory, "placed.irt");
+            fm.dfm.curObject.UC_template.dataTemplate.templateFileName = irt;
+            Click(fm, "tSpMnu_File_SaveIRTMnu_L0004", "tSpMnu_File_SaveIRTMnu_Click");
+            fm.openInterfaceFun.openSystemChannelFils(new[] { irt });
+            StartTests.Pump(1000);
+            var opened = fm.dfm.curObject.com_reportPanel;
+            if (opened == page || opened.dataTemplatePage.manageObjList.list_fAnalysis.Count != 1)
+                return "the IRT did not open as a page with its image";
+            Point at = opened.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.controlParent.Location;
+            if (at != place)
+                return "the image comes back at " + at + ", not at " + place;
+            if (dialogs.Count > 0)
+                return "saving or opening the IRT showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        static string StartPage(List<string> dialogs)
+        {
+            // The start shows the wizard layout, whose charts are kept on the first report page.
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            StartTests.Pump(500);
+            var page = fm.dfm.manageObjList.list_UC_template[0].dataTemplate.reportPanel;
+            int objects = page.Controls.OfType<UserControls.UserC_Drag_Drop_Object>().Count();
+            if (objects > 0 || page.dataTemplatePage.manageObjList.list_fTrend.Count > 0)
+                return "the start page holds " + objects + " objects and " + page.dataTemplatePage.manageObjList.list_fTrend.Count + " trend charts";
             fm.Close();
             return null;
         }
