@@ -649,6 +649,7 @@ namespace MileRex
             this.flowLayout_back.Name = "flowLayout_back";
             this.flowLayout_back.Size = new System.Drawing.Size(347, 156);
             this.flowLayout_back.TabIndex = 13;
+            this.flowLayout_back.WrapContents = false;
             // 
             // FormSaveAs
             // 

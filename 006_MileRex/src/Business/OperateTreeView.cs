@@ -53,7 +53,7 @@ namespace MileRex.Business
         /// </summary>
         public OnRGBDataNotify fnRGBData;
 
-        private Dictionary<IntPtr, ImageList> dicImageList;
+        private List<ImageList> dicImageList;
 
         private bool flagToolTipShow = false;
 
@@ -69,7 +69,7 @@ namespace MileRex.Business
         {
             this.fm = fm;
             fnRGBData = new OnRGBDataNotify(OnRGBData);
-            dicImageList = new Dictionary<IntPtr, ImageList>();
+            dicImageList = new List<ImageList>();
         }
 
         public void treeInit(System.Windows.Forms.TreeView treeView, System.Windows.Forms.ListView listView)
@@ -1289,18 +1289,18 @@ namespace MileRex.Business
 
             int cntBefore = imgList.Images.Count;
 
-            // The same ImageList is reused across calls, so its handle is registered only once; a
-            // second Add with the same key would throw.
-            if (!dicImageList.ContainsKey(imgList.Handle))
+            // The same ImageList is reused across calls, so it is registered only once; its place
+            // in dicImageList is the key that comes back as pData.
+            if (!dicImageList.Contains(imgList))
             {
-                dicImageList.Add(imgList.Handle, imgList);
+                dicImageList.Add(imgList);
             }
             try
             {
                 // Frames are requested as a zero-based range: frameHead 1 with frameCnt 1 asks for
-                // 0..1, and frameHead 11 with frameCnt 10 asks for 10..20. The imgList handle
+                // 0..1, and frameHead 11 with frameCnt 10 asks for 10..20. The imgList key
                 // comes back as pData in OnRGBData.
-                FrameWork.FrameWork.File2ThumbAsyn(path, frameHead - 1, frameCnt + frameHead - 1, 96, 96, fnRGBData, imgList.Handle);
+                FrameWork.FrameWork.File2ThumbAsyn(path, frameHead - 1, frameCnt + frameHead - 1, 96, 96, fnRGBData, (IntPtr)dicImageList.IndexOf(imgList));
                 // If the image count has not grown after the call, no frame reached the callback,
                 // so the file is reported as unreadable and -1 is returned.
                 if (imgList.Images.Count == cntBefore)
@@ -1337,9 +1337,9 @@ namespace MileRex.Business
             }
 
             //获取图像放入容器
-            if (!dicImageList.ContainsKey(UC_listView_thumbnails.imageList_Thumbnails.Handle))
+            if (!dicImageList.Contains(UC_listView_thumbnails.imageList_Thumbnails))
             {
-                dicImageList.Add(UC_listView_thumbnails.imageList_Thumbnails.Handle, UC_listView_thumbnails.imageList_Thumbnails);
+                dicImageList.Add(UC_listView_thumbnails.imageList_Thumbnails);
             }
             // An empty start file name makes readFileImage search every file for the one that
             // holds frameHead.
@@ -1398,7 +1398,7 @@ namespace MileRex.Business
                     // example, start 100 and head 105 with count 10 reads local 5..15.
                     if ((frameHead >= frmStart) && ((frameHead + frameCnt) <= frmEnd))
                     {
-                        FrameWork.FrameWork.File2ThumbAsyn(realFileName, frameHead - frmStart, frameCnt + frameHead - frmStart, 96, 96, fnRGBData, UC_listView_thumbnails.imageList_Thumbnails.Handle);
+                        FrameWork.FrameWork.File2ThumbAsyn(realFileName, frameHead - frmStart, frameCnt + frameHead - frmStart, 96, 96, fnRGBData, (IntPtr)dicImageList.IndexOf(UC_listView_thumbnails.imageList_Thumbnails));
                         break;
                     }
                     else if ((frameHead >= frmStart) && ((frameHead + frameCnt) > frmEnd))
@@ -1407,7 +1407,7 @@ namespace MileRex.Business
                         // 100, count 20 and head 115 gives 5, and the other frameCnt - 5 frames
                         // come from the next file.
                         int curCntCopy = frmCount + frmStart - frameHead;
-                        FrameWork.FrameWork.File2ThumbAsyn(realFileName, frameHead - frmStart, curCntCopy + frameHead - frmStart, 96, 96, fnRGBData, UC_listView_thumbnails.imageList_Thumbnails.Handle);
+                        FrameWork.FrameWork.File2ThumbAsyn(realFileName, frameHead - frmStart, curCntCopy + frameHead - frmStart, 96, 96, fnRGBData, (IntPtr)dicImageList.IndexOf(UC_listView_thumbnails.imageList_Thumbnails));
 
                         // When no next file exists, the leftover frames are dropped.
                         if (UC_listView_thumbnails.dfe.list_fileNames.Count <= index)
@@ -1449,10 +1449,9 @@ namespace MileRex.Business
         /// </summary>
         public int OnRGBData(int iFrameIdx, IntPtr pRGBData, int imageW, int imageH, IntPtr pData)
         {
-            // Callback target for File2ThumbAsyn: pData is the ImageList handle passed by the
-            // caller, so the list must be registered in dicImageList first or this lookup throws
-            // KeyNotFoundException.
-            ImageList myImageList = dicImageList[pData];
+            // Callback target for File2ThumbAsyn: pData is the ImageList key passed by the
+            // caller, its place in dicImageList, so the list must be registered there first.
+            ImageList myImageList = dicImageList[(int)pData];
             Bitmap image = null;
             // The source buffer holds 4 bytes per pixel, so a 96x96 frame is 96*96*4 = 36864
             // bytes; a zero or negative width or height skips decoding and adds a blank

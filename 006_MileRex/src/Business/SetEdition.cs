@@ -630,6 +630,11 @@ namespace MileRex.Business
         public void visableFormfuse(FormVisualImage fVisualImage)
         {
             SystemEdition edition = fm.dfm.SystemEdition;
+            // Only a window fed from a merge has the fusion controls (StateInit_S_CCD_Merge).
+            if (fVisualImage.channelMode != ChannelMode.S_CCD_From_Merge)
+            {
+                return;
+            }
             // One key governs both radio buttons and the graph selector, so they are always shown
             // or hidden together.
             SetControlButton(edition, "fuse_ISOAndArea", fVisualImage.UC_fuse_adjust.radioButton_ISO_L0494);

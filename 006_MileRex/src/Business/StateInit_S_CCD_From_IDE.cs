@@ -69,10 +69,11 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// A single view has no other arrangement.
+        /// A single view has no other arrangement: every arrangement lays out the one cell.
         /// </summary>
         public override void resettingFormState(ViewArrange viewArrange)
         {
+            initFormState(viewArrange);
         }
 
         public override void disposeData()
