@@ -166,6 +166,9 @@ static float from_unit(float v) { return g_unit == 1 ? (v - 32.f) * 5.f / 9.f : 
 static float param_to_c(float v, int unit) { return unit == 1 ? (v - 32.f) * 5.f / 9.f : unit == 2 ? v - 273.15f : v; }
 #define LIMITED(lo, hi) ((lo) > -9999.f && (hi) < 9999.f && (lo) < (hi))
 static int clampi(int v, int lo, int hi) { return v < lo ? lo : v > hi ? hi : v; }
+/* a Windows file time (100 ns since 1601, UTC), as the program reads shooting and frame times:
+   seconds since 1970 (the SIR field) plus milliseconds */
+static int64_t file_time(int64_t s, int64_t ms) { return 116444736000000000LL + (s * 1000 + ms) * 10000; }
 
 static size_t wlen(const wchar16 *s) { size_t n = 0; if (s) while (s[n]) n++; return n; }
 static void wcopy(wchar16 *d, const wchar16 *s, int cap) { int i = 0; if (s) for (; s[i] && i < cap - 1; i++) d[i] = s[i]; d[i] = 0; }
@@ -701,7 +704,7 @@ static void frame_changed(Channel *c)
 {
     c->temp_valid = 0;
     post_all(c, MSG_TEMP_CHANGED, c->id, 0);
-    post_all(c, MSG_FRAME_COMPLETED, 0, c->cur);
+    post_all(c, MSG_FRAME_COMPLETED, 0, c->cur + 1);  /* the program numbers frames from 1 */
     request_draw(c, 0);
 }
 
@@ -928,7 +931,7 @@ EXPORT int GetFileFrameTime(const wchar16 *path, int idx, int64_t *t)
 {
     char *p = path8(path); SIR f; int r = sir_read(p, &f, 1); free(p);
     if (r || idx < 0 || idx >= f.frames) { if (!r) sir_free(&f); return -1; }
-    *t = f.shot * 1000 + f.times[idx];
+    *t = file_time(f.shot, f.times[idx]);
     sir_free(&f); return 0;
 }
 static int file_stats(const wchar16 *path, Stats *s, int *w, int *h)
@@ -1075,15 +1078,15 @@ EXPORT int GetChannelInfo(int id, void *info)
         int32_t *p = info; p[0] = w; p[1] = h; p[2] = c->f.machine; break; }
     case CM_IDE_D: case CM_FOLDER: case CM_D_FOLDER: case CM_D_IDE_D: case CM_H264: case CM_SUB_VIDEO: {
         INFO_D *d = info;
-        d->w = w; d->h = h; d->machineType = c->f.machine; d->soundflag = 0; d->shootTime = c->f.shot;
+        d->w = w; d->h = h; d->machineType = c->f.machine; d->soundflag = 0; d->shootTime = file_time(c->f.shot, 0);
         ascii_to_w(d->serialNo, c->f.serial, 16);
         d->dataCompositeTeyp = 0; d->frameCount = c->f.frames; d->fCompRatio = 1;
-        d->recordStartTime = c->f.shot; d->recordEndTime = c->f.shot + (c->f.frames ? c->f.times[c->f.frames - 1] / 1000 : 0);
+        d->recordStartTime = file_time(c->f.shot, 0); d->recordEndTime = file_time(c->f.shot, c->f.frames ? c->f.times[c->f.frames - 1] : 0);
         d->fps = c->fps; d->description[0] = 0;
         fill_sp(c, &d->sp); d->tp = c->tp; break; }
     default: {
         INFO_S *s = info;
-        s->w = w; s->h = h; s->machineType = c->f.machine; s->soundflag = 0; s->shootTime = c->f.shot;
+        s->w = w; s->h = h; s->machineType = c->f.machine; s->soundflag = 0; s->shootTime = file_time(c->f.shot, 0);
         ascii_to_w(s->serialNo, c->f.serial, 16);
         fill_sp(c, &s->sp); s->tp = c->tp; s->fGPSLatitude = s->fGPSLongtitude = 0; break; }
     }
@@ -1673,7 +1676,7 @@ EXPORT int SARChannelSaveAs(int id, const wchar16 *path, int type, int first, in
 {
     CH(id);
     if (!has_ir(c)) RET(-1);
-    first = clampi(first, 0, c->f.frames - 1); last = clampi(last, first, c->f.frames - 1);
+    first = clampi(first - 1, 0, c->f.frames - 1); last = clampi(last - 1, first, c->f.frames - 1);  /* frames 1..n */
     int r = save_channel(c, path, type < 3 ? 3 : type, first, last);
     post_all(c, MSG_SAR_SAVE_END, 0, 0);
     RET(r);
@@ -1763,16 +1766,17 @@ EXPORT int GetChannelOrgRGB(int id, uint8_t *buf, int n)
 }
 
 /* =========================== H: playback =========================== */
+/* a frame number as the program gives it counts from 1; a step is relative */
 static int goto_frame(int id, int idx, int rel)
 {
     CH(id);
     if (!has_ir(c)) RET(-1);
-    c->cur = clampi(rel ? c->cur + idx : idx, 0, c->f.frames - 1);
+    c->cur = clampi(rel ? c->cur + idx : idx - 1, 0, c->f.frames - 1);
     frame_changed(c);
     RET(0);
 }
 EXPORT int MediaChannelGoTo(int id, int idx) { return goto_frame(id, idx, 0); }
-EXPORT int MediaChannelGoToBegin(int id) { return goto_frame(id, 0, 0); }
+EXPORT int MediaChannelGoToBegin(int id) { return goto_frame(id, 1, 0); }
 EXPORT int MediaChannelGoToEnd(int id) { return goto_frame(id, 0x7fffffff, 0); }
 EXPORT int MediaChannelForward(int id, int n) { return goto_frame(id, n, 1); }
 EXPORT int MediaChannelBackward(int id, int n) { return goto_frame(id, -n, 1); }
@@ -1792,7 +1796,7 @@ EXPORT int MediaChannelPause(int id)
 }
 EXPORT int MediaChannelSetFPS(int id, double fps) { CH(id); if (fps > 0) c->fps = fps; RET(0); }
 EXPORT void MediaChannelSetLoop(int id, int loop) { LOCK; Channel *c = chan(id); if (c) c->loop = loop; UNLOCK; }
-EXPORT int MediaChannelGetCurFrameTime(int id, int64_t *t) { CH(id); if (!has_ir(c)) RET(-1); *t = c->f.shot * 1000 + c->f.times[c->cur]; RET(0); }
+EXPORT int MediaChannelGetCurFrameTime(int id, int64_t *t) { CH(id); if (!has_ir(c)) RET(-1); *t = file_time(c->f.shot, c->f.times[c->cur]); RET(0); }
 EXPORT int MediaChannelGetCurRelativeTime(int id) { CH(id); if (!has_ir(c)) RET(-1); RET((int)c->f.times[c->cur]); }
 EXPORT int MediaChannelPlaySound(int id) { CH(id); RET(-1); }
 EXPORT int MediaChannelHasSound(int id) { CH(id); RET(0); }
@@ -1838,7 +1842,7 @@ EXPORT int FolderChannelSetPath(int id, const wchar16 *folder)
     request_draw(c, 0.04);
     RET(0);
 }
-/* first frame whose maximum (0), minimum (1) or average (2) reaches t */
+/* number (from 1) of the first frame whose maximum (0), minimum (1) or average (2) reaches t */
 EXPORT int GetFrameIndexByTempInfor(int id, float t, int type)
 {
     CH(id);
@@ -1850,15 +1854,15 @@ EXPORT int GetFrameIndexByTempInfor(int id, float t, int type)
         if (type == 1 ? v <= t : v >= t) found = i;
     }
     c->cur = keep; c->temp_valid = 0;
-    RET(found);
+    RET(found < 0 ? -1 : found + 1);
 }
 EXPORT int GetFrameIndexByTimeInfor(int id, int64_t *t)
 {
     CH(id);
     if (!has_ir(c)) RET(-1);
     int best = 0;
-    for (int i = 0; i < c->f.frames; i++) if (c->f.shot * 1000 + c->f.times[i] <= *t) best = i;
-    RET(best);
+    for (int i = 0; i < c->f.frames; i++) if (file_time(c->f.shot, c->f.times[i]) <= *t) best = i;
+    RET(best + 1);
 }
 
 /* =========================== I: live devices (simulated camera), recording, network =========================== */

@@ -568,12 +568,13 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// Closes the analysis windows (all=false) or every window, trend and template (all=true).
+        /// Closes the current analysis window (all=false), as closeAllTemplate(false) closes the
+        /// current page, or every window, trend and template (all=true).
         /// </summary>
         public void closeAllWindows(bool all)
         {
             fm.proFunction.initUndoRedoValidate(false);
-            foreach (FormAnalysis fAnalysis in getfAnalysisList())
+            foreach (FormAnalysis fAnalysis in getfAnalysisList().FindAll(f => all || f == fm.dfm.curObject.fAnalysis))
             {
                 fAnalysis.closeForm(CloseReason.UserClosing);
             }
