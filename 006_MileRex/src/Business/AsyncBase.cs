@@ -77,7 +77,17 @@ namespace MileRex.Business
             ListView_File list = fOpenFile.UC_listView_files.listView_files;
             try
             {
-                runOnControl(list, delegate { list.Items.Clear(); });
+                runOnControl(list, delegate
+                {
+                    // As a folder's listing, image 0 of both lists is the shell icon and the
+                    // thumbnails follow it (addListViewItem gives an item Items.Count + 1).
+                    list.Items.Clear();
+                    list.largeImageList_cur.Images.Clear();
+                    list.smallImageList_cur.Images.Clear();
+                    System.Drawing.Icon icon = search.fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
+                    list.smallImageList_cur.Images.Add(icon);
+                    list.largeImageList_cur.Images.Add(icon);
+                });
                 walk(data.find_path, true, data, delegate (string path)
                 {
                     if (matches(path, data))

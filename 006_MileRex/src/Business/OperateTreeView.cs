@@ -463,9 +463,9 @@ namespace MileRex.Business
 
             if (strFilePath.Length > 0)
             {
-                // The folder part is the text before the last backslash; for example,
+                // The folder part is the text before the last separator; for example,
                 // "C:\data\a.sat" gives "C:\data".
-                int index = strFilePath.LastIndexOf("\\");
+                int index = strFilePath.LastIndexOf(Path.DirectorySeparatorChar);
                 if (index != -1)
                 {
                     char[] sub = new char[index];
@@ -584,9 +584,9 @@ namespace MileRex.Business
                             pszPath = API.GetPathByIShell(iParent, pIDL);
 
                             //取得当前目录
-                            if (pszPath.LastIndexOf("\\") != -1 && pszPath.IndexOf("All Users") == -1 && pszPath.IndexOf("Public") == -1)
+                            if (pszPath.LastIndexOf(Path.DirectorySeparatorChar) != -1 && pszPath.IndexOf("All Users") == -1 && pszPath.IndexOf("Public") == -1)
                             {
-                                selectFilepath = pszPath.Substring(0, pszPath.LastIndexOf("\\"));
+                                selectFilepath = pszPath.Substring(0, pszPath.LastIndexOf(Path.DirectorySeparatorChar));
                             }
                             if (File.Exists(pszPath))
                             {

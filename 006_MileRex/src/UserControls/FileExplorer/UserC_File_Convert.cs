@@ -40,6 +40,8 @@ namespace MileRex.UserControls.FileExplorer
             this.fm = ConvertExplorer.fOpenFile.fm;
 
             this.ConvertExplorer = ConvertExplorer;
+            // Ticking a file decides OK in file mode, as switching the mode does.
+            ConvertExplorer.fOpenFile.UC_listView_files.listView_files.ItemChecked += delegate { radioButton_folderConvert_L01011_CheckedChanged(this, EventArgs.Empty); };
 
             // Must follow the fm assignment, because it reads fm.
             this.initObject();

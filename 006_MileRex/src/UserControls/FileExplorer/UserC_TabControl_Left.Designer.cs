@@ -34,6 +34,7 @@ namespace MileRex.UserControls.FileExplorer
             this.tp_BatchReport = new MileRex.Component.Com_TabPage();
             this.tp_FileEdit = new MileRex.Component.Com_TabPage();
             this.tp_FileConvert = new MileRex.Component.Com_TabPage();
+            this.tp_FileSearch = new MileRex.Component.Com_TabPage();
             this.timer_AutoHidenTab = new System.Windows.Forms.Timer(this.components);
             this.tabControl_left.SuspendLayout();
             this.SuspendLayout();
@@ -45,6 +46,7 @@ namespace MileRex.UserControls.FileExplorer
             this.tabControl_left.Controls.Add(this.tp_BatchReport);
             this.tabControl_left.Controls.Add(this.tp_FileEdit);
             this.tabControl_left.Controls.Add(this.tp_FileConvert);
+            this.tabControl_left.Controls.Add(this.tp_FileSearch);
             this.tabControl_left.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl_left.Location = new System.Drawing.Point(0, 0);
             this.tabControl_left.Margin = new System.Windows.Forms.Padding(0);
@@ -77,6 +79,12 @@ namespace MileRex.UserControls.FileExplorer
             this.tp_FileConvert.Name = "tp_FileConvert_L0101";
             this.tp_FileConvert.Text = "文件转换";
             // 
+            // tp_FileSearch
+            // 
+            this.tp_FileSearch.Margin = new System.Windows.Forms.Padding(0);
+            this.tp_FileSearch.Name = "tp_FileSearch_L0130";
+            this.tp_FileSearch.Text = "搜索";
+            // 
             // timer_AutoHidenTab
             // 
             this.timer_AutoHidenTab.Interval = 200;
@@ -100,6 +108,7 @@ namespace MileRex.UserControls.FileExplorer
         public MileRex.Component.Com_TabPage tp_BatchReport;
         public MileRex.Component.Com_TabPage tp_FileEdit;
         public MileRex.Component.Com_TabPage tp_FileConvert;
+        public MileRex.Component.Com_TabPage tp_FileSearch;
         public System.Windows.Forms.Timer timer_AutoHidenTab;
     }
 }

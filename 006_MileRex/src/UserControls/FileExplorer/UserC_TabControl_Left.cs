@@ -6,8 +6,8 @@ using MileRex.Component;
 namespace MileRex.UserControls.FileExplorer
 {
     /// <summary>
-    /// The tabs of the main window's left panel: file browser, batch report browser, file editing
-    /// and file conversion. The panel takes the width of the selected page (p_width). Choosing
+    /// The tabs of the main window's left panel: file browser, batch report browser, file editing,
+    /// file conversion and file search. The panel takes the width of the selected page (p_width). Choosing
     /// the batch report page puts the program into report mode, choosing the file browser into
     /// analysis mode. When the page's strip is set to hide, the panel shrinks to the strip while
     /// the mouse is away and opens again when the mouse comes back.
@@ -22,7 +22,7 @@ namespace MileRex.UserControls.FileExplorer
         public UserC_File_EditExplorer UC_file_editExplorer;
         public UserC_File_ConvertExplorer UC_file_convertExplorer;
         /// <summary>
-        /// The search browser; it has no page of its own here and stays null.
+        /// The search browser, on the search page.
         /// </summary>
         public UserC_File_Search_Exporer UC_FileSearch;
 
@@ -64,11 +64,15 @@ namespace MileRex.UserControls.FileExplorer
             UC_batchReport_explorer = new UserC_BatchReport_Explorer(fm);
             UC_file_editExplorer = new UserC_File_EditExplorer(fm);
             UC_file_convertExplorer = new UserC_File_ConvertExplorer(fm);
+            UC_FileSearch = new UserC_File_Search_Exporer(fm);
 
             // Taken before the pages lay their content out. The two browsers share one width: the
             // tree, the list and a margin; the settings panel adds its width to both when it is
-            // shown. The editing and conversion pages are as wide as their panels.
+            // shown. The search page has its search panel in the tree's place. The editing and
+            // conversion pages are as wide as their panels.
             tp_FileExplorer.p_width = tp_BatchReport.p_width = UC_file_explorer.fOpenFile.splitContainer_openFile.SplitterDistance
+                + FormOpenFile.SplitContainerListViewInitWidth + FormOpenFile.SplitContainerMargin;
+            tp_FileSearch.p_width = UC_FileSearch.fOpenFile.splitContainer_openFile.SplitterDistance
                 + FormOpenFile.SplitContainerListViewInitWidth + FormOpenFile.SplitContainerMargin;
             tp_FileEdit.p_width = UC_file_editExplorer.Width;
             tp_FileConvert.p_width = UC_file_convertExplorer.Width;
@@ -77,11 +81,13 @@ namespace MileRex.UserControls.FileExplorer
             addPage(tp_BatchReport, UC_batchReport_explorer, UC_batchReport_explorer.UC_TabPageHiden);
             addPage(tp_FileEdit, UC_file_editExplorer, UC_file_editExplorer.UC_TabPageHiden);
             addPage(tp_FileConvert, UC_file_convertExplorer, UC_file_convertExplorer.UC_TabPageHiden);
+            addPage(tp_FileSearch, UC_FileSearch, UC_FileSearch.UC_TabPageHiden);
 
             tp_FileExplorer.fOpenFile = UC_file_explorer.fOpenFile;
             tp_BatchReport.fOpenFile = UC_batchReport_explorer.fOpen;
             tp_FileEdit.fOpenFile = UC_file_editExplorer.fOpenFile;
             tp_FileConvert.fOpenFile = UC_file_convertExplorer.fOpenFile;
+            tp_FileSearch.fOpenFile = UC_FileSearch.fOpenFile;
 
             fm.UC_file_explorer = UC_file_explorer;
             fm.UC_file_convertExplorer = UC_file_convertExplorer;
@@ -98,6 +104,7 @@ namespace MileRex.UserControls.FileExplorer
             UC_batchReport_explorer.UC_TabPageHiden.setFixImageState(flagHiden);
             UC_file_editExplorer.UC_TabPageHiden.setFixImageState(flagHiden);
             UC_file_convertExplorer.UC_TabPageHiden.setFixImageState(flagHiden);
+            UC_FileSearch.UC_TabPageHiden.setFixImageState(flagHiden);
         }
 
         public void initFunctionObject()
@@ -185,6 +192,7 @@ namespace MileRex.UserControls.FileExplorer
             if (curTabPage == tp_BatchReport) return UC_batchReport_explorer.UC_TabPageHiden;
             if (curTabPage == tp_FileEdit) return UC_file_editExplorer.UC_TabPageHiden;
             if (curTabPage == tp_FileConvert) return UC_file_convertExplorer.UC_TabPageHiden;
+            if (curTabPage == tp_FileSearch) return UC_FileSearch.UC_TabPageHiden;
             return null;
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using MileRex.Component;
+using MileRex.WinShell;
 
 namespace MileRex.UserControls.OpenFile
 {
@@ -53,6 +54,7 @@ namespace MileRex.UserControls.OpenFile
             listView_files.Name = "listView_files";
             listView_files.SelectedIndexChanged += new EventHandler(listView_files_SelectedIndexChanged);
             listView_files.DoubleClick += new EventHandler(listView_files_DoubleClick);
+            listView_files.ItemDrag += new ItemDragEventHandler(listView_files_ItemDrag);
             Controls.Add(listView_files);
             Dock = DockStyle.Fill;
             Name = "UserC_ListView_Files";
@@ -97,7 +99,20 @@ namespace MileRex.UserControls.OpenFile
             }
             else if (Directory.Exists(path) && fOpenFile.UC_tree_dir != null)
             {
-                fm.operateTree.selectNode(fOpenFile.UC_tree_dir.treeView_Directory, path);
+                // selectNode matches the tree's own paths (desktop\item\folder): the folder is
+                // named below the desktop item whose file system path holds it.
+                TreeView tree = fOpenFile.UC_tree_dir.treeView_Directory;
+                string nodePath = path;
+                foreach (TreeNode item in tree.Nodes[0].Nodes)
+                {
+                    ShellItem sItem = (ShellItem)item.Tag;
+                    string root = API.GetPathByIShell(sItem.ParentItem.ShellFolder, sItem.PIDL);
+                    if (!string.IsNullOrEmpty(root) && path.StartsWith(root))
+                    {
+                        nodePath = item.FullPath + tree.PathSeparator + path.Substring(root.Length).Trim(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar.ToString(), tree.PathSeparator);
+                    }
+                }
+                fm.operateTree.selectNode(tree, nodePath);
             }
         }
 
@@ -131,6 +146,15 @@ namespace MileRex.UserControls.OpenFile
                 }
                 selectfiles.Append(item.Tag);
             }
+        }
+
+        /// <summary>
+        /// The selected files are dragged as selectfiles holds them: the main window opens a text
+        /// drop as paths joined by '|'.
+        /// </summary>
+        private void listView_files_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+            DoDragDrop(selectfiles.ToString(), DragDropEffects.All);
         }
 
         private void listView_files_DoubleClick(object sender, EventArgs e)
