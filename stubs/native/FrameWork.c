@@ -8,7 +8,9 @@
  * thread about 40 ms after a request, so that it lands after Mono's own paint), frame stepping
  * and playback with the window messages posted to the registered handles (X ClientMessage of
  * type _SWF_PostMessageAtom carrying hwnd, message, wParam, lParam), saving in SIR or BMP
- * (recordings also as uncompressed AVI), thumbnails through the callback. USB and network
+ * (recordings also as uncompressed AVI), thumbnails through the callback, an IR image fused with
+ * a visible one. Frames are numbered from 1 and shooting and frame times are Windows file times,
+ * as the program takes them. USB and network
  * cameras are a SIMULATED camera: a moving warm spot on a 25 degree background, no device and
  * no network is touched.
  *
@@ -140,6 +142,7 @@ typedef struct Channel {
     wchar16 user_data[256];
     double draw_due;
     float scale_x, scale_y;
+    int merge;                    /* a merged IR channel: the visible channel it lies over */
 } Channel;
 
 #define MAXCH 64
@@ -597,6 +600,11 @@ static void render(Channel *c, uint32_t *px, int w, int h, int graph, int ww, in
     } else {
         memset(px, 0, (size_t)w * h * 4);
     }
+    /* a merged IR picture is fused with its visible picture, the IR at the channel's alpha */
+    Channel *m = has_ir(c) && c->merge ? chan(c->merge) : NULL;
+    if (m && m->ccd)
+        for (int y = 0; y < h; y++) for (int x = 0; x < w; x++)
+            px[y * w + x] = blend(m->ccd[(long)y * m->ccdh / h * m->ccdw + (long)x * m->ccdw / w], px[y * w + x], c->alpha);
     if (!graph || ww <= 0 || wh <= 0) return;
     for (Layer *l = c->layers; l; l = l->next) {
         if (!l->visible || l->nver <= 0 || !l->show.bShowBorder) continue;
@@ -1962,7 +1970,7 @@ EXPORT int AddMergeChannel(int m, int nid, const wchar16 *path, void *hwnd)
     LOCK;
     Channel *c = new_channel(nid, CM_CCD);
     int r = c ? load_file(c, path) : -1;
-    if (c) { c->wnd = (unsigned long)hwnd; request_draw(c, 0.04); }
+    if (c) { c->wnd = (unsigned long)hwnd; c->merge = m; request_draw(c, 0.04); }
     if (!chan(m)) new_channel(m, 0);
     RET(r);
 }

@@ -1501,6 +1501,8 @@ namespace MileRex.Business
             fm.toolStrip_ImageEdit.Enabled = hasIR;
             fm.toolStrip_chart.Enabled = hasIR;
             fm.toolStrip_zoom.Enabled = hasIR;
+            // Fusion takes an open infrared and an open visible image.
+            fm.tSpMnu_Image_Fusin_L0031.Enabled = getfAnalysisList().Count > 0 && getfVisualImageList().Count > 0;
         }
 
         /// <summary>

@@ -353,6 +353,8 @@ namespace MileRex.UserControls.UserC_Channel
             UC_C_subwin.fVisualImage.UC_fuse_adjust.userC_Fuse_Vizard.fVisualImage = UC_C_subwin.fVisualImage;
             UC_C_subwin.fVisualImage.InitFuseData(UC_IR_subwin.fAnalysis);
             UC_IR_subwin.dcl.dclConfig.fVisualImage = UC_C_subwin.fVisualImage;
+            // The merged IR channel's temperature panel is the one of this visible window.
+            UC_IR_subwin.UC_C_subwin.UC_fuse_temp = UC_C_subwin.fVisualImage.UC_fuse_temp;
             UC_C_subwin.fVisualImage.UC_fuse_adjust.register(UC_IR_subwin);
             resetMergeChannelState(fm.dfm.curObject.fAnalysis, UC_C_subwin.fVisualImage);
             UC_C_subwin.fVisualImage.UC_fuse_temp.Com_movePanle_ISO.ChannelID = UC_IR_subwin.dcl.channel_Id;

@@ -54,8 +54,9 @@ namespace MileRex.UserControls.UserC_Channel
         /// </summary>
         public void initDataObject()
         {
-            // Everything after this goes through fm, so initFunctionObject must run after it.
-            fm = (FormMain)UC_IR_subwin.fm;
+            // Everything after this goes through fm, so initFunctionObject must run after it. A
+            // fused visible window's panel has no IR sub-window yet and takes the window's fm.
+            fm = fVisualImage != null ? fVisualImage.fm : (FormMain)UC_IR_subwin.fm;
             dataAssign();
            
         }
@@ -87,6 +88,13 @@ namespace MileRex.UserControls.UserC_Channel
             if (fm.dfm.m_appMode == ApplicationMode.Vidzard)
             {
                 this.Width = 0;
+                return;
+            }
+            // The fused visible window's panel gets its IR channel later, through SetFormData;
+            // its bars are set up now.
+            if (UC_IR_subwin == null)
+            {
+                Com_movePanle_ISO.initPanel_Bar();
                 return;
             }
             
