@@ -37,6 +37,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 #include <time.h>
 #include <unistd.h>
 
@@ -255,6 +256,13 @@ static void request_draw(Channel *c, double delay)
     pthread_cond_signal(&g_wake);
 }
 
+/* only a regular file is read: opening a pipe (a FIFO in /tmp, say) would wait for a writer */
+static FILE *open_read(const char *path)
+{
+    struct stat st;
+    return stat(path, &st) == 0 && S_ISREG(st.st_mode) ? fopen(path, "rb") : NULL;
+}
+
 /* ---- SIR reading and writing ---- */
 static void sir_free(SIR *f) { free(f->raw); free(f->times); memset(f, 0, sizeof *f); }
 
@@ -265,7 +273,7 @@ static float rd_f32(const unsigned char *p) { float f; memcpy(&f, p, 4); return 
 static int sir_read(const char *path, SIR *f, int with_frames)
 {
     memset(f, 0, sizeof *f);
-    FILE *fp = fopen(path, "rb");
+    FILE *fp = open_read(path);
     if (!fp) return -1;
     unsigned char h[SIR_HEADER];
     if (fread(h, 1, SIR_HEADER, fp) != SIR_HEADER || memcmp(h, "SIRF", 4) != 0) { fclose(fp); return -1; }
@@ -358,7 +366,7 @@ static int bmp_save(const char *path, const uint32_t *px, int w, int h)
 /* 0x00RRGGBB pixels, top row first; 8, 24 and 32 bit uncompressed BMP */
 static uint32_t *bmp_load(const char *path, int *w, int *h)
 {
-    FILE *fp = fopen(path, "rb");
+    FILE *fp = open_read(path);
     if (!fp) return NULL;
     fseek(fp, 0, SEEK_END); long n = ftell(fp); fseek(fp, 0, SEEK_SET);
     unsigned char *b = malloc(n > 0 ? n : 1);

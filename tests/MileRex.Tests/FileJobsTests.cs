@@ -29,13 +29,34 @@ namespace MileRex.Tests
         public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperatures() => Run(nameof(FileJobsSaveIrw));
 
         [Fact]
-        public void CloseWindowAndCloseAllCloseTheAnalysisWindows() => Run(nameof(FileJobsClose));
+        public void CloseWindowClosesTheCurrentOneAndCloseAllTheRest() => Run(nameof(FileJobsClose));
 
         [Fact]
         public void ThePlayToolbarStepsAndPlaysTheFramesOfASequence() => Run(nameof(FileJobsPlay));
 
         [Fact]
         public void SnapshotWritesTheCurrentImage() => Run(nameof(FileJobsSnapshot));
+
+        [Fact]
+        public void EveryThumbnailListAfterTheFirstShowsItsFilesToo() => Run(nameof(FileJobsThumbnails));
+
+        [Fact]
+        public void AVisibleImageOpensInItsWindowAndSavesAsCcd() => Run(nameof(FileJobsVisibleImage));
+
+        [Fact]
+        public void TheDetailsShowTheShootingDateOfTheFile() => Run(nameof(FileJobsShootingDate));
+
+        [Fact]
+        public void FileConvertConvertsTheFolderAndTheTickedFiles() => Run(nameof(FileJobsConvert));
+
+        [Fact]
+        public void FileSearchListsTheFilesOfAFolderAndOneOpens() => Run(nameof(FileJobsSearch));
+
+        [Fact]
+        public void ATypedFolderIsSelectedAndListedInTheOpenWindow() => Run(nameof(FileJobsTypedFolder));
+
+        [Fact]
+        public void FusionFusesAnImageWithAVisiblePictureKeepingItsTemperatures() => Run(nameof(FileJobsFusion));
 
         static void Run(string start)
         {
@@ -52,7 +73,7 @@ namespace MileRex.Tests
         static FormMain StartWithFeatures(string[] files, List<string> dialogs, out string failure)
         {
             StubRegisterEdition(5);
-            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_REC", "fm_file_saveAsSAT", "fm_file_saveIRW", "fm_file_snape" }
+            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_REC", "fm_file_saveAsSAT", "fm_file_saveAsCCD", "fm_file_saveIRW", "fm_file_snape", "fm_View_fileSearch" }
                 .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":0,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]");
             var fm = new FormMain(new string[0]);
             failure = !fm.proFunction.checkCDkey() ? "the licence gate refused a registered edition" : dialogs.Count > 0 ? "the start showed a dialog" : null;
@@ -87,10 +108,12 @@ namespace MileRex.Tests
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>Drops files on the main window, as the shell's drag and drop does.</summary>
-        static void Drop(FormMain fm, params string[] paths)
+        static void Drop(FormMain fm, params string[] paths) => Drop(fm, new DataObject(DataFormats.FileDrop, paths));
+
+        static void Drop(FormMain fm, DataObject data)
         {
             var centre = fm.RectangleToScreen(fm.ClientRectangle);
-            var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, centre.X + centre.Width / 2, centre.Y + centre.Height / 2,
+            var e = new DragEventArgs(data, 0, centre.X + centre.Width / 2, centre.Y + centre.Height / 2,
                 DragDropEffects.All, DragDropEffects.Move);
             Handler(fm, "FormMain_DragDrop", fm, e);
         }
@@ -123,9 +146,13 @@ namespace MileRex.Tests
             return dialogs.Count > 0 ? "opening showed a dialog" : null;
         }
 
-        /// <summary>Drives the save-as dialog when it shows: the path typed into its box, then OK.</summary>
-        static void OnSaveAs(string path)
+        /// <summary>
+        /// Drives the save-as dialog when it shows: the path typed into its box, then OK, which
+        /// must lie inside the dialog a user sees. Whether it did is in the returned list.
+        /// </summary>
+        static List<bool> OnSaveAs(string path)
         {
+            var okShown = new List<bool>();
             var timer = new Timer { Interval = 10 };
             timer.Tick += (s, e) =>
             {
@@ -133,9 +160,11 @@ namespace MileRex.Tests
                 if (form == null)
                     return;
                 timer.Stop();
+                var ok = (Button)Field(form, "button_ok_L0405");
+                okShown.Add(form.ClientRectangle.Contains(form.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
                 form.com_TextBox_savePath_L0895.Text = path;
                 form.GetType().GetMethod("button_ok_L0405_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new[] { Field(form, "button_ok_L0405"), EventArgs.Empty });
+                    .Invoke(form, new object[] { ok, EventArgs.Empty });
                 form.DialogResult = DialogResult.Cancel;
             };
             timer.Start();
@@ -146,6 +175,7 @@ namespace MileRex.Tests
             var timers = (System.Collections.ArrayList)Field(queues[System.Threading.Thread.CurrentThread], "timer_list");
             timers.Remove(timer);
             timers.Insert(0, timer);
+            return okShown;
         }
 
         static string FileJobsSaveAsSat(List<string> dialogs)
@@ -196,16 +226,17 @@ namespace MileRex.Tests
             FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
-            foreach (var close in new[] { "tspBtn_file_closeIR_Click", "tspBtn_file_closeAll_Click" })
-            {
-                Drop(fm, one, two);
-                var opened = fm.aFunction.getfAnalysisList();
-                if (opened.Count != 2)
-                    return "two dropped files opened " + opened.Count + " windows";
-                Handler(fm, close, close.Contains("All") ? fm.tspBtn_file_closeAll_L0134 : fm.tspBtn_file_closeIR_L0133);
-                if (fm.aFunction.getfAnalysisList().Count > 0 || opened.Any(f => !f.IsDisposed))
-                    return close + " left analysis windows open";
-            }
+            Drop(fm, one, two);
+            var opened = fm.aFunction.getfAnalysisList();
+            var current = fm.dfm.curObject.fAnalysis;
+            if (opened.Count != 2 || !opened.Contains(current))
+                return "two dropped files opened " + opened.Count + " windows";
+            Handler(fm, "tspBtn_file_closeIR_Click", fm.tspBtn_file_closeIR_L0133);
+            if (!current.IsDisposed || fm.aFunction.getfAnalysisList().Count != 1)
+                return "close window left " + fm.aFunction.getfAnalysisList().Count + " windows, not the one that was not current";
+            Handler(fm, "tspBtn_file_closeAll_Click", fm.tspBtn_file_closeAll_L0134);
+            if (fm.aFunction.getfAnalysisList().Count > 0 || opened.Any(f => !f.IsDisposed))
+                return "close all left analysis windows open";
             fm.Close();
             return dialogs.Count > 0 ? "closing showed a dialog" : null;
         }
@@ -244,10 +275,22 @@ namespace MileRex.Tests
                 return "the sequence opened no window with a play toolbar";
             if (!(Temperatures(fm)?[1] is float first) || Math.Abs(first - 20) > 0.01f)
                 return "the sequence opens at " + Text(Temperatures(fm)) + ", not frame 1";
-            Handler(strip, "toolStripButton_end_L0506_Click", Field(strip, "toolStripButton_end_L0506"));
-            if (!(Temperatures(fm)?[1] is float last) || Math.Abs(last - 24) > 0.01f)
-                return "End shows " + Text(Temperatures(fm)) + ", not the last frame";
-            Handler(strip, "toolStripButton_start_L0503_Click", Field(strip, "toolStripButton_start_L0503"));
+            // Each button shows the frame numbered from 1 and its temperatures: 20 + (n - 1) °C.
+            var label = (Label)Field(strip, "label_frameIndex");
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            foreach (var (button, frame) in new[] { ("start_L0503", 1), ("FastForward_L0505", 2), ("end_L0506", 5), ("FastBack_L0504", 4), ("start_L0503", 1) })
+            {
+                object item = Field(strip, "toolStripButton_" + button);
+                if (button.StartsWith("Fast"))
+                {
+                    Handler(strip, "toolStripButton_" + button + "_MouseDown", item, press);
+                    Handler(strip, "toolStripButton_" + button + "_MouseUp", item, press);
+                }
+                else
+                    Handler(strip, "toolStripButton_" + button + "_Click", item);
+                if (label.Text != frame + " - 5" || !(Temperatures(fm)?[1] is float max) || Math.Abs(max - (19 + frame)) > 0.01f)
+                    return button + " shows \"" + label.Text + "\" with " + Text(Temperatures(fm)) + ", not frame " + frame + " of 5";
+            }
             Handler(strip, "toolStripButton_paly_L05020_MouseDown", Field(strip, "toolStripButton_paly_L05020"),
                 new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             StartTests.Pump(600);
@@ -274,6 +317,201 @@ namespace MileRex.Tests
             if (!Same(t, ImageTemperatures))
                 return "the snapshot shows " + Text(t) + ", not " + Text(ImageTemperatures);
             return dialogs.Count > 0 ? "the snapshot showed a dialog" : null;
+        }
+
+        /// <summary>An 8 x 6 visible picture, green throughout.</summary>
+        static string WriteBitmap(string name)
+        {
+            string path = Path.Combine(Environment.CurrentDirectory, name);
+            using (var bmp = new System.Drawing.Bitmap(8, 6, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bmp))
+                    g.Clear(System.Drawing.Color.FromArgb(0, 160, 0));
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            return path;
+        }
+
+        /// <summary>Image→Subtraction lists the open windows with their thumbnails in both of its lists.</summary>
+        static string FileJobsThumbnails(List<string> dialogs)
+        {
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            File.Copy(one, two);
+            FormMain fm = StartWithFeatures(new[] { one, two }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var subtract = new FormTempSubtract(fm);
+            StartTests.Pump(500);
+            foreach (var view in new[] { subtract.UC_Image_TempSubtract.userC_ViewFile_IR_A, subtract.UC_Image_TempSubtract.userC_ViewFile_IR_B })
+            {
+                var items = view.listView_files.Items.Cast<ListViewItem>().ToList();
+                if (items.Count != 2 || items.Any(i => i.ImageIndex < 0))
+                    return view.Name + " lists " + items.Count + " windows, " + items.Count(i => i.ImageIndex < 0) + " of them without a thumbnail";
+            }
+            subtract.Close();
+            fm.Close();
+            return dialogs.Count > 0 ? "the lists showed a dialog" : null;
+        }
+
+        static string FileJobsVisibleImage(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new[] { WriteBitmap("picture.bmp") }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var visible = fm.dfm.curObject.fVisualImage;
+            if (visible == null || visible.IsDisposed || visible.UC_C_subwin.UC_CCD_subwin.FindForm() != visible)
+                return "the picture opened no window that holds it";
+            string saved = Path.Combine(Environment.CurrentDirectory, "saved.bmp");
+            var okShown = OnSaveAs(saved);
+            Handler(fm, "tSpMnu_File_SaveAs_CCD_Click", fm.tSpMnu_File_SaveAs_CCD_L0009);
+            if (!okShown.SequenceEqual(new[] { true }))
+                return "the save-as dialog's OK lies outside the dialog";
+            if (!File.Exists(saved) || Encoding.ASCII.GetString(File.ReadAllBytes(saved), 0, 2) != "BM")
+                return "no picture was written to " + saved;
+            Drop(fm, saved);
+            var again = fm.dfm.curObject.fVisualImage;
+            bool opened = again != visible && again.UC_C_subwin.UC_CCD_subwin.dvcl.filefullPath_CCD == saved;
+            fm.Close();
+            if (!opened)
+                return "the saved picture opened no window of its own";
+            return dialogs.Any(d => !d.StartsWith(nameof(FormSaveAs) + " ")) ? "the picture showed a dialog" : null;
+        }
+
+        static string FileJobsShootingDate(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new[] { StartTests.WriteImage() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // StartTests.WriteImage stores 1700000000 s since 1970 as the shooting time.
+            string date = DateTimeOffset.FromUnixTimeSeconds(1700000000).LocalDateTime.ToString("yyyy-MM-dd HH:mm:ss");
+            var shown = StartTests.Descendants(fm).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>())
+                .Where(i => i.Name == "shootTime").Select(i => i.SubItems[1].Text).ToList();
+            fm.Close();
+            return shown.Count > 0 && shown.All(t => t == date) ? null : "the details show the shooting date " + string.Join(", ", shown) + ", not " + date;
+        }
+
+        static string FileJobsConvert(List<string> dialogs)
+        {
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            File.Copy(one, two);
+            string output = Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "converted")).FullName;
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var page = fm.UC_tab_left.UC_file_convertExplorer;
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_FileConvert;
+            // The home folder, where the files are, is an item of the browser's desktop.
+            var tree = page.fOpenFile.UC_tree_dir.treeView_Directory;
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == Path.GetFileName(Environment.CurrentDirectory));
+            StartTests.Pump(1500);
+            var list = page.fOpenFile.UC_listView_files.listView_files;
+            if (list.Items.Count != 2)
+                return "the folder lists " + list.Items.Count + " files, not 2";
+            list.Items[0].Checked = true;
+            if (!page.UC_fileConvert.btn_ok_L0405.Enabled)
+                return "OK stays disabled with a ticked file";
+            page.UC_fileConvert.radioButton_folderConvert_L01011.Checked = true;
+            ((Control)Field(page.UC_fileConvert, "com_TextBox_path_L0895")).Text = output;
+            Handler(page.UC_fileConvert, "btn_ok_L0405_Click", page.UC_fileConvert.btn_ok_L0405);
+            string[] converted = { Path.Combine(output, "image.jpg"), Path.Combine(output, "two.jpg") };
+            if (!converted.All(File.Exists))
+                return "the folder conversion wrote " + string.Join(", ", Directory.GetFiles(output)) + ", not " + string.Join(", ", converted);
+            Drop(fm, converted[1]);
+            var t = Temperatures(fm);
+            fm.Close();
+            return Same(t, ImageTemperatures) ? null : "the converted file opens with " + Text(t) + ", not " + Text(ImageTemperatures);
+        }
+
+        static string FileJobsSearch(List<string> dialogs)
+        {
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            File.Copy(one, two);
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var search = fm.UC_tab_left.UC_FileSearch;
+            if (search == null || !fm.UC_tab_left.tabControl_left.TabPages.Cast<TabPage>().Any(p => p.Contains(search)))
+                return "the left panel has no search page";
+            fm.UC_tab_left.tabControl_left.SelectedTab = (TabPage)search.Parent;
+            // The folder is picked as the browse button picks it: added to the places and chosen.
+            var panel = search.fOpenFile.UC_File_serach;
+            var places = (ComboBox)Field(panel, "comboBox_IDE");
+            places.SelectedIndex = places.Items.Add(Environment.CurrentDirectory);
+            Handler(panel, "button_Find_L0371_Click", panel.button_Find_L0371);
+            for (int i = 0; i < 50 && !panel.button_Find_L0371.Enabled; i++)
+                StartTests.Pump(200);
+            var list = search.fOpenFile.UC_listView_files.listView_files;
+            var found = list.Items.Cast<ListViewItem>().ToList();
+            if (found.Count != 2 || found.Any(i => i.ImageIndex >= list.largeImageList_cur.Images.Count))
+                return "the search lists " + string.Join(", ", found.Select(i => i.Text)) + " (" + list.largeImageList_cur.Images.Count + " images), not the two files with their thumbnails";
+            // A file dragged from the list to the work area: the drag carries the selected files.
+            found[1].Selected = true;
+            StartTests.Pump(200);
+            Drop(fm, new DataObject(DataFormats.StringFormat, search.fOpenFile.UC_listView_files.selectfiles.ToString()));
+            var t = Temperatures(fm);
+            fm.Close();
+            return Same(t, ImageTemperatures) ? null : "the found file opens with " + Text(t) + ", not " + Text(ImageTemperatures);
+        }
+
+        static string FileJobsTypedFolder(List<string> dialogs)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "typed")).FullName;
+            File.Copy(StartTests.WriteImage(), Path.Combine(folder, "image.sat"));
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // File→Open's window, shown as its handler shows it (there modal).
+            var open = new FormOpenFile(fm, OpenfileState.All);
+            open.Show(fm);
+            StartTests.Pump(1500);
+            var box = open.UC_open_title.com_TextBox_Dic;
+            box.Text = folder;
+            Handler(open.UC_open_title, "com_TextBox_Dic_KeyDown", box, new KeyEventArgs(Keys.Return));
+            // Each folder selected on the way is listed in turn, from a thread of its own.
+            for (int i = 0, quiet = 0; i < 100 && quiet < 5; i++)
+            {
+                StartTests.Pump(200);
+                quiet = fm.operateTree.BindStyle == Business.BindThumbnailStyle.None ? quiet + 1 : 0;
+            }
+            var listed = open.UC_listView_files.listView_files.Items.Cast<ListViewItem>().Select(i => i.Tag as string).ToList();
+            string node = open.UC_tree_dir.treeView_Directory.SelectedNode?.FullPath;
+            open.Close();
+            fm.Close();
+            if (box.Text != folder || !listed.SequenceEqual(new[] { Path.Combine(folder, "image.sat") }))
+                return "the typed folder selects " + node + " showing \"" + box.Text + "\" and lists " + string.Join(", ", listed);
+            return dialogs.Count > 0 ? "the typed folder showed a dialog" : null;
+        }
+
+        static string FileJobsFusion(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new[] { StartTests.WriteImage(), WriteBitmap("picture.bmp") }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var infrared = fm.aFunction.getfAnalysisList().FirstOrDefault();
+            if (infrared == null || !fm.tSpMnu_Image_Fusin_L0031.Enabled)
+                return "Image→Fusion is not offered with an infrared and a visible image open";
+            // The window of tSpMnu_Image_Fusin_Click (there modal), with both images chosen.
+            var fuse = new FormFuse(fm);
+            Handler(fuse, "button_ok_L0405_Click", Field(fuse, "button_ok_L0405"));
+            var fused = fm.aFunction.getfVisualImageList().FirstOrDefault(f => f.channelMode == ChannelMode.S_CCD_From_Merge);
+            var merged = fused?.UC_C_subwin.UC_CCD_subwin.dvcl.fAnalysis;
+            if (merged == null)
+                return "fusion opened no fused window";
+            int channel = merged.UC_C_subwin.UC_IR_subwin.dcl.channel_Id;
+            float min = 0, max = 0, avg = 0;
+            FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
+            var t = new[] { min, max, avg };
+            System.Drawing.Bitmap ir = null, both = null;
+            FrameWork.FrameWork.GetChannelRGB(infrared.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref ir, "", SaveAsStyle.E_UNTEMP_UNGRAPH);
+            FrameWork.FrameWork.GetChannelRGB(channel, ref both, "", SaveAsStyle.E_UNTEMP_UNGRAPH);
+            fm.Close();
+            // The ground of the infrared picture, half covered by the green picture.
+            var (a, b) = (ir.GetPixel(0, 0), both.GetPixel(0, 0));
+            if (!(b.G > a.G && b.G < 160 && b.R <= a.R && b.B <= a.B))
+                return "the fused picture shows " + b + " where the infrared one shows " + a + " over green";
+            if (!Same(t, ImageTemperatures))
+                return "the fused picture has " + Text(t) + ", not the image's " + Text(ImageTemperatures);
+            return dialogs.Count > 0 ? "fusion showed a dialog" : null;
         }
     }
 }

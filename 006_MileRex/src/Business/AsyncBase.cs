@@ -208,7 +208,17 @@ namespace MileRex.Business
             {
                 if (control.InvokeRequired)
                 {
-                    control.Invoke(action);
+                    // Waits as Invoke does, but gives up when the control goes away first, as a
+                    // closing window's list does (Mono's Invoke would then wait for ever).
+                    IAsyncResult result = control.BeginInvoke(action);
+                    while (!result.AsyncWaitHandle.WaitOne(100))
+                    {
+                        if (control.IsDisposed)
+                        {
+                            return;
+                        }
+                    }
+                    control.EndInvoke(result);
                 }
                 else
                 {
