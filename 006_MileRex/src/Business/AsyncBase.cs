@@ -77,7 +77,17 @@ namespace MileRex.Business
             ListView_File list = fOpenFile.UC_listView_files.listView_files;
             try
             {
-                runOnControl(list, delegate { list.Items.Clear(); });
+                runOnControl(list, delegate
+                {
+                    // As a folder's listing, image 0 of both lists is the shell icon and the
+                    // thumbnails follow it (addListViewItem gives an item Items.Count + 1).
+                    list.Items.Clear();
+                    list.largeImageList_cur.Images.Clear();
+                    list.smallImageList_cur.Images.Clear();
+                    System.Drawing.Icon icon = search.fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
+                    list.smallImageList_cur.Images.Add(icon);
+                    list.largeImageList_cur.Images.Add(icon);
+                });
                 walk(data.find_path, true, data, delegate (string path)
                 {
                     if (matches(path, data))
@@ -198,7 +208,17 @@ namespace MileRex.Business
             {
                 if (control.InvokeRequired)
                 {
-                    control.Invoke(action);
+                    // Waits as Invoke does, but gives up when the control goes away first, as a
+                    // closing window's list does (Mono's Invoke would then wait for ever).
+                    IAsyncResult result = control.BeginInvoke(action);
+                    while (!result.AsyncWaitHandle.WaitOne(100))
+                    {
+                        if (control.IsDisposed)
+                        {
+                            return;
+                        }
+                    }
+                    control.EndInvoke(result);
                 }
                 else
                 {
