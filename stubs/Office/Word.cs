@@ -299,7 +299,7 @@ namespace Microsoft.Office.Interop.Word
         public void Save()
         {
             if (FullName == null) throw new InvalidOperationException("The document has no file yet.");
-            Output output = new Output(FullName);
+            Output output = new Output();
             foreach (Section section in sections)
             {
                 foreach (HeaderFooter header in section.headers.Values) header.Write(output, "[header] ");

@@ -1,9 +1,9 @@
 // Stand-in for the Word interop (Microsoft.Office.Interop.Word), part 1: what a document holds.
 // Word is a host program that cannot run here. A document is kept as stories (the body, each table
 // cell, header, footer and text box) of blocks: paragraphs of text, tables, pictures, shapes and
-// breaks. Saving writes it to the named file as plain text (an embedded picture goes into a file
-// beside it, named in the text); opening or inserting a file reads its lines back as paragraphs,
-// and its pictures from beside it, so a document saved again writes them beside itself.
+// breaks. Saving writes it to the named file as plain text, an embedded picture as its line and
+// its bytes in base64 on the next, so the file holds its pictures as a Word document does; opening
+// or inserting a file reads its lines back as paragraphs, and its pictures from their bytes.
 // Layout and character formatting are kept on the objects but not saved.
 using System;
 using System.Collections.Generic;
@@ -34,40 +34,35 @@ namespace Microsoft.Office.Interop.Word
             bool embed = !(saveWithDocument is bool) || (bool)saveWithDocument;
             if (embed && File.Exists(fileName)) data = File.ReadAllBytes(fileName);
         }
+
+        internal Picture(string fileName, byte[] data)
+        {
+            source = fileName;
+            this.data = data;
+        }
+
+        /// <summary>The name in the text: an embedded picture's file name, a linked one's file.</summary>
+        internal string Name
+        {
+            get { return data == null ? source : Path.GetFileName(source); }
+        }
+
+        /// <summary>An embedded picture's bytes, on the line after the picture's own.</summary>
+        internal void WriteData(Output output, string indent)
+        {
+            if (data != null) output.text.Append(indent).Append("[base64: ").Append(Convert.ToBase64String(data)).Append("]\n");
+        }
     }
 
-    /// <summary>Text of a document being saved; embedded pictures go into files beside it.</summary>
+    /// <summary>Text of a document being saved.</summary>
     internal class Output
     {
         internal readonly StringBuilder text = new StringBuilder();
-        private readonly string fileName;
-        private readonly int[] pictures;
-
-        internal Output(string fileName)
-        {
-            this.fileName = fileName;
-            pictures = new int[1];
-        }
-
-        private Output(Output parent)
-        {
-            fileName = parent.fileName;
-            pictures = parent.pictures;
-        }
 
         /// <summary>Another text, for a part written on its own (a table cell).</summary>
         internal Output Part()
         {
-            return new Output(this);
-        }
-
-        /// <summary>The picture's name in the text: an embedded one is written to "document.pictureN.ext" beside it.</summary>
-        internal string Put(Picture picture)
-        {
-            if (picture.data == null || fileName == null) return picture.source;
-            string name = Path.GetFileNameWithoutExtension(fileName) + ".picture" + ++pictures[0] + Path.GetExtension(picture.source);
-            File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), name), picture.data);
-            return name;
+            return new Output();
         }
     }
 
@@ -186,23 +181,22 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        /// <summary>
-        /// Reads a saved file back: each line a paragraph, a picture line the picture written
-        /// beside the file, embedded again.
-        /// </summary>
+        /// <summary>Reads a saved file back: each line a paragraph, a picture line with its bytes on the next a picture.</summary>
         internal void Load(string fileName)
         {
-            foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+            string[] lines = File.ReadAllLines(fileName, Encoding.UTF8);
+            for (int i = 0; i < lines.Length; i++)
             {
-                string name = line.TrimStart().StartsWith("[picture: ") ? line.TrimStart().Substring(10).Split(',', ']')[0] : null;
-                string picture = name == null ? null : Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), name);
-                if (picture != null && File.Exists(picture))
+                string line = lines[i].TrimStart();
+                string data = i + 1 < lines.Length ? lines[i + 1].Trim() : "";
+                if (line.StartsWith("[picture: ") && data.StartsWith("[base64: ") && data.EndsWith("]"))
                 {
-                    blocks.Add(new PictureBlock(new Picture(picture, true)));
+                    blocks.Add(new PictureBlock(new Picture(line.Substring(10).Split(',', ']')[0], Convert.FromBase64String(data.Substring(9, data.Length - 10)))));
+                    i++;
                     continue;
                 }
                 TextBlock paragraph = new TextBlock();
-                paragraph.text.Append(line);
+                paragraph.text.Append(lines[i]);
                 blocks.Add(paragraph);
             }
         }
@@ -221,9 +215,10 @@ namespace Microsoft.Office.Interop.Word
 
         internal override void Write(Output output, string indent)
         {
-            output.text.Append(indent).Append("[picture: ").Append(output.Put(picture));
+            output.text.Append(indent).Append("[picture: ").Append(picture.Name);
             if (inline != null && inline.Width > 0) output.text.Append(", ").Append(inline.Width).Append(" x ").Append(inline.Height).Append(" pt");
             output.text.Append("]\n");
+            picture.WriteData(output, indent);
         }
     }
 

@@ -505,8 +505,9 @@ namespace Microsoft.Office.Interop.Word
         internal override void Write(Output output, string indent)
         {
             output.text.Append(indent).Append('[').Append(kind);
-            if (picture != null) output.text.Append(": ").Append(output.Put(picture));
+            if (picture != null) output.text.Append(": ").Append(picture.Name);
             output.text.Append(", ").Append(Width).Append(" x ").Append(Height).Append(" pt]\n");
+            if (picture != null) picture.WriteData(output, indent);
             if (text != null) text.Write(output, indent + "    ");
         }
     }
