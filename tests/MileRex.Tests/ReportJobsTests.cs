@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,7 +34,7 @@ namespace MileRex.Tests
 
         // Report pages: table data, text boxes, pictures
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTable() => Check(nameof(TableData));
-        [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesLieBesideIt() => Check(nameof(ReportDocPages));
+        [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPictures() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
         [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
@@ -165,10 +166,8 @@ namespace MileRex.Tests
             if (!File.Exists(file))
                 return "no DOC written";
             string doc = File.ReadAllText(file);
-            // The page's image goes in as a picture, embedded in a file beside the page's document.
-            int at = doc.IndexOf("[picture: ");
-            string picture = at < 0 ? "" : doc.Substring(at + 10, doc.IndexOf(',', at) - at - 10);
-            if (!picture.EndsWith(".bmp") || new FileInfo(Path.Combine(fm.fileIoOperate.checkTempDir(), picture)).Length == 0)
+            // The page's document is copied to the file: the page's image is a picture held in it.
+            if (Pictures(doc).Length != 1)
                 return "the DOC holds no picture of the image: " + doc;
             fm.Close();
             return null;
@@ -271,6 +270,10 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             }
         }
 
+        /// <summary>The pictures a DOC holds: in the Office stand-in's text, each picture line's bytes on the next.</summary>
+        static Bitmap[] Pictures(string doc) => Regex.Matches(doc, @"\[picture: [^\n]*\n\s*\[base64: ([^\]]*)\]").Cast<Match>()
+            .Select(m => new Bitmap(new MemoryStream(Convert.FromBase64String(m.Groups[1].Value)))).ToArray();
+
         static string Run(string program, string arguments)
         {
             var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
@@ -346,12 +349,11 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             if (!File.Exists(file))
                 return "no DOC written";
             string doc = File.ReadAllText(file);
-            var pictures = new[] { "pages.picture1.bmp", "pages.picture2.bmp" }.Select(n => Path.Combine(Environment.CurrentDirectory, n)).ToArray();
-            if (!doc.Contains("Line two") || !doc.Contains("[picture: pages.picture2.bmp") || !pictures.All(File.Exists))
-                return "the DOC lacks the text box or its pictures beside it: " + doc;
-            using (Bitmap first = new Bitmap(pictures[0]), second = new Bitmap(pictures[1]))
-                if (first.Size != second.Size)
-                    return "the pages' pictures of the one image differ: " + first.Size + ", " + second.Size;
+            Bitmap[] pictures = Pictures(doc);
+            if (!doc.Contains("Line two") || pictures.Length != 2)
+                return "the DOC lacks the text box or its two pictures: " + doc;
+            if (pictures[0].Size != pictures[1].Size)
+                return "the pages' pictures of the one image differ: " + pictures[0].Size + ", " + pictures[1].Size;
             fm.Close();
             return null;
         }
@@ -371,19 +373,16 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 fm.exportReport.creatReport(file);
             }
             string doc = File.Exists(file) ? File.ReadAllText(file) : "";
-            int at = doc.IndexOf("[picture: ");
-            if (at < 0)
+            Bitmap picture = Pictures(doc).FirstOrDefault();
+            if (picture == null)
                 return "the DOC holds no picture: " + doc;
-            using (var picture = new Bitmap(Path.Combine(fm.fileIoOperate.checkTempDir(), doc.Substring(at + 10, doc.IndexOf(',', at) - at - 10))))
-            {
-                int covered = 0;
-                for (int y = 0; y < picture.Height; y++)
-                    for (int x = 0; x < picture.Width; x++)
-                        if (picture.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb())
-                            covered++;
-                if (covered > 0)
-                    return covered + " pixels of the picture show the window over the page";
-            }
+            int covered = 0;
+            for (int y = 0; y < picture.Height; y++)
+                for (int x = 0; x < picture.Width; x++)
+                    if (picture.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb())
+                        covered++;
+            if (covered > 0)
+                return covered + " pixels of the picture show the window over the page";
             fm.Close();
             return null;
         }
