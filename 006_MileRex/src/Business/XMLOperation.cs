@@ -1004,7 +1004,9 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// Stores the table's place, size, rows and columns in its data.
+        /// Stores the table's place, size, rows and columns in its data, and each pair of name and
+        /// value columns as a column group with its widths, row heights and cells, as
+        /// CreateGridView.creatFreeDataGridViewV1 builds the table again from them.
         /// </summary>
         public void initFreeDataConfig(Report.Component.Com_ReportDataGridView gridView)
         {
@@ -1013,6 +1015,21 @@ namespace MileRex.Business
             config.size = gridView.Size;
             config.rowCount = gridView.RowCount;
             config.columnCount = gridView.ColumnCount;
+            config.columnGroupCount = gridView.ColumnCount / 2;
+            config.colunmGroup = new ColunmGroup[config.columnGroupCount];
+            for (int groupIndex = 0; groupIndex < config.columnGroupCount; groupIndex++)
+            {
+                config.colunmGroup[groupIndex].columnName.colWidth = gridView.Columns[groupIndex * 2].Width;
+                config.colunmGroup[groupIndex].columnValue.colWidth = gridView.Columns[groupIndex * 2 + 1].Width;
+                RowParameter[] rowPara = config.colunmGroup[groupIndex].rowCellGroup.rowPara;
+                for (int rowIndex = 0; rowIndex < config.rowCount; rowIndex++)
+                {
+                    rowPara[rowIndex].rowHeight = gridView.Rows[rowIndex].Height;
+                    rowPara[rowIndex].cellName.value = Convert.ToString(gridView[groupIndex * 2, rowIndex].Value);
+                    rowPara[rowIndex].cellValue.value = Convert.ToString(gridView[groupIndex * 2 + 1, rowIndex].Value);
+                    rowPara[rowIndex].cellValue.tag = gridView[groupIndex * 2 + 1, rowIndex].Tag;
+                }
+            }
         }
 
         /// <summary>
