@@ -33,7 +33,7 @@ namespace MileRex.Tests
         [Fact] public void HelpActivationRefusesACodeAndStays() => Check(nameof(Activation));
 
         // Report pages: table data, text boxes, pictures
-        [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTable() => Check(nameof(TableData));
+        [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPictures() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
         [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
@@ -317,10 +317,21 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                     .Invoke(data, new object[] { data.button_save_L0405, EventArgs.Empty });
                 StartTests.Pump(300);
             }
-            string table = string.Join(" | ", Enumerable.Range(0, 3).Select(r => grid[0, r].Value + " = " + grid[1, r].Value));
-            Console.WriteLine(table);
-            if (table != "IR_image.maxTemp = 36.5 °C | IR_image.minTemp = 12.3 °C | IR_image.averageTemp = 20.2 °C")
-                return "the table holds " + table;
+            Func<Report.Component.Com_ReportDataGridView, string> table = g => g.ColumnCount + " columns: "
+                + string.Join(" | ", Enumerable.Range(0, 3).Select(r => g[0, r].Value + " = " + g[1, r].Value));
+            const string filled = "4 columns: IR_image.maxTemp = 36.5 °C | IR_image.minTemp = 12.3 °C | IR_image.averageTemp = 20.2 °C";
+            Console.WriteLine(table(grid));
+            if (table(grid) != filled)
+                return "the table holds " + table(grid);
+            // File→Save IRT and the IRT opened again: the table comes back with its cells.
+            string irt = Path.Combine(Environment.CurrentDirectory, "table.irt");
+            fm.dfm.curObject.UC_template.dataTemplate.templateFileName = irt;
+            Click(fm, "tSpMnu_File_SaveIRTMnu_L0004", "tSpMnu_File_SaveIRTMnu_Click");
+            fm.openInterfaceFun.openSystemChannelFils(new[] { irt });
+            StartTests.Pump(1000);
+            var grids = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_gridView;
+            if (grids.Count != 1 || grids[0] == grid || table(grids[0]) != filled)
+                return "the table comes back from the IRT holding " + (grids.Count == 1 ? table(grids[0]) : grids.Count + " tables");
             if (dialogs.Count > 0)
                 return "the table data showed a dialog";
             fm.Close();
