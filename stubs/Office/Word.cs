@@ -120,6 +120,7 @@ namespace Microsoft.Office.Interop.Word
             Document doc = new Document(app);
             doc.body.Load(path);
             doc.FullName = path;
+            doc.selection.range.at = 0;
             return Take(doc);
         }
 

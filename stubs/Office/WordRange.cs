@@ -5,13 +5,15 @@ using System.Collections.Generic;
 
 namespace Microsoft.Office.Interop.Word
 {
-    /// <summary>A whole story, one paragraph of it, or (point) the insertion point at its end.</summary>
+    /// <summary>A whole story, one paragraph of it, or (point) the insertion point at its end or before one of its blocks.</summary>
     public class Range
     {
         internal readonly Document doc;
         internal readonly Story story;
         internal readonly TextBlock paragraph;
         internal bool point;
+        /// <summary>An insertion point inside the story: before block at (-1: at the end), offset characters into its text.</summary>
+        internal int at = -1, offset;
 
         internal Range(Document doc, Story story, TextBlock paragraph = null)
         {
@@ -36,7 +38,7 @@ namespace Microsoft.Office.Interop.Word
             {
                 if (point)
                 {
-                    story.Append(value);
+                    Type(value);
                 }
                 else if (paragraph != null)
                 {
@@ -52,7 +54,46 @@ namespace Microsoft.Office.Interop.Word
         public void InsertAfter(string text)
         {
             if (paragraph != null) paragraph.text.Append(text);
-            else story.Append(text);
+            else Type(text);
+        }
+
+        /// <summary>Types at the insertion point and moves it after the text: a line break starts a new paragraph.</summary>
+        internal void Type(string text)
+        {
+            if (at < 0)
+            {
+                story.Append(text);
+                return;
+            }
+            string[] lines = (text ?? "").Replace("\r\n", "\r").Split('\r', '\n', '\v');
+            TextBlock rest = at < story.blocks.Count ? story.blocks[at] as TextBlock : null;
+            if (rest == null) story.blocks.Insert(at, rest = new TextBlock());
+            for (int i = 0; i < lines.Length; i++)
+            {
+                if (i > 0)
+                {
+                    TextBlock before = new TextBlock();
+                    before.text.Append(rest.text.ToString(0, offset));
+                    rest.text.Remove(0, offset);
+                    story.blocks.Insert(at++, before);
+                    offset = 0;
+                }
+                rest.text.Insert(offset, lines[i]);
+                offset += lines[i].Length;
+            }
+        }
+
+        /// <summary>Puts blocks in at the insertion point (a paragraph it is inside is split there) and moves it after them.</summary>
+        internal void Insert(List<Block> blocks)
+        {
+            if (at < 0)
+            {
+                story.blocks.AddRange(blocks);
+                return;
+            }
+            if (offset > 0) Type("\r");
+            story.blocks.InsertRange(at, blocks);
+            at += blocks.Count;
         }
 
         /// <summary>A new empty paragraph before the range's paragraph (or at the story's start).</summary>
@@ -201,9 +242,10 @@ namespace Microsoft.Office.Interop.Word
     }
 
     /// <summary>
-    /// Where the code types: the end of the body, a table cell, a header or footer, or a range it
-    /// selected. Moves between cells follow the table; other moves (lines, pages, positions on the
-    /// page) are not tracked, as nothing is laid out.
+    /// Where the code types: the end of the body (the start in an opened document, as Word puts
+    /// it there), a table cell, a header or footer, or a range it selected. Moves between cells
+    /// follow the table; other moves (lines, pages, positions on the page) are not tracked, as
+    /// nothing is laid out.
     /// </summary>
     public class Selection
     {
@@ -259,12 +301,13 @@ namespace Microsoft.Office.Interop.Word
 
         public void TypeParagraph()
         {
-            range.story.blocks.Add(new TextBlock());
+            if (range.at < 0) range.story.blocks.Add(new TextBlock());
+            else range.Type("\r");
         }
 
         public void InsertBreak(ref object type)
         {
-            range.story.blocks.Add(new BreakBlock());
+            range.Insert(new List<Block> { new BreakBlock() });
         }
 
         /// <summary>Puts a saved document's text in at the selection.</summary>
@@ -272,7 +315,7 @@ namespace Microsoft.Office.Interop.Word
         {
             Story inserted = new Story();
             inserted.Load(fileName);
-            this.range.story.blocks.AddRange(inserted.blocks);
+            this.range.Insert(inserted.blocks);
         }
 
         /// <summary>Deletes what is selected; at an insertion point nothing.</summary>
