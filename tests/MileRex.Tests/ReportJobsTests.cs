@@ -34,7 +34,7 @@ namespace MileRex.Tests
 
         // Report pages: table data, text boxes, pictures
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
-        [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPictures() => Check(nameof(ReportDocPages));
+        [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
         [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
@@ -365,6 +365,10 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 return "the DOC lacks the text box or its two pictures: " + doc;
             if (pictures[0].Size != pictures[1].Size)
                 return "the pages' pictures of the one image differ: " + pictures[0].Size + ", " + pictures[1].Size;
+            // Page 1 with its text box, the page break, then page 2 with its picture.
+            int pageBreak = doc.IndexOf("---- page break ----");
+            if (pageBreak < 0 || doc.IndexOf("Line two") > pageBreak || doc.LastIndexOf("[picture: ") < pageBreak)
+                return "the DOC's pages are not in order: " + Regex.Replace(doc, @"\[base64: [^\]]*\]", "[base64]");
             fm.Close();
             return null;
         }
