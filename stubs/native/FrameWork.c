@@ -1753,10 +1753,14 @@ EXPORT void RemoveChannelTempScaleWnd(int id, void *h)
     UNLOCK;
 }
 EXPORT void SetChannelTempScaleBkColor(int id, void *h, int col) { (void)id; (void)h; (void)col; }
-/* the palette's colour bar, 20 x 256 pixels of 4 bytes, hottest at the top */
+/* the palette's colour bar, 20 x 256 pixels of 4 bytes, hottest at the top, of a channel whose
+   colour scale is shown in a window; a channel shown without one has no scale to give: 0 */
 EXPORT int GetChannelTempScaleRGB(int id, uint8_t *rgb, int *w, int *h)
 {
     CH(id);
+    int shown = 0;
+    for (int i = 0; i < g_nscale; i++) if (g_scale[i].bound && g_scale[i].ch == id) shown = 1;
+    if (!shown) { *w = *h = 0; RET(0); }
     *w = 20; *h = 256;
     if (!rgb) RET(20 * 256 * 4);
     uint32_t *o = (uint32_t *)rgb;
