@@ -35,7 +35,7 @@ namespace MileRex.Tests
         // Report pages: table data, text boxes, pictures
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
-        [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePage() => Check(nameof(PictureUncovered));
+        [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
@@ -398,6 +398,20 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                         covered++;
             if (covered > 0)
                 return covered + " pixels of the picture show the window over the page";
+            // The image's colour scale as the screen shows it: no colour beside its bar.
+            var scale = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.UC_PS_fAnalysis;
+            Rectangle bar = scale.backGroundPanel_pallete.Bounds;
+            bar.Offset(scale.Location);
+            int coloured = 0;
+            for (int y = 0; y < picture.Height; y++)
+                for (int x = scale.Left; x < picture.Width; x++)
+                {
+                    Color c = picture.GetPixel(x, y);
+                    if (!bar.Contains(x, y) && Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 64)
+                        coloured++;
+                }
+            if (coloured > 0)
+                return coloured + " coloured pixels lie on the image's colour scale beside its bar";
             fm.Close();
             return null;
         }
