@@ -450,38 +450,79 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// The emissivity table as System→Emissivity's save and delete links hand rows to it: Brick
-        /// and Wood added, Brick's default emissivity changed, Wood deleted. At the next start the
-        /// window shows Brick as changed.
+        /// System→Emissivity as a user fills it: Brick typed into the grid's new row and saved with
+        /// the row's link, Wood likewise at the next opening; then Brick's default emissivity changed
+        /// (Update, the cell, Save) and Wood deleted (Delete, OK). At the next start the window shows
+        /// Brick as changed.
         /// </summary>
         static string Emissivity(List<string> dialogs)
         {
             FormMain fm = Open(dialogs, new string[0], out string failure);
             if (fm == null)
                 return failure;
-            Func<string, string, string, Data.RadianceInfo> entry = (name, range, ems) => new Data.RadianceInfo
-            { Name = name, Type = range, Temperature1 = "20", Temperature2 = "100", Ems1 = "0.93", Ems2 = "0.93", DefaultEms = ems };
-            fm.editRadiance.addDataEmissionTable(entry("Brick", "20-100 °C", "0.93"));
-            fm.editRadiance.addDataEmissionTable(entry("Wood", "20-100 °C", "0.9"));
-            Data.RadianceInfo brick = entry("Brick", "20-100 °C", "0.95");
-            brick.EmissionCode = 1;
-            fm.editRadiance.UpdateEmissionTable(brick);
-            fm.editRadiance.DelectEmission(new Data.RadianceInfo { EmissionCode = 2 });
+            var messages = new List<string>();
+            Action<Action<DataGridView>> inWindow = act =>
+            {
+                OnDialog<FormRadiance_L0654>(f => Answering(d => { messages.Add((string)Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }, () =>
+                {
+                    act(f.UC_radiance.dgv_showEmissivity_L0587);
+                    Press(f, "button_apply_L0405");
+                }));
+                Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
+            };
+            foreach (string[] entry in new[] { new[] { "Brick", "0.93" }, new[] { "Wood", "0.9" } })
+                inWindow(grid =>
+                {
+                    Cell(grid, 0, grid.NewRowIndex);
+                    int row = grid.CurrentCellAddress.Y;    // Mono's grid leaves an empty row above the one typed into
+                    string[] texts = { entry[0], "20-100", "20", "100", "0.93", "0.93", entry[1] };
+                    for (int column = 0; column < texts.Length; column++)
+                        Cell(grid, column, row, texts[column]);
+                    Cell(grid, 9, row);
+                });
+            inWindow(grid =>
+            {
+                Cell(grid, 9, 0);
+                Cell(grid, 6, 0, "0.95");
+                Cell(grid, 9, 0);
+                Cell(grid, 10, 1);
+            });
+            Func<string, string> text = key => fm.languageFun.resourceCode.GetString(key);
+            Console.WriteLine("messages: " + string.Join("; ", messages));
+            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully" }.Select(text)))
+                return "the grid's links didn't save, change and delete the rows";
             // the next start's table, shown in the window
             fm.editRadiance = new DataAccess.EditRadianceTable(fm);
             var shown = new List<string>();
-            OnDialog<FormRadiance_L0654>(f =>
-            {
-                foreach (DataGridViewRow row in f.UC_radiance.dgv_showEmissivity_L0587.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
-                    shown.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Take(9).Select(c => c.Value)));
-                f.Close();
-            });
-            Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
+            inWindow(grid => shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)))));
             Console.WriteLine("shown: " + string.Join("; ", shown));
-            if (shown.Count != 1 || shown[0] != "Brick|20-100 °C|20|100|0.93|0.93|0.95|1|U")
+            if (shown.Count != 1 || shown[0] != "Brick|20-100|20|100|0.93|0.93|0.95|1|U|" + text("Modified") + "|" + fm.languageFun.GetFormText("L0143"))
                 return "the table doesn't show what was added, changed and deleted";
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity table showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A click on a grid's cell near its left edge, where a link shows its text (the grid may
+        /// scroll the cell into view as the button goes down); with text, the text then typed into
+        /// the cell.
+        /// </summary>
+        static void Cell(DataGridView grid, int column, int row, string text = null)
+        {
+            Point at()
+            {
+                Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
+                return new Point(r.X + 12, r.Y + r.Height / 2);
+            }
+            Mouse(grid, "OnMouseDown", at());
+            Mouse(grid, "OnMouseUp", at());
+            Mouse(grid, "OnMouseClick", at());
+            if (text != null)
+            {
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+            }
         }
     }
 }

@@ -58,7 +58,27 @@ namespace MileRex.DataAccess
         public void dataBind(DataGridView dgv)
         {
             getEmissivityData();
+            dgv.DataBindingComplete -= showLinkColumnText;
+            dgv.DataBindingComplete += showLinkColumnText;
             dgv.DataSource = table;
+        }
+
+        /// <summary>
+        /// Mono makes the link cells of bound rows without their column's UseColumnTextForLinkValue,
+        /// so they would show and hold no text: each binding of the grid gives it them.
+        /// </summary>
+        private void showLinkColumnText(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    if (cell is DataGridViewLinkCell && e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                    {
+                        ((DataGridViewLinkCell)cell).UseColumnTextForLinkValue = ((DataGridViewLinkColumn)cell.OwningColumn).UseColumnTextForLinkValue;
+                    }
+                }
+            }
         }
 
         /// <summary>
