@@ -411,8 +411,9 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// Tool→Data export of the image's maximum, minimum and average: without a path it asks for
-        /// one, then it writes them as rows of a CSV file and as a sheet of an XLS file.
+        /// Tool→Data export of a drawn rectangle's maximum, minimum and average, the rectangle
+        /// picked by its name R1: without a path it asks for one, then it writes them as rows of a
+        /// CSV file and as a sheet of an XLS file.
         /// </summary>
         static string DataExport(List<string> dialogs)
         {
@@ -422,9 +423,12 @@ namespace MileRex.Tests
             string csv = Path.Combine(Environment.CurrentDirectory, "a1.csv"), xls = Path.ChangeExtension(csv, ".xls");
             string askPath = fm.ds.MessageLanguage("selectpath", fm.dfm.systemLanguage), info = fm.ds.MessageLanguage("info", fm.dfm.systemLanguage);
             var messages = new List<string>();
+            DrawRectangle(fm, p => Pixel(p, 1, 0), p => Pixel(p, 3, 2));
             OnDialog<FormExport>(f => Answering(d => { messages.Add(d.Text + ": " + Field(d, "msgbox_text")); d.Close(); }, () =>
             {
                 var export = (Control)Field(f, "UC_dataExport");
+                var objects = (ComboBox)Field(export, "comboBox_channelName");
+                objects.SelectedIndex = objects.FindStringExact("R1");
                 foreach (string box in new[] { "checkBox_MaxTemp", "checkBox_MinTemp", "checkBox_avegTemp" })
                     ((CheckBox)Field(export, box)).Checked = true;
                 Press(export, "button_save");
@@ -441,10 +445,10 @@ namespace MileRex.Tests
                 return "the export wrote no file";
             string[] rows = File.ReadAllLines(csv), sheet = File.ReadAllLines(xls);
             Console.WriteLine(string.Join(" ", rows) + " / " + string.Join(" ", sheet));
-            if (!rows.SequenceEqual(new[] { "MaxTemp", "36.5,", "MinTemp", "12.25,", "AveTemp", "20.18," }))
-                return "the CSV file doesn't hold the image's temperatures as rows";
-            if (!sheet.Contains("MaxTemp\tMinTemp\tAveTemp") || !sheet.Contains("36.5\t12.25\t20.18"))
-                return "the XLS file doesn't hold the image's temperatures";
+            if (!rows.SequenceEqual(new[] { "MaxTemp", "36.5,", "MinTemp", "20,", "AveTemp", "21.83," }))
+                return "the CSV file doesn't hold R1's temperatures as rows";
+            if (!sheet.Contains("MaxTemp\tMinTemp\tAveTemp") || !sheet.Contains("36.5\t20\t21.83"))
+                return "the XLS file doesn't hold R1's temperatures";
             fm.Close();
             return dialogs.Count > 0 ? "the export showed another dialog" : null;
         }

@@ -68,7 +68,7 @@ public partial class AnalysisFunction
             // so only area-type regions remain.
             if (!value.ccdDataFlag && (!arearOnly || (!(value.chart_name == "L") && !(value.chart_name == "Cur") && !(value.chart_name == "P"))))
             {
-                name2 = value.chart_name + value.chart_no;
+                name2 = value.chartParam.LayerName;
                 comboBox.Items.Add(creatItem(name2, key));
             }
         }

@@ -1173,7 +1173,7 @@ namespace MileRex.Business
             {
                 if (checkGraphicIsLayer(item.Value.chart_id))
                 {
-                    comboBox.Items.Add(creatItem(item.Value.chart_name + item.Value.chart_no, item.Key));
+                    comboBox.Items.Add(creatItem(item.Value.chartParam.LayerName, item.Key));
                 }
             }
             comboBox.SelectedIndex = 0;
