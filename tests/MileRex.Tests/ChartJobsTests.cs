@@ -361,7 +361,8 @@ namespace MileRex.Tests
 
         /// <summary>
         /// Image→Merge with two images open, each added from its picture's menu: the splicing
-        /// window holds both side by side, each piece with the temperatures of its image.
+        /// window holds both side by side, each piece with the temperatures of its image, and its
+        /// scale shows the lowest and highest of them.
         /// </summary>
         static string Splice(List<string> dialogs)
         {
@@ -406,6 +407,10 @@ namespace MileRex.Tests
             };
             if (stats.Count != 3 || !stats.Zip(expected, (a, b) => a.Zip(b, (x, y) => Math.Abs(x - y) < 0.01f).All(t => t)).All(t => t))
                 return "the splicing window doesn't hold both images with their temperatures";
+            var scale = splice.UC_C_subwin.UC_PS_fAnalysis;
+            Console.WriteLine("scale " + scale.label_max_temp.Text + " / " + scale.label_min_temp.Text);
+            if (scale.label_max_temp.Text != fm.convertTemp.convertTempDataToStrAddUnit(50, true) || scale.label_min_temp.Text != fm.convertTemp.convertTempDataToStrAddUnit(12.25f, true))
+                return "the splicing window's scale doesn't show the temperatures it holds";
             fm.Close();
             return dialogs.Count > 0 ? "merging showed a dialog" : null;
         }

@@ -134,6 +134,8 @@ namespace MileRex.Business
             }
 
             FrameWork.FrameWork.DrawChannel(fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id);
+            // The window's scale, read when it opened empty, shows the temperatures it holds now.
+            updataScaleMaxMinTemp(fAnalysis);
         }
         #endregion
 
