@@ -462,11 +462,11 @@ namespace MileRex.Tests
         /// System→Emissivity as a user fills it: Brick typed into the grid's new row and saved with
         /// the row's link, Wood likewise at the next opening; then Brick's default emissivity changed
         /// (Update, the cell, Save) and Wood deleted (Delete, OK). At the next start the window shows
-        /// Brick as changed.
+        /// Brick as changed, and an image's measurement parameters offer Brick's emissivity.
         /// </summary>
         static string Emissivity(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, new string[0], out string failure);
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
             if (fm == null)
                 return failure;
             var messages = new List<string>();
@@ -508,6 +508,19 @@ namespace MileRex.Tests
             Console.WriteLine("shown: " + string.Join("; ", shown));
             if (shown.Count != 1 || shown[0] != "Brick|20-100|20|100|0.93|0.93|0.95|1|U|" + text("Modified") + "|" + fm.languageFun.GetFormText("L0143"))
                 return "the table doesn't show what was added, changed and deleted";
+            // the image's measurement parameters offer the table's rows: Brick's row gives its emissivity
+            decimal picked = 0;
+            OnDialog<FormIRSetting>(f => Answering(d => d.Close(), () =>
+            {
+                var emissivity = (UserControls.UserC_ComboboxGridView)Field(Field(f, "UC_TempSetting"), "userC_GridView_emissivity");
+                Press(emissivity, "button_table");
+                Cell((DataGridView)Field(emissivity, "dataGridView_table"), 0, 0);
+                picked = emissivity.numericUpDown_Temp_Emissivty.Value;
+                Press(f, "button_cancel_L0406");
+            }));
+            Click(fm, "tSpBtn_ImageEdit_TempSet_L0244", "tSpBtn_ImageEdit_TempSet_Click");
+            if (picked != 0.95m)
+                return "the measurement parameters don't offer the table's rows";
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity table showed a dialog" : null;
         }
