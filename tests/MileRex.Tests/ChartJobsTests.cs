@@ -361,7 +361,8 @@ namespace MileRex.Tests
 
         /// <summary>
         /// Image→Merge with two images open, each added from its picture's menu: the splicing
-        /// window holds both side by side, each piece with the temperatures of its image.
+        /// window holds both side by side, each piece with the temperatures of its image, and its
+        /// scale shows the lowest and highest of them.
         /// </summary>
         static string Splice(List<string> dialogs)
         {
@@ -406,13 +407,18 @@ namespace MileRex.Tests
             };
             if (stats.Count != 3 || !stats.Zip(expected, (a, b) => a.Zip(b, (x, y) => Math.Abs(x - y) < 0.01f).All(t => t)).All(t => t))
                 return "the splicing window doesn't hold both images with their temperatures";
+            var scale = splice.UC_C_subwin.UC_PS_fAnalysis;
+            Console.WriteLine("scale " + scale.label_max_temp.Text + " / " + scale.label_min_temp.Text);
+            if (scale.label_max_temp.Text != fm.convertTemp.convertTempDataToStrAddUnit(50, true) || scale.label_min_temp.Text != fm.convertTemp.convertTempDataToStrAddUnit(12.25f, true))
+                return "the splicing window's scale doesn't show the temperatures it holds";
             fm.Close();
             return dialogs.Count > 0 ? "merging showed a dialog" : null;
         }
 
         /// <summary>
-        /// Tool→Data export of the image's maximum, minimum and average: without a path it asks for
-        /// one, then it writes them as rows of a CSV file and as a sheet of an XLS file.
+        /// Tool→Data export of a drawn rectangle's maximum, minimum and average, the rectangle
+        /// picked by its name R1: without a path it asks for one, then it writes them as rows of a
+        /// CSV file and as a sheet of an XLS file.
         /// </summary>
         static string DataExport(List<string> dialogs)
         {
@@ -422,9 +428,12 @@ namespace MileRex.Tests
             string csv = Path.Combine(Environment.CurrentDirectory, "a1.csv"), xls = Path.ChangeExtension(csv, ".xls");
             string askPath = fm.ds.MessageLanguage("selectpath", fm.dfm.systemLanguage), info = fm.ds.MessageLanguage("info", fm.dfm.systemLanguage);
             var messages = new List<string>();
+            DrawRectangle(fm, p => Pixel(p, 1, 0), p => Pixel(p, 3, 2));
             OnDialog<FormExport>(f => Answering(d => { messages.Add(d.Text + ": " + Field(d, "msgbox_text")); d.Close(); }, () =>
             {
                 var export = (Control)Field(f, "UC_dataExport");
+                var objects = (ComboBox)Field(export, "comboBox_channelName");
+                objects.SelectedIndex = objects.FindStringExact("R1");
                 foreach (string box in new[] { "checkBox_MaxTemp", "checkBox_MinTemp", "checkBox_avegTemp" })
                     ((CheckBox)Field(export, box)).Checked = true;
                 Press(export, "button_save");
@@ -441,47 +450,101 @@ namespace MileRex.Tests
                 return "the export wrote no file";
             string[] rows = File.ReadAllLines(csv), sheet = File.ReadAllLines(xls);
             Console.WriteLine(string.Join(" ", rows) + " / " + string.Join(" ", sheet));
-            if (!rows.SequenceEqual(new[] { "MaxTemp", "36.5,", "MinTemp", "12.25,", "AveTemp", "20.18," }))
-                return "the CSV file doesn't hold the image's temperatures as rows";
-            if (!sheet.Contains("MaxTemp\tMinTemp\tAveTemp") || !sheet.Contains("36.5\t12.25\t20.18"))
-                return "the XLS file doesn't hold the image's temperatures";
+            if (!rows.SequenceEqual(new[] { "MaxTemp", "36.5,", "MinTemp", "20,", "AveTemp", "21.83," }))
+                return "the CSV file doesn't hold R1's temperatures as rows";
+            if (!sheet.Contains("MaxTemp\tMinTemp\tAveTemp") || !sheet.Contains("36.5\t20\t21.83"))
+                return "the XLS file doesn't hold R1's temperatures";
             fm.Close();
             return dialogs.Count > 0 ? "the export showed another dialog" : null;
         }
 
         /// <summary>
-        /// The emissivity table as System→Emissivity's save and delete links hand rows to it: Brick
-        /// and Wood added, Brick's default emissivity changed, Wood deleted. At the next start the
-        /// window shows Brick as changed.
+        /// System→Emissivity as a user fills it: Brick typed into the grid's new row and saved with
+        /// the row's link, Wood likewise at the next opening; then Brick's default emissivity changed
+        /// (Update, the cell, Save) and Wood deleted (Delete, OK). At the next start the window shows
+        /// Brick as changed, and an image's measurement parameters offer Brick's emissivity.
         /// </summary>
         static string Emissivity(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, new string[0], out string failure);
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
             if (fm == null)
                 return failure;
-            Func<string, string, string, Data.RadianceInfo> entry = (name, range, ems) => new Data.RadianceInfo
-            { Name = name, Type = range, Temperature1 = "20", Temperature2 = "100", Ems1 = "0.93", Ems2 = "0.93", DefaultEms = ems };
-            fm.editRadiance.addDataEmissionTable(entry("Brick", "20-100 °C", "0.93"));
-            fm.editRadiance.addDataEmissionTable(entry("Wood", "20-100 °C", "0.9"));
-            Data.RadianceInfo brick = entry("Brick", "20-100 °C", "0.95");
-            brick.EmissionCode = 1;
-            fm.editRadiance.UpdateEmissionTable(brick);
-            fm.editRadiance.DelectEmission(new Data.RadianceInfo { EmissionCode = 2 });
+            var messages = new List<string>();
+            Action<Action<DataGridView>> inWindow = act =>
+            {
+                OnDialog<FormRadiance_L0654>(f => Answering(d => { messages.Add((string)Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }, () =>
+                {
+                    act(f.UC_radiance.dgv_showEmissivity_L0587);
+                    Press(f, "button_apply_L0405");
+                }));
+                Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
+            };
+            foreach (string[] entry in new[] { new[] { "Brick", "0.93" }, new[] { "Wood", "0.9" } })
+                inWindow(grid =>
+                {
+                    Cell(grid, 0, grid.NewRowIndex);
+                    int row = grid.CurrentCellAddress.Y;    // Mono's grid leaves an empty row above the one typed into
+                    string[] texts = { entry[0], "20-100", "20", "100", "0.93", "0.93", entry[1] };
+                    for (int column = 0; column < texts.Length; column++)
+                        Cell(grid, column, row, texts[column]);
+                    Cell(grid, 9, row);
+                });
+            inWindow(grid =>
+            {
+                Cell(grid, 9, 0);
+                Cell(grid, 6, 0, "0.95");
+                Cell(grid, 9, 0);
+                Cell(grid, 10, 1);
+            });
+            Func<string, string> text = key => fm.languageFun.resourceCode.GetString(key);
+            Console.WriteLine("messages: " + string.Join("; ", messages));
+            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully" }.Select(text)))
+                return "the grid's links didn't save, change and delete the rows";
             // the next start's table, shown in the window
             fm.editRadiance = new DataAccess.EditRadianceTable(fm);
             var shown = new List<string>();
-            OnDialog<FormRadiance_L0654>(f =>
-            {
-                foreach (DataGridViewRow row in f.UC_radiance.dgv_showEmissivity_L0587.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
-                    shown.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Take(9).Select(c => c.Value)));
-                f.Close();
-            });
-            Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
+            inWindow(grid => shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)))));
             Console.WriteLine("shown: " + string.Join("; ", shown));
-            if (shown.Count != 1 || shown[0] != "Brick|20-100 °C|20|100|0.93|0.93|0.95|1|U")
+            if (shown.Count != 1 || shown[0] != "Brick|20-100|20|100|0.93|0.93|0.95|1|U|" + text("Modified") + "|" + fm.languageFun.GetFormText("L0143"))
                 return "the table doesn't show what was added, changed and deleted";
+            // the image's measurement parameters offer the table's rows: Brick's row gives its emissivity
+            decimal picked = 0;
+            OnDialog<FormIRSetting>(f => Answering(d => d.Close(), () =>
+            {
+                var emissivity = (UserControls.UserC_ComboboxGridView)Field(Field(f, "UC_TempSetting"), "userC_GridView_emissivity");
+                Press(emissivity, "button_table");
+                Cell((DataGridView)Field(emissivity, "dataGridView_table"), 0, 0);
+                picked = emissivity.numericUpDown_Temp_Emissivty.Value;
+                Press(f, "button_cancel_L0406");
+            }));
+            Click(fm, "tSpBtn_ImageEdit_TempSet_L0244", "tSpBtn_ImageEdit_TempSet_Click");
+            if (picked != 0.95m)
+                return "the measurement parameters don't offer the table's rows";
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity table showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A click on a grid's cell near its left edge, where a link shows its text (the grid may
+        /// scroll the cell into view as the button goes down); with text, the text then typed into
+        /// the cell.
+        /// </summary>
+        static void Cell(DataGridView grid, int column, int row, string text = null)
+        {
+            Point at()
+            {
+                Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
+                return new Point(r.X + 12, r.Y + r.Height / 2);
+            }
+            Mouse(grid, "OnMouseDown", at());
+            Mouse(grid, "OnMouseUp", at());
+            Mouse(grid, "OnMouseClick", at());
+            if (text != null)
+            {
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+            }
         }
     }
 }
