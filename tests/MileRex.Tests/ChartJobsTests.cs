@@ -132,8 +132,6 @@ namespace MileRex.Tests
 
         static object Get(object o, string property) => o.GetType().GetProperty(property).GetValue(o);
 
-        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-
         /// <summary>Runs act while each modal dialog it opens is answered by answer, not cancelled by the watchers.</summary>
         static void Answering(Action<Form> answer, Action act)
         {
@@ -258,8 +256,8 @@ namespace MileRex.Tests
             Color chosen = Color.FromArgb(0, 255, 0), before = Color.Empty, after = Color.Empty, above = Color.Empty, aboveAfter = Color.Empty;
             OnDialog<FormPallete>(f =>
             {
-                var list = (ListView)Field(f.UC_Pallete, "ListView_paletteData_L0615");
-                var bitmap = (Func<Bitmap>)(() => (Bitmap)Field(f.UC_Pallete, "bitmap_palttel"));
+                var list = (ListView)FileJobsTests.Field(f.UC_Pallete, "ListView_paletteData_L0615");
+                var bitmap = (Func<Bitmap>)(() => (Bitmap)FileJobsTests.Field(f.UC_Pallete, "bitmap_palttel"));
                 ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == "255");
                 before = bitmap().GetPixel(0, 255);
                 above = bitmap().GetPixel(0, 254);
@@ -267,9 +265,9 @@ namespace MileRex.Tests
                 Point at = new Point(list.Columns[0].Width + 3, item.Bounds.Y + item.Bounds.Height / 2);
                 Answering(d =>
                 {
-                    object colour = Field(d, "owner");
-                    ((Panel)Field(colour, "selectedColorPanel")).BackColor = chosen;
-                    ((Button)Field(colour, "okButton")).PerformClick();
+                    object colour = FileJobsTests.Field(d, "owner");
+                    ((Panel)FileJobsTests.Field(colour, "selectedColorPanel")).BackColor = chosen;
+                    ((Button)FileJobsTests.Field(colour, "okButton")).PerformClick();
                 }, () =>
                 {
                     Mouse(list, "OnMouseMove", at, MouseButtons.None);
@@ -331,7 +329,7 @@ namespace MileRex.Tests
             fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.dataTrend.data_TrendSet.trendLineSet.iFrameFrequency = 2;
             var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
             strip.GetType().GetMethod("toolStripButton_paly_L05020_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(strip, new object[] { Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                .Invoke(strip, new object[] { FileJobsTests.Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             StartTests.Pump(2000);
             var series = TrendSeries(fm);
             if (series == null || series.Count != 1)
@@ -429,17 +427,17 @@ namespace MileRex.Tests
             string askPath = fm.ds.MessageLanguage("selectpath", fm.dfm.systemLanguage), info = fm.ds.MessageLanguage("info", fm.dfm.systemLanguage);
             var messages = new List<string>();
             DrawRectangle(fm, p => Pixel(p, 1, 0), p => Pixel(p, 3, 2));
-            OnDialog<FormExport>(f => Answering(d => { messages.Add(d.Text + ": " + Field(d, "msgbox_text")); d.Close(); }, () =>
+            OnDialog<FormExport>(f => Answering(d => { messages.Add(d.Text + ": " + FileJobsTests.Field(d, "msgbox_text")); d.Close(); }, () =>
             {
-                var export = (Control)Field(f, "UC_dataExport");
-                var objects = (ComboBox)Field(export, "comboBox_channelName");
+                var export = (Control)FileJobsTests.Field(f, "UC_dataExport");
+                var objects = (ComboBox)FileJobsTests.Field(export, "comboBox_channelName");
                 objects.SelectedIndex = objects.FindStringExact("R1");
                 foreach (string box in new[] { "checkBox_MaxTemp", "checkBox_MinTemp", "checkBox_avegTemp" })
-                    ((CheckBox)Field(export, box)).Checked = true;
+                    ((CheckBox)FileJobsTests.Field(export, box)).Checked = true;
                 Press(export, "button_save");
-                ((TextBox)Field(export, "textBox_savePath")).Text = csv;
+                ((TextBox)FileJobsTests.Field(export, "textBox_savePath")).Text = csv;
                 Press(export, "button_apply");
-                ((TextBox)Field(export, "textBox_savePath")).Text = xls;
+                ((TextBox)FileJobsTests.Field(export, "textBox_savePath")).Text = xls;
                 Press(export, "button_save");
             }));
             Click(fm, "tSpMnu_Tool_DataExport_L0075", "tSpMnu_Tool_DataExport_Click");
@@ -472,7 +470,7 @@ namespace MileRex.Tests
             var messages = new List<string>();
             Action<Action<DataGridView>> inWindow = act =>
             {
-                OnDialog<FormRadiance_L0654>(f => Answering(d => { messages.Add((string)Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }, () =>
+                OnDialog<FormRadiance_L0654>(f => Answering(d => { messages.Add((string)FileJobsTests.Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }, () =>
                 {
                     act(f.UC_radiance.dgv_showEmissivity_L0587);
                     Press(f, "button_apply_L0405");
@@ -512,9 +510,9 @@ namespace MileRex.Tests
             decimal picked = 0;
             OnDialog<FormIRSetting>(f => Answering(d => d.Close(), () =>
             {
-                var emissivity = (UserControls.UserC_ComboboxGridView)Field(Field(f, "UC_TempSetting"), "userC_GridView_emissivity");
+                var emissivity = (UserControls.UserC_ComboboxGridView)FileJobsTests.Field(FileJobsTests.Field(f, "UC_TempSetting"), "userC_GridView_emissivity");
                 Press(emissivity, "button_table");
-                Cell((DataGridView)Field(emissivity, "dataGridView_table"), 0, 0);
+                Cell((DataGridView)FileJobsTests.Field(emissivity, "dataGridView_table"), 0, 0);
                 picked = emissivity.numericUpDown_Temp_Emissivty.Value;
                 Press(f, "button_cancel_L0406");
             }));

@@ -97,14 +97,14 @@ namespace MileRex.Tests
         }
 
         /// <summary>Calls the handler the designer wires to a control's event, with the control as sender.</summary>
-        static void Handler(object owner, string name, object sender, EventArgs e = null)
+        internal static void Handler(object owner, string name, object sender, EventArgs e = null)
         {
             owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(owner, new[] { sender, e ?? EventArgs.Empty });
             StartTests.Pump(500);
         }
 
-        static object Field(object owner, string name) =>
+        internal static object Field(object owner, string name) =>
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>Drops files on the main window, as the shell's drag and drop does.</summary>

@@ -40,14 +40,6 @@ namespace MileRex.Tests
             return o;
         }
 
-        /// <summary>Runs a handler of o as the designer wires it.</summary>
-        static void Handler(object o, string handler, object sender, EventArgs e)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .Invoke(o, new[] { sender, e });
-            StartTests.Pump(500);
-        }
-
         static string ScaleMax(FormMain fm) => ((Label)Member(fm, "UC_Vizard.userC_Container_Middel.UC_C_analysis.userC_Container_Vidzard.userC_Palette_Vizard.com_MovePanle_ISO.label_maxTemp")).Text;
 
         /// <summary>
@@ -62,7 +54,7 @@ namespace MileRex.Tests
             var unit = new FormSystemUnit(fm);
             unit.Show();
             ((RadioButton)Member(unit, "radioButton_tempStandard_F_L0114")).Checked = true;
-            Handler(unit, "button_save_Click", unit, EventArgs.Empty);
+            FileJobsTests.Handler(unit, "button_save_Click", unit, EventArgs.Empty);
             Console.WriteLine("after °F: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
             if (fm.dfm.tempStandard != TemperatureStandard.F || ScaleMax(fm) != "97.7 °F")
                 return "after °F in the units form the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
@@ -71,7 +63,7 @@ namespace MileRex.Tests
             var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
             wizard.Show();
             ((RadioButton)Member(wizard, "UC_systemSetting.radioButton_tempStandard__L011")).Checked = true;
-            Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
+            FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
             Console.WriteLine("after °C: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
             if (fm.dfm.tempStandard != TemperatureStandard.C || ScaleMax(fm) != "36.5 °C")
                 return "after °C in the wizard settings the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
@@ -89,7 +81,7 @@ namespace MileRex.Tests
             FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
-            Handler(fm, "ToolStripMenuItem_ft_Click", fm.ToolStripMenuItem_ft_L1071, EventArgs.Empty);
+            FileJobsTests.Handler(fm, "ToolStripMenuItem_ft_Click", fm.ToolStripMenuItem_ft_L1071, EventArgs.Empty);
             var parameters = fm.dfm.data_System_TempCalculate.tempParameter;
             parameters.tempParameterStruct.distance = 7f;
             var settings = new FormSetting(fm);
@@ -112,7 +104,7 @@ namespace MileRex.Tests
                 return failure;
             fm.setMainInterface(ApplicationMode.Advanced);
             StartTests.Pump(500);
-            Handler(fm, "tSpMnu_System_language_Click", fm.tSpMnu_System_language_ENG, EventArgs.Empty);
+            FileJobsTests.Handler(fm, "tSpMnu_System_language_Click", fm.tSpMnu_System_language_ENG, EventArgs.Empty);
             var open = (ToolStripButton)Member(fm, "tspBtn_file_open_L0125");
             Console.WriteLine("menu " + fm.tSpMnu_Report_NewReportMenu_L0079.Text + ", tip " + open.Text);
             if (fm.tSpMnu_Report_NewReportMenu_L0079.Text != "&New" || open.Text != "Open" || !open.AutoToolTip)
@@ -123,7 +115,7 @@ namespace MileRex.Tests
             connect.Show();
             StartTests.Pump(300);
             ((ComboBox)Member(connect, "UC_NET_connect.comboBox_IP")).Text = "10.0.x";
-            Handler(connect, "button_ok_L0405_Click", connect, EventArgs.Empty);
+            FileJobsTests.Handler(connect, "button_ok_L0405_Click", connect, EventArgs.Empty);
             if (!dialogs.Any(d => d.EndsWith("Invalid IP address: 10.0.x")))
                 return "a malformed camera address showed " + string.Join("; ", dialogs);
             fm.Close();
@@ -148,10 +140,10 @@ namespace MileRex.Tests
             if (shipped == null)
                 return "the wizard settings list no shipped template";
             shipped.Selected = true;
-            Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-            Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
+            FileJobsTests.Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
             var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
-            Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts, EventArgs.Empty);
+            FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts, EventArgs.Empty);
             if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(UserControls.Vidzard.FormPrintPreview_L0102) + " "))
                 return "Print Preview showed " + string.Join("; ", dialogs);
             var page = fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel[0].dataTemplatePage.manageObjList;
