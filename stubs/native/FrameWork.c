@@ -693,8 +693,7 @@ static void render(Channel *c, uint32_t *px, int w, int h, int graph, int ww, in
     }
     if (has_ir(c)) marks(c, &c->whole, px, w, h, ww, wh);
     for (int i = 0; i < c->ndiff; i++)
-        line(px, w, h, (PT){ (int)((long)c->diff[i].b.x * w / ww), (int)((long)c->diff[i].b.y * h / wh) },
-             (PT){ (int)((long)c->diff[i].e.x * w / ww), (int)((long)c->diff[i].e.y * h / wh) }, colorref(c->diff_line_color));
+        line(px, w, h, win_pt(c->diff[i].b, w, h, ww, wh), win_pt(c->diff[i].e, w, h, ww, wh), colorref(c->diff_line_color));
     if (c->has_cursor && c->cursor_opt.bShow) {
         int x = (int)((long)c->cursor.x * w / ww), y = (int)((long)c->cursor.y * h / wh);
         uint32_t col = colorref(c->cursor_opt.crColor);

@@ -94,12 +94,15 @@ namespace MileRex.DataAccess
             return readText("sql_load_surpluslang", key, language);
         }
 
+        /// <summary>The program's code texts (Language/ResourceCode), read without the language database.</summary>
+        private static readonly ResourceManager codeTexts = new ResourceManager("MileRex.Language.ResourceCode", typeof(DataSql).Assembly) { IgnoreCase = true };
+
         private string readText(string query, string key, string language)
         {
             OleDbConnection conn = Connection.getlanguageConnection();
             if (conn == null)
             {
-                return new ResourceManager("MileRex.Language.ResourceCode", typeof(DataSql).Assembly) { IgnoreCase = true }.GetString(key) ?? key;
+                return codeTexts.GetString(key) ?? key;
             }
             try
             {

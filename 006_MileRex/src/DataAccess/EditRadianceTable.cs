@@ -69,11 +69,15 @@ namespace MileRex.DataAccess
         /// </summary>
         private void showLinkColumnText(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.Reset)
+            {
+                return;
+            }
             foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
             {
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    if (cell is DataGridViewLinkCell && e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                    if (cell is DataGridViewLinkCell)
                     {
                         ((DataGridViewLinkCell)cell).UseColumnTextForLinkValue = ((DataGridViewLinkColumn)cell.OwningColumn).UseColumnTextForLinkValue;
                     }
