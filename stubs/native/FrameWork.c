@@ -11,8 +11,8 @@
  * (recordings also as uncompressed AVI), thumbnails through the callback, an IR image fused with
  * a visible one. Frames are numbered from 1 and shooting and frame times are Windows file times,
  * as the program takes them. USB and network
- * cameras are a SIMULATED camera: a moving warm spot on a 25 degree background, no device and
- * no network is touched.
+ * cameras are a SIMULATED camera: a moving warm spot on a 25 degree background with a cool spot
+ * of 10 degrees in a corner, no device and no network is touched.
  *
  * Return codes: 0 = success for every int function whose wrapper compares with 0; -1 = failure
  * (unknown channel or layer, unreadable file); count/size queries return the count or the size
@@ -827,11 +827,11 @@ static void sim_frame(Channel *c)
     double sx = c->f.w * (0.5 + 0.3 * cos(t)), sy = c->f.h * (0.5 + 0.3 * sin(t));
     uint16_t *r = c->f.raw + n * idx;
     for (int y = 0; y < c->f.h; y++) for (int x = 0; x < c->f.w; x++) {
-        double d2 = ((x - sx) * (x - sx) + (y - sy) * (y - sy)) / 200.0;
-        float temp = 25.f + 40.f * (float)exp(-d2) + (float)(y % 8) * 0.05f;
+        double d2 = ((x - sx) * (x - sx) + (y - sy) * (y - sy)) / 200.0, cx = x - (c->f.w - 16), cy = y - (c->f.h - 16), c2 = (cx * cx + cy * cy) / 200.0;
+        float temp = 25.f + 40.f * (float)exp(-d2) - 15.f * (float)exp(-c2) + (float)(y % 8) * 0.05f;  /* a cool spot of 10 degrees near the corner */
         r[y * c->f.w + x] = (uint16_t)((temp - c->f.offset) / c->f.scale + 0.5f);
     }
-    c->f.times[idx] = (int64_t)((t - c->base_time) * 1000);
+    c->f.times[idx] = (int64_t)(t * 1000) - c->base_time;
     c->f.frames++;
     c->cur = idx;
     c->temp_valid = 0;
@@ -849,7 +849,9 @@ static void finish_record(Channel *c)
 {
     if (!c->recording) return;
     int first = c->f.frames - c->rec_count;
-    if (c->rec_count > 0 && c->rec_path[0]) sir_write(c->rec_path, &c->f, first, c->f.frames - 1);
+    SIR r = c->f;
+    if (c->rec_count > 0) r.shot += c->f.times[first] / 1000;  /* the recording's time is its first frame's */
+    if (c->rec_count > 0 && c->rec_path[0]) sir_write(c->rec_path, &r, first, c->f.frames - 1);
     c->recording = 0;
     post_all(c, MSG_RECORD_SUCCESS, 0, 0);
 }
@@ -953,6 +955,7 @@ static void free_layers(Channel *c)
 
 static void close_channel(Channel *c)
 {
+    c->nh = 0; finish_record(c);  /* a recording under way keeps its frames; no window is told */
     sir_free(&c->f);
     free(c->temp); free(c->ccd);
     free_layers(c);
@@ -2041,12 +2044,13 @@ EXPORT int GetFrameIndexByTimeInfor(int id, int64_t *t)
 static void start_sim(Channel *c)
 {
     sir_free(&c->f);
-    c->f.w = 160; c->f.h = 120; c->f.scale = 0.01f; c->f.offset = -50.f; c->f.fps = 25; c->f.shot = time(NULL);
+    struct timespec rt; clock_gettime(CLOCK_REALTIME, &rt);
+    c->f.w = 160; c->f.h = 120; c->f.scale = 0.01f; c->f.offset = -50.f; c->f.fps = 25; c->f.shot = rt.tv_sec;
     strcpy(c->f.serial, "SIMULATED");
     c->f.palette = -1; c->f.lmin = -9999; c->f.lmax = 9999;
     c->f.tp = c->tp;
     c->frame_capacity = 0;
-    c->base_time = (int64_t)now_s();
+    c->base_time = (int64_t)(now_s() * 1000) - rt.tv_nsec / 1000000;  /* ms of now_s at the shot's second */
     sim_frame(c);
     c->live = 1; c->fps = 25; c->next_tick = now_s();
     pthread_cond_signal(&g_wake);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,7 +17,7 @@ namespace MileRex.Tests
     /// The camera jobs (live picture over USB and the network, recording, record and monitor
     /// settings), each through the handler the designer wires to its menu item or button, in a
     /// child start (StartTests.Start). The camera is the SDK stand-in's simulated one: a warm spot
-    /// of 65 °C moving over a 25 °C scene.
+    /// of 65 °C moving over a 25 °C scene with a cool spot of 10 °C.
     /// </summary>
     public class CameraJobsTests
     {
@@ -31,6 +32,12 @@ namespace MileRex.Tests
 
         [Fact]
         public void RecordSettingsThenRecordAndStopWriteASequenceThatOpensAgain() => Run(nameof(CameraRecord));
+
+        [Fact]
+        public void ClosingTheLiveWindowWhileItRecordsKeepsTheRecording() => Run(nameof(CameraRecordClosed));
+
+        [Fact]
+        public void ARectangleDrawnOnTheLivePictureShowsAndItsTemperaturesMove() => Run(nameof(CameraRectangle));
 
         [Fact]
         public void MonitorSettingShowsTheAlarmSettingsOfTheLiveWindow() => Run(nameof(CameraAlarmSet));
@@ -145,7 +152,7 @@ namespace MileRex.Tests
         }
 
         static string LiveCamera(float[] temps) =>
-            Math.Abs(temps[0] - 25) > 1 || Math.Abs(temps[1] - 65) > 2 ? "the window shows " + string.Join(" / ", temps) + ", not the camera's 25 °C scene with its 65 °C spot" : null;
+            Math.Abs(temps[0] - 10) > 1 || Math.Abs(temps[1] - 65) > 2 ? "the window shows " + string.Join(" / ", temps) + ", not the camera's scene with its 10 °C and 65 °C spots" : null;
 
         static string CameraUsb(List<string> dialogs) => Ended(Usb, dialogs);
 
@@ -185,9 +192,20 @@ namespace MileRex.Tests
         static object Field(object owner, string name) =>
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 
-        static string CameraRecord(List<string> dialogs) => Ended(Record, dialogs);
+        static string CameraRecord(List<string> dialogs) => Ended(d => Record(d, analysis =>
+        {
+            var toolbar = analysis.UC_C_subwin.UC_RTS_fAnalysis;
+            Invoke(toolbar, "toolStripButton_stop_L0518_Click", toolbar.toolStripButton_stop_L1025);
+        }), dialogs);
 
-        static string Record(List<string> dialogs)
+        static string CameraRecordClosed(List<string> dialogs) => Ended(d => Record(d, analysis => analysis.Close()), dialogs);
+
+        /// <summary>
+        /// Record settings with the file typed in, the live window's Video button, 1.5 s later stop
+        /// (Stop, or the window closed): the file opens with the frames recorded, and its shooting
+        /// time is when the recording started, not when the camera was connected (over a second before).
+        /// </summary>
+        static string Record(List<string> dialogs, Action<FormAnalysis> stop)
         {
             FormMain fm = ConnectUsb(dialogs, out string failure);
             if (fm == null)
@@ -215,9 +233,10 @@ namespace MileRex.Tests
             StartTests.Pump(300);
             if (!set)
                 return "Monitor→Record setting showed no record settings";
+            DateTime start = DateTime.Now;
             Invoke(toolbar, "toolStripButton_Video_L0517_Click", toolbar.toolStripButton_Video_L1026);
             StartTests.Pump(1500);
-            Invoke(toolbar, "toolStripButton_stop_L0518_Click", toolbar.toolStripButton_stop_L1025);
+            stop(analysis);
             StartTests.Pump(500);
             t.Stop();
             if (dialogs.Count > 0)
@@ -232,9 +251,49 @@ namespace MileRex.Tests
             int frames = FrameWork.FrameWork.GetFileFrameCount(file);
             if (opened.UC_C_subwin.UC_IR_subwin.dcl.channelMode != ChannelMode.S_AD_From_IDE_D || frames < 10)
                 return "the recording holds " + frames + " frames, not those of 1.5 s at 25 frames a second";
+            DateTime shot = Business.AnalysisFunction.GetFileTime(opened.UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.shootTime);
+            if (shot < start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond)) || shot > start.AddSeconds(1))
+                return "the recording started at " + start.ToString("HH:mm:ss.fff") + " shows the time " + shot.ToString("HH:mm:ss");
             return dialogs.Count > 0 ? "opening the recording showed a dialog" : LiveCamera(Temperatures(fm));
         }
     
+        static string CameraRectangle(List<string> dialogs) => Ended(LiveRectangle, dialogs);
+
+        /// <summary>
+        /// The toolbar's rectangle drawn over image pixels (4,4)-(100,80) of the live picture: its
+        /// border shows on the scene's ground, and its temperatures move with the warm spot.
+        /// </summary>
+        static string LiveRectangle(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var ir = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
+            Control panel = ir.Panel_Ir_subwin;
+            Invoke(fm, "toolStripBtn_drawing_Rectangle_L0139_Click", fm.toolStripBtn_drawing_Rectangle_L0139);
+            foreach (var (on, x, y) in new[] { ("OnMouseDown", 4, 4), ("OnMouseMove", 50, 40), ("OnMouseMove", 100, 80), ("OnMouseUp", 100, 80) })
+                typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * panel.Width / 160, y * panel.Height / 120, 0) });
+            StartTests.Pump(300);
+            if (ir.dg.chartInfoDic.Count != 1)
+                return "drawing gave " + ir.dg.chartInfoDic.Count + " shapes";
+            Bitmap picture = fm.proFunction.getChannelBitmap(ir.dcl.channel_Id, Size.Empty, false, "");
+            Color border = picture.GetPixel(4, 40), ground = picture.GetPixel(8, 40);
+            if (Math.Abs(border.R - ground.R) + Math.Abs(border.G - ground.G) + Math.Abs(border.B - ground.B) < 60)
+                return "the rectangle's border " + border + " does not show on the ground " + ground;
+            int layer = ir.dg.chartInfoDic.Values.First().chartParam.LayerId;
+            var seen = new HashSet<float>();
+            for (int i = 0; i < 5; i++, StartTests.Pump(200))
+            {
+                float min = 0, max = 0, avg = 0;
+                if (FrameWork.FrameWork.GetTempStatistics(ir.dcl.channel_Id, layer, ref min, ref max, ref avg))
+                    seen.Add(avg);
+            }
+            if (seen.Count < 2)
+                return "the rectangle's average stays at " + string.Join(", ", seen) + " over 1 s";
+            return dialogs.Count > 0 ? "drawing showed a dialog" : null;
+        }
+
         static string CameraAlarmSet(List<string> dialogs) => Ended(AlarmSet, dialogs);
 
         static string AlarmSet(List<string> dialogs)
