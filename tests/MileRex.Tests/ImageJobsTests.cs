@@ -54,6 +54,7 @@ namespace MileRex.Tests
         [Fact] public void ResettingTheRotationShowsTheImageAsTheFileHoldsIt() => Run(nameof(RotateBack));
         [Fact] public void ATemperatureDifferenceLineIsDrawnWithTheDifferenceOfItsEnds() => Run(nameof(TempDiff));
         [Fact] public void ALockedShapeStaysAndAHiddenOneIsNotDrawn() => Run(nameof(LockHide));
+        [Fact] public void ADraggedShapeMovesWithTheMouse() => Run(nameof(MoveShape));
         [Fact] public void GraphSettingsOkGivesTheSelectedShapeItsBorderWidth() => Run(nameof(GraphSet));
         [Fact] public void OkOnThePalettePageKeepsThePicturesDetail() => Run(nameof(PaletteOk));
         [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
@@ -63,9 +64,9 @@ namespace MileRex.Tests
         // ===== In the child process =====
 
         /// <summary>The start behind the gate with this class's feature table, the SIR image open.</summary>
-        static FormMain Open(List<string> dialogs, out string failure, bool advanced = true)
+        static FormMain Open(List<string> dialogs, out string failure, bool advanced = true, string path = null)
         {
-            string path = StartTests.WriteImage();
+            path = path ?? StartTests.WriteImage();
             StubRegisterEdition(5);
             StubSetFeatureTable(Features);
             var fm = new FormMain(new[] { path });
@@ -372,6 +373,39 @@ namespace MileRex.Tests
                 return "the border is " + border + " on " + ground + ", hidden " + hidden + ", shown again " + shown;
             fm.Close();
             return dialogs.Count > 0 ? "locking or hiding showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// On a 16 x 12 image, the rectangle over (2,1)-(12,9) dragged from its inside by (+2,+2)
+        /// in two steps lies on (4,3)-(14,11), and its temperatures are those under it there (the
+        /// hottest pixel (2,1) left behind).
+        /// </summary>
+        static string MoveShape(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure, true, StartTests.WriteImage(16, 12));
+            if (fm == null)
+                return failure;
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Point P(int x, int y) => new Point((2 * x + 1) * panel.Width / 32, (2 * y + 1) * panel.Height / 24);
+            Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
+            Mouse(panel, "OnMouseDown", P(2, 1));
+            Mouse(panel, "OnMouseMove", P(7, 5));
+            Mouse(panel, "OnMouseMove", P(12, 9));
+            Mouse(panel, "OnMouseUp", P(12, 9));
+            if (fm.dfm.lastGraphic != Graphic.PreSelect)
+                Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
+            var chart = IrSub(fm).dg.chartInfoDic.Values.First();
+            Mouse(panel, "OnMouseMove", P(7, 5), MouseButtons.None);
+            Mouse(panel, "OnMouseDown", P(7, 5));
+            Mouse(panel, "OnMouseMove", P(8, 6));
+            Mouse(panel, "OnMouseMove", P(9, 7));
+            Mouse(panel, "OnMouseUp", P(9, 7));
+            float min = 0, max = 0, avg = 0;
+            FrameWork.FrameWork.GetTempStatistics(IrSub(fm).dcl.channel_Id, chart.chartParam.LayerId, ref min, ref max, ref avg);
+            if (chart.chartParam.pPoint[0] != new Point(4, 3) || Math.Abs(max - 20) > 0.01f)
+                return "the dragged rectangle lies at " + chart.chartParam.pPoint[0] + " with max " + max;
+            fm.Close();
+            return dialogs.Count > 0 ? "moving showed a dialog" : null;
         }
 
         /// <summary>

@@ -212,12 +212,11 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// A SIR image (README, "SIR files") of 8 x 6 pixels at 20 °C with one at 36.5 °C and one
+        /// A SIR image (README, "SIR files") of 8 x 6 pixels unless given at 20 °C with one at 36.5 °C and one
         /// at 12.25 °C, written with emissivity 1 and no adjustment.
         /// </summary>
-        internal static string WriteImage()
+        internal static string WriteImage(int w = 8, int h = 6)
         {
-            const int w = 8, h = 6;
             string path = Path.Combine(Environment.CurrentDirectory, "image.sat");
             using (var o = new BinaryWriter(File.Create(path)))
             {

@@ -5,10 +5,11 @@ namespace MileRex.Data
 {
     /// <summary>
     /// 游标: the temperature cursor on a line chart: whether it exists, its layer in the SDK, its
-    /// point on the line and the trend position it follows.
+    /// point on the line and the trend position it follows. A value on every chart, so shapes
+    /// without a cursor read flag_Exsit false.
     /// </summary>
     [Serializable]
-    public class VernierInfo
+    public struct VernierInfo
     {
         public bool flag_Exsit;
         /// <summary>
