@@ -558,10 +558,18 @@ namespace MileRex
             {
                 return;
             }
-            // Passes 0 to RotateChannel, where the clockwise handler passes 1 and the
-            // anticlockwise one passes -1. The turn counter, sizes and layers are left unchanged
-            // here.
-            FrameWork.FrameWork.RotateChannel(dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, 0);
+            // Turns back through the two turn handlers until biSNormal is a multiple of four, as
+            // at opening (three quarter turns back are one forward), so the turn counter, the
+            // sizes, the layers and the window come back with the picture.
+            UserControls.UserC_Channel.UserC_IR_SubWin IR_sub = dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
+            if (IR_sub.biSNormal % 4 == 3)
+            {
+                tSBtn_ClockWise_L20077_Click(sender, e);
+            }
+            while (IR_sub.biSNormal % 4 != 0)
+            {
+                tSBtn_Anticlockwise_L20078_Click(sender, e);
+            }
         }
         /// <summary>
         /// 温度叠加

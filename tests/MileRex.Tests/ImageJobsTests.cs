@@ -292,20 +292,28 @@ namespace MileRex.Tests
             return null;
         }
 
-        /// <summary>Rotate anticlockwise, then reset: the image is 8 x 6 again with its hottest pixel at (2,1).</summary>
+        /// <summary>
+        /// Rotate anticlockwise, then reset: a 160 x 120 image is so again with its hottest pixel
+        /// at (2,1), in the frame it opened in, and its rectangle is back in its place.
+        /// </summary>
         static string RotateBack(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, out string failure);
+            FormMain fm = Open(dialogs, out string failure, true, StartTests.WriteImage(160, 120));
             if (fm == null)
                 return failure;
             int channel = IrSub(fm).dcl.channel_Id, w = 0, h = 0;
+            var chart = SelectedRectangle(fm);
+            Size frame = IrSub(fm).dcl.imageSize.size_original;
+            Point at = chart.chartParam.pPoint[0];
             Click(fm, "tSBtn_Anticlockwise_L20078", "tSBtn_Anticlockwise_L20078_Click");
             Click(fm, "tSBtn_reduction_L20079", "tSBtn_reduction_L20079_Click");
             FrameWork.FrameWork.GetChannelOriginalSize(channel, ref w, ref h);
             var max = new Data.SpecificPoint();
             FrameWork.FrameWork.GetSpecificPointTemp(channel, 0, 0, ref max);
-            if (w != 8 || h != 6 || max.point != new Point(2, 1))
+            if (w != 160 || h != 120 || max.point != new Point(2, 1))
                 return "after the reset the image is " + w + " x " + h + " with its hottest pixel at " + max.point;
+            if (IrSub(fm).dcl.imageSize.size_original != frame || chart.chartParam.pPoint[0] != at)
+                return "after the reset the frame is " + IrSub(fm).dcl.imageSize.size_original + " with the rectangle at " + chart.chartParam.pPoint[0];
             fm.Close();
             return dialogs.Count > 0 ? "rotating showed a dialog" : null;
         }
