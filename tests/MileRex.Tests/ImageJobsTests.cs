@@ -26,6 +26,13 @@ namespace MileRex.Tests
             var (code, output) = StartTests.Start("Magnifier");
             Assert.True(code == 0, output);
         }
+
+        [Fact]
+        public void TheBoxBesideTheColourScaleShowsOnlyItsColourAfterAPageOverIt()
+        {
+            var (code, output) = StartTests.Start("ScaleBox");
+            Assert.True(code == 0, output);
+        }
     }
 
     /// <summary>
@@ -475,6 +482,32 @@ namespace MileRex.Tests
                 return "the marks don't sit on the hottest and the coldest pixel";
             fm.Close();
             return dialogs.Count > 0 ? "the marks showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Image→Palette opened over the window and closed: on the screen the box beside the colour
+        /// scale shows its own colour only, nothing of what lay over it.
+        /// </summary>
+        static string ScaleBox(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            ChartJobsTests.OnDialog<FormIRSetting>(f => f.Close());
+            Click(fm, "tSpMnu_Img_palette_L0021", "tSpMnu_Img_ImageProcessing_palette_Click");
+            StartTests.Pump(500);
+            Control box = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_PS_fAnalysis.backGroundPanel_scale;
+            var r = box.RectangleToScreen(box.ClientRectangle);
+            using (var b = new Bitmap(r.Width, r.Height))
+            {
+                using (var g = Graphics.FromImage(b))
+                    g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+                int other = Enumerable.Range(0, r.Width * r.Height).Count(i => b.GetPixel(i % r.Width, i / r.Width).ToArgb() != box.BackColor.ToArgb());
+                if (other > 0)
+                    return other + " of the box's " + r.Width * r.Height + " pixels are not its colour " + box.BackColor;
+            }
+            fm.Close();
+            return dialogs.Count > 0 ? "the palette page showed a dialog" : null;
         }
 
         /// <summary>

@@ -278,6 +278,9 @@ namespace MileRex.UserControls.UserC_Channel
 
 		private void backGroundPanel_scale_Paint(object sender, PaintEventArgs e)
 		{
+			// BackGroundPanel erases no background, and the SDK paints this box only once the scale
+			// is bound to it (initEvent), so it is cleared first; else it keeps what lay over it.
+			e.Graphics.Clear(backGroundPanel_scale.BackColor);
 			MileRex.FrameWork.FrameWork.DrawChannel(UC_C_subwin.UC_IR_subwin.dcl.channel_Id);
 		}
 
