@@ -36,7 +36,7 @@ namespace MileRex.Tests
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
-        [Fact] public void UndoTakesBackAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
+        [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
 
@@ -429,9 +429,14 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             var box = (Report.Component.ExRichTextBox)Put(fm, "toolStripBun_reportText_textBox_L0182", "toolStripBun_reportText_textBox_L0182_Click", new Rectangle(350, 20, 250, 60));
             box.Text = "Furnace";
             box.SelectedText = "pasted ";
+            string pasted = box.Text.Trim();
             Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
             if (box.IsDisposed || box.Text.Trim() != "Furnace")
                 return "Undo after the paste leaves the text box " + (box.IsDisposed ? "gone" : "reading \"" + box.Text + "\"");
+            Click(fm, "tSpMnu_Edit_Redo_L0090", "tSpMnu_Edit_Redo_L0090_Click");
+            if (box.Text.Trim() != pasted)
+                return "Redo of the paste leaves the text box reading \"" + box.Text + "\"";
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
             Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
             Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
             var boxes = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_TextBox;

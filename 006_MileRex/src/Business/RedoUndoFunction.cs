@@ -167,7 +167,7 @@ namespace MileRex.Business
                 case "add TextBoxInfo":
                     {
                         // Text content is restored by writing the stored RTF back into the box
-                        // found by sn.
+                        // found by sn; the RTF it replaces is stored for the redo.
                         opeateTextBoxInfo(sender, Edit.Add);
                         break;
                     }
@@ -795,7 +795,10 @@ namespace MileRex.Business
             {
                 return;
             }
+            // The command keeps the text it replaces, so the other direction writes that back.
+            string rtf = exRichTextBox.Rtf;
             exRichTextBox.Rtf = dataRichTextBoxConfig.rtf;
+            dataRichTextBoxConfig.rtf = rtf;
         }
 
         /// <summary>
