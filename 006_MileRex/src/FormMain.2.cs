@@ -506,6 +506,11 @@ namespace MileRex
                 dfm.curObject.com_reportPanel.undoRedoManager_R = redoUndoFun.initRedoUndoManager(dfm.curObject.com_reportPanel.undoRedoManager_R);
 
             }
+            else
+            {
+                // The wizard records nothing: leaving it, undo and redo take the current mode's manager.
+                redoUndoFun.changeUndoRedoManager(dfm.m_systemMode);
+            }
 
             // 初始化UC_Vizard
             initCompomentVizard();

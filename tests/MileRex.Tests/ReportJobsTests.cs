@@ -37,6 +37,7 @@ namespace MileRex.Tests
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
+        [Fact] public void UndoOnTheStartPageTakesBackAnOpenedImage() => Check(nameof(UndoStartPage));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
 
@@ -447,6 +448,23 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 return "Redo does not bring back the text box";
             if (dialogs.Count > 0)
                 return "undo and redo showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        static string UndoStartPage(List<string> dialogs)
+        {
+            // The advanced layout reached from the wizard works on the wizard's report page.
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.openInterfaceFun.openSystemChannelFils(new[] { StartTests.WriteImage() });
+            StartTests.Pump(1000);
+            var images = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            if (images.Count(f => !f.IsDisposed) != 0)
+                return "Undo leaves the image on the start page";
             fm.Close();
             return null;
         }
