@@ -38,6 +38,7 @@ namespace MileRex.Tests
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void UndoOnTheStartPageTakesBackAnOpenedImage() => Check(nameof(UndoStartPage));
+        [Fact] public void UndoTakesBackAFilledTableAndTheProgramGoesOn() => Check(nameof(UndoFilledTable));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
 
@@ -465,6 +466,35 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
             if (images.Count(f => !f.IsDisposed) != 0)
                 return "Undo leaves the image on the start page";
+            fm.Close();
+            return null;
+        }
+
+        static string UndoFilledTable(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            var data = new Report.FormData(grid, GridViewType.Free);
+            data.Show();
+            StartTests.Pump(300);
+            data.UC_chartInfo.listView_resultDisplay.FocusedItem = data.UC_chartInfo.listView_resultDisplay.Items[0];
+            typeof(Report.FormData).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(data, new object[] { data.button_save_L0405, EventArgs.Empty });
+            StartTests.Pump(300);
+            if (grid[1, 0].Value == null)
+                return "the table holds no value";
+            // A click on the current cell opens it for typing.
+            Point at = grid.GetCellDisplayRectangle(0, 0, false).Location + new Size(5, 5);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            if (fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_gridView.Count != 0)
+                return "Undo leaves the table on the page";
+            if (dialogs.Count > 0)
+                return "undoing the table showed a dialog";
             fm.Close();
             return null;
         }

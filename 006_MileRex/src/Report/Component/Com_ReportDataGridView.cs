@@ -1361,12 +1361,11 @@ namespace MileRex.Report.Component
             this.fontSetEvent(false);
             this.fm.convertTemp.EventConvertSystemTempStander -= aFunction_convertTempEvent;
             ControlMover.DisposeMoveInParent(this, this.UC_Drag_Drop_obj, this.com_reportPanel, Direction.Any);
-            // The template font and the cell font are disposed here, so neither may be used after
-            // the grid is removed.
+            // The template font is disposed here; the cell font stays with the grid, which Mono
+            // still lays out and paints after it is taken off its page.
             this.dataGridView.gridViewConfig.defaultCellStyle.Dispose();
             this.dataGridView.gridViewConfig = null;
             this.dataGridView = null;
-            this.DefaultCellStyle.Font.Dispose();
             this.contextMenuStrip_GridView.Dispose();
             this.Controls.Clear();
         }
