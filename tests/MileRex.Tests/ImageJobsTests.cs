@@ -54,6 +54,7 @@ namespace MileRex.Tests
         }
 
         [Fact] public void ARectangleDrawnOnTheImageShowsTheTemperaturesUnderItAndIsDeleted() => Run(nameof(Rectangle));
+        [Fact] public void TheLineAndAreaListsShowTheShapesPointsInTheirColumns() => Run(nameof(Positions));
         [Fact] public void ThePaletteChosenInTheWizardsPaletteBoxIsTheChannels() => Run(nameof(Palette));
         [Fact] public void SwitchingToFahrenheitShowsTheTemperaturesInFahrenheit() => Run(nameof(Fahrenheit));
         [Fact] public void The3DViewOpensWithTheImagesTerrain() => Run(nameof(Terrain));
@@ -192,6 +193,33 @@ namespace MileRex.Tests
                 return "drawing showed a dialog";
             fm.Close();
             return null;
+        }
+
+        /// <summary>
+        /// A line (1,4)-(6,4) and a rectangle (1,0)-(3,2) drawn with the toolbar's tools: their rows
+        /// in the line and area lists show X1, Y1, X2, Y2 in the position columns.
+        /// </summary>
+        static string Positions(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            foreach (var (tool, x1, y1, x2, y2) in new[] { ("line_L0138", 1, 4, 6, 4), ("Rectangle_L0139", 1, 0, 3, 2) })
+            {
+                Click(fm, "toolStripBtn_drawing_" + tool, "toolStripBtn_drawing_" + tool + "_Click");
+                // A quick drag: the channel's messages on the new shape come after its row is made.
+                foreach (var (on, p) in new[] { ("OnMouseDown", Pixel(panel, x1, y1)), ("OnMouseMove", Pixel(panel, x2, y2)), ("OnMouseUp", Pixel(panel, x2, y2)) })
+                    typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+                StartTests.Pump(300);
+            }
+            string line = string.Join(" ", fm.com_listView[2].Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(10).Take(4).Select(i => i.Text));
+            string area = string.Join(" ", fm.com_listView[3].Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(10).Take(4).Select(i => i.Text));
+            Console.WriteLine("line " + line + ", area " + area);
+            if (line != "1 4 6 4" || area != "1 0 3 2")
+                return "the positions read line " + line + ", area " + area;
+            fm.Close();
+            return dialogs.Count > 0 ? "drawing showed a dialog" : null;
         }
 
         /// <summary>Wizard layout: the other palette in the palette box is the channel's palette.</summary>

@@ -430,10 +430,10 @@ namespace MileRex.Business
                                         {
                                             break;
                                         }
-                                        li.SubItems[10].Text = ci.chartParam.pPoint[0].Y.ToString();
-                                        li.SubItems[11].Text = ci.chartParam.pPoint[1].X.ToString();
-                                        li.SubItems[12].Text = ci.chartParam.pPoint[1].Y.ToString();
-                                        li.SubItems[13].Text = ci.chartParam.pPoint[0].X.ToString();
+                                        li.SubItems[10].Text = ci.chartParam.pPoint[0].X.ToString();
+                                        li.SubItems[11].Text = ci.chartParam.pPoint[0].Y.ToString();
+                                        li.SubItems[12].Text = ci.chartParam.pPoint[1].X.ToString();
+                                        li.SubItems[13].Text = ci.chartParam.pPoint[1].Y.ToString();
                                         break;
                                     case 3://Char-Circle and Rectangle and Polygon
                                         switch (ci.chart_id)
@@ -451,10 +451,10 @@ namespace MileRex.Business
                                                 li.SubItems[14].Text = cycleData[0];
                                                 break;
                                             case Graphic.Rectangle:
-                                                li.SubItems[10].Text = ci.chartParam.pPoint[0].Y.ToString();
-                                                li.SubItems[11].Text = ci.chartParam.pPoint[1].X.ToString();
-                                                li.SubItems[12].Text = ci.chartParam.pPoint[1].Y.ToString();
-                                                li.SubItems[13].Text = ci.chartParam.pPoint[0].X.ToString();
+                                                li.SubItems[10].Text = ci.chartParam.pPoint[0].X.ToString();
+                                                li.SubItems[11].Text = ci.chartParam.pPoint[0].Y.ToString();
+                                                li.SubItems[12].Text = ci.chartParam.pPoint[1].X.ToString();
+                                                li.SubItems[13].Text = ci.chartParam.pPoint[1].Y.ToString();
                                                 break;
                                             default://Polygon
                                                 li.SubItems[10].Text = "";
