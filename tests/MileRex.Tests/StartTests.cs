@@ -77,6 +77,13 @@ namespace MileRex.Tests
         }
 
         [Fact]
+        public void AfterViewReportIsSwitchedOffTheNextStartShowsTheWizardAndTheAdvancedLayout()
+        {
+            var (code, output) = Start(nameof(ReportPageHidden));
+            Assert.True(code == 0, output);
+        }
+
+        [Fact]
         public void AFileGivenAtStartOpensWithTheTemperaturesItHolds()
         {
             var (code, output) = Start(nameof(OpenFile));
@@ -207,6 +214,32 @@ namespace MileRex.Tests
             if (panels.Count == 0)
                 return "no panel is shown";
             Console.WriteLine("menu items " + fm.mainMenu.Items.Count + ", toolbars " + toolbars.Count + ", panels " + panels.Count);
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// View→报告 switched off in the advanced layout and the window closed (which saves the
+        /// settings): the next start opens the wizard with its report page and goes to the
+        /// advanced layout.
+        /// </summary>
+        static string ReportPageHidden(List<string> dialogs)
+        {
+            FormMain fm = StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.tSMnu_View_BatchReport_L0102.PerformClick();
+            fm.Close();
+            fm = StartBehindTheGate(new string[0], dialogs, out failure);
+            if (fm == null)
+                return "after View→报告 was switched off: " + failure;
+            if (fm.dfm.curObject.com_reportPanel == null)
+                return "the wizard has no report page";
+            fm.setMainInterface(ApplicationMode.Advanced);
+            Pump(500);
+            if (dialogs.Count > 0)
+                return "the advanced layout showed a dialog";
             fm.Close();
             return null;
         }

@@ -1505,7 +1505,6 @@ namespace MileRex.Business
         public void setReportMenuItemState()
         {
             SetSidebarTool(fm.tSMnu_View_BatchReport_L0102, P_Position.Left);
-            Properties.Settings.Default.show_BatchReport = fm.tSMnu_View_BatchReport_L0102.CheckState;
         }
 
         /// <summary>

@@ -94,7 +94,6 @@ namespace MileRex.UserControls.FileExplorer
 
             // Pages the user closed last time stay closed.
             showPage(tp_FileExplorer, Properties.Settings.Default.show_FileExplorer);
-            showPage(tp_BatchReport, Properties.Settings.Default.show_BatchReport);
             showPage(tp_FileEdit, Properties.Settings.Default.show_editExplorer);
             showPage(tp_FileConvert, Properties.Settings.Default.show_ConvertExplorer);
 
