@@ -24,6 +24,7 @@ namespace MileRex.Tests
         [Fact] public void TheMeasurementDistanceShowsInFeet() => Check(nameof(Feet));
         [Fact] public void EnglishRelabelsMenusToolbarsAndMessages() => Check(nameof(English));
         [Fact] public void TheWizardsPrintPreviewShowsTheImageInTheShippedTemplate() => Check(nameof(WizardPreview));
+        [Fact] public void TheWizardsOpenBoxOpensTheImageOfAFolderChosenAgain() => Check(nameof(WizardFolder));
         [Fact] public void FullScreenCoversTheScreenAndGivesThePictureBack() => Check(nameof(FullScreen));
 
         // ===== The child process =====
@@ -153,6 +154,39 @@ namespace MileRex.Tests
                 return "the report page shows " + (shown ?? page.list_fAnalysis.Count + " images");
             fm.Close();
             return null;
+        }
+
+        /// <summary>
+        /// The wizard's open box: a folder chosen with "...", its image opened with a double-click,
+        /// then a second folder chosen and its image opened: that one shows with its temperatures.
+        /// </summary>
+        static string WizardFolder(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var view = fm.UC_Vizard.userC_Container_FileView.UC_FileView_Analysis;
+            string image = null;
+            foreach (string folder in new[] { "first", "second" })
+            {
+                image = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(folder).FullName, folder + ".sat");
+                System.IO.File.Copy(StartTests.WriteImage(), image);
+                ChartJobsTests.OnDialog<Form>(d => { ((FolderBrowserDialog)Member(d, "owner")).SelectedPath = System.IO.Path.GetDirectoryName(image); d.DialogResult = DialogResult.OK; });
+                FileJobsTests.Handler(view, "button_openFolder_Click", view, EventArgs.Empty);
+                StartTests.Pump(1000);
+                view.listView_file.Items[0].Selected = true;
+                FileJobsTests.Handler(view.fOpenFile.UC_listView_files, "listView_files_DoubleClick", view.listView_file);
+            }
+            var shown = fm.UC_Vizard.fAnalysis;
+            if (fm.aFunction.checkfAnalysisIsDispose(shown) || shown.UC_C_subwin.UC_IR_subwin.dcl.fileFullName != image)
+                return "the wizard does not show " + image;
+            float min = 0, max = 0, avg = 0;
+            FrameWork.FrameWork.GetTempStatistics(shown.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, 0, ref min, ref max, ref avg);
+            Console.WriteLine("min " + min + ", max " + max);
+            if (Math.Abs(max - 36.5f) > 0.01f || Math.Abs(min - 12.25f) > 0.01f)
+                return "the second image shows max " + max + ", min " + min;
+            fm.Close();
+            return dialogs.Count > 0 ? "the open box showed " + string.Join("; ", dialogs) : null;
         }
 
         /// <summary>

@@ -239,7 +239,7 @@ namespace MileRex.Business
             UserC_Drag_Drop_Object dragDrop = controlParent as UserC_Drag_Drop_Object;
             if (dragDrop != null)
             {
-                return dragDrop.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis.FindAll(f => !checkfAnalysisIsDispose(f));
+                return dragDrop.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
             }
             return getfAnalysisList();
         }
