@@ -212,7 +212,22 @@ namespace MileRex.Tests
             if (!File.Exists(saved))
                 return "no workspace was written to " + saved;
             Handler(fm, "tspBtn_file_closeAll_Click", fm.tspBtn_file_closeAll_L0134);
-            Drop(fm, saved);
+            // File→Open's window (there modal) lists it among all the files of its folder and
+            // opens it.
+            var open = new FormOpenFile(fm, OpenfileState.All);
+            open.Show(fm);
+            StartTests.Pump(1500);
+            var types = (ComboBox)Field(open.UC_open_files, "comboBox_fileType_L0700");
+            types.SelectedItem = types.Items.Cast<Business.ListItemFilter>().First(i => i.fileFilter == OpenFileFilter.MELVIRIX_SAR_JPG_BMP_IRT_IRW_IRTX_IRWX);
+            open.UC_open_title.com_TextBox_Dic.Text = Environment.CurrentDirectory;
+            Handler(open.UC_open_title, "com_TextBox_Dic_KeyDown", open.UC_open_title.com_TextBox_Dic, new KeyEventArgs(Keys.Return));
+            Listed(fm);
+            var item = open.UC_listView_files.listView_files.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Tag as string == saved);
+            if (item == null)
+                return "the open window does not list " + saved;
+            item.Selected = true;
+            Handler(open.UC_open_files, "button_open_Click", Field(open.UC_open_files, "button_open_L0125"));
+            open.Close();
             StartTests.Pump(1000);
             var t = Temperatures(fm);
             fm.Close();
@@ -453,6 +468,16 @@ namespace MileRex.Tests
             return Same(t, ImageTemperatures) ? null : "the found file opens with " + Text(t) + ", not " + Text(ImageTemperatures);
         }
 
+        /// <summary>Waits until each folder selected on the way is listed in turn, from a thread of its own.</summary>
+        static void Listed(FormMain fm)
+        {
+            for (int i = 0, quiet = 0; i < 100 && quiet < 5; i++)
+            {
+                StartTests.Pump(200);
+                quiet = fm.operateTree.BindStyle == Business.BindThumbnailStyle.None ? quiet + 1 : 0;
+            }
+        }
+
         static string FileJobsTypedFolder(List<string> dialogs)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "typed")).FullName;
@@ -467,12 +492,7 @@ namespace MileRex.Tests
             var box = open.UC_open_title.com_TextBox_Dic;
             box.Text = folder;
             Handler(open.UC_open_title, "com_TextBox_Dic_KeyDown", box, new KeyEventArgs(Keys.Return));
-            // Each folder selected on the way is listed in turn, from a thread of its own.
-            for (int i = 0, quiet = 0; i < 100 && quiet < 5; i++)
-            {
-                StartTests.Pump(200);
-                quiet = fm.operateTree.BindStyle == Business.BindThumbnailStyle.None ? quiet + 1 : 0;
-            }
+            Listed(fm);
             var listed = open.UC_listView_files.listView_files.Items.Cast<ListViewItem>().Select(i => i.Tag as string).ToList();
             string node = open.UC_tree_dir.treeView_Directory.SelectedNode?.FullPath;
             open.Close();

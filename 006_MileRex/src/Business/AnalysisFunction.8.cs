@@ -488,7 +488,16 @@ namespace MileRex.Business
             }
             dfmConfig.irCount = page.dic_templateIrData.Count;
             dfmConfig.FileTypeName = FileType.IRW.ToString();
-            new OperateFile().saveTemplateV3(fileName, new string[0], dfmConfig);
+            // A picture goes with it, as with a template, for the file lists: the current window's
+            // image, or a blank one as the lists give an unreadable template.
+            FormAnalysis shown = checkfAnalysisIsDispose(fm.dfm.curObject.fAnalysis) ? null : fm.dfm.curObject.fAnalysis;
+            string picture = Path.Combine(fm.fileIoOperate.checkTempDir(), Path.GetFileNameWithoutExtension(fileName) + ".png");
+            using (Bitmap bitmap = shown == null ? new Bitmap(120, 90) : fm.proFunction.getChannelBitmap(shown.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, Size.Empty, false, ""))
+            {
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            new OperateFile().saveTemplateV3(fileName, new[] { picture }, dfmConfig);
+            File.Delete(picture);
             fm.dfm.irw_Path = fileName;
             fm.openInterfaceFun.SetRecentlyFiles(fileName);
         }
