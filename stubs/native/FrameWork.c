@@ -1843,7 +1843,7 @@ EXPORT int SARChannelSaveAs(int id, const wchar16 *path, int type, int first, in
 {
     CH(id);
     if (!has_ir(c)) RET(-1);
-    first = clampi(first - 1, 0, c->f.frames - 1); last = clampi(last - 1, first, c->f.frames - 1);  /* frames 1..n */
+    first = clampi(first, 0, c->f.frames - 1); last = clampi(last, first, c->f.frames - 1);
     int r = save_channel(c, path, type < 3 ? 3 : type, first, last);
     post_all(c, MSG_SAR_SAVE_END, 0, 0);
     RET(r);

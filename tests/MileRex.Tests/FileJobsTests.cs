@@ -26,6 +26,9 @@ namespace MileRex.Tests
         public void SaveAsSatWritesAFileThatOpensWithTheSameTemperatures() => Run(nameof(FileJobsSaveAsSat));
 
         [Fact]
+        public void SaveAsSarWritesEveryFrameOfTheSequence() => Run(nameof(FileJobsSaveAsSar));
+
+        [Fact]
         public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperatures() => Run(nameof(FileJobsSaveIrw));
 
         [Fact]
@@ -195,6 +198,19 @@ namespace MileRex.Tests
             var t = Temperatures(fm);
             fm.Close();
             return Same(t, ImageTemperatures) ? null : "the saved file opens with " + Text(t) + ", not " + Text(ImageTemperatures);
+        }
+
+        static string FileJobsSaveAsSar(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new[] { WriteSequence() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            string saved = Path.Combine(Environment.CurrentDirectory, "saved.sar");
+            OnSaveAs(saved);
+            Handler(fm, "tSpMnu_File_SaveAs_SAR_Click", fm.tSpMnu_File_SaveAs_SAR_L00010);
+            int frames = File.Exists(saved) ? FrameWork.FrameWork.GetFileFrameCount(saved) : 0;
+            fm.Close();
+            return frames == 5 ? null : "the saved sequence holds " + frames + " frames, not the file's 5";
         }
 
         static string FileJobsSaveIrw(List<string> dialogs)
