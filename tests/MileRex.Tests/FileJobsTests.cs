@@ -44,6 +44,9 @@ namespace MileRex.Tests
         public void EveryThumbnailListAfterTheFirstShowsItsFilesToo() => Run(nameof(FileJobsThumbnails));
 
         [Fact]
+        public void SubtractionAndAdditionAreOfferedWithTwoImagesAndAddThem() => Run(nameof(FileJobsSubtraction));
+
+        [Fact]
         public void AVisibleImageOpensInItsWindowAndSavesAsCcd() => Run(nameof(FileJobsVisibleImage));
 
         [Fact]
@@ -76,7 +79,7 @@ namespace MileRex.Tests
         static FormMain StartWithFeatures(string[] files, List<string> dialogs, out string failure)
         {
             StubRegisterEdition(5);
-            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_REC", "fm_file_saveAsSAT", "fm_file_saveAsCCD", "fm_file_saveIRW", "fm_file_snape", "fm_View_fileSearch" }
+            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_REC", "fm_file_saveAsSAT", "fm_file_saveAsCCD", "fm_file_saveIRW", "fm_file_snape", "fm_View_fileSearch", "TempSubtract" }
                 .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":0,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]");
             var fm = new FormMain(new string[0]);
             failure = !fm.proFunction.checkCDkey() ? "the licence gate refused a registered edition" : dialogs.Count > 0 ? "the start showed a dialog" : null;
@@ -382,6 +385,25 @@ namespace MileRex.Tests
             subtract.Close();
             fm.Close();
             return dialogs.Count > 0 ? "the lists showed a dialog" : null;
+        }
+
+        static string FileJobsSubtraction(List<string> dialogs)
+        {
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            File.Copy(one, two);
+            FormMain fm = StartWithFeatures(new[] { one, two }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (!fm.tSpMnu_Image_ImgSubtraction_L0032.Enabled || !fm.toolStripButton_ImgSubtraction_L0913.Enabled || !fm.toolStripButton_TempAddition_L20080.Enabled)
+                return "Image→Subtraction and the temperature addition are not offered with two images open";
+            // The window of toolStripButton_TempAddition_L20080_Click (there modal), set to add.
+            var add = new FormTempSubtract(fm);
+            add.UC_Image_TempSubtract.setIsTempAdd(true);
+            Handler(add, "button_ok_L0405_Click", Field(add, "button_ok_L0405"));
+            var t = Temperatures(fm);
+            fm.Close();
+            var sum = ImageTemperatures.Select(v => 2 * v).ToArray();
+            return Same(t, sum) ? null : "the addition shows " + Text(t) + ", not " + Text(sum);
         }
 
         static string FileJobsVisibleImage(List<string> dialogs)

@@ -105,14 +105,15 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The analysis windows of the analysis area that show a plain IR channel (no fusion).
+        /// The analysis windows of the analysis area that show a plain IR image, those of
+        /// list_fAnalysis_S_AD_IR (no fusion).
         /// </summary>
         public List<FormAnalysis> getfAnalysisList1()
         {
             List<FormAnalysis> list = new List<FormAnalysis>();
             foreach (FormAnalysis fAnalysis in getfAnalysisList())
             {
-                if (!fm.dfm.manageObjList.list_fAnalysis_S_AD_IR.Contains(fAnalysis))
+                if (fm.dfm.manageObjList.list_fAnalysis_S_AD_IR.Contains(fAnalysis))
                 {
                     list.Add(fAnalysis);
                 }
