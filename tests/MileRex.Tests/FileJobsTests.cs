@@ -255,19 +255,26 @@ namespace MileRex.Tests
 
         static string FileJobsClose(List<string> dialogs)
         {
-            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat"), three = Path.Combine(Environment.CurrentDirectory, "three.sat");
             File.Copy(one, two);
+            File.Copy(one, three);
             FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
-            Drop(fm, one, two);
+            Drop(fm, one, two, three);
             var opened = fm.aFunction.getfAnalysisList();
             var current = fm.dfm.curObject.fAnalysis;
-            if (opened.Count != 2 || !opened.Contains(current))
-                return "two dropped files opened " + opened.Count + " windows";
+            if (opened.Count != 3 || !opened.Contains(current))
+                return "three dropped files opened " + opened.Count + " windows";
             Handler(fm, "tspBtn_file_closeIR_Click", fm.tspBtn_file_closeIR_L0133);
-            if (!current.IsDisposed || fm.aFunction.getfAnalysisList().Count != 1)
-                return "close window left " + fm.aFunction.getfAnalysisList().Count + " windows, not the one that was not current";
+            var next = fm.dfm.curObject.fAnalysis;
+            if (!current.IsDisposed || fm.aFunction.getfAnalysisList().Count != 2)
+                return "close window left " + fm.aFunction.getfAnalysisList().Count + " windows, not the two that were not current";
+            if (fm.aFunction.checkfAnalysisIsDispose(next) || !fm.toolStripBtn_drawing_point_L0137.Enabled)
+                return "after close window no other window is current with its tools on";
+            Handler(fm, "tspBtn_file_closeIR_Click", fm.tspBtn_file_closeIR_L0133);
+            if (!next.IsDisposed || fm.aFunction.getfAnalysisList().Count != 1)
+                return "a second close window did not close the window made current";
             Handler(fm, "tspBtn_file_closeAll_Click", fm.tspBtn_file_closeAll_L0134);
             if (fm.aFunction.getfAnalysisList().Count > 0 || opened.Any(f => !f.IsDisposed))
                 return "close all left analysis windows open";

@@ -598,6 +598,9 @@ namespace MileRex.Business
                 }
                 closeAllTemplate(true);
             }
+            // Under Mono a window released without Close is not followed by the next one's
+            // Activated: the window left on top is made current as Windows does.
+            fm.ActiveMdiChild?.Activate();
             fm.proFunction.initUndoRedoValidate(true);
             SetFormToolStipButton_FocusIR();
         }
