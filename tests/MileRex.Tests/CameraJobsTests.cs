@@ -31,6 +31,9 @@ namespace MileRex.Tests
         public void MonitorNetShowsTheCamerasPictureInAnAnalysisWindow() => Run(nameof(CameraNet));
 
         [Fact]
+        public void MonitorUsbAndNetAreOfferedWithoutAWindowOutsideReportMode() => Run(nameof(CameraMenus));
+
+        [Fact]
         public void RecordSettingsThenRecordAndStopWriteASequenceThatOpensAgain() => Run(nameof(CameraRecord));
 
         [Fact]
@@ -160,6 +163,19 @@ namespace MileRex.Tests
         {
             FormMain fm = ConnectUsb(dialogs, out string failure);
             return fm == null ? failure : LiveCamera(Temperatures(fm));
+        }
+
+        static string CameraMenus(List<string> dialogs)
+        {
+            FormMain fm = StartWithCamera(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            bool analysis = fm.tSpMnu_Monitor_USB_L0106.Enabled && fm.tSpMnu_Monitor_NET_L0107.Enabled;
+            fm.UC_tab_left.tabControl_left.SelectedTab = fm.UC_tab_left.tp_BatchReport;
+            StartTests.Pump(500);
+            bool report = fm.tSpMnu_Monitor_USB_L0106.Enabled || fm.tSpMnu_Monitor_NET_L0107.Enabled;
+            fm.Close();
+            return !analysis ? "Monitor→USB and NET are off without a window" : report ? "Monitor→USB and NET are on in report mode" : null;
         }
 
         static string CameraNet(List<string> dialogs) => Ended(Net, dialogs);

@@ -421,6 +421,8 @@ namespace MileRex.Tests
             var visible = fm.dfm.curObject.fVisualImage;
             if (visible == null || visible.IsDisposed || visible.UC_C_subwin.UC_CCD_subwin.FindForm() != visible)
                 return "the picture opened no window that holds it";
+            if (!fm.tSpMnu_File_SaveAs_CCD_L0009.Enabled)
+                return "File→Save as CCD is not offered with the picture's window current";
             string saved = Path.Combine(Environment.CurrentDirectory, "saved.bmp");
             var okShown = OnSaveAs(saved);
             Handler(fm, "tSpMnu_File_SaveAs_CCD_Click", fm.tSpMnu_File_SaveAs_CCD_L0009);

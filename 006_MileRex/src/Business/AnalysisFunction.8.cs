@@ -1521,14 +1521,18 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The toolbars and menu items follow the current analysis window: the state of its
-        /// channel enables what its source allows; without a window they are off.
+        /// The toolbars and menu items follow the current window: the state of its channel
+        /// (a visible image's when that window is the active one, else the current analysis
+        /// window's) enables what its source allows; without a window they are off but the
+        /// monitor connections, outside report mode.
         /// </summary>
         public void SetFormToolStipButton_FocusIR()
         {
             FormAnalysis fAnalysis = fm.dfm.curObject.fAnalysis;
+            FormVisualImage fVisualImage = fm.ActiveMdiChild as FormVisualImage;
             bool hasIR = !checkfAnalysisIsDispose(fAnalysis);
-            Factory_ChannelState channelState = (hasIR ? Factory_ChannelState.getChannelState(fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channelMode) : null)
+            Factory_ChannelState channelState = (fVisualImage != null ? Factory_ChannelState.getChannelState(fVisualImage.channelMode) : null)
+                ?? (hasIR ? Factory_ChannelState.getChannelState(fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channelMode) : null)
                 ?? new Factory_ChannelState();
             channelState.fm = fm;
             channelState.fAnalysis = fAnalysis;
@@ -1537,6 +1541,7 @@ namespace MileRex.Business
             {
                 channelState.setToolButtonState(hasIR);
                 channelState.setMenuToolButtonState(hasIR);
+                fm.tSpMnu_Monitor_USB_L0106.Enabled = fm.tSpMnu_Monitor_NET_L0107.Enabled = fm.dfm.m_systemMode != SystemMode.Report;
             }
         }
 

@@ -86,6 +86,8 @@ namespace MileRex.Business
                     return new ChannelState_S_AD_MergeCCD_From_IDE_S();
                 case ChannelMode.S_AD_MergeIR_From_IDE_S:
                     return new ChannelState_S_AD_MergeIR_From_IDE_S();
+                case ChannelMode.S_CCD_From_IDE:
+                    return new ChannelState_S_CCD_From_IDE();
                 default:
                     return null;
             }

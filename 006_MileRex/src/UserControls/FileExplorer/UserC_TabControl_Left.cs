@@ -190,6 +190,8 @@ namespace MileRex.UserControls.FileExplorer
             fm.redoUndoFun.changeUndoRedoManager(systemMode);
             fm.toolStrip_reportControl.Visible = systemMode == SystemMode.Report;
             fm.toolStrip_font.Visible = systemMode == SystemMode.Report;
+            // The menus and toolbars follow the mode (report mode turns off what it can't do).
+            fm.aFunction.SetFormToolStipButton_FocusIR();
         }
 
         /// <summary>
