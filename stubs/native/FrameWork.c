@@ -2223,6 +2223,7 @@ static int combine(int a, int b, int out, int sign)
     free(t);
     memset(&o->tp, 0, sizeof o->tp); o->tp.emissivity = 1;
     o->cur = 0; o->temp_valid = 0;
+    post_all(o, MSG_TEMP_CHANGED, out, 0);
     request_draw(o, 0.04);
     RET(0);
 }
