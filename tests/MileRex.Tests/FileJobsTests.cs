@@ -408,9 +408,15 @@ namespace MileRex.Tests
             add.UC_Image_TempSubtract.setIsTempAdd(true);
             Handler(add, "button_ok_L0405_Click", Field(add, "button_ok_L0405"));
             var t = Temperatures(fm);
-            fm.Close();
             var sum = ImageTemperatures.Select(v => 2 * v).ToArray();
-            return Same(t, sum) ? null : "the addition shows " + Text(t) + ", not " + Text(sum);
+            if (!Same(t, sum))
+                return "the addition shows " + Text(t) + ", not " + Text(sum);
+            // The result window's row in the images list and its scale show the sum, not the image it was copied from.
+            var result = fm.dfm.curObject.fAnalysis;
+            var row = fm.com_listView[0].Items[fm.opeateListView.getItemsInfo(result, fm.com_listView, Business.ItemDataType.FormStartIndex)[0]];
+            string max = fm.opeateListView.getTempShowStr(t[1]), shown = row.SubItems[1].Text + " / " + result.UC_C_subwin.UC_PS_fAnalysis.label_max_temp.Text;
+            fm.Close();
+            return shown == max + " / " + max ? null : "the result window's row / scale show " + shown + ", not " + max;
         }
 
         static string FileJobsVisibleImage(List<string> dialogs)

@@ -329,6 +329,9 @@ namespace MileRex.UserControls
                         {
                             UC_IR_subwin_subsctract = TempSubtract(UC_IR_subwin_A, UC_IR_subwin_B);
                         }
+                        // The scale, read when the window opened as a copy of the first image,
+                        // shows the result's temperatures.
+                        fm.proFunction.updataScaleMaxMinTemp(UC_IR_subwin_subsctract.fAnalysis);
                     }
                     break;
 
