@@ -34,6 +34,7 @@ namespace MileRex.Tests
 
         // Report pages: table data, text boxes, pictures
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
+        [Fact] public void ABatchPutsEachFilesValuesInTheTableOfItsPage() => Check(nameof(BatchTable));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
@@ -336,6 +337,42 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 return "the table comes back from the IRT holding " + (grids.Count == 1 ? table(grids[0]) : grids.Count + " tables");
             if (dialogs.Count > 0)
                 return "the table data showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The page's table holds the image's highest temperature; a batch of the image and a
+        /// hotter copy, as UserC_Batch_Report.saveReport opens the template for the files checked
+        /// in the batch list, gives each page its own file's value.
+        /// </summary>
+        static string BatchTable(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            grid.CurrentCell = grid[0, 0];
+            var data = new Report.FormData(grid, GridViewType.Free);
+            data.Show();
+            StartTests.Pump(300);
+            data.UC_chartInfo.listView_resultDisplay.FocusedItem = data.UC_chartInfo.listView_resultDisplay.Items.Cast<ListViewItem>().First(i => (string)i.Tag == "maxTemp");
+            typeof(Report.FormData).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(data, new object[] { data.button_save_L0405, EventArgs.Empty });
+            string image = Path.Combine(Environment.CurrentDirectory, "image.sat"), hot = Path.Combine(Environment.CurrentDirectory, "hot.sat");
+            byte[] bytes = File.ReadAllBytes(image);
+            BitConverter.GetBytes((ushort)10000).CopyTo(bytes, 128 + 8 + (1 * 8 + 2) * 2);   // the 36.5 °C pixel at 50 °C
+            File.WriteAllBytes(hot, bytes);
+            var list = fm.UC_tab_left.UC_batchReport_explorer.fOpen.UC_listView_files.listView_files;
+            foreach (string file in new[] { image, hot })
+                list.Items.Add(new ListViewItem(Path.GetFileName(file)) { Tag = file, Checked = true });
+            fm.openTemplateFile.openTemplate(fm.UC_tab_right.UC_batchReport.initBatchReportData());
+            StartTests.Pump(500);
+            string values = string.Join(" | ", fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel.Select(p => p.dataTemplatePage.manageObjList.list_gridView[0][1, 0].Value));
+            Console.WriteLine("the pages' tables hold " + values);
+            if (values != "36.5 °C | 50.0 °C")
+                return "the pages' tables hold " + values;
+            if (dialogs.Count > 0)
+                return "the batch showed a dialog";
             fm.Close();
             return null;
         }

@@ -181,9 +181,18 @@ namespace MileRex.Business
             return fAnalysis ?? getfAnalysisBySn(sn, SystemMode.Report);
         }
 
+        /// <summary>
+        /// In report mode the current page's window comes first: a template opened for several
+        /// files gives the window of each page the template's sn.
+        /// </summary>
         public FormAnalysis getfAnalysisBySn(string sn, SystemMode systemMode)
         {
-            return getfAnalysisList(systemMode).FirstOrDefault(f => !checkfAnalysisIsDispose(f) && f.UC_C_subwin.UC_IR_subwin.dcl.formSn == sn);
+            List<FormAnalysis> list = getfAnalysisList(systemMode);
+            if (systemMode == SystemMode.Report && fm.dfm.curObject.com_reportPanel != null)
+            {
+                list.InsertRange(0, fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis);
+            }
+            return list.FirstOrDefault(f => !checkfAnalysisIsDispose(f) && f.UC_C_subwin.UC_IR_subwin.dcl.formSn == sn);
         }
 
         /// <summary>
