@@ -494,8 +494,10 @@ namespace Microsoft.Office.Interop.Word
             Top += increment;
         }
 
+        /// <summary>A text box or label takes the selection into its text, where what is put in next goes.</summary>
         public void Select(ref object replace)
         {
+            if (TextFrame != null) TextFrame.TextRange.Select();
         }
 
         public void ZOrder(Core.MsoZOrderCmd command)

@@ -157,10 +157,14 @@ namespace MileRex.Tests
 
         static string ReportDoc(List<string> dialogs)
         {
+            Setup(WordSetup);
             FormMain fm = Moved(dialogs, out string failure);
             if (fm == null)
                 return failure;
-            fm.dfm.flag_InstallOffice = true;   // the registry probe finds Word on a machine that has it
+            var box = (Report.Component.ExRichTextBox)Put(fm, "toolStripBun_reportText_textBox_L0182", "toolStripBun_reportText_textBox_L0182_Click", new Rectangle(350, 20, 250, 60));
+            box.Text = "Furnace inspection";
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            grid[1, 0].Value = "36.5 °C";
             string file = Path.Combine(Environment.CurrentDirectory, "report.doc");
             fm.exportReport.creatReport(file);
             StartTests.Pump(500);
@@ -172,6 +176,9 @@ namespace MileRex.Tests
             // The page's document is copied to the file: the page's image is a picture held in it.
             if (Pictures(doc).Length != 1)
                 return "the DOC holds no picture of the image: " + doc;
+            // The table goes in a label of its own, after the text box and its text.
+            if (!Regex.IsMatch(doc, @"\[text box[^\n]*\n\s*Furnace inspection\n\[label[^\n]*\n\s*\|[^\n]*36\.5 °C"))
+                return "the DOC's table is not in a label of its own after the text box: " + Regex.Replace(doc, @"\[base64: [^\]]*\]", "[base64]");
             fm.Close();
             return null;
         }
