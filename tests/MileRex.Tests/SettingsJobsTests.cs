@@ -125,7 +125,7 @@ namespace MileRex.Tests
 
         /// <summary>
         /// The wizard settings list the shipped template; chosen, Print Preview opens the preview
-        /// of its report page holding the opened image.
+        /// of its report page holding the opened image (PreviewedPage).
         /// </summary>
         static string WizardPreview(List<string> dialogs)
         {
@@ -144,16 +144,49 @@ namespace MileRex.Tests
             FileJobsTests.Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
             var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
+            // The previewed page, looked at while the preview is open.
+            string seen = null;
+            EventHandler look = (s, e) =>
+            {
+                if (seen == null && Application.OpenForms.OfType<UserControls.Vidzard.FormPrintPreview_L0102>().Any(f => f.Visible))
+                    seen = PreviewedPage(fm, image);
+            };
+            Application.Idle += look;
             FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts, EventArgs.Empty);
+            Application.Idle -= look;
             if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(UserControls.Vidzard.FormPrintPreview_L0102) + " "))
                 return "Print Preview showed " + string.Join("; ", dialogs);
+            if (seen != "")
+                return seen ?? "the preview was not seen open";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The preview's page holds the image whole, no chart over it, and the report's picture of
+        /// it has the temperatures of its scale beside the bar; "" when it does.
+        /// </summary>
+        static string PreviewedPage(FormMain fm, string image)
+        {
             var page = fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel[0].dataTemplatePage.manageObjList;
             string shown = page.list_fAnalysis.Count == 1 ? page.list_fAnalysis[0].UC_C_subwin.UC_IR_subwin.dcl.fileFullName : null;
             Console.WriteLine("the report page shows " + shown);
             if (shown != image)
                 return "the report page shows " + (shown ?? page.list_fAnalysis.Count + " images");
-            fm.Close();
-            return null;
+            var window = page.list_fAnalysis[0].UC_C_subwin;
+            int over = page.list_fTrend.Count(t => t.UC_C_trend.controlParent.Bounds.IntersectsWith(window.controlParent.Bounds));
+            if (over > 0)
+                return over + " charts lie over the image";
+            Bitmap picture = fm.proFunction.getIrImageBitmap(window, "", System.Drawing.Imaging.ImageFormat.Bmp);
+            Rectangle scale = window.UC_PS_fAnalysis.backGroundPanel_scale.Bounds;
+            scale.Offset(window.UC_PS_fAnalysis.Location);
+            scale.Intersect(new Rectangle(Point.Empty, picture.Size));
+            int dark = 0;
+            for (int y = scale.Top; y < scale.Bottom; y++)
+                for (int x = scale.Left; x < scale.Right; x++)
+                    if (picture.GetPixel(x, y).GetBrightness() < 0.3f)
+                        dark++;
+            return dark > 0 ? "" : "the report's picture of the image has no temperatures on its scale";
         }
 
         /// <summary>
