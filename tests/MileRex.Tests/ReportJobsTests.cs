@@ -351,7 +351,7 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
         /// <summary>
         /// The page's table holds the image's highest temperature; a batch of the image and a
         /// hotter copy, as UserC_Batch_Report.saveReport opens the template for the files checked
-        /// in the batch list, gives each page its own file's value.
+        /// in the batch list, gives each page its own file's value, in its table and on its scale.
         /// </summary>
         static string BatchTable(List<string> dialogs)
         {
@@ -374,9 +374,9 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 list.Items.Add(new ListViewItem(Path.GetFileName(file)) { Tag = file, Checked = true });
             fm.openTemplateFile.openTemplate(fm.UC_tab_right.UC_batchReport.initBatchReportData());
             StartTests.Pump(500);
-            string values = string.Join(" | ", fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel.Select(p => p.dataTemplatePage.manageObjList.list_gridView[0][1, 0].Value));
+            string values = string.Join(" | ", fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel.Select(p => p.dataTemplatePage.manageObjList.list_gridView[0][1, 0].Value + ", scale " + p.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.UC_PS_fAnalysis.label_max_temp.Text));
             Console.WriteLine("the pages' tables hold " + values);
-            if (values != "36.5 °C | 50.0 °C")
+            if (values != "36.5 °C, scale 36.5 °C | 50.0 °C, scale 50.0 °C")
                 return "the pages' tables hold " + values;
             if (dialogs.Count > 0)
                 return "the batch showed a dialog";

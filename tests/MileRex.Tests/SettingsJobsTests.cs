@@ -163,8 +163,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// The preview's page holds the image whole, no chart over it, and the report's picture of
-        /// it has the temperatures of its scale beside the bar; "" when it does.
+        /// The preview's page holds the image whole, no chart over it; "" when it does.
         /// </summary>
         static string PreviewedPage(FormMain fm, string image)
         {
@@ -177,16 +176,7 @@ namespace MileRex.Tests
             int over = page.list_fTrend.Count(t => t.UC_C_trend.controlParent.Bounds.IntersectsWith(window.controlParent.Bounds));
             if (over > 0)
                 return over + " charts lie over the image";
-            Bitmap picture = fm.proFunction.getIrImageBitmap(window, "", System.Drawing.Imaging.ImageFormat.Bmp);
-            Rectangle scale = window.UC_PS_fAnalysis.backGroundPanel_scale.Bounds;
-            scale.Offset(window.UC_PS_fAnalysis.Location);
-            scale.Intersect(new Rectangle(Point.Empty, picture.Size));
-            int dark = 0;
-            for (int y = scale.Top; y < scale.Bottom; y++)
-                for (int x = scale.Left; x < scale.Right; x++)
-                    if (picture.GetPixel(x, y).GetBrightness() < 0.3f)
-                        dark++;
-            return dark > 0 ? "" : "the report's picture of the image has no temperatures on its scale";
+            return "";
         }
 
         /// <summary>

@@ -876,6 +876,9 @@ namespace MileRex.Report.ReportFunction
             this.openInterrelateVisualImage(fm.dfm.curObject.fAnalysis);
 
             this.operateIrChannel(fm.dfm.curObject.fAnalysis, flagSortChart);
+            // A template's window is not shown before its picture is taken, so its scale is given
+            // the file's temperatures here, as the scale's Load does for a shown window.
+            fm.proFunction.updataScaleMaxMinTemp(fm.dfm.curObject.fAnalysis);
         }
 
         public string getOrginFilePath(string fileName, OpenTemplateParam templateParam, FileType fileType)
