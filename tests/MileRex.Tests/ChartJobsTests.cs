@@ -457,10 +457,11 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// System→Emissivity as a user fills it: Brick typed into the grid's new row and saved with
-        /// the row's link, Wood likewise at the next opening; then Brick's default emissivity changed
-        /// (Update, the cell, Save) and Wood deleted (Delete, OK). At the next start the window shows
-        /// Brick as changed, and an image's measurement parameters offer Brick's emissivity.
+        /// System→Emissivity as a user fills it: Brick and Wood typed into the grid's new row one
+        /// after the other and each saved with the row's link, Steel likewise at the next opening;
+        /// then Brick's default emissivity changed (Update, the cell, Save) and Wood deleted (Delete,
+        /// OK). At the next start the window shows Brick as changed and Steel, and an image's
+        /// measurement parameters offer Brick's emissivity.
         /// </summary>
         static string Emissivity(List<string> dialogs)
         {
@@ -477,16 +478,16 @@ namespace MileRex.Tests
                 }));
                 Click(fm, "tSpMnu_System_Emissivty_L0118", "tSpMnu_System_Emissivty_Click");
             };
-            foreach (string[] entry in new[] { new[] { "Brick", "0.93" }, new[] { "Wood", "0.9" } })
-                inWindow(grid =>
-                {
-                    Cell(grid, 0, grid.NewRowIndex);
-                    int row = grid.CurrentCellAddress.Y;    // Mono's grid leaves an empty row above the one typed into
-                    string[] texts = { entry[0], "20-100", "20", "100", "0.93", "0.93", entry[1] };
-                    for (int column = 0; column < texts.Length; column++)
-                        Cell(grid, column, row, texts[column]);
-                    Cell(grid, 9, row);
-                });
+            Action<DataGridView, string, string> add = (grid, name, ems) =>
+            {
+                int row = grid.RowCount - 1;
+                string[] texts = { name, "20-100", "20", "100", "0.93", "0.93", ems };
+                for (int column = 0; column < texts.Length; column++)
+                    Cell(grid, column, row, texts[column]);
+                Cell(grid, 9, row);
+            };
+            inWindow(grid => { add(grid, "Brick", "0.93"); add(grid, "Wood", "0.9"); });
+            inWindow(grid => add(grid, "Steel", "0.8"));
             inWindow(grid =>
             {
                 Cell(grid, 9, 0);
@@ -496,15 +497,16 @@ namespace MileRex.Tests
             });
             Func<string, string> text = key => fm.languageFun.resourceCode.GetString(key);
             Console.WriteLine("messages: " + string.Join("; ", messages));
-            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully" }.Select(text)))
+            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully" }.Select(text)))
                 return "the grid's links didn't save, change and delete the rows";
             // the next start's table, shown in the window
             fm.editRadiance = new DataAccess.EditRadianceTable(fm);
             var shown = new List<string>();
-            inWindow(grid => shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            inWindow(grid => shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Take(grid.RowCount - 1)
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)))));
             Console.WriteLine("shown: " + string.Join("; ", shown));
-            if (shown.Count != 1 || shown[0] != "Brick|20-100|20|100|0.93|0.93|0.95|1|U|" + text("Modified") + "|" + fm.languageFun.GetFormText("L0143"))
+            string links = "|U|" + text("Modified") + "|" + fm.languageFun.GetFormText("L0143");
+            if (!shown.SequenceEqual(new[] { "Brick|20-100|20|100|0.93|0.93|0.95|1" + links, "Steel|20-100|20|100|0.93|0.93|0.8|3" + links }))
                 return "the table doesn't show what was added, changed and deleted";
             // the image's measurement parameters offer the table's rows: Brick's row gives its emissivity
             decimal picked = 0;

@@ -17,6 +17,7 @@ namespace MileRex.DataAccess
 
         private FormMain fm;
         private DataTable table;
+        private bool binding;
 
         public EditRadianceTable(FormMain fm)
         {
@@ -53,14 +54,38 @@ namespace MileRex.DataAccess
         }
 
         /// <summary>
-        /// Shows the table as stored now in the grid.
+        /// Shows the table as stored now in the grid. A grid that isn't read-only gets its new row as
+        /// an empty row of the table, and the grid adds none of its own: Mono's bound grid, when a
+        /// row is typed into its new row, takes that row out and adds one to the table in its place,
+        /// which loses the next row typed and, with two rows stored, throws.
         /// </summary>
         public void dataBind(DataGridView dgv)
         {
             getEmissivityData();
+            if (!dgv.ReadOnly)
+            {
+                table.Rows.Add(table.NewRow());
+                table.DefaultView.AllowNew = false;
+                dgv.RowsRemoved -= showAgain;
+                dgv.RowsRemoved += showAgain;
+            }
             dgv.DataBindingComplete -= showLinkColumnText;
             dgv.DataBindingComplete += showLinkColumnText;
+            binding = true;
             dgv.DataSource = table;
+            binding = false;
+        }
+
+        /// <summary>
+        /// A row the grid drops outside a binding (a typed row deleted before it is saved) took the
+        /// empty new row with it: the grid shows the table again.
+        /// </summary>
+        private void showAgain(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            if (!binding)
+            {
+                dataBind((DataGridView)sender);
+            }
         }
 
         /// <summary>
