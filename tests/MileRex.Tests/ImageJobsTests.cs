@@ -243,23 +243,27 @@ namespace MileRex.Tests
             return null;
         }
 
-        /// <summary>System→Temperature standard→°F: the image's temperatures come in °F.</summary>
+        /// <summary>
+        /// System→Temperature standard→°F, K and °C again: the image's temperatures come in the
+        /// unit, and the open window's scale and its row of the images list show them so.
+        /// </summary>
         static string Fahrenheit(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, out string failure);
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
             if (fm == null)
                 return failure;
             int channel = IrSub(fm).dcl.channel_Id;
-            Click(fm, "tSpMnu_System_TempStandard_F_L0114", "tSpMnu_System_TempStandard_F_L0114_Click");
-            float min = 0, max = 0, avg = 0;
-            FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
-            Console.WriteLine("min " + min + ", max " + max);
-            if (Math.Abs(max - 97.7f) > 0.01f || Math.Abs(min - 54.05f) > 0.01f)
-                return "after °F the image shows max " + max + ", min " + min;
-            Click(fm, "tSpMnu_System_TempStandard_C_L011", "tSpMnu_System_TempStandard_C_L011_Click");
-            FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
-            if (Math.Abs(max - 36.5f) > 0.01f)
-                return "back in °C the image shows max " + max;
+            var scale = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_PS_fAnalysis;
+            foreach (string[] step in new[] { new[] { "F_L0114", "97.7 °F" }, new[] { "K_L0115", "309.6 K" }, new[] { "C_L011", "36.5 °C" } })
+            {
+                Click(fm, "tSpMnu_System_TempStandard_" + step[0], "tSpMnu_System_TempStandard_" + step[0] + "_Click");
+                float min = 0, max = 0, avg = 0;
+                FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
+                string row = fm.com_listView[0].Items[0].SubItems[1].Text;
+                Console.WriteLine(step[0] + ": max " + max + ", scale " + scale.label_max_temp.Text + ", row " + row);
+                if (max.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) != step[1].Split(' ')[0] || scale.label_max_temp.Text != step[1] || row != step[1])
+                    return "after " + step[0] + " the image shows max " + max + ", the scale " + scale.label_max_temp.Text + ", the list " + row;
+            }
             if (dialogs.Count > 0)
                 return "the unit switch showed a dialog";
             fm.Close();

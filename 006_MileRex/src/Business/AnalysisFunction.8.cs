@@ -1616,8 +1616,9 @@ namespace MileRex.Business
             {
                 return;
             }
-            fm.dfm.convertTemp(fm, fm.dfm.tempStandard, standard);
+            TemperatureStandard old = fm.dfm.tempStandard;
             SetTempStanderState(standard);
+            fm.convertTemp.convertSystemTempdataEvent(-1, old, standard);
         }
 
         public void setSelectButtonLengthStanderState(LengthStandard standard)

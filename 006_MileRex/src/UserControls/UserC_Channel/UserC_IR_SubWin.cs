@@ -380,7 +380,8 @@ namespace MileRex.UserControls.UserC_Channel
 
         /// <summary>
         /// A channelID of -1 applies to every channel; any other id applies only to the matching
-        /// channel. Unlike the bool overload, this one does not redraw.
+        /// channel. Like the bool overload it redraws the channel, and the window's scale and list
+        /// rows are shown again in the new unit.
         /// </summary>
         public void aFunction_convertTempEvent(int channelID, TemperatureStandard old_tempStander, TemperatureStandard new_tempStander)
         {
@@ -415,6 +416,9 @@ namespace MileRex.UserControls.UserC_Channel
                 chartInfo.dataImageAdjust.convertTemp(fm, old_tempStander, new_tempStander);
                 chartInfo.dataIsotherm.convertTemp(fm, old_tempStander, new_tempStander);
             }
+            FrameWork.FrameWork.DrawChannel(dcl.channel_Id);
+            fm.proFunction.updataScaleMaxMinTemp(fAnalysis);
+            fm.opeateListView.upDataListViewsItem(fAnalysis);
         }
         #endregion 温标事件
         /// <summary>
