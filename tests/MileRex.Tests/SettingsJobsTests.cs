@@ -146,14 +146,8 @@ namespace MileRex.Tests
             var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
             // The previewed page, looked at while the preview is open.
             string seen = null;
-            EventHandler look = (s, e) =>
-            {
-                if (seen == null && Application.OpenForms.OfType<UserControls.Vidzard.FormPrintPreview_L0102>().Any(f => f.Visible))
-                    seen = PreviewedPage(fm, image);
-            };
-            Application.Idle += look;
+            StartTests.BeforeClose = f => seen = seen ?? (f is UserControls.Vidzard.FormPrintPreview_L0102 ? PreviewedPage(fm, image) : null);
             FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts, EventArgs.Empty);
-            Application.Idle -= look;
             if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(UserControls.Vidzard.FormPrintPreview_L0102) + " "))
                 return "Print Preview showed " + string.Join("; ", dialogs);
             if (seen != "")

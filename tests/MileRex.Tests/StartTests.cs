@@ -131,6 +131,7 @@ namespace MileRex.Tests
                     {
                         object message = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
                         dialogs.Add(f.GetType().Name + " \"" + f.Text + "\" " + message);
+                        BeforeClose?.Invoke(f);
                         f.Close();
                     }
                 }
@@ -156,6 +157,9 @@ namespace MileRex.Tests
                 return 1;
             }
         }
+
+        /// <summary>What a test looks at in a dialog before it is closed.</summary>
+        internal static Action<Form> BeforeClose;
 
         /// <summary>Lets the window handle its messages (paint, the stand-in's posted messages) for a while.</summary>
         internal static void Pump(int ms)
