@@ -121,6 +121,7 @@ namespace MileRex.Tests
         [STAThread]
         public static int Main(string[] args)
         {
+            Application.AddMessageFilter(new NoPointer());
             var dialogs = new List<string>();
             var watcher = new Timer { Interval = 250 };
             watcher.Tick += (s, e) =>
@@ -156,6 +157,16 @@ namespace MileRex.Tests
                 Console.WriteLine(e);
                 return 1;
             }
+        }
+
+        /// <summary>
+        /// Drops the X server's own mouse messages: the windows of the tests running beside this
+        /// one come and go on the one virtual screen, and the server sends a mouse move to the
+        /// window they uncover under the pointer. A test gives its mouse events itself.
+        /// </summary>
+        class NoPointer : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m) => m.Msg >= 0x200 && m.Msg <= 0x20E;
         }
 
         /// <summary>What a test looks at in a dialog before it is closed.</summary>
