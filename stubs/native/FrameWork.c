@@ -849,9 +849,11 @@ static void finish_record(Channel *c)
 {
     if (!c->recording) return;
     int first = c->f.frames - c->rec_count;
-    SIR r = c->f;
-    if (c->rec_count > 0) r.shot += c->f.times[first] / 1000;  /* the recording's time is its first frame's */
-    if (c->rec_count > 0 && c->rec_path[0]) sir_write(c->rec_path, &r, first, c->f.frames - 1);
+    if (c->rec_count > 0 && c->rec_path[0]) {
+        SIR r = c->f;
+        r.shot += c->f.times[first] / 1000;  /* the recording's time is its first frame's */
+        sir_write(c->rec_path, &r, first, c->f.frames - 1);
+    }
     c->recording = 0;
     post_all(c, MSG_RECORD_SUCCESS, 0, 0);
 }
