@@ -54,7 +54,7 @@ namespace MileRex.Tests
         }
 
         [Fact] public void ARectangleDrawnOnTheImageShowsTheTemperaturesUnderItAndIsDeleted() => Run(nameof(Rectangle));
-        [Fact] public void TheLineAndAreaListsShowTheShapesPointsInTheirColumns() => Run(nameof(Positions));
+        [Fact] public void TheListsShowEachShapesCellsInItsOwnRowAndItsPointsInTheirColumns() => Run(nameof(Positions));
         [Fact] public void ThePaletteChosenInTheWizardsPaletteBoxIsTheChannels() => Run(nameof(Palette));
         [Fact] public void SwitchingToFahrenheitShowsTheTemperaturesInFahrenheit() => Run(nameof(Fahrenheit));
         [Fact] public void The3DViewOpensWithTheImagesTerrain() => Run(nameof(Terrain));
@@ -196,8 +196,9 @@ namespace MileRex.Tests
         }
 
         /// <summary>
-        /// A line (1,4)-(6,4) and a rectangle (1,0)-(3,2) drawn with the toolbar's tools: their rows
-        /// in the line and area lists show X1, Y1, X2, Y2 in the position columns.
+        /// A point (2,1), a rectangle (1,0)-(3,2) and a line (1,4)-(6,4) drawn with the toolbar's
+        /// tools: the layer list paints each row's cells on that row, and the rows in the line and
+        /// area lists show X1, Y1, X2, Y2 in the position columns.
         /// </summary>
         static string Positions(List<string> dialogs)
         {
@@ -205,7 +206,7 @@ namespace MileRex.Tests
             if (fm == null)
                 return failure;
             Control panel = IrSub(fm).Panel_Ir_subwin;
-            foreach (var (tool, x1, y1, x2, y2) in new[] { ("line_L0138", 1, 4, 6, 4), ("Rectangle_L0139", 1, 0, 3, 2) })
+            foreach (var (tool, x1, y1, x2, y2) in new[] { ("point_L0137", 2, 1, 2, 1), ("Rectangle_L0139", 1, 0, 3, 2), ("line_L0138", 1, 4, 6, 4) })
             {
                 Click(fm, "toolStripBtn_drawing_" + tool, "toolStripBtn_drawing_" + tool + "_Click");
                 // A quick drag: the channel's messages on the new shape come after its row is made.
@@ -213,6 +214,11 @@ namespace MileRex.Tests
                     typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
                 StartTests.Pump(300);
             }
+            // The list paints the cells after the name at their Bounds.
+            foreach (ListViewItem row in fm.com_listView[0].Items)
+                foreach (var cell in row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1))
+                    if (cell.Bounds.Y != row.Bounds.Y)
+                        return "the layer list paints " + row.Text + "'s " + cell.Text + " at y " + cell.Bounds.Y + ", its row at " + row.Bounds.Y;
             string line = string.Join(" ", fm.com_listView[2].Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(10).Take(4).Select(i => i.Text));
             string area = string.Join(" ", fm.com_listView[3].Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(10).Take(4).Select(i => i.Text));
             Console.WriteLine("line " + line + ", area " + area);

@@ -1082,7 +1082,9 @@ namespace MileRex.Business
             UserC_IR_SubWin UC_IR_subwin = fAnalysis.UC_C_subwin.UC_IR_subwin;
             ChartInfo chartInfo = UC_IR_subwin.dg.chartInfoDic[chartSn];
 
-            ListViewItem liLayer = (ListViewItem)li.Clone();
+            // A new row of li's cells, not li.Clone(): under Mono a clone's cells still belong to li,
+            // so the layer list would paint them where li stands in its own list.
+            ListViewItem liLayer = new ListViewItem(li.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()) { Tag = li.Tag, BackColor = li.BackColor };
 
             // Point rows keep their coordinates in the layer list. For other types, the geometry
             // cells that come from points are replaced with "-".
