@@ -82,6 +82,13 @@ namespace MileRex
                 // created.
                 FileIOOperate.WriteLog("Start System", " ");
 
+                // The files of the last runs go back into File→最近打开的文件, oldest first.
+                foreach (string file in dfm.data_Recently.RecentlyFiles.ToArray())
+                {
+                    dfm.data_Recently.RecentlyFiles.Remove(file);
+                    openInterfaceFun.SetRecentlyFiles(file);
+                }
+
                 // 查看是否有命令启动：如果双击bin,就会传入filename一个参数
                 if (args.Length > 0) 
                 {

@@ -32,6 +32,9 @@ namespace MileRex.Tests
         public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperatures() => Run(nameof(FileJobsSaveIrw));
 
         [Fact]
+        public void AfterARestartTheRecentFilesAreInTheMenuAndEachOpensItsFile() => Run(nameof(FileJobsRecentFiles));
+
+        [Fact]
         public void CloseWindowClosesTheCurrentOneAndCloseAllTheRest() => Run(nameof(FileJobsClose));
 
         [Fact]
@@ -251,6 +254,36 @@ namespace MileRex.Tests
             var t = Temperatures(fm);
             fm.Close();
             return Same(t, ImageTemperatures) ? null : "the workspace opens with " + Text(t) + ", not " + Text(ImageTemperatures);
+        }
+
+        /// <summary>
+        /// Two files opened and File→退出; the next start with the same settings lists both in
+        /// File→最近打开的文件, and each item opens its file.
+        /// </summary>
+        static string FileJobsRecentFiles(List<string> dialogs)
+        {
+            string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
+            File.Copy(one, two);
+            FormMain fm = StartWithFeatures(new[] { one, two }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Handler(fm, "tSpMnu_File_CloseFormMain_Click", Field(fm, "tSpMnu_File_CloseFormMain_L0018"));
+            fm = StartWithFeatures(new string[0], dialogs, out failure);
+            if (fm == null)
+                return "after a restart: " + failure;
+            var items = fm.tSpMnu_File_RecentlyFiles_L0017.DropDownItems.Cast<ToolStripItem>().ToList();
+            if (!items.Select(i => i.Text).SequenceEqual(new[] { one, two }))
+                return "after a restart the recent files are " + string.Join(", ", items.Select(i => i.Text));
+            foreach (var item in items)
+            {
+                item.PerformClick();
+                StartTests.Pump(500);
+                string opened = fm.dfm.curObject.fAnalysis?.UC_C_subwin.UC_IR_subwin.dcl.fileFullName;
+                if (opened != item.Text)
+                    return "the recent file " + item.Text + " opens " + opened;
+            }
+            fm.Close();
+            return dialogs.Count > 0 ? "the recent files showed a dialog" : null;
         }
 
         static string FileJobsClose(List<string> dialogs)
