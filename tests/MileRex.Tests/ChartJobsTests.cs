@@ -121,14 +121,14 @@ namespace MileRex.Tests
 
         static UserControls.UserC_Channel.UserC_IR_SubWin IrSub(FormMain fm) => fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin;
 
-        static void Mouse(Control c, string on, Point p, MouseButtons b = MouseButtons.Left)
+        internal static void Mouse(Control c, string on, Point p, MouseButtons b = MouseButtons.Left)
         {
             typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(c, new object[] { new MouseEventArgs(b, 1, p.X, p.Y, 0) });
             StartTests.Pump(100);
         }
 
-        static Point Pixel(Control panel, int x, int y) => new Point((2 * x + 1) * panel.Width / 16, (2 * y + 1) * panel.Height / 12);
+        internal static Point Pixel(Control panel, int x, int y) => new Point((2 * x + 1) * panel.Width / 16, (2 * y + 1) * panel.Height / 12);
 
         static object Get(object o, string property) => o.GetType().GetProperty(property).GetValue(o);
 

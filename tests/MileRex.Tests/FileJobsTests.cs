@@ -29,7 +29,7 @@ namespace MileRex.Tests
         public void SaveAsSarWritesEveryFrameOfTheSequence() => Run(nameof(FileJobsSaveAsSar));
 
         [Fact]
-        public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperatures() => Run(nameof(FileJobsSaveIrw));
+        public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperaturesAndShapes() => Run(nameof(FileJobsSaveIrw));
 
         [Fact]
         public void AfterARestartTheRecentFilesAreInTheMenuAndEachOpensItsFile() => Run(nameof(FileJobsRecentFiles));
@@ -138,6 +138,16 @@ namespace MileRex.Tests
                 ? new[] { min, max, avg } : null;
         }
 
+        /// <summary>Draws a shape with a drawing tool of the toolbar from one pixel of a window's picture to another.</summary>
+        internal static void Draw(FormMain fm, FormAnalysis analysis, string tool, int x1, int y1, int x2, int y2)
+        {
+            Handler(fm, tool + "_Click", Field(fm, tool));
+            Control panel = analysis.UC_C_subwin.UC_IR_subwin.Panel_Ir_subwin;
+            ChartJobsTests.Mouse(panel, "OnMouseDown", ChartJobsTests.Pixel(panel, x1, y1));
+            ChartJobsTests.Mouse(panel, "OnMouseMove", ChartJobsTests.Pixel(panel, x2, y2));
+            ChartJobsTests.Mouse(panel, "OnMouseUp", ChartJobsTests.Pixel(panel, x2, y2));
+        }
+
         static bool Same(float[] a, float[] b) => a != null && b != null && a.Zip(b, (x, y) => Math.Abs(x - y) <= 0.01f).All(s => s);
 
         static string Text(float[] t) => t == null ? "none" : string.Join(" / ", t);
@@ -224,6 +234,15 @@ namespace MileRex.Tests
             FormMain fm = StartWithFeatures(new[] { StartTests.WriteImage() }, dialogs, out string failure);
             if (fm == null)
                 return failure;
+            // A rectangle over the 36.5 °C pixel and a line over the 12.25 °C one: their rows in
+            // the line and area lists (name, temperatures, places).
+            Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", 1, 0, 3, 2);
+            Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_line_L0138", 4, 3, 6, 5);
+            Func<string> rows = () => string.Join("; ", fm.com_listView.Skip(2).SelectMany(l => l.Items.Cast<ListViewItem>().Skip(1))
+                .Where(i => i.Text != "").Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))));
+            string shapes = rows();
+            if (!shapes.Contains("36.5") || !shapes.Contains("12.3"))
+                return "the shapes drawn are listed as " + shapes;
             string saved = Path.Combine(Environment.CurrentDirectory, "work.irw");
             // The workspace already has its name, so File→Save writes it without asking.
             fm.dfm.irw_Path = saved;
@@ -252,7 +271,10 @@ namespace MileRex.Tests
             open.Close();
             StartTests.Pump(1000);
             var t = Temperatures(fm);
+            string again = rows();
             fm.Close();
+            if (again != shapes)
+                return "the workspace opens with the shapes " + again + ", not " + shapes;
             return Same(t, ImageTemperatures) ? null : "the workspace opens with " + Text(t) + ", not " + Text(ImageTemperatures);
         }
 

@@ -40,7 +40,7 @@ namespace MileRex.Tests
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void UndoOnTheStartPageTakesBackAnOpenedImage() => Check(nameof(UndoStartPage));
         [Fact] public void UndoTakesBackAFilledTableAndTheProgramGoesOn() => Check(nameof(UndoFilledTable));
-        [Fact] public void AnImageComesBackFromAnIrtWhereItWasMoved() => Check(nameof(IrtPlace));
+        [Fact] public void AnImageComesBackFromAnIrtWhereItWasMovedWithItsShapes() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
 
         // ===== The child process =====
@@ -545,13 +545,24 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
 
         static string IrtPlace(List<string> dialogs)
         {
-            FormMain fm = Moved(dialogs, out string failure);
+            // An image opened on the report page of the advanced layout.
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.openInterfaceFun.openSystemChannelFils(new[] { StartTests.WriteImage() });
+            StartTests.Pump(1000);
             // Dragging the picture moves its place on the page.
             var place = new Point(180, 88);
             var page = fm.dfm.curObject.com_reportPanel;
-            page.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.controlParent.Location = place;
+            var image = page.dataTemplatePage.manageObjList.list_fAnalysis[0];
+            image.UC_C_subwin.controlParent.Location = place;
+            // A rectangle over the 36.5 °C pixel and a line over the 12.25 °C one.
+            FileJobsTests.Draw(fm, image, "toolStripBtn_drawing_Rectangle_L0139", 1, 0, 3, 2);
+            FileJobsTests.Draw(fm, image, "toolStripBtn_drawing_line_L0138", 4, 3, 6, 5);
+            string shapes = Shapes(fm, image);
+            if (!shapes.Contains("36.5") || !shapes.Contains("12.3"))
+                return "the shapes drawn on the page's image are " + shapes;
             string irt = Path.Combine(Environment.CurrentDirectory, "placed.irt");
             fm.dfm.curObject.UC_template.dataTemplate.templateFileName = irt;
             Click(fm, "tSpMnu_File_SaveIRTMnu_L0004", "tSpMnu_File_SaveIRTMnu_Click");
@@ -563,11 +574,18 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             Point at = opened.dataTemplatePage.manageObjList.list_fAnalysis[0].UC_C_subwin.controlParent.Location;
             if (at != place)
                 return "the image comes back at " + at + ", not at " + place;
+            string again = Shapes(fm, opened.dataTemplatePage.manageObjList.list_fAnalysis[0]);
+            if (again != shapes)
+                return "the image comes back with the shapes " + again + ", not " + shapes;
             if (dialogs.Count > 0)
                 return "saving or opening the IRT showed a dialog";
             fm.Close();
             return null;
         }
+
+        /// <summary>A window's shapes, each with its points and the temperatures the lists give it.</summary>
+        static string Shapes(FormMain fm, FormAnalysis analysis) => string.Join("; ", analysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.Values
+            .Select(c => c.chartParam.LayerName + " " + string.Join(" ", c.chartParam.pPoint) + " " + string.Join(" / ", fm.opeateListView.getBasicTempStr(analysis, c.sn))).OrderBy(s => s));
 
         static string StartPage(List<string> dialogs)
         {

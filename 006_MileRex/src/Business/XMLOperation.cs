@@ -961,13 +961,14 @@ namespace MileRex.Business
         #region 模板数据
 
         /// <summary>
-        /// Stores the analysis window's place and size in its channel data, and with flagFileData
+        /// Stores the window's place, size and drawn shapes in its channel data, and with flagFileData
         /// the bytes of its file too, so that a copy of the data can open the image again.
         /// </summary>
         public void saveIRData(FormAnalysis fAnalysis, bool flagFileData)
         {
             UserControls.UserC_Channel.UserC_IR_SubWin UC_IR_subwin = fAnalysis.UC_C_subwin.UC_IR_subwin;
             DataChannel dcl = UC_IR_subwin.dcl;
+            dcl.chartInfoDic = UC_IR_subwin.dg.chartInfoDic;
             dcl.dclConfig.location = fm.dfm.m_systemMode == SystemMode.Report ? fAnalysis.UC_C_subwin.controlParent.Location : fAnalysis.Location;
             dcl.imageSize.size_real = UC_IR_subwin.Size;
             if (flagFileData && dcl.streamFile == null)
