@@ -2114,7 +2114,7 @@ EXPORT uint32_t NetRetryConnect(const wchar16 *ip, int port) { return NetConnect
 EXPORT uint32_t RtspConnect(const wchar16 *url) { (void)url; return g_next_conn++; }
 EXPORT int NetRetryRtspConnect(const wchar16 *url) { (void)url; return 0; }
 EXPORT int RtspDelayRqIrParam(uint32_t conn) { (void)conn; return 0; }
-EXPORT int BindChannelToConn(int id, int conn) { (void)conn; CH(id); start_sim(c); RET(0); }
+EXPORT int BindChannelToConn(int id, int conn) { CH(id); if (conn < 0) c->live = 0; else start_sim(c); RET(0); }  /* -1 unbinds: no more frames come */
 EXPORT int NetRQDatabin(uint32_t conn) { (void)conn; return 0; }
 static uint32_t g_conn_opt;
 EXPORT int NetGetConnParam(uint32_t conn, uint32_t *opt) { (void)conn; *opt = g_conn_opt; return 0; }
