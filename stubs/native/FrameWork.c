@@ -97,7 +97,7 @@ typedef struct {
     TEMP_PARAM tp;
     char serial[17];
     uint16_t *raw;    /* frames * w * h */
-    int64_t *times;   /* ms from the first frame */
+    int64_t *times;   /* ms from the shooting time */
 } SIR;
 
 /* ---- channel state ---- */
@@ -317,6 +317,7 @@ static int sir_write(const char *path, const SIR *f, int first, int last)
     unsigned char h[SIR_HEADER];
     memset(h, 0, sizeof h);
     int frames = last - first + 1;
+    int64_t base = f->times ? f->times[first] / 1000 * 1000 : 0, shot = f->shot + base / 1000;  /* the file's time is its first frame's second */
     uint16_t v16; int32_t v32;
     memcpy(h, "SIRF", 4);
     v16 = 1; memcpy(h + 4, &v16, 2);
@@ -325,7 +326,7 @@ static int sir_write(const char *path, const SIR *f, int first, int last)
     v16 = f->h; memcpy(h + 10, &v16, 2);
     memcpy(h + 12, &frames, 4);
     memcpy(h + 16, &f->scale, 4); memcpy(h + 20, &f->offset, 4);
-    memcpy(h + 24, &f->fps, 8); memcpy(h + 32, &f->shot, 8);
+    memcpy(h + 24, &f->fps, 8); memcpy(h + 32, &shot, 8);
     memcpy(h + 40, &f->machine, 4); memcpy(h + 44, &f->flags, 4);
     memcpy(h + 48, &f->tp, 32);
     memcpy(h + 80, f->serial, 16);
@@ -335,7 +336,7 @@ static int sir_write(const char *path, const SIR *f, int first, int last)
     fwrite(h, 1, SIR_HEADER, fp);
     size_t n = (size_t)f->w * f->h;
     for (int i = first; i <= last; i++) {
-        int64_t t = f->times ? f->times[i] - f->times[first] : 0;
+        int64_t t = f->times ? f->times[i] - base : 0;
         fwrite(&t, 8, 1, fp);
         fwrite(f->raw + n * i, 2, n, fp);
     }
@@ -849,11 +850,7 @@ static void finish_record(Channel *c)
 {
     if (!c->recording) return;
     int first = c->f.frames - c->rec_count;
-    if (c->rec_count > 0 && c->rec_path[0]) {
-        SIR r = c->f;
-        r.shot += c->f.times[first] / 1000;  /* the recording's time is its first frame's */
-        sir_write(c->rec_path, &r, first, c->f.frames - 1);
-    }
+    if (c->rec_count > 0 && c->rec_path[0]) sir_write(c->rec_path, &c->f, first, c->f.frames - 1);  /* the recording's time is its first frame's */
     c->recording = 0;
     post_all(c, MSG_RECORD_SUCCESS, 0, 0);
 }
@@ -1966,7 +1963,7 @@ EXPORT int MediaChannelPause(int id)
 EXPORT int MediaChannelSetFPS(int id, double fps) { CH(id); if (fps > 0) c->fps = fps; RET(0); }
 EXPORT void MediaChannelSetLoop(int id, int loop) { LOCK; Channel *c = chan(id); if (c) c->loop = loop; UNLOCK; }
 EXPORT int MediaChannelGetCurFrameTime(int id, int64_t *t) { CH(id); if (!has_ir(c)) RET(-1); *t = file_time(c->f.shot, c->f.times[c->cur]); RET(0); }
-/* the current frame's time from the first one in ms, also handed with the frame number (from 1) to the places given */
+/* the current frame's time from the shooting time in ms, also handed with the frame number (from 1) to the places given */
 EXPORT int MediaChannelGetCurRelativeTime(int id, int *ms, int64_t *idx)
 {
     CH(id);
