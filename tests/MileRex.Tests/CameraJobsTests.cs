@@ -40,6 +40,9 @@ namespace MileRex.Tests
         public void ClosingTheLiveWindowWhileItRecordsKeepsTheRecording() => Run(nameof(CameraRecordClosed));
 
         [Fact]
+        public void ClosingTheNetworkWindowWhileItRecordsKeepsTheRecording() => Run(nameof(CameraNetRecordClosed));
+
+        [Fact]
         public void ARectangleDrawnOnTheLivePictureShowsAndItsTemperaturesMove() => Run(nameof(CameraRectangle));
 
         [Fact]
@@ -182,23 +185,29 @@ namespace MileRex.Tests
 
         static string Net(List<string> dialogs)
         {
-            FormMain fm = StartWithCamera(dialogs, out string failure);
+            FormMain fm = ConnectNet(dialogs, out string failure);
+            return fm == null ? failure : LiveCamera(Temperatures(fm));
+        }
+
+        /// <summary>The start with the network camera connected through Monitor→NET; null when no analysis window shows it.</summary>
+        static FormMain ConnectNet(List<string> dialogs, out string failure)
+        {
+            FormMain fm = StartWithCamera(dialogs, out failure);
             if (fm == null)
-                return failure;
+                return null;
             // The camera's address, kept from an earlier connect, is this machine's (the dialog
             // refuses loopback addresses).
             fm.dRTRecord.ir_IP = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
                 .Where(n => n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up)
                 .SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address)
                 .FirstOrDefault(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(a))?.ToString();
-            if (fm.dRTRecord.ir_IP == null)
-                return "this machine has no network address";
+            failure = fm.dRTRecord.ir_IP == null ? "this machine has no network address" : null;
+            if (failure != null)
+                return null;
             fm.dfm.data_System_Application.flag_NETdefaultSet = true;
             Connect(fm, "tSpMnu_Monitor_NET_L0107", "tSpMnu_Monitor_NET_Click");
-            float[] temps = Temperatures(fm);
-            if (temps == null)
-                return "no analysis window shows the camera";
-            return dialogs.Count > 0 ? "connecting showed a dialog" : LiveCamera(temps);
+            failure = Temperatures(fm) == null ? "no analysis window shows the camera" : dialogs.Count > 0 ? "connecting showed a dialog" : null;
+            return failure == null ? fm : null;
         }
     
         /// <summary>Calls the handler the designer wires to the sender's event.</summary>
@@ -208,22 +217,26 @@ namespace MileRex.Tests
         static object Field(object owner, string name) =>
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 
-        static string CameraRecord(List<string> dialogs) => Ended(d => Record(d, analysis =>
+        static string CameraRecord(List<string> dialogs) => Ended(d => Record(d, false, analysis =>
         {
             var toolbar = analysis.UC_C_subwin.UC_RTS_fAnalysis;
             Invoke(toolbar, "toolStripButton_stop_L0518_Click", toolbar.toolStripButton_stop_L1025);
         }), dialogs);
 
-        static string CameraRecordClosed(List<string> dialogs) => Ended(d => Record(d, analysis => analysis.Close()), dialogs);
+        static string CameraRecordClosed(List<string> dialogs) => Ended(d => Record(d, false, analysis => analysis.Close()), dialogs);
+
+        static string CameraNetRecordClosed(List<string> dialogs) => Ended(d => Record(d, true, analysis => analysis.Close()), dialogs);
 
         /// <summary>
-        /// Record settings with the file typed in, the live window's Video button, 1.5 s later stop
-        /// (Stop, or the window closed): the file opens with the frames recorded, and its shooting
-        /// time is when the recording started, not when the camera was connected (over a second before).
+        /// Record settings with the file typed in, the live window's Video button half way through a
+        /// second, 1.5 s later stop (Stop, or the window closed): the file opens with the frames
+        /// recorded, its shooting time is when the recording started, not when the camera was
+        /// connected (over a second before), and the play toolbar's label shows that start to the
+        /// millisecond on the first frame.
         /// </summary>
-        static string Record(List<string> dialogs, Action<FormAnalysis> stop)
+        static string Record(List<string> dialogs, bool net, Action<FormAnalysis> stop)
         {
-            FormMain fm = ConnectUsb(dialogs, out string failure);
+            FormMain fm = net ? ConnectNet(dialogs, out string failure) : ConnectUsb(dialogs, out failure);
             if (fm == null)
                 return failure;
             var analysis = fm.dfm.curObject.fAnalysis;
@@ -249,6 +262,7 @@ namespace MileRex.Tests
             StartTests.Pump(300);
             if (!set)
                 return "Monitor→Record setting showed no record settings";
+            StartTests.Pump((1500 - DateTime.Now.Millisecond) % 1000);
             DateTime start = DateTime.Now;
             Invoke(toolbar, "toolStripButton_Video_L0517_Click", toolbar.toolStripButton_Video_L1026);
             StartTests.Pump(1500);
@@ -270,6 +284,13 @@ namespace MileRex.Tests
             DateTime shot = Business.AnalysisFunction.GetFileTime(opened.UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.shootTime);
             if (shot < start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond)) || shot > start.AddSeconds(1))
                 return "the recording started at " + start.ToString("HH:mm:ss.fff") + " shows the time " + shot.ToString("HH:mm:ss");
+            // The label shows the frame number, then the time from the start, then the frame's time.
+            var label = (Label)Field(opened.UC_C_subwin.UC_PTS_fAnalysis, "label_frameIndex");
+            for (int i = 0; i < 2; i++)
+                Invoke(opened.UC_C_subwin.UC_PTS_fAnalysis, "label_frameIndex_Click", label);
+            double after = (DateTime.ParseExact(label.Text, "HH:mm:ss fff", null).TimeOfDay - start.TimeOfDay).TotalMilliseconds;
+            if (after < -50 || after > 300)
+                return "the recording started at " + start.ToString("HH:mm:ss.fff") + " shows " + label.Text + " on its first frame";
             return dialogs.Count > 0 ? "opening the recording showed a dialog" : LiveCamera(Temperatures(fm));
         }
     
