@@ -42,6 +42,7 @@ namespace MileRex.Tests
         [Fact] public void UndoTakesBackAFilledTableAndTheProgramGoesOn() => Check(nameof(UndoFilledTable));
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMovedWithItsShapes() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
+        [Fact] public void CloseWindowClosesTheCurrentImageOfAReportPage() => Check(nameof(ClosePageImage));
 
         // ===== The child process =====
 
@@ -586,6 +587,22 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
         /// <summary>A window's shapes, each with its points and the temperatures the lists give it.</summary>
         static string Shapes(FormMain fm, FormAnalysis analysis) => string.Join("; ", analysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.Values
             .Select(c => c.chartParam.LayerName + " " + string.Join(" ", c.chartParam.pPoint) + " " + string.Join(" / ", fm.opeateListView.getBasicTempStr(analysis, c.sn))).OrderBy(s => s));
+
+        static string ClosePageImage(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var images = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
+            var current = fm.dfm.curObject.fAnalysis;
+            if (!images.Contains(current))
+                return "the page's image is not the current window";
+            Click(fm, "tspBtn_file_closeIR_L0133", "tspBtn_file_closeIR_Click");
+            if (!current.IsDisposed || images.Count != 0 || fm.aFunction.getfAnalysisList().Count != 1)
+                return "close window leaves " + images.Count + " images on the page and " + fm.aFunction.getfAnalysisList().Count + " in the analysis area";
+            fm.Close();
+            return dialogs.Count > 0 ? "closing showed a dialog" : null;
+        }
 
         static string StartPage(List<string> dialogs)
         {

@@ -583,13 +583,14 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// Closes the current analysis window (all=false), as closeAllTemplate(false) closes the
-        /// current page, or every window, trend and template (all=true).
+        /// Closes the current analysis window where it lies, in the analysis area or on its report
+        /// page (all=false), as closeAllTemplate(false) closes the current page, or every window,
+        /// trend and template (all=true).
         /// </summary>
         public void closeAllWindows(bool all)
         {
             fm.proFunction.initUndoRedoValidate(false);
-            foreach (FormAnalysis fAnalysis in getfAnalysisList().FindAll(f => all || f == fm.dfm.curObject.fAnalysis))
+            foreach (FormAnalysis fAnalysis in getfAnalysisList(all ? SystemMode.Analysis : fm.dfm.m_systemMode).FindAll(f => all || f == fm.dfm.curObject.fAnalysis))
             {
                 fAnalysis.closeForm(CloseReason.UserClosing);
             }
