@@ -353,6 +353,7 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
         /// The page's table holds the image's highest temperature; a batch of the image and a
         /// hotter copy, as UserC_Batch_Report.saveReport opens the template for the files checked
         /// in the batch list, gives each page its own file's value, in its table and on its scale.
+        /// The batch list is seen in the left panel beside the settings panel shown at start.
         /// </summary>
         static string BatchTable(List<string> dialogs)
         {
@@ -371,6 +372,9 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             BitConverter.GetBytes((ushort)10000).CopyTo(bytes, 128 + 8 + (1 * 8 + 2) * 2);   // the 36.5 °C pixel at 50 °C
             File.WriteAllBytes(hot, bytes);
             var list = fm.UC_tab_left.UC_batchReport_explorer.fOpen.UC_listView_files.listView_files;
+            Rectangle shown = Rectangle.Intersect(fm.panel_Left.RectangleToScreen(fm.panel_Left.ClientRectangle), list.RectangleToScreen(list.ClientRectangle));
+            if (shown.Width < FormOpenFile.SplitContainerListViewInitWidth / 2)
+                return "the batch list shows " + shown.Width + " pixels of its width in the left panel";
             foreach (string file in new[] { image, hot })
                 list.Items.Add(new ListViewItem(Path.GetFileName(file)) { Tag = file, Checked = true });
             fm.openTemplateFile.openTemplate(fm.UC_tab_right.UC_batchReport.initBatchReportData());

@@ -67,11 +67,12 @@ namespace MileRex.UserControls.FileExplorer
             UC_FileSearch = new UserC_File_Search_Exporer(fm);
 
             // Taken before the pages lay their content out. The two browsers share one width: the
-            // tree, the list and a margin; the settings panel adds its width to both when it is
-            // shown. The search page has its search panel in the tree's place. The editing and
+            // tree, the list and a margin, and the settings panel's width while it is shown, as it
+            // is at start. The search page has its search panel in the tree's place. The editing and
             // conversion pages are as wide as their panels.
             tp_FileExplorer.p_width = tp_BatchReport.p_width = UC_file_explorer.fOpenFile.splitContainer_openFile.SplitterDistance
-                + FormOpenFile.SplitContainerListViewInitWidth + FormOpenFile.SplitContainerMargin;
+                + FormOpenFile.SplitContainerListViewInitWidth + FormOpenFile.SplitContainerMargin
+                + (UC_file_explorer.fOpenFile.dfe.flag_showSet ? FormOpenFile.SplitContainerSetWidth : 0);
             tp_FileSearch.p_width = UC_FileSearch.fOpenFile.splitContainer_openFile.SplitterDistance
                 + FormOpenFile.SplitContainerListViewInitWidth + FormOpenFile.SplitContainerMargin;
             tp_FileEdit.p_width = UC_file_editExplorer.Width;
