@@ -416,7 +416,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>An 8 x 6 visible picture, green throughout.</summary>
-        static string WriteBitmap(string name)
+        internal static string WriteBitmap(string name)
         {
             string path = Path.Combine(Environment.CurrentDirectory, name);
             using (var bmp = new System.Drawing.Bitmap(8, 6, System.Drawing.Imaging.PixelFormat.Format24bppRgb))

@@ -176,6 +176,7 @@ namespace MileRex.Tests
         /// <summary>
         /// The wizard's open box: a folder chosen with "...", its image opened with a double-click,
         /// then a second folder chosen and its image opened: that one shows with its temperatures.
+        /// Each folder also holds a green picture: every file of the list shows its own thumbnail.
         /// </summary>
         static string WizardFolder(List<string> dialogs)
         {
@@ -188,9 +189,17 @@ namespace MileRex.Tests
             {
                 image = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(folder).FullName, folder + ".sat");
                 System.IO.File.Copy(StartTests.WriteImage(), image);
+                System.IO.File.Copy(FileJobsTests.WriteBitmap("z.bmp"), System.IO.Path.Combine(folder, "z.bmp"));
                 ChartJobsTests.OnDialog<Form>(d => { ((FolderBrowserDialog)Member(d, "owner")).SelectedPath = System.IO.Path.GetDirectoryName(image); d.DialogResult = DialogResult.OK; });
                 FileJobsTests.Handler(view, "button_openFolder_Click", view, EventArgs.Empty);
                 StartTests.Pump(1000);
+                var thumbnails = view.listView_file.largeImageList_cur.Images;
+                foreach (ListViewItem item in view.listView_file.Items)
+                {
+                    Color centre = item.ImageIndex < thumbnails.Count ? ((Bitmap)thumbnails[item.ImageIndex]).GetPixel(80, 60) : Color.Empty;
+                    if ((centre == Color.FromArgb(0, 160, 0)) != item.Text.EndsWith(".bmp"))
+                        return "in " + folder + " " + item.Text + " shows the thumbnail " + centre;
+                }
                 view.listView_file.Items[0].Selected = true;
                 FileJobsTests.Handler(view.fOpenFile.UC_listView_files, "listView_files_DoubleClick", view.listView_file);
             }

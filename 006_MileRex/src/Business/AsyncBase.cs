@@ -126,7 +126,17 @@ namespace MileRex.Business
             fm.aFunction.E_BindThumbnail = BindingState.Binding;
             try
             {
-                runOnControl(list, delegate { fm.aFunction.clearObject(list); });
+                runOnControl(list, delegate
+                {
+                    // As a folder's listing: image 0 of both lists is the shell icon and this
+                    // folder's thumbnails follow it, for the items' Items.Count + 1.
+                    fm.aFunction.clearObject(list);
+                    list.largeImageList_cur.Images.Clear();
+                    list.smallImageList_cur.Images.Clear();
+                    System.Drawing.Icon icon = fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
+                    list.smallImageList_cur.Images.Add(icon);
+                    list.largeImageList_cur.Images.Add(icon);
+                });
                 walk(data.find_path, false, data, delegate (string path)
                 {
                     if (fm.aFunction.E_BindThumbnail != BindingState.Binding || view.dataFileSearch != data)
