@@ -66,6 +66,20 @@ namespace MileRex.Business
         }
 
         /// <summary>
+        /// Empties a list for a new listing. As a folder's listing, image 0 of both lists is the
+        /// shell icon and the thumbnails follow it (addListViewItem gives an item Items.Count + 1).
+        /// </summary>
+        static void startListing(ListView_File list, FormMain fm)
+        {
+            list.Items.Clear();
+            list.largeImageList_cur.Images.Clear();
+            list.smallImageList_cur.Images.Clear();
+            System.Drawing.Icon icon = fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
+            list.smallImageList_cur.Images.Add(icon);
+            list.largeImageList_cur.Images.Add(icon);
+        }
+
+        /// <summary>
         /// Thread start: the search of a UserC_File_Search with its temp_fileSearch; the files
         /// found are added to its browser's list. Ends when the search is asked to stop.
         /// </summary>
@@ -77,17 +91,7 @@ namespace MileRex.Business
             ListView_File list = fOpenFile.UC_listView_files.listView_files;
             try
             {
-                runOnControl(list, delegate
-                {
-                    // As a folder's listing, image 0 of both lists is the shell icon and the
-                    // thumbnails follow it (addListViewItem gives an item Items.Count + 1).
-                    list.Items.Clear();
-                    list.largeImageList_cur.Images.Clear();
-                    list.smallImageList_cur.Images.Clear();
-                    System.Drawing.Icon icon = search.fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
-                    list.smallImageList_cur.Images.Add(icon);
-                    list.largeImageList_cur.Images.Add(icon);
-                });
+                runOnControl(list, delegate { startListing(list, search.fm); });
                 walk(data.find_path, true, data, delegate (string path)
                 {
                     if (matches(path, data))
@@ -126,17 +130,7 @@ namespace MileRex.Business
             fm.aFunction.E_BindThumbnail = BindingState.Binding;
             try
             {
-                runOnControl(list, delegate
-                {
-                    // As a folder's listing: image 0 of both lists is the shell icon and this
-                    // folder's thumbnails follow it, for the items' Items.Count + 1.
-                    fm.aFunction.clearObject(list);
-                    list.largeImageList_cur.Images.Clear();
-                    list.smallImageList_cur.Images.Clear();
-                    System.Drawing.Icon icon = fm.operateTree.myExtractIcon("%SystemRoot%\\system32\\shell32.dll", 3);
-                    list.smallImageList_cur.Images.Add(icon);
-                    list.largeImageList_cur.Images.Add(icon);
-                });
+                runOnControl(list, delegate { startListing(list, fm); });
                 walk(data.find_path, false, data, delegate (string path)
                 {
                     if (fm.aFunction.E_BindThumbnail != BindingState.Binding || view.dataFileSearch != data)
