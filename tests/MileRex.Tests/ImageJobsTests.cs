@@ -67,7 +67,7 @@ namespace MileRex.Tests
         [Fact] public void OkOnThePalettePageKeepsThePicturesDetail() => Run(nameof(PaletteOk));
         [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
         [Fact] public void SharpenAndSmoothChangeThePicture() => Run(nameof(SharpenSmooth));
-        [Fact] public void AnEmissivityChangeShowsInTheImagesListRow() => Run(nameof(Emissivity));
+        [Fact] public void AnEmissivityChangeShowsInTheImagesListRowAndTheScale() => Run(nameof(EmissivityScale));
 
         // ===== In the child process =====
 
@@ -251,7 +251,8 @@ namespace MileRex.Tests
 
         /// <summary>
         /// System→Temperature standard→°F, K and °C again: the image's temperatures come in the
-        /// unit, and the open window's scale and its row of the images list show them so.
+        /// unit, and the open window's scale, its row of the images list and its details list show
+        /// them so.
         /// </summary>
         static string Fahrenheit(List<string> dialogs)
         {
@@ -266,9 +267,10 @@ namespace MileRex.Tests
                 float min = 0, max = 0, avg = 0;
                 FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
                 string row = fm.com_listView[0].Items[0].SubItems[1].Text;
-                Console.WriteLine(step[0] + ": max " + max + ", scale " + scale.label_max_temp.Text + ", row " + row);
-                if (max.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) != step[1].Split(' ')[0] || scale.label_max_temp.Text != step[1] || row != step[1])
-                    return "after " + step[0] + " the image shows max " + max + ", the scale " + scale.label_max_temp.Text + ", the list " + row;
+                string details = fm.dfm.curObject.fAnalysis.UC_listView_details.com_ListView_details.Items["maxTemp"].SubItems[1].Text;
+                Console.WriteLine(step[0] + ": max " + max + ", scale " + scale.label_max_temp.Text + ", row " + row + ", details " + details);
+                if (max.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) != step[1].Split(' ')[0] || scale.label_max_temp.Text != step[1] || row != step[1] || !details.StartsWith(step[1] + ","))
+                    return "after " + step[0] + " the image shows max " + max + ", the scale " + scale.label_max_temp.Text + ", the list " + row + ", the details " + details;
             }
             if (dialogs.Count > 0)
                 return "the unit switch showed a dialog";
@@ -605,9 +607,9 @@ namespace MileRex.Tests
 
         /// <summary>
         /// Image→Temperature parameters, emissivity 0.9, OK: the image's row shows the new
-        /// emissivity and the maximum the channel now has.
+        /// emissivity and the maximum the channel now has, and so does the window's scale.
         /// </summary>
-        static string Emissivity(List<string> dialogs)
+        static string EmissivityScale(List<string> dialogs)
         {
             FormMain fm = OpenFromAnalysis(dialogs, out string failure);
             if (fm == null)
@@ -622,9 +624,10 @@ namespace MileRex.Tests
             float min = 0, max = 0, avg = 0;
             FrameWork.FrameWork.GetTempStatistics(IrSub(fm).dcl.channel_Id, 0, ref min, ref max, ref avg);
             var row = fm.com_listView[0].Items[0];
-            Console.WriteLine(string.Join(" | ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text)));
-            if (row.SubItems[1].Text != fm.opeateListView.getTempShowStr(max) || row.SubItems[4].Text != "0.9")
-                return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the channel " + max;
+            string scale = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_PS_fAnalysis.label_max_temp.Text;
+            Console.WriteLine(string.Join(" | ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text)) + "; scale " + scale);
+            if (row.SubItems[1].Text != fm.opeateListView.getTempShowStr(max) || row.SubItems[4].Text != "0.9" || scale != row.SubItems[1].Text)
+                return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the scale " + scale + ", the channel " + max;
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity change showed a dialog" : null;
         }

@@ -1050,12 +1050,17 @@ namespace MileRex.Business
             }
         }
 
+        /// <summary>
+        /// The details list of the window: its temperatures read again from the channel (which also
+        /// relabels the scale, as a new frame does), then its rows written in the current unit.
+        /// </summary>
         public void updataChannelDetailsInfo(FormAnalysis fAnalysis)
         {
             if (checkfAnalysisIsDispose(fAnalysis) || fAnalysis.UC_listView_details == null)
             {
                 return;
             }
+            fAnalysis.UC_listView_details.operateDetails.UpDataDetailsListView(fAnalysis);
             fAnalysis.UC_listView_details.operateDetails.UpDataCannnelInfo();
         }
 

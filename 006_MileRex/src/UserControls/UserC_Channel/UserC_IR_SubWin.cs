@@ -380,8 +380,8 @@ namespace MileRex.UserControls.UserC_Channel
 
         /// <summary>
         /// A channelID of -1 applies to every channel; any other id applies only to the matching
-        /// channel. Like the bool overload it redraws the channel, and the window's scale and list
-        /// rows are shown again in the new unit.
+        /// channel. Like the bool overload it redraws the channel, and the window's scale, list
+        /// rows and details are shown again in the new unit.
         /// </summary>
         public void aFunction_convertTempEvent(int channelID, TemperatureStandard old_tempStander, TemperatureStandard new_tempStander)
         {
@@ -419,6 +419,7 @@ namespace MileRex.UserControls.UserC_Channel
             FrameWork.FrameWork.DrawChannel(dcl.channel_Id);
             fm.proFunction.updataScaleMaxMinTemp(fAnalysis);
             fm.opeateListView.upDataListViewsItem(fAnalysis);
+            fm.aFunction.updataChannelDetailsInfo(fAnalysis);
         }
         #endregion 温标事件
         /// <summary>
