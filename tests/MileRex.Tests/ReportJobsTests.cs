@@ -353,7 +353,7 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
         /// The page's table holds the image's highest temperature; a batch of the image and a
         /// hotter copy, as UserC_Batch_Report.saveReport opens the template for the files checked
         /// in the batch list, gives each page its own file's value, in its table and on its scale.
-        /// The batch list is seen in the left panel beside the settings panel shown at start.
+        /// The batch list is seen in the left panel beside the settings panel shown at start, its ticks too.
         /// </summary>
         static string BatchTable(List<string> dialogs)
         {
@@ -375,6 +375,8 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             Rectangle shown = Rectangle.Intersect(fm.panel_Left.RectangleToScreen(fm.panel_Left.ClientRectangle), list.RectangleToScreen(list.ClientRectangle));
             if (shown.Width < FormOpenFile.SplitContainerListViewInitWidth / 2)
                 return "the batch list shows " + shown.Width + " pixels of its width in the left panel";
+            if (((Bitmap)list.StateImageList.Images[0]).GetPixel(7, 8) == ((Bitmap)list.StateImageList.Images[1]).GetPixel(7, 8))
+                return "a ticked file looks as an unticked one in the batch list";
             foreach (string file in new[] { image, hot })
                 list.Items.Add(new ListViewItem(Path.GetFileName(file)) { Tag = file, Checked = true });
             fm.openTemplateFile.openTemplate(fm.UC_tab_right.UC_batchReport.initBatchReportData());
