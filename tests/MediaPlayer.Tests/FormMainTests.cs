@@ -134,6 +134,8 @@ namespace MediaPlayer.Tests
         /// <summary>Once the open dialog is up, types the path into "File name:" and presses Open.</summary>
         static void AnswerOpenDialog(FormMain form, string path)
         {
+            // Mono's dialog starts on the desktop folder and refuses a typed path while that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
