@@ -1848,11 +1848,13 @@ namespace MileRex.Business
         {
             try
             {
-                // The flag ends the loop. Abort is also called in case the thread is asleep or
-                // blocked, and any exception from the abort is ignored.
+                // The flag ends the loop, which is given a second to end. Abort is also called in
+                // case the thread is still asleep or blocked, and any exception from the abort is
+                // ignored.
                 m_bUpdate = false;
                 if (ThreadUpdata != null)
                 {
+                    ThreadUpdata.Join(1000);
                     ThreadUpdata.Abort();
                 }
             }
