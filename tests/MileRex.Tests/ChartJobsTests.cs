@@ -150,14 +150,8 @@ namespace MileRex.Tests
         }
 
         /// <summary>Draws a rectangle with the toolbar's tool on the current picture from one point of it to another.</summary>
-        static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to)
-        {
-            Control panel = IrSub(fm).Panel_Ir_subwin;
-            Click(fm, "toolStripBtn_drawing_Rectangle_L0139", "toolStripBtn_drawing_Rectangle_L0139_Click");
-            Mouse(panel, "OnMouseDown", from(panel));
-            Mouse(panel, "OnMouseMove", to(panel));
-            Mouse(panel, "OnMouseUp", to(panel));
-        }
+        static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to) =>
+            FileJobsTests.Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", from, to);
 
         /// <summary>The points (x, y values) of each series of the trend window's charts, by series name.</summary>
         static List<(string name, List<(double x, double[] y)> points)> TrendSeries(FormMain fm)

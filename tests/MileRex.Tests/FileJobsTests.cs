@@ -138,15 +138,19 @@ namespace MileRex.Tests
                 ? new[] { min, max, avg } : null;
         }
 
-        /// <summary>Draws a shape with a drawing tool of the toolbar from one pixel of a window's picture to another.</summary>
-        internal static void Draw(FormMain fm, FormAnalysis analysis, string tool, int x1, int y1, int x2, int y2)
+        /// <summary>Draws a shape with a drawing tool of the toolbar from one point of a window's picture to another.</summary>
+        internal static void Draw(FormMain fm, FormAnalysis analysis, string tool, Func<Control, System.Drawing.Point> from, Func<Control, System.Drawing.Point> to)
         {
             Handler(fm, tool + "_Click", Field(fm, tool));
             Control panel = analysis.UC_C_subwin.UC_IR_subwin.Panel_Ir_subwin;
-            ChartJobsTests.Mouse(panel, "OnMouseDown", ChartJobsTests.Pixel(panel, x1, y1));
-            ChartJobsTests.Mouse(panel, "OnMouseMove", ChartJobsTests.Pixel(panel, x2, y2));
-            ChartJobsTests.Mouse(panel, "OnMouseUp", ChartJobsTests.Pixel(panel, x2, y2));
+            ChartJobsTests.Mouse(panel, "OnMouseDown", from(panel));
+            ChartJobsTests.Mouse(panel, "OnMouseMove", to(panel));
+            ChartJobsTests.Mouse(panel, "OnMouseUp", to(panel));
         }
+
+        /// <summary>Draws a shape with a drawing tool of the toolbar from one pixel of a window's picture to another.</summary>
+        internal static void Draw(FormMain fm, FormAnalysis analysis, string tool, int x1, int y1, int x2, int y2) =>
+            Draw(fm, analysis, tool, p => ChartJobsTests.Pixel(p, x1, y1), p => ChartJobsTests.Pixel(p, x2, y2));
 
         static bool Same(float[] a, float[] b) => a != null && b != null && a.Zip(b, (x, y) => Math.Abs(x - y) <= 0.01f).All(s => s);
 
