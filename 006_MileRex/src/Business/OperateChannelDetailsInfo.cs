@@ -406,7 +406,7 @@ namespace MileRex.Business
             // Adds 0.05 before the value is formatted with "f2". For example, 36.42 is displayed
             // as "36.47".
             channelSensorTemp += 0.05f;
-            sensorTemp = channelSensorTemp.ToString("f2")+fm.convertTemp.showUnit();
+            sensorTemp = fm.convertTemp.convertTempData(channelSensorTemp, false).ToString("f2")+fm.convertTemp.showUnit();
             listView_Details.Items["sensorTemp"].SubItems[1].Text = sensorTemp;
 
             // A span below 1 degree is treated as unset, so the calibration range is fetched again
