@@ -1625,11 +1625,13 @@ namespace MileRex.Business
             TemperatureStandard old = fm.dfm.tempStandard;
             SetTempStanderState(standard);
             fm.convertTemp.convertSystemTempdataEvent(-1, old, standard);
+            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         public void setSelectButtonLengthStanderState(LengthStandard standard)
         {
             setLengthStanderState(standard);
+            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         /// <summary>

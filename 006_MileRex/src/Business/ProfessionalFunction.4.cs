@@ -994,8 +994,8 @@ namespace MileRex.Business
                 }
             }
             var tempCalculate = IFormatterSet.CopyTo(dfm.data_System_TempCalculate);
-            tempCalculate.tempParameter.tempParameterStruct.temp_adjust = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.temp_adjust, dfm.tempStandard, TemperatureStandard.C);
-            tempCalculate.tempParameter.tempParameterStruct.evn_temp = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.evn_temp, dfm.tempStandard, TemperatureStandard.C);
+            tempCalculate.tempParameter.tempParameterStruct.temp_adjust = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.temp_adjust, tempCalculate.tempParameter.tempParameterStruct.tempStander, TemperatureStandard.C);
+            tempCalculate.tempParameter.tempParameterStruct.evn_temp = fm.convertTemp.convertTempData(tempCalculate.tempParameter.tempParameterStruct.evn_temp, tempCalculate.tempParameter.tempParameterStruct.tempStander, TemperatureStandard.C);
 
             IFormatterSet.WriteData(path + "Data_System_Application.init", dfm.data_System_Application);
             IFormatterSet.WriteData(path + "Data_System_Chart.init", dfm.data_System_Chart);

@@ -209,7 +209,7 @@ namespace MileRex.UserControls.FileExplorer
             AddItem(fm.languageFun.resourceForm.GetString("L0247"), fm.convertTemp.convertLengthDataToStrAddUnit(fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.distance, fm.dfm.lengthStandard), GroupTempCalculate);//目标距离
             #endregion 目标距离
             #region 环境温度
-            string item8 = fm.convertTemp.convertTempDataToStrAddUnit(fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.evn_temp, true);
+            string item8 = fm.convertTemp.convertParameterTempDataToStrAddUnit(fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.evn_temp, fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.tempStander);
             AddItem(fm.languageFun.resourceForm.GetString("L0245"), item8, GroupTempCalculate);//环境温度
             #endregion 环境温度
             #region
@@ -218,7 +218,7 @@ namespace MileRex.UserControls.FileExplorer
             AddItem(fm.languageFun.resourceForm.GetString("L0263"), (fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.humidity * 100f).ToString(fm.cultureInfo) + "%", GroupTempCalculate);//相对湿度
             #endregion 相对湿度
             #region 温度补偿
-            string item7 = fm.convertTemp.convertTempDataToStrAddUnit(fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.temp_adjust, true);
+            string item7 = fm.convertTemp.convertParameterTempDataToStrAddUnit(fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.temp_adjust, fm.dfm.data_System_TempCalculate.tempParameter.tempParameterStruct.tempStander);
             AddItem(fm.languageFun.resourceForm.GetString("L0264"), item7, GroupTempCalculate);//温度补偿
             #endregion 温度补偿
         }
