@@ -288,7 +288,7 @@ namespace MileRex.Business
             }
             FileType type;
             string ext = Path.GetExtension(path).TrimStart('.').ToUpperInvariant();
-            if (ext.Length == 0 || !Enum.TryParse(ext, out type) || (data.file_type & type) == 0)
+            if (ext.Length == 0 || !Enum.IsDefined(typeof(FileType), ext) || !Enum.TryParse(ext, out type) || (data.file_type & type) == 0)
             {
                 return false;
             }
