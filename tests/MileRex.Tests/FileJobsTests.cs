@@ -553,6 +553,8 @@ namespace MileRex.Tests
         {
             string one = StartTests.WriteImage(), two = Path.Combine(Environment.CurrentDirectory, "two.sat");
             File.Copy(one, two);
+            // A file with a numbered extension is no image the search takes.
+            File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "pdb3.11"), "");
             FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
@@ -571,6 +573,8 @@ namespace MileRex.Tests
             var found = list.Items.Cast<ListViewItem>().ToList();
             if (found.Count != 2 || found.Any(i => i.ImageIndex >= list.largeImageList_cur.Images.Count))
                 return "the search lists " + string.Join(", ", found.Select(i => i.Text)) + " (" + list.largeImageList_cur.Images.Count + " images), not the two files with their thumbnails";
+            if (dialogs.Count > 0)
+                return "the search showed " + string.Join(", ", dialogs);
             // A file dragged from the list to the work area: the drag carries the selected files.
             found[1].Selected = true;
             StartTests.Pump(200);

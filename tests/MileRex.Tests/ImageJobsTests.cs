@@ -252,7 +252,7 @@ namespace MileRex.Tests
         /// <summary>
         /// System→Temperature standard→°F, K and °C again: the image's temperatures come in the
         /// unit, and the open window's scale, its row of the images list and its details list show
-        /// them so.
+        /// them so, the sensor's row and the system information's ambient temperature too.
         /// </summary>
         static string Fahrenheit(List<string> dialogs)
         {
@@ -261,13 +261,16 @@ namespace MileRex.Tests
                 return failure;
             int channel = IrSub(fm).dcl.channel_Id;
             var scale = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_PS_fAnalysis;
-            foreach (string[] step in new[] { new[] { "F_L0114", "97.7 °F" }, new[] { "K_L0115", "309.6 K" }, new[] { "C_L011", "36.5 °C" } })
+            foreach (string[] step in new[] { new[] { "F_L0114", "97.7 °F", "86.09 °F", "77.0 °F" }, new[] { "K_L0115", "309.6 K", "303.18 K", "298.1 K" }, new[] { "C_L011", "36.5 °C", "30.05 °C", "25.0 °C" } })
             {
                 Click(fm, "tSpMnu_System_TempStandard_" + step[0], "tSpMnu_System_TempStandard_" + step[0] + "_Click");
                 float min = 0, max = 0, avg = 0;
                 FrameWork.FrameWork.GetTempStatistics(channel, 0, ref min, ref max, ref avg);
                 string row = fm.com_listView[0].Items[0].SubItems[1].Text;
                 string details = fm.dfm.curObject.fAnalysis.UC_listView_details.com_ListView_details.Items["maxTemp"].SubItems[1].Text;
+                string sensor = fm.dfm.curObject.fAnalysis.UC_listView_details.com_ListView_details.Items["sensorTemp"].SubItems[1].Text, ambient = SettingsJobsTests.SystemInfo(fm, "L0245");
+                if (sensor != step[2] || ambient != step[3])
+                    return "after " + step[0] + " the sensor's row reads " + sensor + " and the system information's ambient temperature " + ambient;
                 Console.WriteLine(step[0] + ": max " + max + ", scale " + scale.label_max_temp.Text + ", row " + row + ", details " + details);
                 if (max.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) != step[1].Split(' ')[0] || scale.label_max_temp.Text != step[1] || row != step[1] || !details.StartsWith(step[1] + ","))
                     return "after " + step[0] + " the image shows max " + max + ", the scale " + scale.label_max_temp.Text + ", the list " + row + ", the details " + details;

@@ -41,11 +41,14 @@ namespace MileRex.Tests
             return o;
         }
 
+        /// <summary>The value of a row of the system information list, by its label's resource name.</summary>
+        internal static string SystemInfo(FormMain fm, string label) => ((ListView)Member(fm, "UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.listView_info_system")).Items.Cast<ListViewItem>().First(i => i.Text == fm.languageFun.resourceForm.GetString(label)).SubItems[1].Text;
+
         static string ScaleMax(FormMain fm) => ((Label)Member(fm, "UC_Vizard.userC_Container_Middel.UC_C_analysis.userC_Container_Vidzard.userC_Palette_Vizard.com_MovePanle_ISO.label_maxTemp")).Text;
 
         /// <summary>
         /// System→Units to °F, then the wizard settings back to °C: the scale of the image (max
-        /// 36.5 °C) follows each, the unit is kept for the next start and the language stays.
+        /// 36.5 °C) and the system information follow each, the unit is kept for the next start and the language stays.
         /// </summary>
         static string Units(List<string> dialogs)
         {
@@ -57,8 +60,8 @@ namespace MileRex.Tests
             ((RadioButton)Member(unit, "radioButton_tempStandard_F_L0114")).Checked = true;
             FileJobsTests.Handler(unit, "button_save_Click", unit, EventArgs.Empty);
             Console.WriteLine("after °F: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
-            if (fm.dfm.tempStandard != TemperatureStandard.F || ScaleMax(fm) != "97.7 °F")
-                return "after °F in the units form the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
+            if (fm.dfm.tempStandard != TemperatureStandard.F || ScaleMax(fm) != "97.7 °F" || SystemInfo(fm, "L0245") != "77.0 °F")
+                return "after °F in the units form the unit is " + fm.dfm.tempStandard + ", the scale reads " + ScaleMax(fm) + " and the system information's ambient temperature " + SystemInfo(fm, "L0245");
             if ((string)ReportJobsTests.Setting("tempStandard") != "F")
                 return "the unit kept for the next start is " + ReportJobsTests.Setting("tempStandard");
             var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
@@ -76,13 +79,15 @@ namespace MileRex.Tests
             return null;
         }
 
-        /// <summary>Feet chosen, the settings' measurement page shows 7 m as 23.0 ft.</summary>
+        /// <summary>Feet chosen, the system information shows the 5 m distance as 16.4 ft and the settings' measurement page 7 m as 23.0 ft.</summary>
         static string Feet(List<string> dialogs)
         {
             FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
             FileJobsTests.Handler(fm, "ToolStripMenuItem_ft_Click", fm.ToolStripMenuItem_ft_L1071, EventArgs.Empty);
+            if (SystemInfo(fm, "L0247") != "16.4 ft")
+                return "after feet the system information's distance reads " + SystemInfo(fm, "L0247");
             var parameters = fm.dfm.data_System_TempCalculate.tempParameter;
             parameters.tempParameterStruct.distance = 7f;
             var settings = new FormSetting(fm);
