@@ -167,9 +167,20 @@ namespace MileRex
             }
         }
 
-        private void FormTrend_FormClosed(object sender, FormClosedEventArgs e)
+        private CloseReason closeReason;
+
+        private void FormTrend_FormClosing(object sender, FormClosingEventArgs e)
         {
-            closeForm(e.CloseReason);
+            closeReason = e.CloseReason;
+        }
+
+        /// <summary>
+        /// The trend is closed on Closed, just before FormClosed: under Mono an MDI child is
+        /// disposed between the two, and closeForm reads the container's handle.
+        /// </summary>
+        private void FormTrend_Closed(object sender, EventArgs e)
+        {
+            closeForm(closeReason);
         }
 
         /// <summary>
@@ -389,7 +400,8 @@ namespace MileRex
             this.TransparencyKey = System.Drawing.Color.Transparent;
             this.Load += new System.EventHandler(this.FormTrend_Load);
             this.Activated += new System.EventHandler(this.FormTrend_Activated);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormTrend_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormTrend_FormClosing);
+            this.Closed += new System.EventHandler(this.FormTrend_Closed);
             this.groupBox_Operate_L1075.ResumeLayout(false);
             this.ResumeLayout(false);
         }
