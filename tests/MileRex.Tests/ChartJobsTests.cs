@@ -35,6 +35,7 @@ namespace MileRex.Tests
         [Fact] public void ACustomPaletteIsSavedAsAPalFileAndRegistered() => Run(nameof(CustomPalette));
         [Fact] public void ThePaletteEditorWritesTheRowPicked() => Run(nameof(PaletteRow));
         [Fact] public void TheTrendOfAnAreaGetsAPointPerFrameFrequencyWhilePlaying() => Run(nameof(Trend));
+        [Fact] public void ClosingATrendWithItsCloseBoxClosesTheTrendOnly() => Run(nameof(TrendClosed));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -333,6 +334,36 @@ namespace MileRex.Tests
             // one point in 2 of the 9 frames played, 20 °C until the hot rows enter, then 60 °C
             if (temps.Count < 4 || temps.Count > 5 || temps[0] != 20 || temps.Last() != 60 || temps.Zip(temps.Skip(1), (a, b) => a <= b).Any(up => !up))
                 return "the trend doesn't follow the frames";
+            fm.Close();
+            return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The trend of a rectangle's maximum, closed through its close box while the sequence
+        /// plays: the trend closes, the image window stays, and a new trend opens.
+        /// </summary>
+        static string TrendClosed(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
+            if (fm == null)
+                return failure;
+            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
+            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
+            var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
+            for (int i = 0; i < 2; i++)
+            {
+                OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
+                Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
+                if (TrendSeries(fm)?.Count != 1)
+                    return "no trend opened";
+                strip.GetType().GetMethod("toolStripButton_paly_L05020_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(strip, new object[] { FileJobsTests.Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                StartTests.Pump(300);
+                fm.dfm.manageObjList.list_fTrend.Last().Close();
+                StartTests.Pump(1000);
+                if (fm.IsDisposed || analysis.IsDisposed || TrendSeries(fm) != null)
+                    return "the close box didn't close the trend only";
+            }
             fm.Close();
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
