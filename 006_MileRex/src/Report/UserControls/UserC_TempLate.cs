@@ -339,6 +339,10 @@ namespace MileRex.Report.UserControls
                 fm.dfm.manageObjList.list_UC_template.Remove(this);
                 if ((this.tabPag != null) && fm.UC_tab_bottomn.tabControl_bottom.TabPages.Contains(tabPag))
                 {
+                    // Under Mono the focus that a page takes away with it goes to the tab control
+                    // before the tab control drops the page from its selection, and its Enter then
+                    // reads a page no longer there: the tab control takes the focus first.
+                    this.fm.UC_tab_bottomn.tabControl_bottom.Select();
                     this.fm.UC_tab_bottomn.tabControl_bottom.TabPages.Remove(tabPag);
                 }
 
