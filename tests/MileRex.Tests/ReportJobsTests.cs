@@ -43,6 +43,7 @@ namespace MileRex.Tests
         [Fact] public void AnImageComesBackFromAnIrtWhereItWasMovedWithItsShapes() => Check(nameof(IrtPlace));
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
         [Fact] public void CloseWindowClosesTheCurrentImageOfAReportPage() => Check(nameof(ClosePageImage));
+        [Fact] public void APageHoldingATableClosesAndTheProgramGoesOn() => Check(nameof(ClosePageTable));
 
         // ===== The child process =====
 
@@ -606,6 +607,23 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             Click(fm, "tspBtn_file_closeIR_L0133", "tspBtn_file_closeIR_Click");
             if (!current.IsDisposed || images.Count != 0 || fm.aFunction.getfAnalysisList().Count != 1)
                 return "close window leaves " + images.Count + " images on the page and " + fm.aFunction.getfAnalysisList().Count + " in the analysis area";
+            fm.Close();
+            return dialogs.Count > 0 ? "closing showed a dialog" : null;
+        }
+
+        static string ClosePageTable(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            Click(fm, "tSpMnu_File_ClosePag_L0015", "tSpMnu_File_ClosePag_L0015_Click");
+            var templates = fm.dfm.manageObjList.list_UC_template;
+            if (templates.Count != 0 || fm.UC_tab_bottomn.tabControl_bottom.SelectedIndex != -1)
+                return "closing the page leaves " + templates.Count + " pages and the tab " + fm.UC_tab_bottomn.tabControl_bottom.SelectedIndex + " selected";
+            Click(fm, "tSpMnu_Report_NewReportMenu_L0079", "tSpMnu_Report_New_Click");
+            if (templates.Count != 1 || !templates[0].Visible)
+                return "Report→New after the close shows no page";
             fm.Close();
             return dialogs.Count > 0 ? "closing showed a dialog" : null;
         }
