@@ -317,6 +317,7 @@ namespace MileRex
                 reportControl.com_reportPanel.dataTemplatePage.manageSelectObjList.list_TextBox.Clear();
 
                 reportControl.com_reportPanel.Controls.Remove(reportControl);
+                fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.operateReport.DeleteItem(this);
                 reportControl.Dispose();
                 reportControl = null;
             }

@@ -590,6 +590,7 @@ namespace MileRex.Business
         public void closeAllWindows(bool all)
         {
             fm.proFunction.initUndoRedoValidate(false);
+            Com_ReportPanel page = (fm.dfm.curObject.fAnalysis?.UC_C_subwin?.controlParent as UserC_Drag_Drop_Object)?.com_reportPanel;
             foreach (FormAnalysis fAnalysis in getfAnalysisList(all ? SystemMode.Analysis : fm.dfm.m_systemMode).FindAll(f => all || f == fm.dfm.curObject.fAnalysis))
             {
                 fAnalysis.closeForm(CloseReason.UserClosing);
@@ -611,6 +612,14 @@ namespace MileRex.Business
             // Under Mono a window released without Close is not followed by the next one's
             // Activated: the window left on top is made current as Windows does.
             fm.ActiveMdiChild?.Activate();
+            // A page's windows are no MDI children: the one left on top of the closed window's page
+            // is made current, as a click on it makes it.
+            FormAnalysis top = page?.dataTemplatePage.manageObjList.list_fAnalysis.FindAll(f => !checkfAnalysisIsDispose(f))
+                .OrderBy(f => page.Controls.GetChildIndex(f.UC_C_subwin.controlParent, false)).FirstOrDefault();
+            if (top != null && checkfAnalysisIsDispose(fm.dfm.curObject.fAnalysis))
+            {
+                top.FormAnalysis_Activated(top, null);
+            }
             fm.proFunction.initUndoRedoValidate(true);
             SetFormToolStipButton_FocusIR();
         }

@@ -147,13 +147,28 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// The object argument is not attached to the item; only the two text columns are kept.
+        /// The object is kept in the item's tag, for DeleteItem.
         /// </summary>
         private void addListViewItem(string item0, string item1, ListViewGroup group, object obj)
         {
             string[] items = new string[] { item0, item1 };
-            ListViewItem item = new ListViewItem(items, group);
+            ListViewItem item = new ListViewItem(items, group) { Tag = obj };
             this.listInfo.Items.Add(item);
+        }
+
+        /// <summary>
+        /// Drops the row of one object that leaves its page.
+        /// </summary>
+        public void DeleteItem(object obj)
+        {
+            foreach (ListViewItem item in listInfo.Items)
+            {
+                if (item.Tag == obj)
+                {
+                    listInfo.Items.Remove(item);
+                    return;
+                }
+            }
         }
 
         /// <summary>
