@@ -44,6 +44,7 @@ namespace MileRex.Tests
         [Fact] public void TheStartPageOfTheAdvancedLayoutHoldsNoWizardCharts() => Check(nameof(StartPage));
         [Fact] public void CloseWindowClosesTheCurrentImageOfAReportPage() => Check(nameof(ClosePageImage));
         [Fact] public void APageHoldingATableClosesAndTheProgramGoesOn() => Check(nameof(ClosePageTable));
+        [Fact] public void AfterClosingOneImageOfAPageTheOtherIsCurrentAndClosesNext() => Check(nameof(ClosePageImages));
 
         // ===== The child process =====
 
@@ -607,6 +608,28 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             Click(fm, "tspBtn_file_closeIR_L0133", "tspBtn_file_closeIR_Click");
             if (!current.IsDisposed || images.Count != 0 || fm.aFunction.getfAnalysisList().Count != 1)
                 return "close window leaves " + images.Count + " images on the page and " + fm.aFunction.getfAnalysisList().Count + " in the analysis area";
+            fm.Close();
+            return dialogs.Count > 0 ? "closing showed a dialog" : null;
+        }
+
+        static string ClosePageImages(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var images = fm.dfm.curObject.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
+            var first = images[0];
+            fm.openInterfaceFun.openSystemChannelFils(new[] { StartTests.WriteImage() });
+            StartTests.Pump(500);
+            if (images.Count != 2 || fm.dfm.curObject.fAnalysis == first)
+                return "the page holds " + images.Count + " images, the second not current";
+            Click(fm, "tspBtn_file_closeIR_L0133", "tspBtn_file_closeIR_Click");
+            var rows = fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.doubleBufferListView_reportInfo.Items;
+            if (images.Count != 1 || fm.dfm.curObject.fAnalysis != first || rows.Count != 1)
+                return "after one close the page holds " + images.Count + " images and the report info " + rows.Count + " rows, the other image " + (fm.dfm.curObject.fAnalysis == first ? "" : "not ") + "current";
+            Click(fm, "tSpMnu_File_CloseIR_L0013", "tspBtn_file_closeIR_Click");
+            if (!first.IsDisposed || images.Count != 0)
+                return "a second close leaves " + images.Count + " images on the page";
             fm.Close();
             return dialogs.Count > 0 ? "closing showed a dialog" : null;
         }
