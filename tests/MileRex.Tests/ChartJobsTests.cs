@@ -322,9 +322,7 @@ namespace MileRex.Tests
             OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
             Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
             fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.dataTrend.data_TrendSet.trendLineSet.iFrameFrequency = 2;
-            var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
-            strip.GetType().GetMethod("toolStripButton_paly_L05020_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(strip, new object[] { FileJobsTests.Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Play(analysis);
             StartTests.Pump(2000);
             var series = TrendSeries(fm);
             if (series == null || series.Count != 1)
@@ -338,6 +336,13 @@ namespace MileRex.Tests
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 
+        /// <summary>The play button of a window's player strip, pressed.</summary>
+        static void Play(FormAnalysis analysis)
+        {
+            var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
+            FileJobsTests.Handler(strip, "toolStripButton_paly_L05020_MouseDown", FileJobsTests.Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
         /// <summary>
         /// The trend of a rectangle's maximum, closed through its close box while the sequence
         /// plays: the trend closes, the image window stays, and a new trend opens.
@@ -349,15 +354,13 @@ namespace MileRex.Tests
                 return failure;
             FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
             DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
-            var strip = analysis.UC_C_subwin.UC_PTS_fAnalysis;
             for (int i = 0; i < 2; i++)
             {
                 OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
                 Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
                 if (TrendSeries(fm)?.Count != 1)
                     return "no trend opened";
-                strip.GetType().GetMethod("toolStripButton_paly_L05020_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(strip, new object[] { FileJobsTests.Field(strip, "toolStripButton_paly_L05020"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Play(analysis);
                 StartTests.Pump(300);
                 fm.dfm.manageObjList.list_fTrend.Last().Close();
                 StartTests.Pump(1000);
