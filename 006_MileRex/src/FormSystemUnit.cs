@@ -269,7 +269,6 @@ namespace MileRex
 					this.fm.opeateListView.upDataListViewsItem(list_fAnalysis);
 				}
 			}
-			this.fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
 			base.Close();
 		}
 

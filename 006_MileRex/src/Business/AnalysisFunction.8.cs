@@ -1612,6 +1612,7 @@ namespace MileRex.Business
             fm.tSpMnu_System_TempStandard_C_L011.Checked = standard == TemperatureStandard.C;
             fm.tSpMnu_System_TempStandard_F_L0114.Checked = standard == TemperatureStandard.F;
             fm.tSpMnu_System_TempStandard_K_L0115.Checked = standard == TemperatureStandard.K;
+            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         public void setLengthStanderState(LengthStandard standard)
@@ -1620,6 +1621,7 @@ namespace MileRex.Business
             Properties.Settings.Default.lengthStandard = standard.ToString();
             fm.ToolStripMenuItem_meter_L1070.Checked = standard == LengthStandard.Meter;
             fm.ToolStripMenuItem_ft_L1071.Checked = standard == LengthStandard.Ft;
+            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         /// <summary>
@@ -1634,13 +1636,11 @@ namespace MileRex.Business
             TemperatureStandard old = fm.dfm.tempStandard;
             SetTempStanderState(standard);
             fm.convertTemp.convertSystemTempdataEvent(-1, old, standard);
-            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         public void setSelectButtonLengthStanderState(LengthStandard standard)
         {
             setLengthStanderState(standard);
-            fm.UC_tab_right.UC_SystemExpolrer.UC_info_SystemSet.initInfo();
         }
 
         /// <summary>

@@ -79,11 +79,11 @@ namespace MileRex.UserControls.SystemSetting
 			// Working copy, so edits stay off fm.dfm until Apply, and a reload discards them.
 			this.temp_System_TempSet = this.fm.dfm.data_System_TempCalculate.CopyTo();
 			this.userC_ComboboxGridView_emissivity.numericUpDown_Temp_Emissivty.Value = (decimal)this.temp_System_TempSet.tempParameter.tempParameterStruct.emissivity;
-			this.numericUpDown_Temp_adjust.Value = (decimal)this.fm.convertTemp.convertTempData((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.temp_adjust, false);
+			this.numericUpDown_Temp_adjust.Value = this.fm.convertTemp.convertParameterTempDataToDecimal(this.temp_System_TempSet.tempParameter.tempParameterStruct.temp_adjust, this.temp_System_TempSet.tempParameter.tempParameterStruct.tempStander);
 			// Humidity is stored as a fraction and shown as a percent, e.g. 0.65 shows as 65 %.
 			this.numericUpDown_temp_humidity.Value = 100m * (decimal)this.temp_System_TempSet.tempParameter.tempParameterStruct.humidity;
 			this.numericUpDown_temp_distance.Value = (decimal)this.fm.convertTemp.convertLengthByUnit((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.distance, this.fm.dfm.lengthStandard, false);
-			this.numericUpDown_Temp_evn.Value = (decimal)this.fm.convertTemp.convertTempData((float)this.temp_System_TempSet.tempParameter.tempParameterStruct.evn_temp, false);
+			this.numericUpDown_Temp_evn.Value = this.fm.convertTemp.convertParameterTempDataToDecimal(this.temp_System_TempSet.tempParameter.tempParameterStruct.evn_temp, this.temp_System_TempSet.tempParameter.tempParameterStruct.tempStander);
 			this.checkGroup_TempSet_L0949.Checked = this.temp_System_TempSet.tempParameter.flag_Modified;
 		}
 
@@ -91,10 +91,10 @@ namespace MileRex.UserControls.SystemSetting
 		{
 			this.temp_System_TempSet.tempParameter.tempParameterStruct.distance = this.fm.convertTemp.convertLengthByUnit((float)this.numericUpDown_temp_distance.Value, this.fm.dfm.lengthStandard, true);
 			this.temp_System_TempSet.tempParameter.tempParameterStruct.emissivity = (float)this.userC_ComboboxGridView_emissivity.numericUpDown_Temp_Emissivty.Value;
-			this.temp_System_TempSet.tempParameter.tempParameterStruct.evn_temp = (float)this.numericUpDown_Temp_evn.GetTemp();
+			this.temp_System_TempSet.tempParameter.tempParameterStruct.evn_temp = (float)this.numericUpDown_Temp_evn.Value;
 			// Inverse of the load step: 65 % is stored as 0.65.
 			this.temp_System_TempSet.tempParameter.tempParameterStruct.humidity = (float)this.numericUpDown_temp_humidity.Value / 100f;
-			this.temp_System_TempSet.tempParameter.tempParameterStruct.temp_adjust = (float)this.numericUpDown_Temp_adjust.GetTemp();
+			this.temp_System_TempSet.tempParameter.tempParameterStruct.temp_adjust = (float)this.numericUpDown_Temp_adjust.Value;
 			// Records the temperature standard in use at save time alongside the values.
 			this.temp_System_TempSet.tempParameter.tempParameterStruct.tempStander = this.fm.dfm.tempStandard;
 			this.temp_System_TempSet.tempParameter.flag_Modified = this.checkGroup_TempSet_L0949.Checked;
