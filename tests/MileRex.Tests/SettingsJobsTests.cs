@@ -49,6 +49,7 @@ namespace MileRex.Tests
         /// <summary>
         /// System→Units to °F, then the wizard settings back to °C: the scale of the image (max
         /// 36.5 °C) and the system information follow each, the unit is kept for the next start and the language stays.
+        /// Under °F the settings' parameter page shows the ambient 77.0 °F as 77, and 86 applied there reads 86.0 °F.
         /// </summary>
         static string Units(List<string> dialogs)
         {
@@ -64,13 +65,21 @@ namespace MileRex.Tests
                 return "after °F in the units form the unit is " + fm.dfm.tempStandard + ", the scale reads " + ScaleMax(fm) + " and the system information's ambient temperature " + SystemInfo(fm, "L0245");
             if ((string)ReportJobsTests.Setting("tempStandard") != "F")
                 return "the unit kept for the next start is " + ReportJobsTests.Setting("tempStandard");
+            var settings = new FormSetting(fm);
+            var ambient = (NumericUpDown)Member(settings, "UC_temp.numericUpDown_Temp_evn");
+            if (ambient.Value != 77m)
+                return "under °F the settings' parameter page shows the ambient 77.0 °F as " + ambient.Value;
+            ambient.Value = 86m;
+            FileJobsTests.Handler(settings, "button_apply_Click", settings, EventArgs.Empty);
+            if (SystemInfo(fm, "L0245") != "86.0 °F")
+                return "86 °F applied on the parameter page reads " + SystemInfo(fm, "L0245");
             var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
             wizard.Show();
             ((RadioButton)Member(wizard, "UC_systemSetting.radioButton_tempStandard__L011")).Checked = true;
             FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
             Console.WriteLine("after °C: " + fm.dfm.tempStandard + ", scale " + ScaleMax(fm));
-            if (fm.dfm.tempStandard != TemperatureStandard.C || ScaleMax(fm) != "36.5 °C")
-                return "after °C in the wizard settings the unit is " + fm.dfm.tempStandard + " and the scale reads " + ScaleMax(fm);
+            if (fm.dfm.tempStandard != TemperatureStandard.C || ScaleMax(fm) != "36.5 °C" || SystemInfo(fm, "L0245") != "30.0 °C")
+                return "after °C in the wizard settings the unit is " + fm.dfm.tempStandard + ", the scale reads " + ScaleMax(fm) + " and the system information's ambient temperature " + SystemInfo(fm, "L0245");
             if (fm.dfm.systempLanguage != Data.DataCommon.LANGUAGE.CHN)
                 return "the wizard settings switched the language to " + fm.dfm.systempLanguage;
             if (dialogs.Count > 0)
@@ -79,15 +88,23 @@ namespace MileRex.Tests
             return null;
         }
 
-        /// <summary>Feet chosen, the system information shows the 5 m distance as 16.4 ft and the settings' measurement page 7 m as 23.0 ft.</summary>
+        /// <summary>
+        /// A start with feet kept, then metres and feet again through the menu: the system information
+        /// shows the 5 m distance as 16.4 ft, 5 m and 16.4 ft, and the settings' measurement page 7 m as 23.0 ft.
+        /// </summary>
         static string Feet(List<string> dialogs)
         {
+            object kept = typeof(FormMain).Assembly.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
+            kept.GetType().GetProperty("lengthStandard").SetValue(kept, "Ft");
             FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
             if (fm == null)
                 return failure;
+            string started = SystemInfo(fm, "L0247");
+            FileJobsTests.Handler(fm, "ToolStripMenuItem_meter_Click", fm.ToolStripMenuItem_meter_L1070, EventArgs.Empty);
+            string metres = SystemInfo(fm, "L0247");
             FileJobsTests.Handler(fm, "ToolStripMenuItem_ft_Click", fm.ToolStripMenuItem_ft_L1071, EventArgs.Empty);
-            if (SystemInfo(fm, "L0247") != "16.4 ft")
-                return "after feet the system information's distance reads " + SystemInfo(fm, "L0247");
+            if (started != "16.4 ft" || metres != "5 m" || SystemInfo(fm, "L0247") != "16.4 ft")
+                return "the system information's distance reads " + started + " at a start in feet, " + metres + " after metres and " + SystemInfo(fm, "L0247") + " after feet";
             var parameters = fm.dfm.data_System_TempCalculate.tempParameter;
             parameters.tempParameterStruct.distance = 7f;
             var settings = new FormSetting(fm);
