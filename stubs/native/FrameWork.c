@@ -135,7 +135,7 @@ typedef struct Channel {
     int palette, reverse, out_palette, gray_mode, brightness, contrast, alpha;
     float lmin, lmax, fmin, fmax, ref_temp; int use_ref;
     int lock_level;
-    int playing, loop, live, recording, rec_limit, rec_count;
+    int playing, loop, live, recording, rec_limit, rec_count, live_frames;
     double fps; double next_tick;
     int64_t base_time;
     char rec_path[1024];
@@ -862,6 +862,7 @@ static void tick(Channel *c, double t)
     if (c->live) {
         if (!c->recording) { c->f.frames = 0; }  /* live view keeps one frame unless recording */
         sim_frame(c);
+        c->live_frames++;
         if (c->recording) {
             c->rec_count++;
             post_all(c, MSG_FRAME_NEW_RECORD, 0, c->rec_count);
@@ -1963,11 +1964,13 @@ EXPORT int MediaChannelPause(int id)
 EXPORT int MediaChannelSetFPS(int id, double fps) { CH(id); if (fps > 0) c->fps = fps; RET(0); }
 EXPORT void MediaChannelSetLoop(int id, int loop) { LOCK; Channel *c = chan(id); if (c) c->loop = loop; UNLOCK; }
 EXPORT int MediaChannelGetCurFrameTime(int id, int64_t *t) { CH(id); if (!has_ir(c)) RET(-1); *t = file_time(c->f.shot, c->f.times[c->cur]); RET(0); }
-/* the current frame's time from the shooting time in ms, also handed with the frame number (from 1) to the places given */
+/* the current frame's time from the shooting time in ms, also handed with the frame number (from 1) to the places given;
+   a live channel's current frame is now, numbered among the frames received since it was connected */
 EXPORT int MediaChannelGetCurRelativeTime(int id, int *ms, int64_t *idx)
 {
     CH(id);
     if (!has_ir(c)) RET(-1);
+    if (c->live) { if (ms) *ms = 0; if (idx) *idx = c->live_frames; RET(0); }
     if (ms) *ms = (int)c->f.times[c->cur];
     if (idx) *idx = c->cur + 1;
     RET((int)c->f.times[c->cur]);
@@ -2051,7 +2054,7 @@ static void start_sim(Channel *c)
     c->frame_capacity = 0;
     c->base_time = (int64_t)(now_s() * 1000) - rt.tv_nsec / 1000000;  /* ms of now_s at the shot's second */
     sim_frame(c);
-    c->live = 1; c->fps = 25; c->next_tick = now_s();
+    c->live = 1; c->live_frames = 1; c->fps = 25; c->next_tick = now_s();
     pthread_cond_signal(&g_wake);
 }
 EXPORT int USBGetDeviceCount(void) { return 1; }
