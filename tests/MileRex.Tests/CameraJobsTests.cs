@@ -48,6 +48,9 @@ namespace MileRex.Tests
         [Fact]
         public void MonitorSettingShowsTheAlarmSettingsOfTheLiveWindow() => Run(nameof(CameraAlarmSet));
 
+        [Fact]
+        public void TheTrendOfARectangleOnTheLivePictureGainsAPointPerFrameAtTheClocksTime() => Run(nameof(CameraTrend));
+
         static void Run(string start)
         {
             var (code, output) = StartTests.Start(start);
@@ -60,7 +63,7 @@ namespace MileRex.Tests
         static FormMain StartWithCamera(List<string> dialogs, out string failure)
         {
             StubRegisterEdition(5);
-            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_Monitor_USB", "fm_Monitor_NET", "fm_Monitor_Setting", "fm_REC" }
+            StubSetFeatureTable("[" + string.Join(",", new[] { "fm_Monitor_USB", "fm_Monitor_NET", "fm_Monitor_Setting", "fm_REC", "fm_Chart_Trend" }
                 .Select(k => "{\"std\":1,\"pro\":1,\"usb\":1,\"net\":1,\"all\":1,\"iLimit\":600,\"key\":\"" + k + "\",\"explain\":\"\"}")) + "]");
             var fm = new FormMain(new string[0]);
             failure = !fm.proFunction.checkCDkey() ? "the licence gate refused a registered edition" : dialogs.Count > 0 ? "the start showed a dialog" : null;
@@ -329,6 +332,34 @@ namespace MileRex.Tests
             if (seen.Count < 2)
                 return "the rectangle's average stays at " + string.Join(", ", seen) + " over 1 s";
             return dialogs.Count > 0 ? "drawing showed a dialog" : null;
+        }
+
+        static string CameraTrend(List<string> dialogs) => Ended(LiveTrend, dialogs);
+
+        /// <summary>
+        /// The trend of the maximum of a rectangle drawn on the live USB picture: in 2 s it holds
+        /// far more than three points, one a frame, each shown at the clock's time when it came.
+        /// </summary>
+        static string LiveTrend(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            FileJobsTests.Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", p => new Point(4, 4), p => new Point(100, 80));
+            ChartJobsTests.OnDialog<FormTrendConnect>(f => ChartJobsTests.Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
+            DateTime opened = DateTime.Now;
+            Invoke(fm, "tootSpBtn_chart_Trend_Click", Field(fm, "tootSpBtn_chart_Trend_L0151"));
+            StartTests.Pump(2000);
+            var series = ChartJobsTests.TrendSeries(fm);
+            if (series == null || series.Count != 1)
+                return "no trend series";
+            var times = series[0].points.Select(q => DateTime.ParseExact(q.label, "HH:mm:ss", null)).ToList();
+            Console.WriteLine("trend opened at " + opened.ToString("HH:mm:ss.fff") + ", now " + DateTime.Now.ToString("HH:mm:ss.fff") + ": " + times.Count + " points, " + string.Join(" ", series[0].points.Select(q => q.label).Distinct()));
+            if (times.Count < 10)
+                return "the trend holds " + times.Count + " points after 2 s of 25 frames a second";
+            if (times.Any(t => t < opened.AddSeconds(-1) || t > DateTime.Now))
+                return "the trend opened at " + opened.ToString("HH:mm:ss") + " shows times from " + times.Min().ToString("HH:mm:ss") + " to " + times.Max().ToString("HH:mm:ss");
+            return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 
         static string CameraAlarmSet(List<string> dialogs) => Ended(AlarmSet, dialogs);

@@ -154,8 +154,8 @@ namespace MileRex.Tests
         static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to) =>
             FileJobsTests.Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", from, to);
 
-        /// <summary>The points (x, y values) of each series of the trend window's charts, by series name.</summary>
-        static List<(string name, List<(double x, double[] y)> points)> TrendSeries(FormMain fm)
+        /// <summary>The points (x, y values, the label shown under the axis) of each series of the trend window's charts, by series name.</summary>
+        internal static List<(string name, List<(double x, double[] y, string label)> points)> TrendSeries(FormMain fm)
         {
             var trend = fm.dfm.manageObjList.list_fTrend.LastOrDefault(t => !t.IsDisposed);
             if (trend == null)
@@ -163,11 +163,11 @@ namespace MileRex.Tests
             return StartTests.Descendants(trend).Where(c => c.GetType().Name == "Chart")
                 .SelectMany(c => ((System.Collections.IEnumerable)Get(c, "Series")).Cast<object>())
                 .Select(s => ((string)Get(s, "Name"), ((System.Collections.IEnumerable)Get(s, "Points")).Cast<object>()
-                    .Select(p => ((double)Get(p, "XValue"), (double[])Get(p, "YValues"))).ToList())).ToList();
+                    .Select(p => ((double)Get(p, "XValue"), (double[])Get(p, "YValues"), (string)FileJobsTests.Field(p, "axisLabel"))).ToList())).ToList();
         }
 
         /// <summary>Checks the tree's node of the given folder in the trend connect dialog and presses OK.</summary>
-        static void Connect(FormTrendConnect ftc, Func<TreeNode, bool> pick)
+        internal static void Connect(FormTrendConnect ftc, Func<TreeNode, bool> pick)
         {
             TreeView tree = StartTests.Descendants(ftc).OfType<TreeView>().First();
             IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
@@ -176,7 +176,7 @@ namespace MileRex.Tests
             Press(ftc, "button_ok_L0405");
         }
 
-        static string Chart(List<string> dialogs, string button, string handler, Func<TreeNode, bool> pick, Action<FormMain> before, Func<List<(double x, double[] y)>, bool> expected)
+        static string Chart(List<string> dialogs, string button, string handler, Func<TreeNode, bool> pick, Action<FormMain> before, Func<List<(double x, double[] y, string label)>, bool> expected)
         {
             FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
             if (fm == null)
