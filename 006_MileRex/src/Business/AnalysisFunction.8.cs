@@ -1902,7 +1902,8 @@ namespace MileRex.Business
         {
             if (m_progressBar != null && !m_progressBar.IsDisposed)
             {
-                m_progressBar.Close();
+                // Disposed, not closed: Mono ignores Close while another modal form is active (the closing preview).
+                m_progressBar.Dispose();
             }
             m_progressBar = null;
         }
