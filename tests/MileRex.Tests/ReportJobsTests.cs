@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -45,6 +46,7 @@ namespace MileRex.Tests
         [Fact] public void CloseWindowClosesTheCurrentImageOfAReportPage() => Check(nameof(ClosePageImage));
         [Fact] public void APageHoldingATableClosesAndTheProgramGoesOn() => Check(nameof(ClosePageTable));
         [Fact] public void AfterClosingOneImageOfAPageTheOtherIsCurrentAndClosesNext() => Check(nameof(ClosePageImages));
+        [Fact] public void NoProgressWindowStaysAfterTheWizardsPrintPreviewCloses() => Check(nameof(WizardPreviewClosed));
 
         // ===== The child process =====
 
@@ -649,6 +651,38 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 return "Report→New after the close shows no page";
             fm.Close();
             return dialogs.Count > 0 ? "closing showed a dialog" : null;
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// The wizard's Print Preview of the shipped template, closed while it holds the input focus
+        /// as a window manager gives it: no progress window stays open.
+        /// </summary>
+        static string WizardPreviewClosed(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new[] { StartTests.WriteImage() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (!SettingsJobsTests.ChooseShippedTemplate(fm))
+                return "the wizard settings list no shipped template";
+            StartTests.BeforeClose = f =>
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                XSetInputFocus(display, f.Handle, 2, IntPtr.Zero);
+                XCloseDisplay(display);
+            };
+            var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
+            FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_PrintPreview_Click", shortcuts);
+            if (dialogs.Count != 1 || !dialogs[0].StartsWith(nameof(UserControls.Vidzard.FormPrintPreview_L0102) + " "))
+                return "Print Preview showed " + string.Join("; ", dialogs);
+            int left = Application.OpenForms.OfType<Component.FormprogressBar>().Count();
+            if (left > 0)
+                return left + " progress windows stay open after the preview closed";
+            fm.Close();
+            return null;
         }
 
         static string StartPage(List<string> dialogs)

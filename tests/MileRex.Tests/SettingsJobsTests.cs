@@ -155,16 +155,8 @@ namespace MileRex.Tests
             FormMain fm = StartTests.StartBehindTheGate(new[] { image }, dialogs, out string failure);
             if (fm == null)
                 return failure;
-            var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
-            wizard.Show();
-            StartTests.Pump(300);
-            var templates = (ListView)Member(wizard, "UC_systemSetting.listView_ImageTemplateList");
-            ListViewItem shipped = templates.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Report.irtx");
-            if (shipped == null)
+            if (!ChooseShippedTemplate(fm))
                 return "the wizard settings list no shipped template";
-            shipped.Selected = true;
-            FileJobsTests.Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-            FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
             var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
             // The previewed page, looked at while the preview is open.
             string seen = null;
@@ -176,6 +168,22 @@ namespace MileRex.Tests
                 return seen ?? "the preview was not seen open";
             fm.Close();
             return null;
+        }
+
+        /// <summary>The shipped template chosen in the wizard settings (a double-click on it, then OK); false when they list none.</summary>
+        internal static bool ChooseShippedTemplate(FormMain fm)
+        {
+            var wizard = new UserControls.Vidzard.FormWizardSystemSetting_FormSetting(fm);
+            wizard.Show();
+            StartTests.Pump(300);
+            var templates = (ListView)Member(wizard, "UC_systemSetting.listView_ImageTemplateList");
+            ListViewItem shipped = templates.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Report.irtx");
+            if (shipped == null)
+                return false;
+            shipped.Selected = true;
+            FileJobsTests.Handler(Member(wizard, "UC_systemSetting"), "templateImage_MouseDoubleClick", templates, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            FileJobsTests.Handler(wizard, "button_ok_L0405_Click", wizard, EventArgs.Empty);
+            return true;
         }
 
         /// <summary>
