@@ -114,7 +114,8 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             if (File.Exists(Settings.Default.strReportTemplatePath))
             {
                 templatePath = Settings.Default.strReportTemplatePath;
-                Bitmap bmpTemplate = new Bitmap(templatePath);
+                // The full path, as the file checks map it: the path is joined with backslashes, which the image loader doesn't read.
+                Bitmap bmpTemplate = new Bitmap(Path.GetFullPath(templatePath));
                 panel_templateImage.BackgroundImage = bmpTemplate;
             }
             // Setting Text raises TextChanged, so these assignments also copy the settings into
