@@ -659,7 +659,7 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
 
         /// <summary>
         /// The wizard's Print Preview of the shipped template, closed while it holds the input focus
-        /// as a window manager gives it: no progress window stays open.
+        /// as a window manager gives it: no progress window stays open. Batch then shows the template's picture.
         /// </summary>
         static string WizardPreviewClosed(List<string> dialogs)
         {
@@ -681,6 +681,9 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             int left = Application.OpenForms.OfType<Component.FormprogressBar>().Count();
             if (left > 0)
                 return left + " progress windows stay open after the preview closed";
+            FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_Batch_Click", shortcuts);
+            if (((Panel)SettingsJobsTests.Member(fm, "UC_Vizard.userC_Container_Middel.UC_C_report.userC_Report_View.panel_templateImage")).BackgroundImage == null)
+                return "Batch shows no picture of the template";
             fm.Close();
             return null;
         }

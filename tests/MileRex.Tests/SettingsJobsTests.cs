@@ -30,7 +30,7 @@ namespace MileRex.Tests
         // ===== The child process =====
 
         /// <summary>A field or property reached by a dotted path, public or not.</summary>
-        static object Member(object o, string path)
+        internal static object Member(object o, string path)
         {
             foreach (string name in path.Split('.'))
             {
