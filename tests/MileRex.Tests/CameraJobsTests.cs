@@ -345,7 +345,7 @@ namespace MileRex.Tests
             FormMain fm = ConnectUsb(dialogs, out string failure);
             if (fm == null)
                 return failure;
-            FileJobsTests.Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", p => new Point(4, 4), p => new Point(100, 80));
+            ChartJobsTests.DrawRectangle(fm, p => new Point(4, 4), p => new Point(100, 80));
             ChartJobsTests.OnDialog<FormTrendConnect>(f => ChartJobsTests.Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
             DateTime opened = DateTime.Now;
             Invoke(fm, "tootSpBtn_chart_Trend_Click", Field(fm, "tootSpBtn_chart_Trend_L0151"));

@@ -151,7 +151,7 @@ namespace MileRex.Tests
         }
 
         /// <summary>Draws a rectangle with the toolbar's tool on the current picture from one point of it to another.</summary>
-        static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to) =>
+        internal static void DrawRectangle(FormMain fm, Func<Control, Point> from, Func<Control, Point> to) =>
             FileJobsTests.Draw(fm, fm.dfm.curObject.fAnalysis, "toolStripBtn_drawing_Rectangle_L0139", from, to);
 
         /// <summary>The points (x, y values, the label shown under the axis) of each series of the trend window's charts, by series name.</summary>

@@ -61,10 +61,13 @@ namespace MileRex.Tests
 
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
+        /// <summary>The program's saved settings (Properties.Settings.Default).</summary>
+        internal static object Settings() => typeof(FormMain).Assembly.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
+
         /// <summary>A value of the program's saved settings.</summary>
         internal static object Setting(string name)
         {
-            object settings = typeof(FormMain).Assembly.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
+            object settings = Settings();
             return settings.GetType().GetProperty(name).GetValue(settings);
         }
 

@@ -45,7 +45,7 @@ namespace MileRex.Tests
         [Fact]
         public void SettingsParseAtStartAndSurviveSave()
         {
-            object settings = App.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
+            object settings = ReportJobsTests.Settings();
             foreach (PropertyInfo p in settings.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 Assert.True(p.GetValue(settings) != null, p.Name);
             Assert.Equal(TemperatureStandard.C, Enum.Parse(typeof(TemperatureStandard), (string)Get(settings, "tempStandard")));

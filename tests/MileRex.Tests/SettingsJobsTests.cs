@@ -94,7 +94,7 @@ namespace MileRex.Tests
         /// </summary>
         static string Feet(List<string> dialogs)
         {
-            object kept = typeof(FormMain).Assembly.GetType("MileRex.Properties.Settings", true).GetProperty("Default").GetValue(null);
+            object kept = ReportJobsTests.Settings();
             kept.GetType().GetProperty("lengthStandard").SetValue(kept, "Ft");
             FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
             if (fm == null)
