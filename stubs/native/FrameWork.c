@@ -412,8 +412,7 @@ static float correct(const TEMP_PARAM *p, float apparent)
         double v = (pow(tm, 4) - (1 - e) * pow(tr, 4)) / e;
         t = (float)(v > 0 ? pow(v, 0.25) - 273.15 : -273.15);
     }
-    float adj = p->unit == 1 ? p->temp_adjust * 5.f / 9.f : p->temp_adjust;
-    return t + adj;
+    return t + param_to_c(p->temp_adjust, p->unit);  /* the correction is tagged with a unit as the temperatures are */
 }
 
 static void ensure_temp(Channel *c)
@@ -842,6 +841,7 @@ static void frame_changed(Channel *c)
 {
     c->temp_valid = 0;
     post_all(c, MSG_TEMP_CHANGED, c->id, 0);
+    for (Layer *l = c->layers; l; l = l->next) post_all(c, MSG_TEMP_CHANGED, c->id, l->id);  /* each shape's values change with the frame */
     post_all(c, MSG_FRAME_COMPLETED, 0, c->cur + 1);  /* the program numbers frames from 1 */
     request_draw(c, 0);
 }
