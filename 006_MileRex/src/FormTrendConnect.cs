@@ -113,6 +113,7 @@ namespace MileRex
             datafTredoundo.datafTrend_new = temp_datafTrend.CopyData();
             fm.redoUndoFun.operatefTrendChartCommand(datafTredoundo, "add Trend chart");
             fTrend.UC_C_trend.dataTrend = temp_datafTrend.CopyData();
+            fTrend.operateTrend.dataTrend = fTrend.UC_C_trend.dataTrend;
             fTrend.operateTrend.checkContainsRealTimeChannel();
             this.Close();
         }
