@@ -1,13 +1,14 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using MileRex.Data;
 using MileRex.Properties;
 
 namespace MileRex.UserControls.Vidzard.Panel_Right
 {
     /// <summary>
     /// 向导报表右侧的模板面板：列出向导模板所在文件夹中的模板，当前模板被选中；
-    /// choosing another one makes it the wizard's template (Settings.strWizardSystemTemplatePath).
+    /// choosing another one makes it the wizard's template (Settings.strReportTemplatePath).
     /// </summary>
     public class UserC_ReportTemplate : UserControl
     {
@@ -39,37 +40,63 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             this.Controls.Add(listBox_template);
         }
 
+        /// <summary>
+        /// The folder the wizard's settings list (Settings.strWizardSystemTemplatePath, else the
+        /// sample folder they fall back to) and its templates, with the chosen one selected.
+        /// </summary>
         private void initTemplateList()
         {
             listBox_template.Items.Clear();
-            string current = Settings.Default.strWizardSystemTemplatePath;
-            if (string.IsNullOrEmpty(current))
+            string folder = templateFolder;
+            if (!Directory.Exists(folder))
             {
                 return;
             }
-            string folder = Path.GetDirectoryName(current);
-            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
+            foreach (string file in Directory.GetFiles(folder))
             {
-                return;
+                if (Path.GetExtension(file).IndexOf(".irtx") != -1 && _fm.operateXml.isV3Template(file))
+                {
+                    listBox_template.Items.Add(Path.GetFileName(file));
+                }
             }
-            foreach (string file in Directory.GetFiles(folder, "*" + Path.GetExtension(current)))
-            {
-                listBox_template.Items.Add(Path.GetFileName(file));
-            }
-            listBox_template.SelectedItem = Path.GetFileName(current);
+            listBox_template.SelectedItem = Path.GetFileName(Settings.Default.strReportTemplatePath);
         }
 
+        private string templateFolder
+        {
+            get
+            {
+                string folder = Settings.Default.strWizardSystemTemplatePath;
+                if (!string.IsNullOrEmpty(folder))
+                {
+                    return folder;
+                }
+                if (_fm.dfm.systemAgent == AGENT.SAT && _fm.dfm.systempLanguage == DataCommon.LANGUAGE.CHN)
+                {
+                    return _fm.dfm.filePathSystem.systemIRFileCHN;
+                }
+                if (_fm.dfm.systemAgent == AGENT.SAT && _fm.dfm.systempLanguage == DataCommon.LANGUAGE.CHT)
+                {
+                    return _fm.dfm.filePathSystem.systemIRFileCHT;
+                }
+                return _fm.dfm.filePathSystem.systemIRFile;
+            }
+        }
+
+        /// <summary>
+        /// The template chosen here is the one Report, Print Preview and Batch use
+        /// (Settings.strReportTemplatePath); the folder stays as the settings keep it.
+        /// </summary>
         private void listBox_template_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_fm == null || listBox_template.SelectedItem == null)
             {
                 return;
             }
-            string current = Settings.Default.strWizardSystemTemplatePath;
-            string selected = Path.Combine(Path.GetDirectoryName(current), listBox_template.SelectedItem.ToString());
-            if (selected != current)
+            string selected = Path.Combine(templateFolder, listBox_template.SelectedItem.ToString());
+            if (selected != Settings.Default.strReportTemplatePath)
             {
-                Settings.Default.strWizardSystemTemplatePath = selected;
+                Settings.Default.strReportTemplatePath = selected;
                 Settings.Default.Save();
             }
         }
