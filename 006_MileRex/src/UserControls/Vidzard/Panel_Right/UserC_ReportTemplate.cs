@@ -16,7 +16,8 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
         private FormMain _fm;
 
         /// <summary>
-        /// Setting a non-null form fills the list; null only clears the field.
+        /// Setting a non-null form fills the list, and again each time the wizard changes its mode
+        /// (Batch), so a template chosen in the settings since shows; null only clears the field.
         /// </summary>
         public FormMain fm
         {
@@ -27,6 +28,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
                 if (_fm != null)
                 {
                     initTemplateList();
+                    _fm.UC_Vizard.EventModeChanged += m => initTemplateList();
                 }
             }
         }
