@@ -47,6 +47,7 @@ namespace MileRex.Tests
         [Fact] public void APageHoldingATableClosesAndTheProgramGoesOn() => Check(nameof(ClosePageTable));
         [Fact] public void AfterClosingOneImageOfAPageTheOtherIsCurrentAndClosesNext() => Check(nameof(ClosePageImages));
         [Fact] public void NoProgressWindowStaysAfterTheWizardsPrintPreviewCloses() => Check(nameof(WizardPreviewClosed));
+        [Fact] public void BatchListsTheTemplatesOfTheSettingsFolderAndChoosingOneMakesItTheReportTemplate() => Check(nameof(WizardTemplateList));
 
         // ===== The child process =====
 
@@ -687,6 +688,39 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_Batch_Click", shortcuts);
             if (((Panel)SettingsJobsTests.Member(fm, "UC_Vizard.userC_Container_Middel.UC_C_report.userC_Report_View.panel_templateImage")).BackgroundImage == null)
                 return "Batch shows no picture of the template";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// After Report.irtx is chosen in the wizard settings, Batch's template list holds the folder's
+        /// templates with it selected; a second template chosen there becomes the report template, the folder stays.
+        /// </summary>
+        static string WizardTemplateList(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (!SettingsJobsTests.ChooseShippedTemplate(fm))
+                return "the wizard settings list no shipped template";
+            var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
+            var list = (ListBox)SettingsJobsTests.Member(fm, "UC_Vizard.userC_Container_right.UC_Container_Report.userC_ReportTemplate.listBox_template");
+            FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_Batch_Click", shortcuts);
+            if (!list.Items.Contains("Report.irtx") || list.Items.Contains("MileRex.exe") || (string)list.SelectedItem != "Report.irtx")
+                return "Batch lists " + string.Join(", ", list.Items.Cast<object>()) + " with " + list.SelectedItem + " selected";
+            string folder = (string)Setting("strWizardSystemTemplatePath"), other = Path.Combine(folder, "Other" + Guid.NewGuid().ToString("N") + ".irtx");
+            File.Copy(Path.Combine(folder, "Report.irtx"), other);
+            try
+            {
+                FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_Batch_Click", shortcuts);
+                list.SelectedItem = Path.GetFileName(other);
+                if (Path.GetFileName((string)Setting("strReportTemplatePath")) != Path.GetFileName(other) || (string)Setting("strWizardSystemTemplatePath") != folder)
+                    return "choosing " + Path.GetFileName(other) + " left the template " + Setting("strReportTemplatePath") + " in " + Setting("strWizardSystemTemplatePath");
+            }
+            finally
+            {
+                File.Delete(other);
+            }
             fm.Close();
             return null;
         }
