@@ -68,6 +68,7 @@ namespace MileRex.Tests
         [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
         [Fact] public void SharpenAndSmoothChangeThePicture() => Run(nameof(SharpenSmooth));
         [Fact] public void AnEmissivityChangeShowsInTheImagesListRowAndTheScale() => Run(nameof(EmissivityScale));
+        [Fact] public void TheParameterPageOkdUnderFahrenheitKeepsTheMaximumAndACorrectionRaisesIt() => Run(nameof(Parameters));
 
         // ===== In the child process =====
 
@@ -633,6 +634,34 @@ namespace MileRex.Tests
                 return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the scale " + scale + ", the channel " + max;
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity change showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The toolbar's temperature parameters OK'd unchanged under °F keep the maximum (97.7 °F):
+        /// the page hands the correction back in °F (32 °F); under °C a correction of 2 raises it to 38.5 °C.
+        /// </summary>
+        static string Parameters(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            foreach (string[] step in new[] { new[] { "F_L0114", "0", "97.7 °F" }, new[] { "C_L011", "2", "38.5 °C" } })
+            {
+                Click(fm, "tSpMnu_System_TempStandard_" + step[0], "tSpMnu_System_TempStandard_" + step[0] + "_Click");
+                ChartJobsTests.OnDialog<FormIRSetting>(f =>
+                {
+                    if (step[1] != "0")
+                        ((NumericUpDown)Named(f, "numericUpDown_temp_adjust")).Value = decimal.Parse(step[1]);
+                    ((Button)Named(f, "button_ok_L0405")).PerformClick();
+                });
+                Click(fm, "tSpBtn_ImageEdit_TempSet_L0244", "tSpBtn_ImageEdit_TempSet_Click");
+                StartTests.Pump(500);
+                string row = fm.com_listView[0].Items[0].SubItems[1].Text, scale = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_PS_fAnalysis.label_max_temp.Text;
+                if (row != step[2] || scale != step[2])
+                    return "after OK under " + step[0] + " with correction " + step[1] + " the list shows " + row + ", the scale " + scale;
+            }
+            fm.Close();
+            return dialogs.Count > 0 ? "the parameter page showed a dialog" : null;
         }
     }
 }
