@@ -36,6 +36,7 @@ namespace MileRex.Tests
         [Fact] public void ThePaletteEditorWritesTheRowPicked() => Run(nameof(PaletteRow));
         [Fact] public void TheTrendOfAnAreaGetsAPointPerFrameFrequencyWhilePlaying() => Run(nameof(Trend));
         [Fact] public void ClosingATrendWithItsCloseBoxClosesTheTrendOnly() => Run(nameof(TrendClosed));
+        [Fact] public void ATrendHoldsAsManyPointsAsItsStripSaysWhilePlaying() => Run(nameof(TrendLimit));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -334,6 +335,27 @@ namespace MileRex.Tests
                 return "the trend doesn't follow the frames";
             fm.Close();
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The trend of the same rectangle's maximum with 3 typed in its strip (显示数据(帧)): played
+        /// from the first frame, it holds the last 3 points.
+        /// </summary>
+        static string TrendLimit(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
+            if (fm == null)
+                return failure;
+            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
+            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
+            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
+            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
+            ((NumericUpDown)FileJobsTests.Field(fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.UC_ShowMode, "numericUpDown_frameCount")).Value = 3;
+            Play(analysis);
+            StartTests.Pump(2000);
+            int points = TrendSeries(fm)?.Sum(s => s.points.Count) ?? 0;
+            fm.Close();
+            return points != 3 ? "with 3 in the strip the trend holds " + points + " points" : dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 
         /// <summary>The play button of a window's player strip, pressed.</summary>
