@@ -1050,6 +1050,12 @@ namespace MileRex.Business
                 return;
             }
             fm.opeateListView.upDataListViewsItem((int)message.WParam, (int)message.LParam);
+            // A shape's own message refreshes its row; the window's charts follow the whole
+            // image's message (layer 0), once a frame.
+            if ((int)message.LParam != 0)
+            {
+                return;
+            }
             foreach (FormTrend fTrend in getfTrendList())
             {
                 if (!checkTrendDispose(fTrend))

@@ -154,9 +154,11 @@ namespace MileRex.UserControls.Trend
                     if (dataTrend.trendType != TrendType.P_TrendLine)
                     {
                         // Only an active TrendLine is throttled: one redraw in iFrameFrequency
-                        // messages. With 5, counts 1–4 are skipped and 5 redraws and resets to 0.
+                        // frames, counted by the whole image's message (layer 0); a shape's own
+                        // message of the frame adds no point. With 5, counts 1–4 are skipped and
+                        // 5 redraws and resets to 0.
                         bool bIsTrendLine = (dataTrend.trendType == TrendType.TrendLine) && dataTrend.data_TrendSet.trendLineSet.bActived;
-                        if (bIsTrendLine)
+                        if (bIsTrendLine && lParam == 0)
                         {
                             iFrameIndex++;
                             if (iFrameIndex < dataTrend.data_TrendSet.trendLineSet.iFrameFrequency)

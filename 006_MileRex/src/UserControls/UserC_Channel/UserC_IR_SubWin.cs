@@ -1290,9 +1290,11 @@ namespace MileRex.UserControls.UserC_Channel
 
 
         /// <summary>
-        /// Counts update messages for played recordings. Only message 1125 in the IDE_D, USB and
-        /// Folder channel modes is counted, with frameNumber taken from data_PalySet.frame; any
-        /// other message or mode leaves frameNumber at -1 and returns without touching the state.
+        /// Counts the frames of played recordings. Only message 1125 of the whole image (layer 0,
+        /// once a frame; a shape's own message of the frame finds the state its frame set) in the
+        /// IDE_D, USB and Folder channel modes is counted, with frameNumber taken from
+        /// data_PalySet.frame; any other message or mode leaves frameNumber at -1 and returns
+        /// without touching the state.
         /// </summary>
         public void setUpdateState(Message message)
         {
@@ -1300,6 +1302,8 @@ namespace MileRex.UserControls.UserC_Channel
             switch (message.Msg)
             {
                 case 1125:
+                    if ((int)message.LParam != 0)
+                        break;
                     switch (dcl.channelMode)
                     {
                         case ChannelMode.S_AD_From_IDE_D:
@@ -1320,8 +1324,8 @@ namespace MileRex.UserControls.UserC_Channel
             }
 
             // Flag_UpDating stays false until Index reaches frameNumber, then goes back to true
-            // and Index restarts. With frame = 3, the first two messages leave it false and the
-            // third sets it true and Index to 0. A frame of 0 or 1 sets it true on every message.
+            // and Index restarts. With frame = 3, the first two frames leave it false and the
+            // third sets it true and Index to 0. A frame of 0 or 1 sets it true on every frame.
             Index++;
             Flag_UpDating = false;
             if (Index >= frameNumber)
