@@ -301,7 +301,8 @@ namespace MileRex.Tests
 
         /// <summary>
         /// The toolbar's rectangle drawn over image pixels (4,4)-(100,80) of the live picture: its
-        /// border shows on the scene's ground, and its temperatures move with the warm spot.
+        /// border shows on the scene's ground, and its row in the list follows the frames: its
+        /// temperatures move with the warm spot.
         /// </summary>
         static string LiveRectangle(List<string> dialogs)
         {
@@ -321,16 +322,12 @@ namespace MileRex.Tests
             Color border = picture.GetPixel(4, 40), ground = picture.GetPixel(8, 40);
             if (Math.Abs(border.R - ground.R) + Math.Abs(border.G - ground.G) + Math.Abs(border.B - ground.B) < 60)
                 return "the rectangle's border " + border + " does not show on the ground " + ground;
-            int layer = ir.dg.chartInfoDic.Values.First().chartParam.LayerId;
-            var seen = new HashSet<float>();
+            ListViewItem row = fm.com_listView[3].Items.Cast<ListViewItem>().First(i => i.Text == "R1");
+            var seen = new HashSet<string>();
             for (int i = 0; i < 5; i++, StartTests.Pump(200))
-            {
-                float min = 0, max = 0, avg = 0;
-                if (FrameWork.FrameWork.GetTempStatistics(ir.dcl.channel_Id, layer, ref min, ref max, ref avg))
-                    seen.Add(avg);
-            }
+                seen.Add(string.Join(" / ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(s => s.Text)));
             if (seen.Count < 2)
-                return "the rectangle's average stays at " + string.Join(", ", seen) + " over 1 s";
+                return "the rectangle's row stays at " + string.Join(", ", seen) + " over 1 s";
             return dialogs.Count > 0 ? "drawing showed a dialog" : null;
         }
 
