@@ -311,7 +311,8 @@ namespace MileRex.Tests
         /// <summary>
         /// The trend line of the maximum of a rectangle over pixels (85,40)-(125,70), which the hot
         /// rows enter in frame 5, with a point in every 2 frames while the sequence plays from its
-        /// first frame: 20 °C before, 60 °C after.
+        /// first frame: 20 °C before, 60 °C after; when playing ends, the rectangle's row in the
+        /// list reads the last frame's 60 °C.
         /// </summary>
         static string Trend(List<string> dialogs)
         {
@@ -333,6 +334,9 @@ namespace MileRex.Tests
             // one point in 2 of the 9 frames played, 20 °C until the hot rows enter, then 60 °C
             if (temps.Count < 4 || temps.Count > 5 || temps[0] != 20 || temps.Last() != 60 || temps.Zip(temps.Skip(1), (a, b) => a <= b).Any(up => !up))
                 return "the trend doesn't follow the frames";
+            string rowMax = fm.com_listView[3].Items.Cast<ListViewItem>().First(i => i.Text == "R1").SubItems[1].Text;
+            if (rowMax != "60.0 °C")
+                return "after playing, the rectangle's row reads " + rowMax;
             fm.Close();
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }

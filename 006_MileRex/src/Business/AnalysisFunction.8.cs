@@ -1041,10 +1041,17 @@ namespace MileRex.Business
 
         /// <summary>
         /// On a new frame or changed temperatures (message 1125: channel id, layer id) the rows of
-        /// the right-hand lists and the trend curves of the window are brought up to date.
+        /// the right-hand lists and the trend curves of the window are brought up to date. When
+        /// playing pauses or ends (1194, 1195) every row shows the frame the picture stopped on,
+        /// which the frame count of setUpdateState may have passed over.
         /// </summary>
         public void updateRelateToIRData(UserC_IR_SubWin UC_IR_subwin, Message message)
         {
+            if (message.Msg == 1194 || message.Msg == 1195)
+            {
+                fm.opeateListView.upDataListViewsItem(UC_IR_subwin.fAnalysis);
+                return;
+            }
             if (message.Msg != 1125 || !UC_IR_subwin.Flag_UpDating)
             {
                 return;
