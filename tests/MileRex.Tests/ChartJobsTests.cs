@@ -309,6 +309,22 @@ namespace MileRex.Tests
         }
 
         /// <summary>
+        /// The sequence's window, with a rectangle over pixels (85,40)-(125,70) and the trend of the
+        /// rectangle's maximum opened.
+        /// </summary>
+        static FormAnalysis RectangleTrend(List<string> dialogs, out FormMain fm, out string failure)
+        {
+            fm = Open(dialogs, new[] { WriteSequence() }, out failure);
+            if (fm == null)
+                return null;
+            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
+            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
+            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
+            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
+            return analysis;
+        }
+
+        /// <summary>
         /// The trend line of the maximum of a rectangle over pixels (85,40)-(125,70), which the hot
         /// rows enter in frame 5, with a point in every 2 frames while the sequence plays from its
         /// first frame: 20 °C before, 60 °C after; when playing ends, the rectangle's row in the
@@ -316,13 +332,9 @@ namespace MileRex.Tests
         /// </summary>
         static string Trend(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
-            if (fm == null)
+            FormAnalysis analysis = RectangleTrend(dialogs, out FormMain fm, out string failure);
+            if (analysis == null)
                 return failure;
-            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
-            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
-            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
-            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
             fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.dataTrend.data_TrendSet.trendLineSet.iFrameFrequency = 2;
             Play(analysis);
             StartTests.Pump(2000);
@@ -347,13 +359,9 @@ namespace MileRex.Tests
         /// </summary>
         static string TrendLimit(List<string> dialogs)
         {
-            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
-            if (fm == null)
+            FormAnalysis analysis = RectangleTrend(dialogs, out FormMain fm, out string failure);
+            if (analysis == null)
                 return failure;
-            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
-            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
-            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1"));
-            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
             ((NumericUpDown)FileJobsTests.Field(fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.UC_ShowMode, "numericUpDown_frameCount")).Value = 3;
             Play(analysis);
             StartTests.Pump(2000);
