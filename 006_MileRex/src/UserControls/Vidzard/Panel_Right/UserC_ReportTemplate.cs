@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using MileRex.Data;
 using MileRex.Properties;
 
 namespace MileRex.UserControls.Vidzard.Panel_Right
@@ -69,19 +68,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             get
             {
                 string folder = Settings.Default.strWizardSystemTemplatePath;
-                if (!string.IsNullOrEmpty(folder))
-                {
-                    return folder;
-                }
-                if (_fm.dfm.systemAgent == AGENT.SAT && _fm.dfm.systempLanguage == DataCommon.LANGUAGE.CHN)
-                {
-                    return _fm.dfm.filePathSystem.systemIRFileCHN;
-                }
-                if (_fm.dfm.systemAgent == AGENT.SAT && _fm.dfm.systempLanguage == DataCommon.LANGUAGE.CHT)
-                {
-                    return _fm.dfm.filePathSystem.systemIRFileCHT;
-                }
-                return _fm.dfm.filePathSystem.systemIRFile;
+                return string.IsNullOrEmpty(folder) ? SystemSetting.UserC_System_Setting.getDefaultFolder(_fm) : folder;
             }
         }
 

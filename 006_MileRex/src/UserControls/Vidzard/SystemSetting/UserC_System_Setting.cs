@@ -902,31 +902,31 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			}
 		}
 
-		public string getDefaultFolder()
+		public static string getDefaultFolder(FormMain fm)
 		{
 			string text = null;
 			// text starts as null, so the folder depends only on the agent mode and the language.
 			// Only the SAT agent with CHN or CHT gets a language-specific folder.
-			if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent == AGENT.SAT)
+			if (string.IsNullOrEmpty(text) && fm.dfm.systemAgent == AGENT.SAT)
 			{
-				switch (this.fm.dfm.systempLanguage)
+				switch (fm.dfm.systempLanguage)
 				{
 				case DataCommon.LANGUAGE.CHN:
-					text = this.fm.dfm.filePathSystem.systemIRFileCHN;
+					text = fm.dfm.filePathSystem.systemIRFileCHN;
 					break;
 				case DataCommon.LANGUAGE.CHT:
-					text = this.fm.dfm.filePathSystem.systemIRFileCHT;
+					text = fm.dfm.filePathSystem.systemIRFileCHT;
 					break;
 				default:
-					text = this.fm.dfm.filePathSystem.systemIRFile;
+					text = fm.dfm.filePathSystem.systemIRFile;
 					break;
 				}
 			}
 			else
 			{
-				if (string.IsNullOrEmpty(text) && this.fm.dfm.systemAgent != AGENT.SAT)
+				if (string.IsNullOrEmpty(text) && fm.dfm.systemAgent != AGENT.SAT)
 				{
-					text = this.fm.dfm.filePathSystem.systemIRFile;
+					text = fm.dfm.filePathSystem.systemIRFile;
 				}
 			}
 			return text;
@@ -936,7 +936,7 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 		{
 			if (string.IsNullOrEmpty(sSelectedPath))
 			{
-				sSelectedPath = this.getDefaultFolder();
+				sSelectedPath = getDefaultFolder(this.fm);
 			}
 			if (string.IsNullOrEmpty(sSelectedPath))
 			{
