@@ -37,6 +37,7 @@ namespace MileRex.Tests
         [Fact] public void TheTrendOfAnAreaGetsAPointPerFrameFrequencyWhilePlaying() => Run(nameof(Trend));
         [Fact] public void ClosingATrendWithItsCloseBoxClosesTheTrendOnly() => Run(nameof(TrendClosed));
         [Fact] public void ATrendHoldsAsManyPointsAsItsStripSaysWhilePlaying() => Run(nameof(TrendLimit));
+        [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -368,6 +369,27 @@ namespace MileRex.Tests
             int points = TrendSeries(fm)?.Sum(s => s.points.Count) ?? 0;
             fm.Close();
             return points != 3 ? "with 3 in the strip the trend holds " + points + " points" : dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The same rectangle's trend: Edit→撤消 after its connect dialog's OK leaves no curve,
+        /// 恢复 brings the curve back, and it takes points while the sequence plays.
+        /// </summary>
+        static string TrendUndo(List<string> dialogs)
+        {
+            FormAnalysis analysis = RectangleTrend(dialogs, out FormMain fm, out string failure);
+            if (analysis == null)
+                return failure;
+            Click(fm, "tSpMnu_Edit_Undo_L0089", "tSpMnu_Edit_Undo_L0089_Click");
+            int afterUndo = TrendSeries(fm)?.Count ?? -1;
+            Click(fm, "tSpMnu_Edit_Redo_L0090", "tSpMnu_Edit_Redo_L0090_Click");
+            Play(analysis);
+            StartTests.Pump(2000);
+            var series = TrendSeries(fm);
+            fm.Close();
+            if (afterUndo != 0)
+                return "after Undo the trend shows " + afterUndo + " curves";
+            return series?.Count != 1 || series[0].points.Count < 5 ? "after Redo the trend's curve takes no points" : dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 
         /// <summary>The play button of a window's player strip, pressed.</summary>

@@ -292,7 +292,7 @@ namespace MileRex.Business
 
         public FormTrend getFormTrendBySn(string formSn)
         {
-            return getfTrendList().FirstOrDefault(t => t.formSn == formSn);
+            return getfTrendList().FirstOrDefault(t => t.UC_C_trend.dataTrend.formSn == formSn);
         }
 
         public Com_ReportDataGridView getReportGridView(string gridSn)
