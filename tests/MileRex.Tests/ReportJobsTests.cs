@@ -694,7 +694,8 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
 
         /// <summary>
         /// After Report.irtx is chosen in the wizard settings, Batch's template list holds the folder's
-        /// templates with it selected; a second template chosen there becomes the report template, the folder stays.
+        /// templates with it selected; a second template chosen there becomes the report template and
+        /// Batch's at once, the folder stays.
         /// </summary>
         static string WizardTemplateList(List<string> dialogs)
         {
@@ -716,6 +717,9 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 list.SelectedItem = Path.GetFileName(other);
                 if (Path.GetFileName((string)Setting("strReportTemplatePath")) != Path.GetFileName(other) || (string)Setting("strWizardSystemTemplatePath") != folder)
                     return "choosing " + Path.GetFileName(other) + " left the template " + Setting("strReportTemplatePath") + " in " + Setting("strWizardSystemTemplatePath");
+                string batchTemplate = StartTests.Descendants(fm).OfType<UserControls.Vidzard.Panel_Middle.UserC_Report_View>().First().getReportTemplate();
+                if (batchTemplate != other)
+                    return "after choosing " + Path.GetFileName(other) + " Batch uses " + batchTemplate;
             }
             finally
             {

@@ -74,7 +74,8 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
 
         /// <summary>
         /// The template chosen here is the one Report, Print Preview and Batch use
-        /// (Settings.strReportTemplatePath); the folder stays as the settings keep it.
+        /// (Settings.strReportTemplatePath), and Batch's page shows it at once (changeTemplate);
+        /// the folder stays as the settings keep it.
         /// </summary>
         private void listBox_template_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -87,6 +88,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             {
                 Settings.Default.strReportTemplatePath = selected;
                 Settings.Default.Save();
+                _fm.operateVizardFun.changeTemplate(selected);
             }
         }
     }
