@@ -717,7 +717,7 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
                 list.SelectedItem = Path.GetFileName(other);
                 if (Path.GetFileName((string)Setting("strReportTemplatePath")) != Path.GetFileName(other) || (string)Setting("strWizardSystemTemplatePath") != folder)
                     return "choosing " + Path.GetFileName(other) + " left the template " + Setting("strReportTemplatePath") + " in " + Setting("strWizardSystemTemplatePath");
-                string batchTemplate = StartTests.Descendants(fm).OfType<UserControls.Vidzard.Panel_Middle.UserC_Report_View>().First().getReportTemplate();
+                string batchTemplate = fm.UC_Vizard.userC_Container_Middel.UC_C_report.userC_Report_View.getReportTemplate();
                 if (batchTemplate != other)
                     return "after choosing " + Path.GetFileName(other) + " Batch uses " + batchTemplate;
             }
