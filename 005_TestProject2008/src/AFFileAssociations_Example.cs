@@ -50,7 +50,7 @@ public class AFFileAssociations_Example
             // Windows replaces "%1" with the opened file's path; the quotes keep a path with
             // spaces as one argument.
             key.CreateSubKey(@"Shell\Open\Command")
-                .SetValue("", value + " \"%1\"", RegistryValueKind.ExpandString);
+                .SetValue("", "\"" + value + "\" \"%1\"", RegistryValueKind.ExpandString);
         }
         Console.WriteLine("Complete Registry ...");
         System.Threading.Thread.Sleep(1000);

@@ -72,7 +72,7 @@ namespace Small.Tests
             Assert.Contains("RegSAThumb:", output);
             var classes = Path.Combine(dir, "registry", "ClassesRoot");
             Assert.Contains(">GarviRio<", File.ReadAllText(Path.Combine(classes, ".sat", "values.xml")));
-            Assert.Contains("type=\"expand\">" + app + "\\RayCAm Reporting software (Standard).exe &quot;%1&quot;<",
+            Assert.Contains("type=\"expand\">&quot;" + app + "\\RayCAm Reporting software (Standard).exe&quot; &quot;%1&quot;<",
                 File.ReadAllText(Path.Combine(classes, "garvirio", "shell", "open", "command", "values.xml")));
         }
 
