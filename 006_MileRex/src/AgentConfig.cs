@@ -104,19 +104,19 @@ public class AgentConfig
         /// <summary>
         /// TXT文件
         /// </summary>
-        [DescriptionAttribute("*.BMP")]
+        [DescriptionAttribute("*.TXT")]
         TXT = IR_BMP << 1,
 
         /// <summary>
         /// CVS文件
         /// </summary>
-        [DescriptionAttribute("*.BMP")]
+        [DescriptionAttribute("*.CSV")]
         CVS = TXT << 1,
 
         /// <summary>
         /// EXL文件
         /// </summary>
-        [DescriptionAttribute("*.BMP")]
+        [DescriptionAttribute("*.XLS")]
         EXL = CVS << 1,
 
         /// <summary>
