@@ -149,8 +149,9 @@ namespace MileRex.Analysis
                                     pointArea = validRegion[sn];
                                     if (pointArea == 0)
                                     {
-                                        index--;
                                         sn = u;
+                                        if (validRegion[sn] == 1)
+                                            index--;
                                         validRegion[sn] = 0;
                                     }
                                 }
@@ -167,10 +168,11 @@ namespace MileRex.Analysis
                                     lineArea = validRegion[sn];
                                     if (lineArea == 0)
                                     {
-                                        index--;
                                         sn = u + (imageHeight - 1) * imageWidth;
                                         if (sn >= imageHeight * imageWidth)
                                             continue;
+                                        if (validRegion[sn] == 1)
+                                            index--;
                                         validRegion[sn] = 0;
                                     }
                                 }
@@ -192,18 +194,20 @@ namespace MileRex.Analysis
                                 pointArea = validRegion[sn];
                                 if ((lineArea == 0) && (pointArea == 0))
                                 {
-                                    index--;
                                     sn = u + (m_Point[k].Y) * imageWidth;
                                     if (sn >= imageHeight * imageWidth)
                                         continue;
+                                    if (validRegion[sn] == 1)
+                                        index--;
                                     validRegion[sn] = 0;
                                 }
                                 if ((1 == lineArea) || (1 == pointArea))
                                 {
-                                    index++;
                                     sn = u + (m_Point[k].Y) * imageWidth;
                                     if (sn >= imageHeight * imageWidth)
                                         continue;
+                                    if (validRegion[sn] == 0)
+                                        index++;
                                     validRegion[sn] = 1;
                                 }
                             }
