@@ -481,7 +481,7 @@ namespace MileRex.Business
                                                   temp_ave,
                                                   emiss.ToString(fm.cultureInfo),
                                                   dist.ToString(fm.cultureInfo),
-                                                   eTemp.ToString(fm.cultureInfo), 
+                                                   evnTemp, 
                                                   humi.ToString(fm.cultureInfo) 
                                                  };
 
@@ -588,9 +588,12 @@ namespace MileRex.Business
             {
                 return;
             }
-            // No check for -1 here; if the image is not found, index -1 and the rows just before
-            // it are still visited, and Count > i is true for i = -1.
+            // If the image is not found, nothing is removed.
             int index = findFormAnalysisNameIndex(fAnalysis, listView);
+            if (index == -1)
+            {
+                return;
+            }
             int length = deletCount;
             int end = index + length;
             for (int i = end; i >= index; i--)
@@ -757,9 +760,7 @@ namespace MileRex.Business
             index = findFormAnalysisNameIndex(fAnalysis, fm.analysisDataShow.listView);
             for (int i = 0; i < 4; i++)
             {
-                // Uses > rather than >=, so an index equal to Count still reaches the indexer
-                // below and throws.
-                if (index[i] > fm.analysisDataShow.listView[i].Items.Count)
+                if (index[i] >= fm.analysisDataShow.listView[i].Items.Count)
                 {
                     return;
                 }
@@ -810,7 +811,7 @@ namespace MileRex.Business
             index = findFormAnalysisNameIndex(fAnalysis, fm.analysisDataShow.listView);
             for (int i = 0; i < 4; i++)
             {
-                if (index[i] > fm.analysisDataShow.listView[i].Items.Count)
+                if (index[i] >= fm.analysisDataShow.listView[i].Items.Count)
                 {
                     return;
                 }
@@ -828,7 +829,7 @@ namespace MileRex.Business
             {
                 return;
             }
-            if (itemIndex > listView.Items.Count)
+            if (itemIndex >= listView.Items.Count)
             {
                 return;
             }
