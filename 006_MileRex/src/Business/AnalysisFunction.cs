@@ -397,7 +397,7 @@ namespace MileRex.Business
                             chartCount = getChartInfoData(fAnalysis);
                             break;
                         case 1:
-                            chartCount = chartCountIR;
+                            chartCount = chartCoutIndex;
                             break;
                         case 2:
                             chartCount = chartCountIR;
