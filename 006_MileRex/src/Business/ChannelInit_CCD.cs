@@ -79,12 +79,13 @@ namespace MileRex.Business
         }
 
         /// <summary>
-        /// Unlike creatChannel, this dereferences fAnalysis without a null check; the infrared side
+        /// Like creatChannel, this touches the infrared side only when an analysis form is set; it
         /// is closed before the camera.
         /// </summary>
         public override void closeChannel()
         {
-            LanlaBex.IrSetClose(fAnalysis.formIndex);
+            if (fAnalysis != null)
+                LanlaBex.IrSetClose(fAnalysis.formIndex);
             LanlaBex.CCDSetClose(fMon._formIndexCCD);
             LanlaBex.CCDChannelClose(fMon._formIndexCCD);
         }
