@@ -78,9 +78,8 @@ namespace MileRex.Business
                     FrameWork.FrameWork.CloseChannel(channId);
                     return flag;
                 }
-                // The result of binding is overwritten by the next call, so only NetSetConnParam
-                // decides whether this step fails.
-                flag = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
+                // A failed bind skips NetSetConnParam and takes its failure path below.
+                bool bound = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
                 //开始清空红外历史数据和更新信息
                 flag = FrameWork.FrameWork.NetRQDatabin((uint)connectId);
                 uint nDataFileMode = 0;
@@ -90,7 +89,7 @@ namespace MileRex.Business
                 // set.
                 FrameWork.FrameWork.NetGetConnParam((uint)connectId, ref nDataFileMode);
                 nDataFileMode |= (int)ConnectParamsFlag.external;
-                flag = FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
+                flag = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
                 if (!flag)
                 {
                     FrameWork.FrameWork.NetDisconnect(connectId);
@@ -161,13 +160,13 @@ namespace MileRex.Business
                     return flag;
                 }
                 
-                flag = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
+                bound = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
 
                 nDataFileMode = 0;
                 FrameWork.FrameWork.NetGetConnParam((uint)connectId, ref nDataFileMode);
                 // The CCD connection asks for jpg data where the IR connection asked for external.
                 nDataFileMode |= (int)ConnectParamsFlag.jpg;
-                flag = FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
+                flag = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
                 if (!flag)
                 {
                     FrameWork.FrameWork.NetDisconnect(connectId);
@@ -195,7 +194,7 @@ namespace MileRex.Business
                 //--------------------Creat CCD Channel & Set initial Value* END * ---------------------------------
             }
             catch (Exception)
-            { }
+            { flag = false; }
             return flag;
         }
 
