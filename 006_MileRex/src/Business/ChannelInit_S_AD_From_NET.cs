@@ -145,6 +145,16 @@ namespace MileRex.Business
                 // protocol.
                 if (isConnType != 1) //私有协议特有
                 {
+                    if (!bRet || nConnId <= 0)
+                    {
+                        if (nConnId > 0)
+                        {
+                            FrameWork.FrameWork.NetDisconnect(nConnId);
+                        }
+                        FrameWork.FrameWork.BindChannelToConn(channelId, -1);
+                        FrameWork.FrameWork.CloseChannel(channelId);
+                        return false;
+                    }
                     bRet = FrameWork.FrameWork.NetRQDatabin((uint)nConnId);//发送连接请求
                     uint wantFrameType = 0;
                     FrameWork.FrameWork.NetGetConnParam((uint)nConnId, ref wantFrameType);
@@ -195,7 +205,7 @@ namespace MileRex.Business
             }
             catch (Exception)
             {
-
+                bRet = false;
             }
 
             return bRet;
