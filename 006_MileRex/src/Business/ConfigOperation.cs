@@ -276,6 +276,7 @@ namespace MileRex.Business
             Hashtable hash = new Hashtable();
             hash.Add("Nogika", "Nogika001");
             xmlOp.createXML(fileName, "MileRex", hash, "");
+            xmlDoc.LoadXml("<MileRex Nogika=\"Nogika001\" />");
             return 0;
         }
         public int configModify(string modifyNode, string val)
