@@ -3,6 +3,7 @@ using MileRex.FrameWork;
 using MileRex.UserControls.IrImageEdit;
 using MileRex.UserControls.IrImageEdit.ImageAdjust;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,6 +18,23 @@ namespace MileRex.Business
     class ControlMover
     {
         static EventHandler bw;
+        static Dictionary<Control, Action> irMoveRemovers = new Dictionary<Control, Action>();
+        static Dictionary<Control, Action> moveRemovers = new Dictionary<Control, Action>();
+        private static void AddRemover(Dictionary<Control, Action> removers, Control control, Action remove)
+        {
+            Action previous;
+            removers.TryGetValue(control, out previous);
+            removers[control] = previous + remove;
+        }
+        private static void RunRemover(Dictionary<Control, Action> removers, Control control)
+        {
+            Action remove;
+            if (removers.TryGetValue(control, out remove))
+            {
+                removers.Remove(control);
+                remove();
+            }
+        }
         public static void Init(Control control)
         {
             Init(control, Direction.Any);
@@ -485,6 +503,7 @@ namespace MileRex.Business
 
         public static void DisposeIrMoveInParent(FormMain fm, Control control, Control container, Control containerF, Direction direction)
         {
+            RunRemover(irMoveRemovers, control);
             bool Dragging = false;
             Point DragStart = Point.Empty;
 
@@ -566,7 +585,7 @@ namespace MileRex.Business
         {
             bool Dragging = false;
             Point DragStart = Point.Empty;
-            control.MouseDown += (sender, e) =>
+            MouseEventHandler down = (sender, e) =>
             {
                 Dragging = true;
                 DragStart = new Point(e.X, e.Y);
@@ -578,18 +597,21 @@ namespace MileRex.Business
                     containerF.Controls.SetChildIndex(container, 0);
                 }
             };
+            control.MouseDown += down;
 
-            control.MouseUp += (sender, e) =>
+            MouseEventHandler up = (sender, e) =>
             {
                 Dragging = false;
                 control.Capture = false;
             };
-            control.MouseLeave += (sender, e) =>
+            control.MouseUp += up;
+            EventHandler leave = (sender, e) =>
             {
                 fm.Cursor = Cursors.Default;
                 control.Cursor = Cursors.Default;
             };
-            control.MouseEnter += (sender, e) =>
+            control.MouseLeave += leave;
+            EventHandler enter = (sender, e) =>
             {
                 if (fm.dfm.lastGraphic != Graphic.PreSelect)
                 {
@@ -601,8 +623,9 @@ namespace MileRex.Business
                 }
                 fm.Cursor = Cursors.SizeAll;
             };
+            control.MouseEnter += enter;
 
-            control.MouseMove += (sender, e) =>
+            MouseEventHandler move = (sender, e) =>
             {
                 if (fm.dfm.lastGraphic != Graphic.PreSelect)
                 {
@@ -637,6 +660,15 @@ namespace MileRex.Business
                     }
                 }
             };
+            control.MouseMove += move;
+            AddRemover(irMoveRemovers, control, () =>
+            {
+                control.MouseDown -= down;
+                control.MouseUp -= up;
+                control.MouseLeave -= leave;
+                control.MouseEnter -= enter;
+                control.MouseMove -= move;
+            });
         }
 
         /// <summary>
@@ -648,7 +680,7 @@ namespace MileRex.Business
         {
             bool Dragging = false;
             Point DragStart = Point.Empty;
-            control.MouseDown += (sender, e) =>
+            MouseEventHandler down = (sender, e) =>
             {
                 // If container is no longer a child of containerF, the press is ignored entirely.
                 if (!containerF.Controls.Contains(container))
@@ -664,22 +696,26 @@ namespace MileRex.Business
                 control.Capture = true;
                 containerF.Controls.SetChildIndex(container, 0);
             };
+            control.MouseDown += down;
 
-            control.MouseUp += (sender, e) =>
+            MouseEventHandler up = (sender, e) =>
             {
                 Dragging = false;
                 control.Capture = false;
             };
-            control.MouseLeave += (sender, e) =>
+            control.MouseUp += up;
+            EventHandler leave = (sender, e) =>
             {
                 control.Cursor = Cursors.Default;
             };
-            control.MouseEnter += (sender, e) =>
+            control.MouseLeave += leave;
+            EventHandler enter = (sender, e) =>
             {
                 control.Cursor = Cursors.SizeAll;
             };
+            control.MouseEnter += enter;
 
-            control.MouseMove += (sender, e) =>
+            MouseEventHandler move = (sender, e) =>
             {
                 if (Dragging)
                 {
@@ -706,6 +742,15 @@ namespace MileRex.Business
                     }
                 }
             };
+            control.MouseMove += move;
+            AddRemover(moveRemovers, control, () =>
+            {
+                control.MouseDown -= down;
+                control.MouseUp -= up;
+                control.MouseLeave -= leave;
+                control.MouseEnter -= enter;
+                control.MouseMove -= move;
+            });
         }
 
         /// <summary>
@@ -781,6 +826,7 @@ namespace MileRex.Business
         }
         public static void DisposeMoveInParent(Control control, Control container, Control containerF, Direction direction)
         {
+            RunRemover(moveRemovers, control);
             bool Dragging = false;
             Point DragStart = Point.Empty;
             control.MouseDown -= (sender, e) =>
