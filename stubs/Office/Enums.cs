@@ -49,7 +49,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdEmphasisMark { wdEmphasisMarkNone = 0 }
     public enum WdGutterStyle { wdGutterPosLeft = 0 }
     public enum WdPaperTray { wdPrinterDefaultBin = 0 }
-    public enum WdSectionStart { wdSectionNewPage = 2 }
+    public enum WdSectionStart { wdSectionContinuous = 0, wdSectionNewPage = 2 }
     public enum WdVerticalAlignment { wdAlignVerticalTop = 0 }
 }
 

@@ -432,9 +432,8 @@ namespace MileRex.Business
                     // 1 and has no extra step.
                     if (!bIsSameFont || i == control.Text.Length - 1)//如果两者的字体不同，则转换当前字符串
                     {
-                        // SetRange is given the run length as its second argument, while Word
-                        // expects an end position; this only matches the run when nstart is 0.
-                        range.SetRange(nstart, i+1 - nstart);
+                        // Word Range.SetRange takes start and end character positions.
+                        range.SetRange(nstart, i + 1);
                         range.Select();
                         srt = control.Text.Substring(nstart, i + 1 - nstart);
                         float size = lastFont.Size;
@@ -601,15 +600,8 @@ namespace MileRex.Business
             object save = true;
             Microsoft.Office.Interop.Word.Shape pic = null;
             Microsoft.Office.Interop.Word.Document doc = WordApp.ActiveDocument;
-            // Each section gets an extra 100x200 text box at the raw, unscaled position, as well
-            // as the picture. pic holds only the last section's picture, and if the document had
-            // no sections setTopLeft would get null.
-            foreach (Microsoft.Office.Interop.Word.Section section in doc.Sections)
-            {
-                section.Range.Document.Shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal, leftPosition, topPosition, 100, 200, ref missing);
-                pic = section.Range.Document.Shapes.AddPicture(picPath, ref lockaspectratio, ref save, ref left, ref top, ref width, ref height, ref missing);
-
-            }
+            // The picture is added once to the document's shapes at the scaled position.
+            pic = doc.Shapes.AddPicture(picPath, ref lockaspectratio, ref save, ref left, ref top, ref width, ref height, ref missing);
             setTopLeft(pic);
             try
             {
@@ -1363,9 +1355,10 @@ namespace MileRex.Business
         {
             try
             {
-                // Selecting the whole document replaces it with the break when typing replaces
-                // selection is on; the pageIndex argument is not used.
-                WordDoc.Select();
+                // The selection is moved to the end of the document before the break; the
+                // pageIndex argument is not used.
+                object unitStory = WdUnits.wdStory;
+                this.WordApp.Selection.EndKey(ref unitStory, ref missing);
                 object unitPage = WdUnits.wdPage;
                 this.WordApp.Selection.InsertBreak(ref unitPage);
                 WordDoc.Save();
@@ -1384,7 +1377,7 @@ namespace MileRex.Business
             try
             {
                 object paramChartRange = this.WordApp.Selection.Range;
-                object paramChartStart = this.WordApp.Selection.Start;
+                object paramChartStart = WdSectionStart.wdSectionContinuous;
                 // A new section is added before the page break, so each exported page can get its
                 // own page setup and header or footer.
                 this.WordApp.ActiveDocument.Sections.Add(ref paramChartRange, ref paramChartStart);
