@@ -443,10 +443,13 @@ namespace MileRex.Business
                 switch (fm.dfm.tempStandard)
                 {
                     case TemperatureStandard.C:
-                        tempData_new = (Single)((tempData - 32) * 5.0 / 9.0);
+                        tempData_new = tempData;
                         break;
                     case TemperatureStandard.F:
                         tempData_new = (Single)(tempData * 9.0 / 5.0 + 32);
+                        break;
+                    case TemperatureStandard.K:
+                        tempData_new = tempData + (Single)273.13;
                         break;
                 }
 
@@ -456,8 +459,13 @@ namespace MileRex.Business
                 switch (fm.dfm.tempStandard)
                 {
                     case TemperatureStandard.C:
+                        tempData_new = tempData;
                         break;
                     case TemperatureStandard.F:
+                        tempData_new = (Single)((tempData - 32) * 5.0 / 9.0);
+                        break;
+                    case TemperatureStandard.K:
+                        tempData_new = (Single)(tempData - 273.13);
                         break;
                 }
             }
