@@ -252,12 +252,12 @@ namespace MileRex.Business
             int y = location_Panel.Y;
            
             Point location_Pdf = new Point();
-            location_Pdf.X = x;
+            location_Pdf.X = Convert.ToInt32(x * zoomFactor.X_zoom);
             // PDF measures y upward from the bottom, and an image is placed by its lower-left
-            // corner. So the top-left screen y is flipped and the image height (times 0.75)
-            // subtracted, e.g. page height 825, y = 100, height 200: 825 - 100 - 150 = 575. X is
-            // passed through unscaled.
-            location_Pdf.Y = Convert.ToInt32(m_document.PageSize.Height - y - (imageSize.Height) * 0.75f);
+            // corner. So the top-left screen y is scaled by Y_zoom and flipped, and the image
+            // height (times Y_zoom) subtracted, e.g. page height 825, Y_zoom 0.75, y = 100,
+            // height 200: 825 - 75 - 150 = 600. X is scaled by X_zoom, as the image width is.
+            location_Pdf.Y = Convert.ToInt32(m_document.PageSize.Height - y * zoomFactor.Y_zoom - (imageSize.Height) * zoomFactor.Y_zoom);
             return location_Pdf;
         }
 
@@ -439,8 +439,11 @@ namespace MileRex.Business
             int rowCount = gridView.RowCount;
             int colCount = gridView.ColumnCount;
             try {
-                writer = PdfWriter.GetInstance(m_document, m_fileStrem);
-                m_document.Open();
+                if (writer == null)
+                {
+                    writer = PdfWriter.GetInstance(m_document, m_fileStrem);
+                    m_document.Open();
+                }
                 BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
                 // The table has one PDF column per grid row, and cells are added grid column by
                 // grid column, so each PDF row holds one grid column.
@@ -459,8 +462,8 @@ namespace MileRex.Business
                 table.TableEvent = ev;
                 table.TotalWidth = gridView.Width;
 
-                table.WriteSelectedRows(0, -1, top, left, writer.DirectContent);
-                m_document.Add(table);
+                Point realTopLeft = convertLocation(new Point(left, top));
+                table.WriteSelectedRows(0, -1, realTopLeft.X, realTopLeft.Y, writer.DirectContent);
             } catch (Exception e)
             {
                 Console.Error.WriteLine(e.Message);
