@@ -223,9 +223,9 @@ namespace MileRex.Business
 
                         break;
                     default:
-                        strPoint[i] = tempData[0];
+                        strPoint[i] = tempData == null ? "" : tempData[0];
 
-                        if (tempData.Length < 2)
+                        if (tempData == null || tempData.Length < 2)
                         {
                             strPoint[i + 1] = "";
                         }
@@ -467,7 +467,7 @@ namespace MileRex.Business
             {
                 for (int j = 1; j <= ExportStyle.dataWidth; j++)
                 {
-                    index = i * j - 1;
+                    index = (i - 1) * ExportStyle.dataWidth + (j - 1);
                     // Values below -9999 are written as nothing and with no separator, so they
                     // shift later values left in that row. Convert.ToSingle throws on text that is
                     // not a number.
