@@ -2475,7 +2475,7 @@ namespace MileRex.Business
             {
                 for (int x = 0; x < chartInfo1.imageWidth; x++)
                 {
-                    p = new Point(y, x);
+                    p = new Point(x, y);
                     count = this.isInACircleTest(chartInfo1, p);
                     if (count > 0)
                     {
@@ -2979,7 +2979,7 @@ namespace MileRex.Business
             }
             if (fAnalysis.dcl.showCursorTemp)
             {
-                LanlaBex.ShowPointTemp((uint)fAnalysis.formIndex, y, x);
+                temp = LanlaBex.ShowPointTemp((uint)fAnalysis.formIndex, y, x);
                 LanlaBex.NeedPaint((uint)fAnalysis.formIndex);
                 tem2 = System.Math.Round(fAnalysis.fm.aFunction.convertTempData(dfm.tempFormat, temp, false), 2).ToString() + fm.aFunction.showUnit(fm.dfm.tempFormat);
             }
@@ -3147,7 +3147,7 @@ namespace MileRex.Business
         public float conversionPtToTemp(int pt, Panel panel_scale, float maxTemp, float minTemp)
         {
             float temper = 0;
-            temper = (pt / panel_scale.Height) * (maxTemp - minTemp);
+            temper = ((float)pt / panel_scale.Height) * (maxTemp - minTemp);
             return temper;
         }
 
@@ -4253,9 +4253,9 @@ namespace MileRex.Business
             llong = System.Math.Abs(chartInfo.point[1].Y - chartInfo.point[0].Y);
             if (chartInfo.point[1].X - llong <= 0)
             {
-                chartInfo.point[1].X = 0;
+                chartInfo.point[0].X = 0;
                 lint = System.Math.Abs(chartInfo.point[1].X - llong);
-                chartInfo.point[0].Y += llong;
+                chartInfo.point[0].Y += lint;
             }
         }
 
