@@ -480,7 +480,7 @@ namespace MileRex.Business
                 // so the stored points are read back.
                 if (chartInfo.chart_id == Graphic.TempDiff)
                 {
-                    FrameWork.FrameWork.GetTempDiffLine(UC_IR_subwin.dcl.channel_Id, m_dataGraph.chartInfoDic[m_dataGraph.addSn].chartParam.LayerId, ref m_dataGraph.chartInfoDic[m_dataGraph.addSn].chartParam.pPoint[0],
+                    FrameWork.FrameWork.GetTempDiffLine(getChannelID(), m_dataGraph.chartInfoDic[m_dataGraph.addSn].chartParam.LayerId, ref m_dataGraph.chartInfoDic[m_dataGraph.addSn].chartParam.pPoint[0],
                         ref m_dataGraph.chartInfoDic[m_dataGraph.addSn].chartParam.pPoint[1]);
                 }
                 this.clearDrawChartState();
@@ -541,6 +541,7 @@ namespace MileRex.Business
             }
             
             m_bMouseDown = false;
+            m_bMoving = false;
             if (m_bDrawingBorder)
             {
                 // The reversible frame is XOR-drawn, so drawing the last rectangle once more
@@ -1536,8 +1537,7 @@ namespace MileRex.Business
                 case GraphicPoisition.PolygonSide:             // 修改多边形线段点
                     // The first drag step on an edge inserts a new vertex after the hit side.
                     // m_bMoving makes later steps move that vertex instead of inserting again.
-                    // m_bMoving is cleared again in MouseUp only when a rubber-band frame was
-                    // drawn.
+                    // m_bMoving is cleared again in MouseUp.
                     if (!m_bMoving)
                     {
                         this.appendPoint(ref m_dataGraph.chartParam,
@@ -2144,7 +2144,7 @@ namespace MileRex.Business
                     FrameWork.FrameWork.SetTempDiffLineColor(channelID, UC_IR_subwin.dcl.IrSet_DataImageLable.colorDiff, UC_IR_subwin.dcl.IrSet_DataImageLable.colorDiff);
                     break;
                 case LAYER_STATUS.E_LAYER_EDIT:
-                    FrameWork.FrameWork.UpdateTempDiffLine(UC_IR_subwin.dcl.channel_Id, layerInfo.LayerId, ref layerInfo.pPoint[0], ref layerInfo.pPoint[1]);
+                    FrameWork.FrameWork.UpdateTempDiffLine(channelID, layerInfo.LayerId, ref layerInfo.pPoint[0], ref layerInfo.pPoint[1]);
                     break;
                 // For temperature-difference lines, selecting or deselecting reads the engine's
                 // current endpoints back into the stored chart. The engine may have moved them,
@@ -3295,15 +3295,14 @@ namespace MileRex.Business
                     if (m_dataGraph.chartInfoDic[sn].flag_lock) continue;
 
                     flag_changeState = true;
-                    for (int i = 0; i < m_dataGraph.chartInfoDic[sn].chartParam.pPoint.Length; i++)
+                    // The border check looks at the whole point array before the first point
+                    // moves, so each chart moves completely or not at all.
+                    if (getOverBorderState(m_dataGraph.chartInfoDic[sn].chartParam.pPoint, X, Y))
                     {
-                        // The border check looks at the whole point array before the first point
-                        // moves, so each chart moves completely or not at all.
-                        if (getOverBorderState(m_dataGraph.chartInfoDic[sn].chartParam.pPoint, X, Y))
-                        {
-                            flag_changeState = false;
-                            break;
-                        }
+                        flag_changeState = false;
+                    }
+                    for (int i = 0; flag_changeState && i < m_dataGraph.chartInfoDic[sn].chartParam.pPoint.Length; i++)
+                    {
                         m_dataGraph.chartInfoDic[sn].chartParam.pPoint[i].X += X;
                         m_dataGraph.chartInfoDic[sn].chartParam.pPoint[i].Y += Y;
 
@@ -3316,7 +3315,7 @@ namespace MileRex.Business
 
                     if (flag_changeState)
                     {
-                        FrameWork.FrameWork.UpdateLayer(UC_IR_subwin.dcl.channel_Id, ref m_dataGraph.chartInfoDic[sn].chartParam);
+                        FrameWork.FrameWork.UpdateLayer(getChannelID(), ref m_dataGraph.chartInfoDic[sn].chartParam);
                         drawChart(m_dataGraph.chartInfoDic[sn].chartParam, LAYER_STATUS.E_LAYER_SELECTED);
                     }
                 }
