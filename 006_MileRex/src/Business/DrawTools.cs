@@ -539,7 +539,7 @@ namespace MileRex.Business
 
         /// <summary>
         /// Moves the temp file to path, replacing any existing file. Errors are ignored, and the
-        /// temp path is cleared either way, so a failed move leaves the temp file behind.
+        /// temp path is cleared only after a successful move, so a failed save can be repeated.
         /// </summary>
         public void SaveExportData(int lineID, string path)
         {
@@ -551,13 +551,10 @@ namespace MileRex.Business
                     System.IO.File.Delete(path);
                 }
                 System.IO.File.Move(m_CurveInfos[lineID].m_tmpPath, path);
+                m_CurveInfos[lineID].m_tmpPath = "";
             }
             catch
             {
-            }
-            finally
-            {
-                m_CurveInfos[lineID].m_tmpPath = "";
             }
         }
 
@@ -1052,6 +1049,8 @@ namespace MileRex.Business
         private void drawVernier(int ID, float ratio, Color color)
         {
             Point p1, p2;
+
+            if (m_stretched != true && getMaxCount() == 0) return;
 
             if (m_stretched == true)
             {
@@ -1653,7 +1652,7 @@ namespace MileRex.Business
         /// <summary>
         /// Builds the y label strings for the major ticks; the label for tick i is m_Down +
         /// i*m_LongGraduation. In the automatic modes the graduation is derived from the 25px
-        /// spacing. For example, range 20..80 on a 155px axis gives 60*24/155 ≈ 9.29 per tick.
+        /// spacing. For example, range 20..80 on a 155px axis gives 60*25/155 ≈ 9.68 per tick.
         /// </summary>
         private void makeYInfo()
         {
@@ -1669,14 +1668,14 @@ namespace MileRex.Business
                 m_Up = temp[MAXPOINT];
                 m_Down = temp[MINPOINT];
 
-                m_LongGraduation = (m_Up - m_Down) * (longScale - 1) / (m_elementInfo.yAxisRange.size);
+                m_LongGraduation = (m_Up - m_Down) * longScale / (m_elementInfo.yAxisRange.size);
             }
             else if ((m_axisMode & 2) == 2 && (m_axisMode & 4) != 4)
             {
                 longScale = m_ScalePixels * 5;
                 longSize = m_elementInfo.yAxisRange.size / longScale;
 
-                m_LongGraduation = (m_Up - m_Down) * (longScale - 1) / (m_elementInfo.yAxisRange.size);
+                m_LongGraduation = (m_Up - m_Down) * longScale / (m_elementInfo.yAxisRange.size);
             }
             else if ((m_axisMode & 4) == 4 && (m_axisMode & 2) != 2)
             {
@@ -1917,13 +1916,14 @@ namespace MileRex.Business
             m_PrimalTotal -= DeleteSize;
 
 
-            // The entries past the new end are not cleared, so the last CurveInfo remains
-            // duplicated in the old top slot.
+            // The old top slot's count is cleared, but the last CurveInfo remains duplicated in
+            // that slot.
             for (int i = lineID; i < m_LineCount - 1; i++)
             {
                 m_Lines[i] = m_Lines[i + 1];
                 m_CurveInfos[i] = m_CurveInfos[i + 1];
             }
+            m_Lines[m_LineCount - 1] = 0;
             float[] temp = new float[m_PrimalTotal];
 
             for (int i = 0; i < m_PrimalTotal; i++)
