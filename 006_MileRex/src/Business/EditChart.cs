@@ -42,6 +42,7 @@ namespace MileRex.Business
                     case TrendType.P_TrendLine:
                     case TrendType.ScatterPlot3D:
                     case TrendType.ScatterPlot3D_S:
+                            if (str.Length == 1) return null;
                             nameSeries = seriesTitle+" - " + str[1];
                         break;
                     case TrendType.Histogram:
