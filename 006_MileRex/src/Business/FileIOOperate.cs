@@ -68,11 +68,13 @@ namespace MileRex.Business
             Byte[] buffer = new Byte[100];
             try
             {
-                FileStream fileStreamIn = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                // Reads the whole file in one call; files of 2 GB or more overflow the int cast.
-                buffer = new Byte[fileStreamIn.Length];
-                fileStreamIn.Seek(0, SeekOrigin.Begin);
-                fileStreamIn.Read(buffer, 0, (int)fileStreamIn.Length);
+                using (FileStream fileStreamIn = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    // Reads the whole file in one call; files of 2 GB or more overflow the int cast.
+                    buffer = new Byte[fileStreamIn.Length];
+                    fileStreamIn.Seek(0, SeekOrigin.Begin);
+                    fileStreamIn.Read(buffer, 0, (int)fileStreamIn.Length);
+                }
             }
             catch (IOException IOEx)
             {
@@ -239,7 +241,22 @@ namespace MileRex.Business
             }
             foreach (DirectoryInfo di1 in dirs)
             {
-                CopyDirectory(orgin_DirectoryPath + "\\" + di1.Name, targ_DirectoryPath);
+                CopyDirectoryFlat(orgin_DirectoryPath + "\\" + di1.Name, targ_DirectoryPath);
+            }
+        }
+        private void CopyDirectoryFlat(string orgin_DirectoryPath, string targ_DirectoryPath)
+        {
+            DirectoryInfo di = new DirectoryInfo(orgin_DirectoryPath);
+            foreach (FileInfo fi in di.GetFiles())
+            {
+                if (!File.Exists(targ_DirectoryPath + "\\" + fi.Name))
+                {
+                    File.Copy(orgin_DirectoryPath + "\\" + fi.Name, targ_DirectoryPath + "\\" + fi.Name, true);
+                }
+            }
+            foreach (DirectoryInfo di1 in di.GetDirectories())
+            {
+                CopyDirectoryFlat(orgin_DirectoryPath + "\\" + di1.Name, targ_DirectoryPath);
             }
         }
         public string openFile(string code, string filePath)
