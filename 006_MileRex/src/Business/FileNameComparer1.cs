@@ -152,13 +152,17 @@ namespace MileRex.Business
                         {
                             if (m1[i].oValue != m2[i].oValue)
                             {
-                                // Number runs longer than 18 to 19 digits overflow Int64 and throw
-                                // OverflowException.
-                                long l1 = Int64.Parse(m1[i].oValue);
-                                long l2 = Int64.Parse(m2[i].oValue);
-                                // Equal values written differently, such as "01" and "1", return
-                                // -1 rather than 0.
-                                if (l1 <= l2)
+                                // Number runs are compared as digit strings, so any length works.
+                                string t1 = m1[i].oValue.TrimStart('0');
+                                string t2 = m2[i].oValue.TrimStart('0');
+                                int cmp = t1.Length != t2.Length ? t1.Length.CompareTo(t2.Length) : string.CompareOrdinal(t1, t2);
+                                // Equal values written differently, such as "01" and "1", are
+                                // ordered by their original text.
+                                if (cmp == 0)
+                                {
+                                    cmp = string.CompareOrdinal(m1[i].oValue, m2[i].oValue);
+                                }
+                                if (cmp < 0)
                                 {
                                     return -1;
                                 }
