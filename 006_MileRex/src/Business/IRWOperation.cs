@@ -94,7 +94,7 @@ namespace MileRex.Business
 					fm.templetFun = null;
 					fm.ds.CCDformSn = null;
 					// Writes the loaded document straight back to the same path. This happens on
-					// both the valid and the invalid branch.
+					// the valid branch, and on the invalid branch when the document has a root.
 					save();
 					// The loaded-form table is cleared after restore, so a later open starts with
 					// no forms marked as loaded.
@@ -103,7 +103,8 @@ namespace MileRex.Business
 					break;
 				default:
 					MessageBox.Show( fm.ds.MessageLanguage("invalidfile", fm.dfm.systemLanguage), fm.ds.MessageLanguage("warning", fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
-					save();
+					if ( xmlDoc.DocumentElement != null )
+						save();
 					return;
 			}
 		}
@@ -1832,7 +1833,7 @@ namespace MileRex.Business
 				float[] revs = new float[ strArray.Length ];
 				for ( int i = 0; i < strArray.Length; i++ )
 				{
-					revs[ i ] = Convert.ToSingle( strArray[ i ] );
+					revs[ i ] = Convert.ToSingle( strArray[ i ], Thread.CurrentThread.CurrentUICulture );
 				}
 				return revs;
 			}
