@@ -104,6 +104,11 @@ namespace MileRex.Business
                     setLastControl(UC_record_fixTemp);
                     break;
                 default:
+                    if (lastControl != null)
+                    {
+                        lastControl.Visible = false;
+                        lastControl = null;
+                    }
                     break;
             }
             // The order of these calls fixes the vertical order on screen: filter, parameters,
@@ -113,8 +118,11 @@ namespace MileRex.Business
             top = setControlState(UC_record_des, top, left);
             top = setControlState(UC_record_save, top, left);
             // This relies on setLastControl having run in the switch above. A mode that matches no
-            // case leaves lastControl unchanged from an earlier call.
-            lastControl.Visible = true;
+            // case clears lastControl, so no mode panel is shown.
+            if (lastControl != null)
+            {
+                lastControl.Visible = true;
+            }
 
             UC_record_parameter.Visible = true;
             UC_record_des.Visible = true;
