@@ -218,7 +218,6 @@ namespace MileRex.Business
                 NAR(oDocs);
             }
             catch { }
-            finally { Dispose(); }
         }
         #endregion
 
@@ -735,7 +734,7 @@ namespace MileRex.Business
                 // so no further calls on this instance are possible.
                 _oDoc.Save();
             }
-            catch { }
+            catch { throw; }
             finally { Dispose(); }
 
         }
@@ -775,7 +774,7 @@ namespace MileRex.Business
                     ref _oMissing, ref _oMissing, ref _oMissing, ref _oMissing, ref _oMissing,
                     ref _oMissing, ref _oMissing, ref _oMissing, ref _oMissing, ref _oMissing);
             }
-            catch { }
+            catch { throw; }
             finally { Dispose(); }
         }
         /// <summary>
@@ -986,7 +985,7 @@ namespace MileRex.Business
             try
             {
                 //切换到页眉视图
-                _oWord.ActiveWindow.View.Type = WdViewType.wdOutlineView;
+                _oWord.ActiveWindow.View.Type = WdViewType.wdPrintView;
                 // The primary header is the one shown on ordinary pages of the section.
                 _oWord.ActiveWindow.View.SeekView = Microsoft.Office.Interop.Word.WdSeekView.wdSeekPrimaryHeader;//设置为页眉视图
                 //将要创建的页眉内容插入到页眉文本框中
@@ -1041,7 +1040,7 @@ namespace MileRex.Business
                 //另存为
                 SaveAs(fileName_doc);//.doc
             }
-            catch { }
+            catch { throw; }
             finally { Dispose(); }
         }
         /// <summary>
@@ -1058,7 +1057,6 @@ namespace MileRex.Business
             _oWord.Visible = true;
             _oWord.PrintPreview = true;
             _oDoc.PrintPreview();
-            Dispose();
         }
 
         /// <summary>
