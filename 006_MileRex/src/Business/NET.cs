@@ -78,9 +78,9 @@ namespace MileRex.Business
         //异步进行Ping操作之后返回数据的处理函数
         private void muPing_PingCompleted(object sender, PingCompletedEventArgs e)
         {
-            // Reply is read without a null check, so a ping that failed or was cancelled throws
-            // here.
-            if (e.Reply.Status == IPStatus.Success)//成功返回，则将相应的节点情况存入列表框
+            // Reply is null when a ping failed or was cancelled, so such results are
+            // skipped here.
+            if (e.Reply != null && e.Reply.Status == IPStatus.Success)//成功返回，则将相应的节点情况存入列表框
             {
                 string[] list = new string[2];
                 list[0] = e.Reply.Address.ToString();
