@@ -467,15 +467,12 @@ namespace MileRex.Business
                         // left out.
                         if (latitudeArr.Length == 2 && longtitudeArr.Length == 2)
                         {
-                            // Splits the fractional digits of the "f6" string: the first two
-                            // become the minutes field and the remaining four the seconds field.
-                            // For 30.123456 the output is (30°12'3456''). These are not true
-                            // minutes and seconds. When the fraction has fewer than two digits,
-                            // Substring throws.
-                            string wb1 = latitudeArr[1].ToString().Substring(0, 2);
-                            string wb2 = latitudeArr[1].ToString().Substring(2, latitudeArr[1].Length -2);
-                            string jw1 = longtitudeArr[1].ToString().Substring(0, 2);
-                            string jw2 = longtitudeArr[1].ToString().Substring(2, longtitudeArr[1].Length - 2);
+                            // Converts the six fractional digits of the "f6" string into the
+                            // minutes and seconds fields.
+                            string wb1 = (long.Parse(latitudeArr[1]) * 60 / 1000000).ToString();
+                            string wb2 = ((long.Parse(latitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
+                            string jw1 = (long.Parse(longtitudeArr[1]) * 60 / 1000000).ToString();
+                            string jw2 = ((long.Parse(longtitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
                             string sGPSTemp = string.Format("({0}°{1}'{2}'', {3}°{4}'{5}'')", latitudeArr[0].ToString(), wb1, wb2, longtitudeArr[0].ToString(), jw1, jw2);
                             creatListViewItem(resourceForm.GetString("L20070"), sGPSTemp, groupFile, "GPS");//GPS
                         }
