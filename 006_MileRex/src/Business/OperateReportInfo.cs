@@ -30,8 +30,9 @@ namespace MileRex.Business
             if (UC_TempLate.dataTemplate == null)
                 return;
 
-            // Clears only items; groups left from an earlier call are not removed here.
+            // Clears items and groups left from an earlier call.
             listInfo.Items.Clear();
+            listInfo.Groups.Clear();
             foreach (Com_ReportPanel report in UC_TempLate.dataTemplate.manageObjList.list_ReportPanel)
             {
                 // Page numbers are one-based positions in the page list, so page 3 is at index 2.
