@@ -133,9 +133,9 @@ namespace MileRex.Business
         {
             Image image = new Bitmap(control.Width, control.Height);
             Graphics gp = Graphics.FromImage(image);
-            // PointToScreen takes client coordinates, yet is given Location, which is relative to
-            // the parent; the capture offset depends on that.
-            Point point = control.PointToScreen(control.Location);
+            // Location is relative to the parent's client area, so it is mapped through the parent;
+            // a top-level control's Location is already in screen coordinates.
+            Point point = control.Parent == null ? control.Location : control.Parent.PointToScreen(control.Location);
             gp.CopyFromScreen(point, new Point(0, 0), control.Size);
             IntPtr iptr = gp.GetHdc();
             gp.ReleaseHdc(iptr);
