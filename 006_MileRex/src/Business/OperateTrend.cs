@@ -108,6 +108,10 @@ namespace MileRex.Business
                         datafTrend.dic_channelChart.Add(UC_IR_subwin.dcl.formSn, chartSns);
                     }
                 }
+                else if (!datafTrend.dic_channelChart[UC_IR_subwin.dcl.formSn].Contains(chartSn))
+                {
+                    datafTrend.dic_channelChart[UC_IR_subwin.dcl.formSn].Add(chartSn);
+                }
                 return true;
             }
             // A known channel whose sn is already listed falls through to false, so no duplicate
@@ -164,11 +168,11 @@ namespace MileRex.Business
                 return false;
             }
             string[] vs = chartSn.Split('|');
-            if (!UC_IR_subwin.dg.chartInfoDic.ContainsKey(vs[0]))
+            if (!UC_IR_subwin.dg.chartInfoDic.ContainsKey(vs[0]) && vs[0] != UC_IR_subwin.dcl.formSn)
             {
                 return false;
             }
-            string derive_tag = UC_IR_subwin.dg.chartInfoDic[vs[0]].channel_id.ToString() + "|" + chartSn;
+            string derive_tag = UC_IR_subwin.dcl.channel_Id.ToString() + "|" + chartSn;
             int index = 0;
             Series chartSeries = null;
             Legend chartLegend = null;
@@ -1002,7 +1006,7 @@ namespace MileRex.Business
             int nPtNo = FrameWork.FrameWork.GetPointTempData(chartInfo.channel_id, chartInfo.chartParam.LayerId, null, null);
             // With no point data the cursor falls back to the layer's first point. An index out of
             // range is clamped to the last point.
-            if (nPtNo < 0) return chartInfo.chartParam.pPoint[0];
+            if (nPtNo <= 0) return chartInfo.chartParam.pPoint[0];
             Point[] temPts = new Point[nPtNo];
             float[] temArry = new float[nPtNo];
             FrameWork.FrameWork.GetPointTempData(chartInfo.channel_id, chartInfo.chartParam.LayerId, temPts, temArry);
@@ -1586,10 +1590,13 @@ namespace MileRex.Business
                     case ChannelMode.S_AD_From_NET:
                     case ChannelMode.S_AD_From_USB:
                         UC_C_trend.UC_ShowMode.Enabled = false;
-                        UC_C_trend.tableLayoutPanel.RowStyles[0].Height = 0;
                         // The panel row is collapsed and the form shrinks by the panel height.
-                        // This happens on every call that finds a realtime channel.
-                        fTrend.Height -= UC_C_trend.UC_ShowMode.Height;
+                        // The form shrinks only when the row was not already collapsed.
+                        if (UC_C_trend.tableLayoutPanel.RowStyles[0].Height != 0)
+                        {
+                            fTrend.Height -= UC_C_trend.UC_ShowMode.Height;
+                        }
+                        UC_C_trend.tableLayoutPanel.RowStyles[0].Height = 0;
                         return true;
                 }
             }
@@ -1723,7 +1730,9 @@ namespace MileRex.Business
                     DateTime d1 = System.DateTime.Now;
                     // Only the head batch is read here; it is removed after the sleep below, so a
                     // batch that arrives meanwhile waits its turn and order is kept.
+                    upDataInfoMutex.WaitOne();
                     SeriseDataInfo[] infos = operateTrend.List_serisesDataInfo[0];
+                    upDataInfoMutex.ReleaseMutex();
                     if (operateTrend.UC_Panel_trend.chart_Analysis_L0475.InvokeRequired)
                     {
                         // The chart belongs to the UI thread, so the update is posted with
@@ -1757,9 +1766,11 @@ namespace MileRex.Business
                         indexFrame++;
                     }
                     Thread.Sleep(10);
-                    // Removal happens outside the mutex that AddUpdataInfoToList takes when it
-                    // appends, so both threads change this list.
+                    // Removal takes the same mutex that AddUpdataInfoToList takes when it
+                    // appends, so both threads change this list in turn.
+                    upDataInfoMutex.WaitOne();
                     operateTrend.List_serisesDataInfo.RemoveAt(0);
+                    upDataInfoMutex.ReleaseMutex();
                 }
                 // After the first batch has been drawn, an empty queue resets the start flag
                 // according to the cache mode, through setStartDrawTrend(true).
