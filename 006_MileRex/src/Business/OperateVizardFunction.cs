@@ -148,9 +148,9 @@ namespace MileRex.Business
             }
             else
             {
-                // Removal, re-initialisation and redraw all use channelId, which is the visual
-                // channel when one is open.
-                FrameWork.FrameWork.RemoveIsothermalRegion(channelId, layerID, pices.Index);
+                // Removal uses the IR channel. Re-initialisation and redraw use channelId, which is
+                // the visual channel when one is open.
+                FrameWork.FrameWork.RemoveIsothermalRegion(UC_IR_subwin.dcl.channel_Id, layerID, pices.Index);
             }
 
             FrameWork.FrameWork.InitChannel(channelId, null);
