@@ -35,9 +35,8 @@ namespace MileRex.Business
             Bitmap bitmap = new Bitmap((Image)(fm.dfm.list_Palette[0].image));
 
             // Samples every eighth row at column 10 and fills that row and the next seven, so the
-            // source must be at least 11 pixels wide and a multiple of 8 rows high or the fill
-            // runs past row 255.
-            for (int i = 0; i < bitmap.Height; i += 8)
+            // source must be at least 11 pixels wide; rows past the 256-row strip are not sampled.
+            for (int i = 0; i < bitmap.Height && i < bitmap_palttel.Height; i += 8)
             {
                 Color color = bitmap.GetPixel(10,i);
                 for (int j = 0; j < 8; ++j)
