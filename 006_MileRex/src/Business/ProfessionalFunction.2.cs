@@ -137,10 +137,20 @@ namespace MileRex.Business
                     
                         break;
                     case ChannelMode.S_AD_MergeCCD_From_IDE_S:
+                        Point[] fusePointsBefore = null;
+                        foreach (ChartInfo tempInfo in UC_IR_subwin.dg.chartInfoDic.Values)
+                        {
+                            if (tempInfo.flag_fuseData)
+                            {
+                                fusePointsBefore = (Point[])tempInfo.chartParam.pPoint.Clone();
+                                break;
+                            }
+                        }
                         ChartInfo temp_chartInfo = getFuseChartInfo(UC_IR_subwin);
                         if (temp_chartInfo != null)
                         {
-                            temp_MemoryChannelData.channelParam.pPoint = temp_chartInfo.chartParam.pPoint;
+                            temp_MemoryChannelData.channelParam.pPoint = (Point[])temp_chartInfo.chartParam.pPoint.Clone();
+                            Array.Copy(fusePointsBefore, temp_chartInfo.chartParam.pPoint, fusePointsBefore.Length);
                         }
                        
                         break;
