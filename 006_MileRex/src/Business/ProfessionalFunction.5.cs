@@ -936,7 +936,7 @@ namespace MileRex.Business
                             {
                                 gp.DrawImage(bmp_blank,
                                                 iLeft + bmp_ir.Width + UC_C_subwin.UC_PS_fAnalysis.backGroundPanel_scale.Location.X,
-                                                UC_C_subwin.UC_PS_fAnalysis.backGroundPanel_scale.Location.Y,
+                                                iTop + UC_C_subwin.UC_PS_fAnalysis.backGroundPanel_scale.Location.Y,
                                                 bmp_blank.Width, bmp_blank.Height);
                             }
 
