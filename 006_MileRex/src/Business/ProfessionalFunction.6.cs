@@ -505,7 +505,7 @@ namespace MileRex.Business
                         ratio = 2.7f;
                         break;
                     case 2:
-                        ratio = 1.1f;
+                        ratio = 11f;
                         break;
 
                 }
