@@ -1023,7 +1023,7 @@ namespace MileRex.Business
                 {
                     zoomFacotr = "100%";
                     listItem = fm.aFunction.creatItem(zoomFacotr, "");
-                    listItem._zoomfacotr = i * 1.0f / 100;
+                    listItem._zoomfacotr = 1.0f;
                     comboBox.Items.Add(listItem);
                 }
                 // The entry showing "100%" becomes the initial selection and is remembered on the
@@ -1553,7 +1553,7 @@ namespace MileRex.Business
 
             // Builds the whole report in one call, from all of the report's panels, with overflag
             // 1 so the report is closed at the end.
-            makeReport("", 1, fm.fReport.list_ReportPanel.Count, fm.fReport.list_ReportPanel);
+            makeReport(null, 1, fm.fReport.list_ReportPanel.Count, fm.fReport.list_ReportPanel);
 
 
 
@@ -2257,9 +2257,25 @@ namespace MileRex.Business
             foreach (DirectoryInfo di1 in dirInfo)
             {
 
-                CopyDirectory(DirectoryPath + "\\" + di1.Name, DirAddress);
+                copyFilesInto(DirectoryPath + "\\" + di1.Name, DirAddress);
             }
 
+        }
+
+        private void copyFilesInto(string sourcePath, string DirAddress)
+        {
+            DirectoryInfo di = new DirectoryInfo(sourcePath);
+            foreach (FileInfo fi in di.GetFiles())
+            {
+                if (!File.Exists(DirAddress + "\\" + fi.Name))
+                {
+                    File.Copy(sourcePath + "\\" + fi.Name, DirAddress + "\\" + fi.Name, true);
+                }
+            }
+            foreach (DirectoryInfo sub in di.GetDirectories())
+            {
+                copyFilesInto(sourcePath + "\\" + sub.Name, DirAddress);
+            }
         }
 
         #region 生成报表时的缩略图函数
