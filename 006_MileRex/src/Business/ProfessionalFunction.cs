@@ -108,7 +108,7 @@ namespace MileRex.Business
                 // Any other sn copies an existing source chart and moves the copy to the target
                 // channel. The copy's layer id is passed to SpliceChannel so that the source layer
                 // is the one spliced.
-                chartInfo = UC_IR_subwin_source.dg.chartInfoDic[UC_IR_subwin_source.dwg.m_ModifyInfo.sn].CopyTo();
+                chartInfo = UC_IR_subwin_source.dg.chartInfoDic[chartSn].CopyTo();
                 chartInfo.channel_id = fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id;
                 chartInfo.chartParam.LayerId = FrameWork.FrameWork.SpliceChannel(chartInfo.channel_id, UC_IR_subwin_source.dcl.channel_Id, chartInfo.chartParam.LayerId);
             }
@@ -327,7 +327,7 @@ namespace MileRex.Business
                 UC_IR_subwin.dcl.IrSet_DataImageLable.lableID = -1;
             }
 
-            if (!UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[labelID].flag)
+            if (!flag && !UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[labelID].flag)
             {
                 return;
             }
@@ -460,7 +460,8 @@ namespace MileRex.Business
                 {
                     // Deletion is bounded by the number of stored ids, so spots beyond the last
                     // stored id are not deleted.
-                    if (UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[4].iLayerId.Length > i)
+                    if (UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[4].iLayerId != null
+                        && UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[4].iLayerId.Length > i)
                     {
                         deleteSpot(UC_IR_subwin, UC_IR_subwin.dcl.IrSet_DataImageLable.tempLable[4].iLayerId[i]);
                     }
