@@ -82,14 +82,15 @@ namespace MileRex.Business
 						// after it.
 						foreach(DataRow dataRow2 in this.dcl.IrSet_DataRecording.dataTable.Rows)
 						{
-							this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Interval = Convert.ToInt32(dataRow2[DataRecording.Frequency]) * 1000;
 							num = Convert.ToInt32(dataRow2[DataRecording.LargeSpan]);
 							int num2 = Convert.ToInt32(dataRow2[DataRecording.Frequency]);
 							if(num2 == 0)
 							{
+								this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Enabled = false;
 								result = false;
 								return result;
 							}
+							this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Interval = Convert.ToInt32(dataRow2[DataRecording.Frequency]) * 1000;
 							// This is integer division: LargeSpan 65 with Frequency 10 gives 6
 							// bursts, so 750 frames become 4500.
 							int num3 = Convert.ToInt32(num / num2);
@@ -228,6 +229,11 @@ namespace MileRex.Business
 							DateTime dateTime = Convert.ToDateTime(obj);
 							dateTime = new DateTime(now2.Year, now2.Month, now2.Day, dateTime.Hour, dateTime.Minute, dateTime.Second, now2.Millisecond);
 							TimeSpan timeSpan = dateTime - now2;
+							if(timeSpan.TotalSeconds < 0.0)
+							{
+								this.endRecordDisposeResouce();
+								return;
+							}
 							// Frames until today's EndTime, e.g. 90 s at 25 fps gives 2250. This
 							// also replaces the bar maximum and the frame total.
 							num = Convert.ToInt32(timeSpan.TotalSeconds * (double)this.dcl.IrSet_DataRecording.framSpeed);
