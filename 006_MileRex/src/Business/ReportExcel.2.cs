@@ -22,11 +22,11 @@ namespace MileRex.Business
            state = Convert.ToInt16(i);
            this.fAnalysis = fAnalysis;
            this.fBar = fBar;
-            if(state==0)
+            if(state==0 || ThisWorkbook == null || ThisApplication == null)
             {
                  path =fm.dfm.importFilePath;
-                 // Setup runs only for state 0; for any other value the workbook fields keep the
-                 // values from an earlier call.
+                 // Setup runs for state 0, or for any other value when no workbook is open from an
+                 // earlier call.
                  xlSheet = new Excel.WorksheetClass();
                  ThisApplication = new Excel.ApplicationClass();
                 //创建工作簿
