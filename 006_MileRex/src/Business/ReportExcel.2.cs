@@ -27,7 +27,7 @@ namespace MileRex.Business
                  path =fm.dfm.importFilePath;
                  // Setup runs for state 0, or for any other value when no workbook is open from an
                  // earlier call.
-                 xlSheet = new Excel.WorksheetClass();
+                 xlSheet = null;
                  ThisApplication = new Excel.ApplicationClass();
                 //创建工作簿
                 m_objBooks = (Excel.Workbooks)ThisApplication.Workbooks;
@@ -57,9 +57,16 @@ namespace MileRex.Business
                ThisApplication.Workbooks.Close();
                ThisApplication.Quit();
                //finally to remind operator to clear the memory
+               if (xlSheet != null)
+               {
+                   Marshal.ReleaseComObject(xlSheet);
+                   xlSheet = null;
+               }
                Marshal.ReleaseComObject(ThisWorkbook);
+               Marshal.ReleaseComObject(m_objBooks);
                Marshal.ReleaseComObject(ThisApplication);
                ThisWorkbook = null;
+               m_objBooks = null;
                ThisApplication = null;
                GC.Collect();
            }

@@ -39,7 +39,7 @@ namespace MileRex.Business
         {
             this.fAnalysis = fAnalysis;
             this.TempExport = TempExport;
-            xlSheet = new Microsoft.Office.Interop.Excel.Worksheet();
+            xlSheet = null;
             ThisApplication = new Microsoft.Office.Interop.Excel.Application();
             m_objBooks = ThisApplication.Workbooks;
             ThisWorkbook = m_objBooks.Add(System.Type.Missing);
@@ -62,12 +62,21 @@ namespace MileRex.Business
             finally
             {
                 ThisWorkbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                ThisApplication.Workbooks.Close();
+                m_objBooks.Close();
                 ThisApplication.Quit();
+                if (xlSheet != null)
+                {
+                    Marshal.ReleaseComObject(xlSheet);
+                    xlSheet = null;
+                }
                 Marshal.ReleaseComObject(ThisWorkbook);
+                Marshal.ReleaseComObject(m_objBooks);
                 Marshal.ReleaseComObject(ThisApplication);
                 ThisWorkbook = null;
+                m_objBooks = null;
                 ThisApplication = null;
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 GC.Collect();
             }
         }
@@ -91,9 +100,9 @@ namespace MileRex.Business
                 // Data starts below the six parameter rows plus one spacer row: row 7 instead of
                 // row 1.
                 rowBegin = 1 + 6;
-                // The end row grows by the same 7 rows so the number of data rows stays the same.
+                // The end row grows by the same 6 rows so the number of data rows stays the same.
                 // This changes TempExport, so calling again with the same object shifts it again.
-                TempExport.dataHeight = TempExport.dataHeight+6+1;
+                TempExport.dataHeight = TempExport.dataHeight+6;
             }
             else 
             {
@@ -115,9 +124,9 @@ namespace MileRex.Business
             // loop row becomes the column and each image column becomes a row.
             if (colNum < UC_IR_subwin.dcl.imageSize.size_original.Width)
             {
-                // Bound is exclusive: with dataHeight 10 and no parameters, rows 1 to 9 are
+                // Bound is inclusive: with dataHeight 10 and no parameters, rows 1 to 10 are
                 // written.
-                for (; rowBegin < TempExport.dataHeight; rowBegin++)
+                for (; rowBegin <= TempExport.dataHeight; rowBegin++)
                 {
                     for (int colIndex = 1; colIndex <= TempExport.dataWidth; colIndex++)
                     {
@@ -126,7 +135,7 @@ namespace MileRex.Business
                     }
                     // Repaints the main form during the long COM loop; only this branch does it.
                     fm.Refresh();
-                    // rowBegin stays below dataHeight, so it never exceeds the progress bar
+                    // rowBegin stays at or below dataHeight, so it never exceeds the progress bar
                     // Maximum.
                     formBar.progressBar_loader.Value = rowBegin;
                     formBar.label_text.Text = rowBegin.ToString() + fm.languageFun.GetCodeText("C044");
@@ -134,7 +143,7 @@ namespace MileRex.Business
             }
             else
             {                
-                for (; rowBegin < TempExport.dataHeight; rowBegin++)
+                for (; rowBegin <= TempExport.dataHeight; rowBegin++)
                 {
                     for (int colIndex = 1; colIndex <= TempExport.dataWidth; colIndex++)
                     {
