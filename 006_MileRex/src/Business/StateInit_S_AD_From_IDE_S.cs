@@ -251,7 +251,7 @@ namespace MileRex.Business
             this.UC_C_subwin.Height = this.UC_IR_subwin.Height + this.fAnalysis.compomentSize.Height;
 
             // The blank area is created or moved before being placed in column 3.
-            initUC_Blank(this.UC_IR_subwin, ViewArrange.LeftRight);
+            initUC_Blank(this.UC_IR_subwin, ViewArrange.RightLeft);
 
             this.fm.initFormFun.tableLayOutAddControl(this.fAnalysis.tableLayoutPanel, this.UC_IR_subwin, new Point(0, 0));         //红外图像放置
             this.fm.initFormFun.tableLayOutAddControl(this.fAnalysis.tableLayoutPanel, this.UC_C_subwin.UC_PS_fAnalysis, new Point(1, 0));      //伪彩色条放置
