@@ -49,8 +49,10 @@ namespace MileRex.Business
 
         public override void initFormState(ViewArrange viewArrange)
         {
-            // Reads UC_PS_fAnalysis from the container, so that control must be set and the table
-            // built before this runs, or tableLayoutPanel is null.
+            // Reads UC_PS_fAnalysis from the container, so that control must be set before this
+            // runs; the table is built here if it does not exist yet.
+            if (tableLayoutPanel == null)
+                initTableLayoutPanel();
             width = UC_C_subwin.UC_PS_fAnalysis.Width + margin * tableLayoutPanel.ColumnCount * 2;
             height = margin * tableLayoutPanel.RowCount * 2;
         }
