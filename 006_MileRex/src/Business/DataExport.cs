@@ -468,12 +468,12 @@ namespace MileRex.Business
                 for (int j = 1; j <= ExportStyle.dataWidth; j++)
                 {
                     index = (i - 1) * ExportStyle.dataWidth + (j - 1);
-                    // Values below -9999 are written as nothing and with no separator, so they
-                    // shift later values left in that row. Convert.ToSingle throws on text that is
-                    // not a number.
+                    // Values below -9999 are written as an empty cell with its separator.
+                    // Convert.ToSingle throws on text that is not a number.
                     if (Convert.ToSingle(tempData[index]) < -9999)
                     {
                         swWrite.Write("");
+                        swWrite.Write(fm.dfm.cultureInfo.TextInfo.ListSeparator);
                     }
                     else
                     {

@@ -147,16 +147,17 @@ namespace MileRex.Business
         public void write2File()
         {
             int num = 0;
-            // Walks a fixed 240 by 320 grid from the last row up; index (i * j) - 1 must stay
-            // within importData.
+            // Walks a fixed 240 by 320 grid from the last row up; index ((i - 1) * 320) + (j - 1)
+            // must stay within importData.
             for (int i = 240; i > 0; i--)
             {
                 for (int j = 1; j <= 320; j++)
                 {
-                    num = (i * j) - 1;
+                    num = ((i - 1) * 320) + (j - 1);
                     if (this.fAnalysis.dcl.importData[num] < -9999f)
                     {
                         this.swWrite.Write("");
+                        this.swWrite.Write(!this.fm.aFunction.checkAsComma() ? "," : ";");
                     }
                     else
                     {
