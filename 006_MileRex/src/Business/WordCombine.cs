@@ -103,9 +103,9 @@ namespace MileRex.Business
                 // Works on the active document, which after SaveAs is the output file.
                 setPageHeaderFooter(header, footer); 
 
-                // No save option is passed here, so Word's default save behaviour for Close
-                // applies to the header and footer changes.
-                wordApp.ActiveDocument.Close(ref missing, ref missing, ref missing);
+                // The header and footer changes are saved to the output file when it closes.
+                object saveOption = Microsoft.Office.Interop.Word.WdSaveOptions.wdSaveChanges;
+                wordApp.ActiveDocument.Close(ref saveOption, ref missing, ref missing);
             }
             catch (System.Exception e)
             {
