@@ -164,12 +164,14 @@ namespace MileRex.Business
                         }
                         catch
                         {
+                            throw;
                         }
                     }
                 }
                 catch (Exception exception)
                 {
                     System.Windows.Forms.MessageBox.Show(exception.ToString());
+                    irtXmlFile = null;
                 }
                 finally
                 {
