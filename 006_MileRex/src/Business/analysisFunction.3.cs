@@ -1156,13 +1156,14 @@ namespace MileRex.Business
                         {
                             LanlaBex.Snap(fAnalysis.formIndex, true);
                         }
-                        if (fileName == null)
+                        string snapFileName = fileName;
+                        if (snapFileName == null)
                         {
                             // Generated names take the form timestamp + "_" + two-digit index +
                             // extension, for example 20240101120000_01.jpg.
-                            fileName = fm.dfm.snapFolder + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + i.ToString("00") + fm.dfm.snapSaveType;
+                            snapFileName = fm.dfm.snapFolder + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + i.ToString("00") + fm.dfm.snapSaveType;
                         }
-                        saveSnapToFile(fAnalysis, fileName, fm.dfm.snapSaveType, fm.dfm.snapTempData, fm.dfm.snapScaleSave);
+                        saveSnapToFile(fAnalysis, snapFileName, fm.dfm.snapSaveType, fm.dfm.snapTempData, fm.dfm.snapScaleSave);
                     }
                 }                
                 else
@@ -1171,6 +1172,10 @@ namespace MileRex.Business
                     if (fileName == null)
                     {
                         fileName = fm.dfm.snapFolder + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                    }
+                    else
+                    {
+                        fileName = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
                     }
                     // A save-as count of 1 saves every open analysis window, appending 1, 2 and so
                     // on to the shared base name so that the files differ.
