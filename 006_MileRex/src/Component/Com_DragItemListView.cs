@@ -72,8 +72,8 @@ namespace MileRex.Component
                 else
                 {
                     // When the item is dragged onto its direct neighbour, this reads the item
-                    // before index; at index 0 that position does not exist.
-                    item.Group = this.Items[index - 1].Group;
+                    // before index; at index 0 the item at index itself is read.
+                    item.Group = this.Items[index > 0 ? index - 1 : index].Group;
                 }
             }
             if (InsertionMark.AppearsAfterItem)
