@@ -83,14 +83,14 @@ namespace MileRex.Component
                 }
                 else
                 {
-                    // Raises the letter index when (j + 1) is a multiple of 3, so the first two
-                    // rows share a letter; the letter and number columns do not switch together.
-                    if ((j + 1) % 3 == 0)
+                    // Raises the letter index when j is a multiple of 3, so each letter covers
+                    // the three ranges of lens j / 3 read below.
+                    if (j % 3 == 0)
                     {
                         i++;
                     }
-                    // Blocks after the first are read by block index j and the cycling range id.
-                    FrameWork.FrameWork.GetDatabinTempRange(dataloadPath, j, tmpUintLensId, ref tmpLowF, ref tmpHighF);
+                    // Blocks after the first are read by lens index j / 3 and the cycling range id.
+                    FrameWork.FrameWork.GetDatabinTempRange(dataloadPath, j / 3, tmpUintLensId, ref tmpLowF, ref tmpHighF);
                 }
                 tmpStrs[2] = fm.convertTemp.convertParameterTempDataToStrAddUnit(tmpLowF, TemperatureStandard.C) + " ~ " + fm.convertTemp.convertParameterTempDataToStrAddUnit(tmpHighF, TemperatureStandard.C);
                 tmpUintLensId++;
