@@ -395,7 +395,14 @@ namespace MileRex.Component
         {
             if (e.KeyChar == '\r')
             {
-                setMaxTempLocation(true);
+                try
+                {
+                    setMaxTempLocation(true);
+                }
+                catch (OverflowException ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
             }
         }
 
@@ -470,8 +477,7 @@ namespace MileRex.Component
                 return;
             }
             double pixelPerTemp = panel_Palette.Height / (MaxTemp - MinTemp);
-            // The same Convert.ToUInt16 throw applies here, and no catch in this method handles
-            // it.
+            // The same Convert.ToUInt16 throw applies here; the Enter key handler catches it.
             int top = panel_Palette.Height - Convert.ToUInt16(((double)numUD_maxTemp.Value - MinTemp) * pixelPerTemp);
             if (top < 0)
             {
