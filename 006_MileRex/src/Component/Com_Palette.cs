@@ -119,6 +119,7 @@ namespace MileRex.Component
             // touching the controls.
             this.SelectPalette = new DataPalette();
             this.flowLayoutPanel_Palette.Controls.Clear();
+            this.comboBox_palette.Items.Clear();
             this.addSystemPalette(fm);
             this.flowLayoutPanelWidth();
         }
@@ -179,13 +180,12 @@ namespace MileRex.Component
 
             // Listeners get the new combo index before paletteType is replaced with the list entry
             // below.
-            selectPalette.paletteType.index = comboBox_palette.SelectedIndex;
             if (ComboxSelectChangeEvent != null)
             {
-                ComboxSelectChangeEvent(selectPalette.paletteType.index);
+                ComboxSelectChangeEvent(index);
             }
             //获取调色板数据
-            selectPalette.paletteType = paletteAll[comboBox_palette.SelectedIndex];            
+            selectPalette.paletteType = paletteAll[index];
             //增强后实时显示
             if (BarValueCheaked == null)
             {
@@ -207,6 +207,7 @@ namespace MileRex.Component
                 //直到有数据才建立调色板
                 if (comboBox_palette.SelectedIndex<0)
                 {
+                    selectPalette.flag_Reverse = checkBox_paletteReverse_L0189.Checked;
                     this.initControl();
                 }              
                 //调色板数据
