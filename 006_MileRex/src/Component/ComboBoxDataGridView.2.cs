@@ -211,7 +211,7 @@ namespace MileRex.Component
              string lensTypeName;// 镜头名称
              string distance;// 距离 
              string areas;// 灵敏度大小
-             if (!dataGridView.CurrentCellAddress.IsEmpty )
+             if (dataGridView.SelectedCells.Count > 0)
              {
                  // Only the first selected cell is used; SelectionMode is CellSelect, so this is
                  // the clicked cell.
@@ -230,7 +230,7 @@ namespace MileRex.Component
                  // The column header text is the distance. For example, a click in the column
                  // headed "5" puts "5" in the distance box and that cell's value in the areas box.
                  distance = dataGridView.Columns[selectColumnIndex].HeaderText.ToString();// 当前选中列值--需要测的距离
-                 areas = dataGridView[selectColumnIndex, selectRowIndex].Value.ToString();// 当前选中单元格值--对应测到的大小
+                 areas = Convert.ToString(dataGridView[selectColumnIndex, selectRowIndex].Value);// 当前选中单元格值--对应测到的大小
 
                  // All three linked TextBoxes must be assigned before a cell is picked; an unset
                  // one throws NullReferenceException here.
