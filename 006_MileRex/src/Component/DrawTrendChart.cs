@@ -311,7 +311,7 @@ namespace MileRex.Component
 
             m_trendChart.drawAxis();
             m_trendChart.drawHistrogramPixel(chartP, num, mycolor,minT,maxT);
-            m_trendChart.DrawTickMarkX(temp, num);
+            m_trendChart.DrawTickMarkX(temp, tickCount);
         }
 
         public void DrawTrendByPoints(int sects, Color mycolor,float[] chartP, int num, int curCount)
@@ -361,7 +361,7 @@ namespace MileRex.Component
         }
         public void DrawHistro(float[] f,int count,Color RectColor)
         {
-            DrawStaticChart(0, 1, RectColor, f, count, 0,null);
+            DrawStaticChart(0, 1, RectColor, f, count, count,null);
         }
         /// <summary>
         /// 最简单的动态刷新test
