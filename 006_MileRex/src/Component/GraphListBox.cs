@@ -28,9 +28,9 @@ namespace MileRex.Component
                     item = (GListBoxItem)Items[e.Index];
                     Pen p = new Pen((Color)item.m_Color, 2);
 
-                    // The line is drawn at the item's index times its height, taking the top of
-                    // the list as the start.
-                    e.Graphics.DrawLine(p, (int)0, (int)(rect.Height * e.Index + rect.Height/2), (int)item.m_LineWidth, (int)(rect.Height * e.Index + rect.Height/2));
+                    // The line is drawn at the vertical middle of the item's bounds, taking the
+                    // top of the item as the start.
+                    e.Graphics.DrawLine(p, (int)0, (int)(rect.Top + rect.Height/2), (int)item.m_LineWidth, (int)(rect.Top + rect.Height/2));
                     // The text starts 10 pixels past the end of the line; a width of 1 starts it
                     // at pixel 11.
                     e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(e.ForeColor), rect.Left + 10 + item.m_LineWidth, rect.Top);
