@@ -116,7 +116,7 @@ namespace MileRex.Component
             if(this.Items==null)
                 return;
             int comNum = 0;
-            for (int i = 0; i < this.Controls.Count; i++)
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
 
                 if (this.Controls[i] is CheckBox)
@@ -156,6 +156,8 @@ namespace MileRex.Component
                     m_text.Bounds = reBounds;
                     m_text.BringToFront();
                     m_text.Text = subItem.Text;
+                    lastText = subItem.Text;
+                    m_text.Leave -= new EventHandler(tb_Leave);
                     m_text.Leave += new EventHandler(tb_Leave);
                     m_text.Visible = true;
                     m_text.Tag = subItem;
@@ -168,14 +170,20 @@ namespace MileRex.Component
                     m_Num.DecimalPlaces = comList_item[item.SubItems.IndexOf(subItem)].Num_DecimalPlaces;
                     m_Num.Bounds = reBounds;
                     m_Num.BringToFront();
-                    if (subItem.Text!=null && subItem.Text!=null)
+                    if (!String.IsNullOrEmpty(subItem.Text))
                     {
                         if (Convert.ToDecimal(subItem.Text) > m_Num.Maximum)
                         {
                             m_Num.Value = m_Num.Maximum;
                         }
-                        m_Num.Value = Convert.ToDecimal(subItem.Text);
+                        else if (Convert.ToDecimal(subItem.Text) < m_Num.Minimum)
+                        {
+                            m_Num.Value = m_Num.Minimum;
+                        }
+                        else
+                            m_Num.Value = Convert.ToDecimal(subItem.Text);
                     }
+                    m_Num.Leave -= new EventHandler(m_Num_Leave);
                     m_Num.Leave += new EventHandler(m_Num_Leave);
                     m_Num.Visible = true;
                     m_Num.Tag = subItem;
@@ -208,6 +216,7 @@ namespace MileRex.Component
                     }
                     else
                         dateTimePicker.Value = new DateTime(2011, 1, 1, 0, 0, 0);
+                    dateTimePicker.Leave -= new System.EventHandler(dateTimePicker_Leave);
                     dateTimePicker.Leave += new System.EventHandler(dateTimePicker_Leave);
                     dateTimePicker.Visible = true;
                     dateTimePicker.Tag = subItem;
