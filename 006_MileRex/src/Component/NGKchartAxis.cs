@@ -86,6 +86,8 @@ namespace MileRex.Component
         {
             m_chartValueList.Add(val);
             m_chartValueTitleList.Add(str);
+            m_chartH.Add(0);
+            m_chartPosY.Add(m_startY);
             m_TickNumX++;
         }
 
@@ -283,8 +285,7 @@ namespace MileRex.Component
             if (index < m_chartValueList.Count && index >= 0)
             {
                 m_chartValueList[index] = val;
-                // The height is measured from zero, not from m_minY. This index must also exist in
-                // m_chartH and m_chartPosY.
+                // The height is measured from zero, not from m_minY.
                 int height = (int)((val) * m_TickNumY * m_majorTickStepY / (m_maxY - m_minY));
                 m_chartH[index] = height;
                 m_chartPosY[index] = m_startY - height;
