@@ -91,10 +91,10 @@ namespace MileRex.Component
                 return false;
             }
             int tmpX = 0;
-            // The value times stepValue is not offset by minimum. With stepValue 2 a value of 100
-            // lands at X=200, so the position matches the value only when minimum is 0.
-            tmpX = (int)(tempTraceBar.highIndicatorValue * tempTraceBar.stepValue);
-            int lowX = (int)(tempTraceBar.lowIndicatorValue * tempTraceBar.stepValue);
+            // The value is offset by minimum and scaled by stepValue. With minimum -20 and
+            // stepValue 2 a value of 100 lands at X=240.
+            tmpX = (int)((tempTraceBar.highIndicatorValue - tempTraceBar.minimum) * tempTraceBar.stepValue);
+            int lowX = (int)((tempTraceBar.lowIndicatorValue - tempTraceBar.minimum) * tempTraceBar.stepValue);
 
             // Keeps at least one handle width between the low and high panels so they do not
             // overlap; the low panel is pushed left when needed.
@@ -236,9 +236,9 @@ namespace MileRex.Component
         }
 
         /// <summary>
-        /// Maps each panel X to a fraction of the full track width. Example: X=150 on a 300 px
-        /// track over -20..120 gives -20+140*0.5 = 50. A handle at either end snaps exactly to the
-        /// bound.
+        /// Maps each panel X to a fraction of the track width minus one handle width. Example:
+        /// X=140 on a 300 px track with 20 px handles over -20..120 gives -20+140*0.5 = 50. A
+        /// handle at either end snaps exactly to the bound.
         /// </summary>
         private float[] getIndicatorValue()
         {
@@ -262,7 +262,7 @@ namespace MileRex.Component
             }
             else
             {
-                p = (float)((float)fAdjust.panel_indicatorLow.Location.X / (float)tempTraceBar.traceBarWidth);
+                p = (float)((float)fAdjust.panel_indicatorLow.Location.X / (float)(tempTraceBar.traceBarWidth - tempTraceBar.highIndicatorW));
                 tmpRange[1] = tempTraceBar.minimum + intervalTmp * p;
                 tmpRange[3] = tempTraceBar.minADNum + intervalADNum * p;
             }
@@ -273,7 +273,7 @@ namespace MileRex.Component
             }
             else
             {
-                p = (float)((float)fAdjust.panel_indicatorHigh.Location.X / (float)tempTraceBar.traceBarWidth);
+                p = (float)((float)fAdjust.panel_indicatorHigh.Location.X / (float)(tempTraceBar.traceBarWidth - tempTraceBar.highIndicatorW));
                 tmpRange[0] = tempTraceBar.minimum + intervalTmp * p;
                 tmpRange[4] = tempTraceBar.minADNum + intervalADNum * p;
 
@@ -284,7 +284,7 @@ namespace MileRex.Component
             }
             else
             {
-                p = (float)((float)fAdjust.panel_indicatorMid.Location.X / (float)tempTraceBar.traceBarWidth);
+                p = (float)((float)fAdjust.panel_indicatorMid.Location.X / (float)(tempTraceBar.traceBarWidth - tempTraceBar.highIndicatorW));
                 tmpRange[2] = tempTraceBar.minimum + intervalTmp * p;
             }
             return tmpRange;
