@@ -14,7 +14,7 @@ namespace MileRex.CustomerControls
         }
 
         /// <summary>
-        /// The control drags itself, and is also its own frame.
+        /// The control drags itself, and its parent is its frame.
         /// </summary>
         public static void Init(Control control)
         {
@@ -23,7 +23,7 @@ namespace MileRex.CustomerControls
 
         public static void Init(Control control, Direction direction)
         {
-            Init(control, control, control, direction);
+            Init(control, control, control.Parent, direction);
         }
 
         public static void InitControl(Control control,Direction direction)
