@@ -32,7 +32,7 @@ namespace MileRex.CustomerControls
         {
             // Only a press on the grip undocks the strip; clicks anywhere else keep normal
             // ToolStrip handling.
-            if (this.GripRectangle.Contains(mea.Location))
+            if (this.GripRectangle.Contains(mea.Location) && (this.floatForm == null || this.Parent != this.floatForm))
             {
 
                 // The screen position is taken before the strip is reparented, since PointToScreen
