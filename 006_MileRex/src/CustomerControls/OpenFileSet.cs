@@ -68,11 +68,11 @@ namespace MileRex.CustomerControls
             fm.dfm.filterResever = checkBox_revert.Checked;
 
             // A value that does not parse as a float leaves the previous limit in place rather
-            // than clearing it. Convert.ToSingle without a provider uses the current culture.
+            // than clearing it. The text is read in the display unit.
             if (RegularFun.IsFloat(textBox_minTemp.Text))
-                fm.dfm.fileMinTemp = Convert.ToSingle(textBox_minTemp.Text);
+                fm.dfm.fileMinTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_minTemp.Text);
             if (RegularFun.IsFloat(textBox_maxTemp.Text))
-                fm.dfm.fileMaxTemp = Convert.ToSingle(textBox_maxTemp.Text);
+                fm.dfm.fileMaxTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_maxTemp.Text);
             // The check only runs when both boxes are enabled. Equal limits are rejected too, e.g.
             // min 30 and max 30.
             if (fm.dfm.tempRangeFlag && textBox_minTemp.Enabled && textBox_maxTemp.Enabled && fm.dfm.fileMaxTemp <= fm.dfm.fileMinTemp)
@@ -187,7 +187,7 @@ namespace MileRex.CustomerControls
 
             CheckSatpara += this.textBox_maxTemp.ValidatingResult;
             CheckSatpara += this.textBox_minTemp.ValidatingResult;
-            CheckSatpara = com_textnull();
+            CheckSatpara += com_textnull();
 
             if (CheckSatpara == 0) 
             {
@@ -440,11 +440,11 @@ namespace MileRex.CustomerControls
                     fm.dfm.m_Pramaterflag = checkGroupBox_parameter.Checked;
                     if (checkGroupBox_parameter.Checked)
                     {
-                        fm.dfm.m_distance = Convert.ToSingle(hashT["distance"]);
-                        fm.dfm.m_emissivity = Convert.ToSingle(hashT["emissivity"]);
-                        fm.dfm.m_evn_temp = Convert.ToSingle(hashT["evn_temp"]);
+                        fm.dfm.m_distance = Convert.ToSingle(hashT["distance"], fm.cultureInfo);
+                        fm.dfm.m_emissivity = Convert.ToSingle(hashT["emissivity"], fm.cultureInfo);
+                        fm.dfm.m_evn_temp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, hashT["evn_temp"].ToString());
                         fm.dfm.m_humidity = fm.aFunction.conversionRelHumidity(Convert.ToSingle(hashT["humidity"], fm.cultureInfo), true);
-                        fm.dfm.m_temp_adjust = Convert.ToSingle(hashT["temp_adjust"]);
+                        fm.dfm.m_temp_adjust = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, hashT["temp_adjust"].ToString());
 
                         T_tBoxEffDistance.Text = hashT["distance"].ToString();
                         T_tBoxRadiance.Text = hashT["emissivity"].ToString();
