@@ -92,7 +92,13 @@ namespace MileRex.CustomerControls
 
 		private void button_op_fileJoin_fileDelete_Click(object sender, EventArgs e)
 		{
-			this.listBox_op_fileJoin_filePath.Items.Remove(this.listBox_op_fileJoin_filePath.SelectedItem);
+			// The indices are copied first: removing an item may clear the selection.
+			int[] selected = new int[this.listBox_op_fileJoin_filePath.SelectedIndices.Count];
+			this.listBox_op_fileJoin_filePath.SelectedIndices.CopyTo(selected, 0);
+			for (int i = selected.Length - 1; i >= 0; i--)
+			{
+				this.listBox_op_fileJoin_filePath.Items.RemoveAt(selected[i]);
+			}
 		}
 
 		private void button_op_fileJoin_browse_Click(object sender, EventArgs e)
