@@ -138,8 +138,8 @@ namespace MileRex.CustomerControls
 
         public void drawScale()
         {
-            // Bitmap cannot be built with zero height, so a collapsed panel skips drawing.
-            if (panel_scale.Height <= 0)
+            // Bitmap cannot be built with zero width or height, so a collapsed panel skips drawing.
+            if (panel_scale.Height <= 0 || panel_scale.Width <= 0)
                 return;
             Bitmap bitMap=new Bitmap(panel_scale.Width,panel_scale.Height);;
             using (Graphics g = Graphics.FromImage(bitMap))
@@ -169,7 +169,7 @@ namespace MileRex.CustomerControls
                         //每5个画一条大刻度
                         if ((i - 2) % 5 == 0)
                         {
-                            float m = tmp * (i * step - startPonitY) + deltMinT;
+                            float m = tmp * (y + startPonitY) + deltMinT;
                             // y counts up from the bottom, so the lowest temperature sits at the
                             // foot of the ruler, next to the minimum label.
                             g.DrawLine(p, new Point(0, panel_scale.Height - (y + startPonitY)), new Point(6, panel_scale.Height - (y + startPonitY)));
