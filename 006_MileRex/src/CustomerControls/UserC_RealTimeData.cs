@@ -341,9 +341,9 @@ namespace MileRex.CustomerControls
         /// <param name="e"></param>
         private void label_showDataFlag_Click(object sender, EventArgs e)
         {
-            // hideflag starts false, so the first click sets the full 345 height and the second
-            // click shrinks to the 20-pixel header strip.
-            if (hideflag)
+            // hideflag starts false, so the first click shrinks to the 20-pixel header strip and the
+            // second click restores the full 345 height.
+            if (!hideflag)
             {
                 this.Height = panel_fileData.Height;
             }

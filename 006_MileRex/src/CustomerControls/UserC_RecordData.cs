@@ -38,13 +38,13 @@ namespace MileRex.CustomerControls
             this.UC_dataShow = UC_dataShow;
         }
         /// <summary>
-        /// True means the next click collapses to the 20-pixel header; it starts false while the
+        /// True means the control is collapsed to the 20-pixel header; it starts false while the
         /// control is already full height.
         /// </summary>
         private bool hideflag = false;
         private void label_showDataFlag_Click(object sender, EventArgs e)
         {
-            if (hideflag)
+            if (!hideflag)
             {
                 this.Height = panel_fileData.Height;
             }
