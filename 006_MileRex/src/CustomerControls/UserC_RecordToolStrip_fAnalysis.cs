@@ -386,7 +386,7 @@ namespace MileRex.CustomerControls
                 if (!fAnalysis.dcl.record_alternation)
                 {
                     this.recTimeStart = System.DateTime.Now.ToLongTimeString();
-                    recTimeEnd = fAnalysis.getEndTime().ToLongTimeString().ToString();
+                    recTimeEnd = getEndTime().ToLongTimeString().ToString();
                 }
                 else
                 {
@@ -449,8 +449,8 @@ namespace MileRex.CustomerControls
 
                     fm.textBox_record_state.Text = ds.MessageLanguage(recording, fm.dfm.systemLanguage);
                     
-                    fm.textBox_startTime.Text = fAnalysis.recTimeStart;
-                    fm.textBox_endTime.Text = fAnalysis.recTimeEnd;
+                    fm.textBox_startTime.Text = recTimeStart;
+                    fm.textBox_endTime.Text = recTimeEnd;
                     fm.textBox_complete.Text = "0%";
                     // Stays disabled until getRate sees completion.
                     fAnalysis.tSBtn_shortCut_record_recording.Enabled = false;
@@ -483,6 +483,7 @@ namespace MileRex.CustomerControls
                 LanlaBex.IrStopRecord(fAnalysis.formIndex);
                 fAnalysis.progressBar_record.Visible = false;
                 fAnalysis.dcl.isRecording = false;
+                fAnalysis.tSBtn_shortCut_record_recording.Enabled = true;
                 fm.textBox_record_state.Text = ds.sysytemsurpluslang(waitrec, fm.dfm.systemLanguage);
                 fm.textBox_startTime.Text = "00:00:00";
                 fm.textBox_endTime.Text = "00:00:00";
