@@ -564,7 +564,7 @@ namespace MileRex.CustomerControls
             switch (dataTrendSet.compareflag)
             {
                 case 0:
-                    data = ConvertTrendData(dataTrendSet.tempDiff, dataTrendSet.tempDiff, dataTrendSet.tempDiff);
+                    data = new float[3] { dataTrendSet.tempDiff, dataTrendSet.tempDiff, dataTrendSet.tempDiff };
                     break;
                 case 1:
                     if (!fAnalysis.dg.chartInfoDic.ContainsKey(dataTrendSet.chartSn))
@@ -678,11 +678,12 @@ namespace MileRex.CustomerControls
                     {
                         objTempList.Add(chartSn);
                     }
-                    // The curve index is the item's position in list_listView_data.
+                    // The curve index is the item's position among the curves still drawn.
                     this.fTrend.usreContorl_panel_trend.trendPanel.BackgroundImage = (Bitmap)fTrend.drawTools.DeleteLine(indexCount).Clone();
                     Color color = li.ForeColor;
                     // The freed colour goes back to the end of the default colour pool for reuse.
                     this.addColorItem(color);
+                    continue;
                 }
                 indexCount++;
             }
@@ -1037,14 +1038,14 @@ namespace MileRex.CustomerControls
                 return;
             }
             // Difference of the first two entries, for example 36.5 and 30.2 give 6.3. It is drawn
-            // in the unit it arrives in and shown in the list after conversion.
+            // and shown in the list in the unit it arrives in.
             float verticalplot = tempData[0] - tempData[1];
             Bitmap data = fTrend.drawTools.AppendData(0, verticalplot);
             if (data != null)
             {
                 this.fTrend.usreContorl_panel_trend.trendPanel.BackgroundImage = (Bitmap)data.Clone();
             }
-            listView_data.Items[4].SubItems[1].Text = fm.aFunction.convertTempData(fm.dfm.tempFormat,verticalplot,false).ToString();
+            listView_data.Items[4].SubItems[1].Text = verticalplot.ToString();
         }
         public float[] getDataItem(FormAnalysis fAnalysis, string chartSn)
         {
