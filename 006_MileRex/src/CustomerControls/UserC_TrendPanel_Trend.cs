@@ -766,11 +766,13 @@ namespace MileRex.CustomerControls
                     chartName = "IR" + formId + "_" + chartInfo.chart_name + chartInfo.chart_no;
                     newFormAnalysisName = tempDataDir + "\\" + chartName + ".csv";
                     fTrend.drawTools.SaveExportData(0, newFormAnalysisName);
+                    fTrend.writeDataFlag = false;
                 }
                 else
                 {
-                    // With chartSn "-1" the name holds only the form index and the timestamp.
-                    if (chartSn == "-1")
+                    // With no chart info (chartSn "-1" or not found) the name holds only the form
+                    // index and the timestamp.
+                    if (chartInfo == null)
                     {
                         chartName = "IR" + formId + now;
                     }
