@@ -115,6 +115,7 @@ namespace MileRex.Data
                 systemLogPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + modeSymbleName + "_IrReport\\Log";
                 systemButtonFlag = tempPath + "\\DataSysButton.init";
                 this.templateFolder = tempPath + "tempFolder";
+                this.templateFolderSingle = this.templateFolder;
                 tempDataExport = tempPath + "export.tmp";
                 // sysSaveFilePath keeps its shared initializer, so export and record folders stay
                 // in Documents\IrReport for every edition and mode.
