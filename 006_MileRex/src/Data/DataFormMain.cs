@@ -563,8 +563,13 @@ namespace MileRex.Data
             else if (data_System_Image.palette.paletteType.image == null)
             {
                 // If the read palette has no image, the image is taken from list_Palette by the
-                // stored index, which must be below list_Palette.Count.
+                // stored index; an index past the loaded palettes falls back to the first one.
                 int index = data_System_Image.palette.paletteType.index;
+                if (index >= list_Palette.Count)
+                {
+                    index = 0;
+                    data_System_Image.palette.paletteType.index = 0;
+                }
                 data_System_Image.palette.paletteType.image = list_Palette[index].image;
             }
             if (data_System_Image.imageAdjust.unTempPalette >= list_Palette.Count)
@@ -626,9 +631,9 @@ namespace MileRex.Data
             data_System_TempCalculate.tempParameter.tempParameterStruct.tempStander = tempStandard;
 
             #region shortcuts
-            if (data_System_TempCalculate == null)
+            if (data_System_Shortcuts == null)
             {
-                data_System_TempCalculate = new Data_System_TempCalculate();
+                data_System_Shortcuts = new Data_System_Shortcuts();
             }
 
             data_System_Isotherm = (Data_System_Isotherm)IFormatterSet.ReadData<Data_System_Isotherm>(filePathSystem.tempPath+"Data_System_Isotherm.init",data_System_Isotherm);
