@@ -74,9 +74,9 @@ namespace MileRex.Data
         public DataMonitorsConnectSet CopyTo()
         {
             DataMonitorsConnectSet Dest = DataAccess.IFormatterSet.CopyTo(this) as DataMonitorsConnectSet;
-            // Every copy has its infrared port reset to 554 whatever this object holds, so a
-            // changed ir_Port never carries into copies.
-            Dest.ir_Port = 554;
+            // Every copy carries the infrared port this object holds, so a
+            // changed ir_Port carries into copies.
+            Dest.ir_Port = this.ir_Port;
             return Dest;
         }
     }
