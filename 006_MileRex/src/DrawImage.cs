@@ -217,6 +217,7 @@ namespace MileRex
                 img = (Bitmap)Image.FromFile(path); 
 
                 gCombine.DrawImage(img, new System.Drawing.Point(imageX, imageY));
+                img.Dispose();
             }
 
             fm.TopMost = false;
