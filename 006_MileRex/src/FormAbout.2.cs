@@ -229,7 +229,7 @@ namespace MileRex
         /// </summary>
         private String ReadRegedit()
         {
-            const string Keycr = "\\http\\shell\\open\\command";
+            const string Keycr = "http\\shell\\open\\command";
             Microsoft.Win32.RegistryKey rkroot = Microsoft.Win32.Registry.ClassesRoot;// 根级
 
             Microsoft.Win32.RegistryKey rkBrowser = rkroot.OpenSubKey(Keycr);// 子路径

@@ -57,7 +57,11 @@ namespace MileRex
             Microsoft.Win32.RegistryKey hKLM = Microsoft.Win32.Registry.ClassesRoot;
             // Reads the command used for http links, for example "c:\b\b.exe" -- "%1", where
             // splitting on quotes leaves the program path as its own piece.
-            Microsoft.Win32.RegistryKey software = hKLM.OpenSubKey(@"\http\shell\open\command");
+            Microsoft.Win32.RegistryKey software = hKLM.OpenSubKey(@"http\shell\open\command");
+            if (software == null || software.GetValue("") == null)
+            {
+                return "iexplore.exe";
+            }
             string obj = software.GetValue("").ToString();
             string[] arr = obj.Split('"');
             foreach (string s in arr) {

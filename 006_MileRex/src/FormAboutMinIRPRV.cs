@@ -270,7 +270,9 @@ namespace MileRex
 		private string ReadRegedit()
 		{
 			RegistryKey my   = Registry.ClassesRoot;
-			RegistryKey sub  = my.OpenSubKey(@"\http\shell\open\command");
+			RegistryKey sub  = my.OpenSubKey(@"http\shell\open\command");
+			if (sub == null || sub.GetValue("") == null)
+				return "iexplore.exe";
 			String      temp = sub.GetValue("").ToString();
 
 			// Splitting on quotes isolates quoted paths: "C:\b\x.exe" -1 "%1" gives "",

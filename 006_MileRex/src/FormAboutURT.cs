@@ -52,7 +52,7 @@ namespace MileRex
         {
             RegistryKey root = Registry.ClassesRoot;
 
-            RegistryKey registry = root.OpenSubKey(@"\http\shell\open\command");
+            RegistryKey registry = root.OpenSubKey(@"http\shell\open\command");
 
             // Falls back to iexplore.exe when no http open command is registered.
             if (registry == null || registry.GetValue("") == null)

@@ -3900,7 +3900,11 @@ namespace MileRex.Business
         public string ReadRegedit()
         {
             RegistryKey rkey = Registry.ClassesRoot;
-            RegistryKey skey = rkey.OpenSubKey(@"\http\shell\open\command");
+            RegistryKey skey = rkey.OpenSubKey(@"http\shell\open\command");
+            if (skey == null || skey.GetValue("") == null)
+            {
+                return "iexplore.exe";
+            }
             string str = skey.GetValue("").ToString();
             // The registry command is split on quotes. Each piece is cut back until it ends with
             // ".exe", and the first piece that exists on disk is returned.
