@@ -103,6 +103,7 @@ namespace MileRex
             this.linkLabel_address.TabIndex = 31;
             this.linkLabel_address.TabStop = true;
             this.linkLabel_address.Text = "http://www.vendor.example";
+            this.linkLabel_address.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_address_LinkClicked);
             // 
             // label_mail
             // 
@@ -115,6 +116,7 @@ namespace MileRex
             this.label_mail.Size = new System.Drawing.Size(147, 17);
             this.label_mail.TabIndex = 30;
             this.label_mail.Text = "support@vendor.example";
+            this.label_mail.Click += new System.EventHandler(this.label_mail_Click);
             // 
             // label_contactMail
             // 
@@ -254,7 +256,11 @@ namespace MileRex
         private string ReadRegedit()
         {
             Microsoft.Win32.RegistryKey key1 = Microsoft.Win32.Registry.ClassesRoot;
-            Microsoft.Win32.RegistryKey key2 = key1.OpenSubKey(@"\http\shell\open\command");
+            Microsoft.Win32.RegistryKey key2 = key1.OpenSubKey(@"http\shell\open\command");
+            if (key2 == null || key2.GetValue("") == null)
+            {
+                return "iexplore.exe";
+            }
             string path = key2.GetValue("").ToString();
             string str = path;
             foreach (string Each in str.Split('"'))
