@@ -96,6 +96,10 @@ namespace MileRex
         /// </summary>
         private int initStartTime()
         {
+            if (fAnalysis == null)
+            {
+                return 0;
+            }
             try
             {
                 // For example, 3725 s gives 1 h, 2 min, 5 s. A value of 86400 or more gives 24 h
@@ -300,7 +304,10 @@ namespace MileRex
                 // by one and the time becomes 00:11:15. Month and day are written without padding.
                 if (hourSum >= 24)
                 {
-                    day++;
+                    DateTime nextDate = new DateTime(year, month, day).AddDays(1);
+                    day = nextDate.Day;
+                    month = nextDate.Month;
+                    year = nextDate.Year;
                     hourEndTemp = hourSum % 24;
                 }
                 else
