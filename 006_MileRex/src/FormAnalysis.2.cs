@@ -346,7 +346,7 @@ namespace MileRex
 		/// <summary>
 		/// Expected frame count of the running recording (record_max_time × speedNums).
 		/// </summary>
-		private float availabilityFrams;
+		internal float availabilityFrams;
 
 		public int recordCount;
 
@@ -1369,6 +1369,7 @@ namespace MileRex
 			{
 				return;
 			}
+			availabilityFrams = (dcl.record_alternation ? getAlternationRecordTime(this) : dcl.record_max_time) * dcl.speedNums;
 			if (!checkIDE())
 			{
 				return;

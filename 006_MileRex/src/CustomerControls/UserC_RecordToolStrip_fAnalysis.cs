@@ -365,7 +365,7 @@ namespace MileRex.CustomerControls
             {
                 fAnalysis.dcl.record_max_time = fAnalysis.getAlternationRecordTime(fAnalysis);
             }
-            availabilityFrams = (fAnalysis.dcl.record_max_time * fAnalysis.dcl.speedNums);
+            availabilityFrams = fAnalysis.availabilityFrams = (fAnalysis.dcl.record_max_time * fAnalysis.dcl.speedNums);
             
             if (!fAnalysis.checkIDE())
             {
