@@ -332,9 +332,12 @@ public class FormCCDPLAY : Form
 		// writes back into the image on UnlockBits.
 		BitmapData bitmapData = image.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 		IntPtr scan = bitmapData.Scan0;
-		// The byte count assumes tightly packed 24-bit rows of width*3 bytes, the same size the
-		// read call above was asked for.
-		Marshal.Copy(array, 0, scan, image.Width * image.Height * 3);
+		// The source holds tightly packed 24-bit rows of width*3 bytes, the same size the read
+		// call above was asked for; each row goes to its stride-aligned place in the bitmap.
+		for (int y = 0; y < image.Height; y++)
+		{
+			Marshal.Copy(array, y * image.Width * 3, new IntPtr(scan.ToInt64() + (long)y * bitmapData.Stride), image.Width * 3);
+		}
 		image.UnlockBits(bitmapData);
 		UC_subWin.panel_subwin.BackgroundImage = image;
 		UC_subWin.panel_subwin.CreateGraphics().InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
@@ -343,8 +346,18 @@ public class FormCCDPLAY : Form
 	public void getPanelBackGroudImage(string path)
 	{
 		Stream stream = new FileStream(path, FileMode.Open);
-		Image image = Image.FromStream(stream);
-		stream.Close();
+		Image image;
+		try
+		{
+			using (Image source = Image.FromStream(stream))
+			{
+				image = new Bitmap(source);
+			}
+		}
+		finally
+		{
+			stream.Close();
+		}
 		int width = image.Width;
 		int height = image.Height;
 		UC_subWin.Width = image.Width;
