@@ -368,6 +368,11 @@ namespace MileRex
                     //将图谱项转移到上面列表
                     listView_data.Items.Add(((ListViewItem)li.Clone()));		//所属图谱
                 }
+                else
+                {
+                    //回增色彩项
+                    addColorItem(li.ForeColor);
+                }
             }
 
             panel_work.Dock = System.Windows.Forms.DockStyle.Fill;
