@@ -606,9 +606,13 @@ namespace MileRex
                 int index = ((ListViewItem)item).Tag.ToString().IndexOf('|');
                 chartInforSn = ((ListViewItem)item).Tag.ToString().Substring(0, index).Trim();
                 fAnalysis_formSn = ((ListViewItem)item).Tag.ToString().Substring(index+1, ((ListViewItem)item).Tag.ToString().Length - index - 1).Trim();
-                // Every listed form must still exist: a null result throws at fAnalysis.formIndex
-                // below.
+                // Lines whose form is no longer found are skipped and their colour goes back.
                 fAnalysis = fm.proFunction.getFormAnalysis(fAnalysis_formSn);
+                if (fAnalysis == null)
+                {
+                    this.addColorItem(((ListViewItem)item).ForeColor);
+                    continue;
+                }
                 //用到几个实时窗口，则添加到列表中.方便窗口切换时重新定义
                 if (!fTrend.userControl_panel_trendHelp.list_fAnalysis_select.Contains(fAnalysis))
                 {
