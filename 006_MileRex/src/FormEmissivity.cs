@@ -556,49 +556,49 @@ namespace MileRex
             else
             {
                 // Outside edit mode, the selected cell's value is handed back. When the selected
-                // column is outside 5..7, column 7 of the selected row is used instead.
+                // column is outside 4..6, column 6 of the selected row is used instead.
                 if (fos != null)
                 {
-                    if (selectColIndex > 4 && selectColIndex < 8)
+                    if (selectColIndex > 3 && selectColIndex < 7)
                     {
                         fos.textBox_op_record_emissivity.Text = dgv_showEmissivity[selectColIndex, selectRowIndex].Value.ToString();
                     }
                     else
                     {
-                        fos.textBox_op_record_emissivity.Text = dgv_showEmissivity[7, selectRowIndex].Value.ToString();
+                        fos.textBox_op_record_emissivity.Text = dgv_showEmissivity[6, selectRowIndex].Value.ToString();
                     }
                 }
                 if (this.fParameter != null)
                 {
-                    if (selectColIndex > 4 && selectColIndex < 8)
+                    if (selectColIndex > 3 && selectColIndex < 7)
                     {
                         this.fParameter.T_tBoxRadiance.Text = dgv_showEmissivity[selectColIndex,
                         selectRowIndex].Value.ToString();
                     }
                     else
                     {
-                        this.fParameter.T_tBoxRadiance.Text = dgv_showEmissivity[7, selectRowIndex].Value.ToString();
+                        this.fParameter.T_tBoxRadiance.Text = dgv_showEmissivity[6, selectRowIndex].Value.ToString();
                     }
                 }
                 if (this.inputTB != null)
                 {
-                    if (selectColIndex > 4 && selectColIndex < 8)
+                    if (selectColIndex > 3 && selectColIndex < 7)
                     {
                         this.inputTB.Text = dgv_showEmissivity[selectColIndex,
                         selectRowIndex].Value.ToString();
                     }
                     else
                     {
-                        this.inputTB.Text = dgv_showEmissivity[7, selectRowIndex].Value.ToString();
+                        this.inputTB.Text = dgv_showEmissivity[6, selectRowIndex].Value.ToString();
                     }
                 }
-                if (selectColIndex > 4 && selectColIndex < 8)
+                if (selectColIndex > 3 && selectColIndex < 7)
                 {
                     this.emissivityData = dgv_showEmissivity[selectColIndex,selectRowIndex].Value.ToString();
                 }
                 else
                 {
-                    this.emissivityData = dgv_showEmissivity[7,selectRowIndex].Value.ToString();
+                    this.emissivityData = dgv_showEmissivity[6,selectRowIndex].Value.ToString();
                 }
             }
         }
@@ -661,15 +661,15 @@ namespace MileRex
                 {
                     return;
                 }
-                this.tb_name.Text = dgv_showEmissivity[1, selectRowIndex].Value.ToString();
-                this.tb_type.Text = dgv_showEmissivity[2, selectRowIndex].Value.ToString();
-                this.tb_temp1.Text = dgv_showEmissivity[3, selectRowIndex].Value.ToString();
-                this.tb_temp2.Text = dgv_showEmissivity[4, selectRowIndex].Value.ToString();
+                this.tb_name.Text = dgv_showEmissivity[0, selectRowIndex].Value.ToString();
+                this.tb_type.Text = dgv_showEmissivity[1, selectRowIndex].Value.ToString();
+                this.tb_temp1.Text = dgv_showEmissivity[2, selectRowIndex].Value.ToString();
+                this.tb_temp2.Text = dgv_showEmissivity[3, selectRowIndex].Value.ToString();
 
-                this.tb_ems1.Text = dgv_showEmissivity[5, selectRowIndex].Value.ToString();
-                this.tb_ems2.Text = dgv_showEmissivity[6, selectRowIndex].Value.ToString();
-                this.tb_default.Text = dgv_showEmissivity[7, selectRowIndex].Value.ToString();
-                this.tb_emissioncode.Text = dgv_showEmissivity[0, selectRowIndex].Value.ToString();
+                this.tb_ems1.Text = dgv_showEmissivity[4, selectRowIndex].Value.ToString();
+                this.tb_ems2.Text = dgv_showEmissivity[5, selectRowIndex].Value.ToString();
+                this.tb_default.Text = dgv_showEmissivity[6, selectRowIndex].Value.ToString();
+                this.tb_emissioncode.Text = dgv_showEmissivity[7, selectRowIndex].Value.ToString();
             }
         }
 
