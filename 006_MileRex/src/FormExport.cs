@@ -186,8 +186,8 @@ namespace MileRex
         }
 
         /// <summary>
-        /// Runs the same checks as button_save_Click except the channel check, and leaves the
-        /// dialog open after exporting.
+        /// Runs the same checks as button_save_Click, and leaves the dialog open after
+        /// exporting.
         /// </summary>
         private void button_apply_Click(object sender, System.EventArgs e)
         {
@@ -198,6 +198,12 @@ namespace MileRex
                 if (errorcount != 0)
                 {
                     fm.epv.getDataErroShow(e);
+                    return;
+                }
+
+                if (comboBox_channelName.Text == "" || comboBox_channelName.Text == null)
+                {
+                    MessageBox.Show(fm.ds.MessageLanguage("incorrectset", fm.dfm.systemLanguage), fm.ds.MessageLanguage(warning, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Warning);//没有选择通道！
                     return;
                 }
 
@@ -259,18 +265,19 @@ namespace MileRex
             if (checkBox_export.Checked)
             {
                 fAnalysis.dcl.dataImport = true;
-                // Limits are converted from the text boxes only when the image is first added. If
-                // it is already listed, dcl keeps the limits it had.
+                // Limits are converted from the text boxes on every save; the image is added to
+                // the list only once.
                 if (!fm.dfm.dataImportList.Contains(fAnalysis))
                 {
                     fm.dfm.dataImportList.Add(fAnalysis);
-                    fAnalysis.dcl.importMaxTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_maxTemp.Text);
-                    fAnalysis.dcl.importMinTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_minTemp.Text);
                 }
+                fAnalysis.dcl.importMaxTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_maxTemp.Text);
+                fAnalysis.dcl.importMinTemp = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, textBox_minTemp.Text);
             }
             else
             {
-                fAnalysis.dcl.dataImport = false;
+                if (fAnalysis != null)
+                    fAnalysis.dcl.dataImport = false;
 
                 // Break right after Remove is required: changing a List<T> inside foreach makes
                 // the next MoveNext throw InvalidOperationException. Removing only the first match
