@@ -629,7 +629,7 @@ namespace MileRex
                 // The count reported for this view is frames converted so far. It is measured from
                 // the start of the range, not from frame 1.
                 recordCount = LanlaBex.GetIrRecordCount(fAnalysis.formIndex);
-                progressBar_importAVI.Value = recordCount;
+                progressBar_importAVI.Value = Math.Max(progressBar_importAVI.Minimum, Math.Min(recordCount, progressBar_importAVI.Maximum));
                 this.label_count.Text = recordCount.ToString();
                 // The slider follows the export position: From 50 with 10 frames done puts it at
                 // 60. TrackBar.Value throws outside Minimum..Maximum, hence the range test.
@@ -662,8 +662,7 @@ namespace MileRex
             }
             catch (Exception ex)
             {
-                // Any failure stops polling first, including a count outside the progress bar's
-                // range, which makes the Value setter throw. Otherwise the error box would
+                // Any failure stops polling first. Otherwise the error box would
                 // reappear every 500 ms.
                 this.timer_progress.Enabled = false;
                 MessageBox.Show(ex.ToString());
