@@ -138,7 +138,7 @@ namespace MileRex
    this.fm = fm;
   //加载画面控件
    InitializeComponent();
-   // Only CUT mode creates the cut and join controls. In every other mode UC_cut_file and
+   // Every mode except REPORT creates the cut and join controls. In REPORT mode UC_cut_file and
    // UC_join_file stay null, and the cut and join handlers rely on them.
    operateFormFileType = fm.dfm.operateFormFileType;
    panel_work.Height=panel_main.Height-panel_shortCut.Height;
@@ -152,6 +152,8 @@ namespace MileRex
     case (short)FileFormOperateEnum.REPORT:
      break;
     default:
+    UC_join_file =new UserC_Join_File(this);
+    UC_cut_file= new UserC_Cut_File(this);
      break;
    }
    fileExplorer.fileInitSet();
