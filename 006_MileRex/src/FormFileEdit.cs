@@ -24,12 +24,14 @@ namespace MileRex
 
         public void initDataObject()
         {
-            UC_File_edit.Parent = this;
-
             fOpenFile = new FormOpenFile(fm, OpenfileState.OnlyExist_Title);
             fOpenFile.dfe.containerType = ContainerType.FileEdit;
             //关闭双击文件，处理文件事件。
             fOpenFile.UC_listView_files.listView_files.flag_doubleClickOpenfile = false;
+
+            // The edit panel works on this window's own browser.
+            UC_File_edit = new UserC_File_Edit(fm, fOpenFile);
+            UC_File_edit.Parent = this;
 
             dataAssign();
         }

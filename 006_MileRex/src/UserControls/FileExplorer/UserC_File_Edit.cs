@@ -18,11 +18,20 @@ namespace MileRex.UserControls.FileExplorer
         public FormOpenFile fOpenFile;
         public UserC_ListView_Thumbnails UC_ListView_thumbnails;
 
-        public UserC_File_Edit(UserC_File_EditExplorer editExplorer)
+        public UserC_File_Edit(UserC_File_EditExplorer editExplorer) : this(editExplorer.fm, editExplorer.fOpenFile)
+        {
+            this.editExplorer = editExplorer;
+        }
+
+        /// <summary>
+        /// Edits the files of the given browser, e.g. the one of the file operation window.
+        /// </summary>
+        public UserC_File_Edit(FormMain fm, FormOpenFile fOpenFile)
         {
             InitializeComponent();
 
-            this.editExplorer = editExplorer;
+            this.fm = fm;
+            this.fOpenFile = fOpenFile;
 
             try
             {
@@ -43,9 +52,6 @@ namespace MileRex.UserControls.FileExplorer
         /// </summary>
         public void initDataObject()
         {
-            this.fOpenFile = this.editExplorer.fOpenFile;
-            this.fm = this.editExplorer.fm;
-
             try
             {
                 // The same new thumbnail list is handed to the open-file view and kept by this
