@@ -216,7 +216,8 @@ namespace MileRex
                         fAnalysis_B.formIndex, imagebuf, (uint)imagebuf.Length, satBuf);
 
                     // The saved file is tied to the minuend's window index.
-                    LanlaBex.IrChannSubADSave(fAnalysis_A.formIndex, satBuf, filePath[0]);
+                    if (success)
+                        LanlaBex.IrChannSubADSave(fAnalysis_A.formIndex, satBuf, filePath[0]);
                     // This gives a title such as "IR_3 - IR_5", using the same IR_ naming as the
                     // colour-scale label.
                     fileName = "IR_" + formIndex_A.ToString() +
@@ -226,13 +227,18 @@ namespace MileRex
                 case 1:
                     success = LanlaBex.IrChannSubAD(fAnalysis_B.formIndex,
                         fAnalysis_A.formIndex, imagebuf, (uint)imagebuf.Length, satBuf);
-                    LanlaBex.IrChannSubADSave(fAnalysis_B.formIndex, satBuf, filePath[0]);
+                    if (success)
+                        LanlaBex.IrChannSubADSave(fAnalysis_B.formIndex, satBuf, filePath[0]);
                     fileName = "IR_" + formIndex_B.ToString() +
                         " - IR_" + formIndex_A.ToString();
                     break;
             }
 
 
+            if (!success)
+            {
+                return success;
+            }
             deltMaxT = fm.aFunction.convertTempData(
                 fm.dfm.tempFormat, deltMaxT, false);
             deltMinT = fm.aFunction.convertTempData(
