@@ -358,8 +358,7 @@ namespace MileRex
                 return;
             }
             validateBinPathRes = 0;
-            ErrorProvider ep = new ErrorProvider();
-            ep.SetError(textBox_dataLoadBinPath, "");
+            fm.epv.returnFormat(textBox_dataLoadBinPath, "");
             string machineName = "";
             // The machine name is the text of the monitor menu item at the index of machineType,
             // so that enum must stay aligned with the menu order.
