@@ -2126,7 +2126,7 @@ namespace MileRex
                                 if (text_Max_ToCelsius > initMin_isotherm1)
                                 {
                                     text_Max_ToCelsius = initMin_isotherm1;
-                                    textBox_MaxIsoDrag.Text = (text_Max_ToCelsius).ToString("f2");
+                                    textBox_MaxIsoDrag.Text = fm.aFunction.convertTempData(fm.dfm.tempFormat, (float)(Math.Round(text_Max_ToCelsius, 1)), false).ToString(fm.cultureInfo);
                                 }
                             }
                             if (Math.Abs(text_Max_ToCelsius - initMax_isotherm2) >= 0.1)
@@ -2176,7 +2176,7 @@ namespace MileRex
                             if (checkGroupBox_isother2.Checked == true && text_Min_ToCelsius < initMax_isotherm2)
                             {
                                 text_Min_ToCelsius = initMax_isotherm2;
-                                textBox_MinIsoDrag.Text = text_Min_ToCelsius.ToString("f2");
+                                textBox_MinIsoDrag.Text = fm.aFunction.convertTempData(fm.dfm.tempFormat, (float)(Math.Round(text_Min_ToCelsius, 1)), false).ToString(fm.cultureInfo);
                             }
                             if (Math.Abs(text_Min_ToCelsius - initMin_isotherm1) >= 0.1)
                                 setTextBoxLoc(false, pictureBox_isotherm, text_Min_ToCelsius, 1);
