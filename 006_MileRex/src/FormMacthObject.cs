@@ -462,6 +462,7 @@ namespace MileRex
             foreach (ListViewGroup li in listView_IR.Groups)
             {
                 index = 0;
+                panelIndex = listView_IR.Groups.IndexOf(li) + 1;
                 foreach (ListViewItem lv in li.Items)
                 {
                     if (lv.Tag != null)
@@ -470,9 +471,9 @@ namespace MileRex
                         resertListObject(tempfa, index);
                         // When the CCD list has no row at this position, macthflag keeps its
                         // previous value.
-                        if (listView_CCD.Items.Count > index)
+                        if (listView_CCD.Groups[panelIndex - 1].Items.Count > index)
                         {
-                            if (listView_CCD.Items[index].Tag == null)
+                            if (listView_CCD.Groups[panelIndex - 1].Items[index].Tag == null)
                             {
                                 tempfa.dcl.macthflag = false;
                             }
@@ -485,7 +486,7 @@ namespace MileRex
                     }
                 }
             }
-            // index still holds the real IR count of the last IR group from the loop above.
+            // index is set to the real IR count of the same page for each CCD group.
             // blankCount rises for blank and real rows alike, so it is the row position in the
             // page. Entries before that count get macthflag true, and this loop never sets it
             // false.
@@ -493,6 +494,8 @@ namespace MileRex
             {
                 blankCount = 0;
                 a = 0;
+                panelIndex = listView_CCD.Groups.IndexOf(li) + 1;
+                index = getIrCount(list_reportPanel[panelIndex - 1]);
                 foreach (ListViewItem lv in li.Items)
                 {
                     if (lv.Tag == null)
