@@ -685,15 +685,18 @@ namespace MileRex
                 reportView._toWord = wordDoc;
                 reportView.creatReport(wordDoc);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, ds.MessageLanguage("info", dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             finally
             {
                 // The bar is closed and the cursor restored even if report creation throws.
                 fBar.Close();
                 this.Cursor = Cursors.Default;
             }
-            // This message is shown after the try block whatever happened inside it, because the
-            // catch is empty.
+            // This message is shown only when the try block completes without an exception.
             MessageBox.Show(ds.MessageLanguage("reportsucced", dfm.systemLanguage), ds.MessageLanguage("info", dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         /// <summary>
