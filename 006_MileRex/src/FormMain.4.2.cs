@@ -163,7 +163,7 @@ namespace MileRex
         /// <param name="e"></param>
         private void menuItem_monitor_machine_E8_Click(object sender, EventArgs e)
         {
-            if (!(this.menuItem_monitor_machine_CK351_N.Checked))
+            if (!(this.menuItem_monitor_machine_E8.Checked))
             {
                 this.proFunction.changeMachineType((MenuItem)sender, 10);
             }
@@ -1037,6 +1037,10 @@ namespace MileRex
         private void menuItem1_Click(object sender, EventArgs e)
         {
             var f = dfm.curFAnalysis;
+            if (f == null)
+            {
+                return;
+            }
             // make copy fro clsDeep
             clsDeep _clsDeep = new clsDeep();
             _clsDeep.Age = 25;
