@@ -277,7 +277,7 @@ namespace MileRex
         public FormMerge(string picPath)
         {
             InitializeComponent();
-            this.ds = fm.ds;
+            this.ds = (fm != null) ? fm.ds : null;
             this.comboBox_machineType.SelectedIndex = 1;
             this.Height = 240 + this.panel_command.Height + this.Height - this.panel_pictureShow.Height;
             this.Width = 320 + this.Width - this.panel_pictureShow.Width;
@@ -414,7 +414,8 @@ namespace MileRex
         private void comboBox_machineType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             uint machineTypeIndex = (uint)((ComboBox)sender).SelectedIndex;
-            fm.aFunction.InitFormAnalysisSize(machineTypeIndex,
+            if (fm != null)
+                fm.aFunction.InitFormAnalysisSize(machineTypeIndex,
                 ref fm.dfm.imageWidth_merge, ref fm.dfm.imageHeight_merge);
             // machineTypeStr supplies the title of the analysis window.
             this.machineTypeStr = ((ComboBox)sender).SelectedItem.ToString();
