@@ -340,8 +340,8 @@ namespace MileRex
 
         /// <summary>
         /// The first call swaps the directory tree for a new search view, hides the settings row
-        /// and fixes the height at 654. The next call hides the search view, restores the tree and
-        /// the settings row height, and puts the controls back into their table cells.
+        /// and fixes the height at 654. The next call hides the search view, restores the tree and,
+        /// outside STD, the settings row, and puts the controls back into their table cells.
         /// </summary>
         public void FormFileSearch()
         {
@@ -364,10 +364,10 @@ namespace MileRex
             }
             else
             {
-                this.UC_open_files.pictureBox_Hide.Visible = true;
+                this.UC_open_files.pictureBox_Hide.Visible = fm.dfm.SystemEdition != SystemEdition.STD;
                 this.UC_File_serach.Visible = false;
                 this.UC_tree_dir.Visible = true;
-                this.tableLayoutPanelContainer.RowStyles[2].Height = this.hidenHeight;
+                this.tableLayoutPanelContainer.RowStyles[2].Height = fm.dfm.SystemEdition == SystemEdition.STD ? 0 : this.hidenHeight;
                 this.tableLayoutPanelContainer.Controls.Add(this.UC_open_title, 0, 0);
                 this.UC_open_title.Dock = DockStyle.Fill;
                 this.UC_open_title.Margin = new Padding(0, 0, 0, 0);
