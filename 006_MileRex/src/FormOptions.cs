@@ -217,6 +217,8 @@ namespace MileRex
             fAnalysis.dcl.ad_path = textBox_op_record_savePath.Text;
             fAnalysis.dcl.speedNums = Convert.ToInt32(numUpDown_op_record_frameCount.Value);
             fAnalysis.dcl.IsCompress = this.checkBox_fileCompress.Checked;
+            if (this.radioButton_satFormat.Checked)
+            {
             // Parsed with fm.cultureInfo, the same culture initForm uses to format the humidity
             // and temperature fields.
             fAnalysis.dcl.emissivity = Convert.ToSingle(textBox_op_record_emissivity.Text, fm.cultureInfo);
@@ -228,6 +230,7 @@ namespace MileRex
             // initForm.
             fAnalysis.dcl.humidity = fAnalysis.dcl.humidity = fm.aFunction.conversionRelHumidity(Convert.ToSingle(textBox_op_record_relHumidity.Text, fm.cultureInfo), true);
             fAnalysis.dcl.temp_adjust = fm.aFunction.convertStrToTempData(fm.dfm.tempFormat, this.textBox_tempAdjust.Text);
+            }
             fAnalysis.dcl.record_alternation = checkBox_advancedWrite.Checked;
             fAnalysis.dcl.ad_decp = textBox_op_record_description.Text;
             //增加是否写入分析工具选项
