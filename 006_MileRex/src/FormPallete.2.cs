@@ -56,6 +56,9 @@ namespace MileRex {
         public bool initAreaRevs;
         public bool initRevs;
         public string initCurrentPalleteID;
+        string initChartSn;
+        string initChartPalleteID;
+        bool initChartAreaRevs;
         Panel pnl;
         public string chartSn = "-1";
         string iron = "iron";
@@ -186,6 +189,9 @@ namespace MileRex {
             }
             this.initAreaRevs = fAnalysis.dg.chartInfoDic[chartSn].initAreaRevs;
             this.initAreaSetPallete = fAnalysis.dg.chartInfoDic[chartSn].areaSetPallete;
+            this.initChartSn = chartSn;
+            this.initChartPalleteID = fAnalysis.dg.chartInfoDic[chartSn].PalleteID;
+            this.initChartAreaRevs = this.initAreaRevs;
             // From here on, a chart that was still following the whole view gets its own copy of
             // that palette and reverse flag, and is marked areaSetPallete.
             if ("-1" == fAnalysis.dg.chartInfoDic[chartSn].PalleteID) {
@@ -471,6 +477,9 @@ namespace MileRex {
                 if (this.fAnalysis.dg.chartInfoDic[chartSn].areaSetPallete) {
                     this.fAnalysis.dg.chartInfoDic[chartSn].PalleteID = initPalleteID;
                     this.fAnalysis.dg.chartInfoDic[chartSn].initAreaRevs = this.initAreaRevs;
+                    this.initChartPalleteID = initPalleteID;
+                    this.initChartAreaRevs = this.initAreaRevs;
+                    this.initAreaSetPallete = true;
                     fAnalysis.dcl.palleteOpFlag = true;
                 }
             } else {
@@ -514,13 +523,24 @@ namespace MileRex {
         /// 用户选择某分析域的色板,当对话框关闭时触发
         /// </summary>
         public void chartPalleteChangeRollBack() {
-            // The stored chart values are untouched by previews. Redrawing from them and reloading
-            // the state undoes any unsaved choice.
+            // The chart's starting values are put back before and after reloading the state, which
+            // undoes any unsaved choice.
             this.textBox_palleteName.Text = fAnalysis.dg.chartInfoDic[chartSn].PalleteID;
             this.dwg.drawPallete(true, this.dp, sample_gp, fAnalysis.dg.chartInfoDic[chartSn].PalleteID,
                 Pal_p6.Width, fAnalysis.dg.chartInfoDic[chartSn].initAreaRevs, this.chartSn);
+            this.restoreChartState();
             this.initChartPalleteState();
+            this.restoreChartState();
             LanlaBex.NeedPaint(this.fAnalysis.formIndex);
+        }
+
+        private void restoreChartState() {
+            if (chartSn != initChartSn) {
+                return;
+            }
+            fAnalysis.dg.chartInfoDic[chartSn].PalleteID = initChartPalleteID;
+            fAnalysis.dg.chartInfoDic[chartSn].initAreaRevs = initChartAreaRevs;
+            fAnalysis.dg.chartInfoDic[chartSn].areaSetPallete = initAreaSetPallete;
         }
 
         /// <summary>
