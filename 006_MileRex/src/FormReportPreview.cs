@@ -479,7 +479,7 @@ namespace MileRex
             // is centred when the window is wider than the container and pinned to the left edge
             // otherwise. Example: a width of 1000 against 869 gives x = 65.
             int i_form = this.Width - panel_container.Width;
-            int i_HorScrollPosition = this.AutoScrollPosition.Y;
+            int i_HorScrollPosition = -this.AutoScrollPosition.Y;
             Point p = new Point(0, i_HorScrollPosition);
             this.AutoScrollPosition = p;
             //判断是否打开填充部件
@@ -667,12 +667,12 @@ namespace MileRex
                 {
                     return;
                 }
-                // The prompt appears only when this window's current page has content and the main
-                // form's current report page has analysis views.
+                // The prompt appears only when this window's current page has content and that
+                // page has analysis views.
                 if (reportPanel.list_DataGridList.Count != 0 || reportPanel.list_FormAnalysisList.Count != 0
                     || reportPanel.list_FormCCFList.Count != 0 || reportPanel.list_RichTextBox.Count != 0)
                 {
-                    if (fm.fReport.reportPanel.list_FormAnalysisList.Count > 0)
+                    if (reportPanel.list_FormAnalysisList.Count > 0)
                     {
                         DialogResult dgr = MessageBox.Show(fm.ds.MessageLanguage("closeSaveIRT",
                             fm.dfm.systemLanguage), fm.ds.MessageLanguage(warning, fm.dfm.systemLanguage),
