@@ -362,6 +362,11 @@ namespace MileRex
             }
             if (this.radioButton_imageSingle.Checked)
             {
+                if (this.fm.dfm.curFAnalysis == null)
+                {
+                    MessageBox.Show(fm.ds.MessageLanguage("selectFile", this.fm.dfm.systemLanguage));
+                    return;
+                }
                 SaveFileDialog savefiledlg = new SaveFileDialog();
                 // The filter is "*.ext| *.ext", so only files of the current type are listed.
                 savefiledlg.Filter = "*" + this.fm.dfm.saveAsType + "| *" + this.fm.dfm.saveAsType;
