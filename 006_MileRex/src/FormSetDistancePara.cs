@@ -60,6 +60,10 @@ namespace MileRex
         public void dataBind()
         {
             dataSet = getRealAreas();
+            if (dataSet == null || dataSet.Tables.Count == 0)
+            {
+                return;
+            }
             comboBoxDataGridView_LensData.DataGridView.DataSource = dataSet.Tables[0];
             comboBoxDataGridView_LensData.DataGridView.Columns[0].Visible = false;
             comboBoxDataGridView_LensData.DataGridView.Columns[1].Selected = false;
