@@ -136,9 +136,8 @@ namespace MileRex
 					ht.Add("realTimePlaySpeed"    ,Convert.ToInt32(this.numericUpDown_record_realTimePlay.Value,fm.cultureInfo).ToString(fm.cultureInfo));
 					ht.Add("SATIsCompress"        ,checkBox_record_realTimeSATFileCompress.Checked.ToString(fm.cultureInfo));       //是否压缩
 
-					// The atmospheric and correction parameters go into the table only when SAT is
-					// the selected format.
-					if(!radioButton_record_realTimeAVI.Checked)
+					// The atmospheric and correction parameters go into the table for either
+					// format.
 					{
 						ht.Add("emissivity"           ,Convert.ToSingle(textBox_op_record_emissivity.Text,fm.cultureInfo).ToString(fm.cultureInfo));
 						ht.Add("evn_temp"             ,fm.aFunction.convertStrToTempData(fm.dfm.tempFormat,this.textBox_op_record_entirTemp.Text).ToString(fm.cultureInfo));
