@@ -377,7 +377,7 @@ namespace MileRex
 
         private void toolStripButton_saveAs_Click(object sender, EventArgs e)
         {
-            initSaveAs();
+            panelChange(panel_saveAs);
         }
 
         private void toolStripButton_record_Click(object sender, EventArgs e)
@@ -701,11 +701,11 @@ namespace MileRex
                 fm.dfm.snapTempData = Convert.ToBoolean(this.comboBox_snap_saveTempDataFlag.SelectedIndex);
                 fm.dfm.snapScaleSave = Convert.ToBoolean(this.comboBox_snapScale.SelectedIndex);
                 fm.dfm.snapShowForm = this.checkBox_showSnapDig.Checked;
-                // These snapshot controls write into the saveAs fields of fm.dfm, not into
-                // snapshot-specific ones.
+                // These snapshot controls write into the snapshot-specific fields of fm.dfm; the
+                // snapshot routine reads the object choice from saveAsCount.
+                fm.dfm.snapObj = this.comboBox_snap_Object.SelectedIndex;
                 fm.dfm.saveAsCount = this.comboBox_snap_Object.SelectedIndex;
-                fm.dfm.saveAsTempData = Convert.ToBoolean(this.comboBox_snap_saveTempDataFlag.SelectedIndex);
-                fm.dfm.saveAsGrapFlag = Convert.ToBoolean(this.comboBox_snap_saveGrapFlag.SelectedIndex);
+                fm.dfm.snapGrapFlag = Convert.ToBoolean(this.comboBox_snap_saveGrapFlag.SelectedIndex);
                 fm.dfm.snapSatFolder = this.textBox_snapSAT.Text;
                 fm.dfm.snapJpgFolder = this.textBox_snapJPG.Text;
                 fm.dfm.snapBmpFolder = this.textBox_snapBMP.Text;
@@ -800,8 +800,7 @@ namespace MileRex
                 {
                     numericUpDown_snapCount.Value = fm.dfm.snapCount;
                     checkBox_showSnapDig.Checked = fm.dfm.snapShowForm;
-                    // The fallback reads snapObj, while snapApply writes this combo's value to
-                    // saveAsCount.
+                    // The fallback reads snapObj, which snapApply writes from this combo's value.
                     comboBox_snap_Object.SelectedIndex = fm.dfm.snapObj;
                     comboBox_snap_saveTempDataFlag.SelectedIndex = Convert.ToInt32(fm.dfm.snapTempData);
                     comboBox_snap_saveGrapFlag.SelectedIndex = Convert.ToInt32(fm.dfm.snapGrapFlag);
