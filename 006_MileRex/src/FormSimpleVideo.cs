@@ -180,6 +180,8 @@ namespace MileRex
             }
             else
             {
+                this.maxTempMarkColor = fAnalysis.dcl.maxTempColor;
+                this.minTempMarkColor = fAnalysis.dcl.minTempColor;
 
                 if (chartInfo.showMaxTempMarkColor.R == 0 && chartInfo.showMaxTempMarkColor.G == 0 && chartInfo.showMaxTempMarkColor.B == 0)
                 {
