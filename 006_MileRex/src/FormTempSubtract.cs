@@ -36,10 +36,10 @@ namespace MileRex {
         private void initForm() {
             try {
                 this.Controls.Add(UC_Image_TempSubtract);
-                UC_Image_TempSubtract.Dock = DockStyle.Fill;
+                UC_Image_TempSubtract.Dock = DockStyle.Top;
 
                 // Adds the bottom panel's height, 35 at design time, so the panel does not take
-                // space from the filled image control.
+                // space from the image control.
                 this.Height += panel_bottomn.Height;
 
             } catch (Exception ex) {
