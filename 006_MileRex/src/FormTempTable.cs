@@ -77,7 +77,7 @@ namespace MileRex
 					this.radioButton_inMaxAndMin.Checked = true;
 					break;
 				case FileFilter.LessThan_MaxTemp:
-					this.radioButton_inMaxAndMin.Checked = true;
+					this.radioButton_outMax.Checked = true;
 					break;
 				case FileFilter.LessThanOrEqual_MinTemp:
 					this.radioButton_outMin.Checked = true;
