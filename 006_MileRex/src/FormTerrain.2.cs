@@ -36,8 +36,8 @@ namespace MileRex
 		private FormMain fm;
 
 		/// <summary>
-		/// Static, so the depth, lighting and material enables run once per process, on the first
-		/// frame that has a terrain.
+		/// Static and reset whenever a new view is created, so the depth, lighting and material
+		/// enables run once per view, on the first frame that has a terrain.
 		/// </summary>
 		public static bool done = false;
 		private System.ComponentModel.IContainer components = null;
@@ -61,6 +61,7 @@ namespace MileRex
 
             this.fm = fm;
 			view = new GLView();
+			done = false;
 			view.Parent = this;
 
 			view.MouseDown += new MouseEventHandler(view_MouseDown);
