@@ -42,6 +42,7 @@ namespace MileRex
             InitializeComponent();
             this.fm = fm;
             view = new GLView();
+            done = false;
             view.Parent = this;
             view.MouseDown += new MouseEventHandler(this.view_MouseDown);
             view.MouseMove += new MouseEventHandler(this.view_MouseMove);
@@ -395,8 +396,8 @@ namespace MileRex
                     OGL.glEnable(OGL.GL_RESCALE_NORMAL);
                     OGL.glShadeModel(OGL.GL_SMOOTH);
 
-                    // done is static and never reset by this form, so these enables run once per
-                    // process, on the first paint that has a terrain.
+                    // done is static and reset when a form creates its GL view, so these enables run
+                    // once per view, on the first paint that has a terrain.
                     done = true;
                 }
 
