@@ -103,6 +103,9 @@ namespace MileRex
                     key = key + "|" + Enum.GetName(typeof(DataType), DataType.MaxTemp);
                 }
                 fTrend.operateTrend.addDataToChart(fAnalysis.UC_C_subwin.UC_IR_subwin, key, fTrend.UC_C_trend.dataTrend, CheckeTrendData.CheckedAdd);
+                // The default goes into the selection too, which becomes the trend's data below.
+                fTrend.operateTrend.editListChart(temp_datafTrend, fAnalysis, key, CheckeTrendData.CheckedAdd);
+                flag_empty = false;
             }
             //选中的为空
             if(flag_empty)
