@@ -265,7 +265,7 @@ namespace MileRex
             }
 
             //索引每帧数据在参数区的位置
-            for (short i = 0; i < fAnalysis.ca.m_adCount; i++)
+            for (int i = 0; i < fAnalysis.ca.m_adCount; i++)
             {
                 // Frame numbers passed to GetTempsByAdNo start at 1, while array slots start at 0.
                 LanlaBex.GetTempsByAdNo(fAnalysis.formIndex, i + 1, ref w_minTemp[i], ref w_maxTemp[i], ref w_aveTemp[i]);
