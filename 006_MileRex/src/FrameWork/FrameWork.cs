@@ -525,11 +525,18 @@ namespace MileRex.FrameWork
             // high rate of log writes.
             FileIOOperate.WriteLog("取得通道或指定图层的AD数据", iChannelId);
             IntPtr lpAD = System.IntPtr.Zero;
+            GCHandle hObject = new GCHandle();
             if (pAD != null)
             {
+                hObject = GCHandle.Alloc(pAD, GCHandleType.Pinned);
                 lpAD = Marshal.UnsafeAddrOfPinnedArrayElement(pAD, 0);
             }
-            return SDKAPI.GetAD(iChannelId, iLayerId, lpAD, lSize);
+            int iRet = SDKAPI.GetAD(iChannelId, iLayerId, lpAD, lSize);
+            if (hObject.IsAllocated)
+            {
+                hObject.Free();
+            }
+            return iRet;
         }
 
         /// <summary>
@@ -1050,7 +1057,7 @@ namespace MileRex.FrameWork
         public static bool SetLayerName(int iChannelId, int iLayerId, string LayerName)
         {
             bool bRet = false;
-            SDKAPI.SetLayerName(iChannelId, iLayerId, LayerName);
+            bRet = (SDKAPI.SetLayerName(iChannelId, iLayerId, LayerName) == 0 ? true : false);
             return bRet;
         }
 
@@ -2399,7 +2406,7 @@ namespace MileRex.FrameWork
             }
             else
             {
-                nSize = SDKAPI.ChannelImage(iChannelId, pRGB, nSize);
+                nSize = SDKAPI.ChannelImage(iChannelId, pRGB, pRGB.Length);
             }
             return nSize;
         }
@@ -2664,6 +2671,7 @@ namespace MileRex.FrameWork
 
             // The buffer holds an encoded image file that GDI+ decodes. It is not a raw pixel
             // array.
+            // The stream stays open, because GDI+ reads from it for the bitmap's whole life.
             channelBit = new Bitmap(stream);
             if (!string.IsNullOrEmpty(filePath))
             {
@@ -2671,8 +2679,6 @@ namespace MileRex.FrameWork
                 // the save.
                 channelBit.Save(filePath, ImageFormat.Bmp);
             }
-
-            stream.Close();
 
             return BufLength;
         }
@@ -3635,13 +3641,20 @@ namespace MileRex.FrameWork
         public static int GetLayerRefTempDiffLines(int iChannelId, int iLayerId, ref int[] pTempDiffLines, int iSize)
         {
             IntPtr lpTempDiffLines = System.IntPtr.Zero;
+            GCHandle hData = new GCHandle();
             if (pTempDiffLines != null)
             {
+                hData = GCHandle.Alloc(pTempDiffLines, GCHandleType.Pinned);
                 lpTempDiffLines = Marshal.UnsafeAddrOfPinnedArrayElement(pTempDiffLines, 0);
 
             }
 
-            return SDKAPI.GetLayerRefTempDiffLines(iChannelId, iLayerId, lpTempDiffLines, iSize);
+            int iRet = SDKAPI.GetLayerRefTempDiffLines(iChannelId, iLayerId, lpTempDiffLines, iSize);
+            if (hData.IsAllocated)
+            {
+                hData.Free();
+            }
+            return iRet;
         }
 
         /// <summary>
