@@ -19,9 +19,11 @@ namespace MileRex.FrameWork
             public int iIcon;                  //图标的系统索引号
             public uint dwAttributes;          //文件属性
                                                //文件的显示名(如果文件不在当前目录下，则返回全路径名)
-            public char szDisplayName;
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string szDisplayName;
                                                //文件的类型名
-            public char szTypeName;
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 80)]
+            public string szTypeName;
         };
         /// <summary>
         /// uFlags bits of SHGetFileInfo.
