@@ -2141,10 +2141,15 @@ namespace MileRex.FrameWork
 
 
         // 通过通道号及记录类型获得ADD-IN字符串
-        [DllImport("Channels.dll", CharSet = CharSet.Unicode)]
-        public static extern String GetRecordComment(
+        public static String GetRecordComment(
             UInt32 ChannelID  //红外通道ID
-        );
+        )
+        {
+            return Marshal.PtrToStringUni(GetRecordCommentPtr(ChannelID));
+        }
+
+        [DllImport("Channels.dll", CharSet = CharSet.Unicode, EntryPoint = "GetRecordComment")]
+        private static extern IntPtr GetRecordCommentPtr(UInt32 ChannelID);
 
         /// <summary>
         /// CheckFileType and GetIrPathRecordType both take only a path, so they can be called
@@ -3461,12 +3466,17 @@ namespace MileRex.FrameWork
         /// <param name="srcChannID">红外通道ID</param>
         /// <param name="strGP">区域指针</param>
         /// <returns></returns>
-        [DllImport("Channels.dll", CharSet = CharSet.Unicode)]
-        public static extern String IrMergeGPSearch(
+        public static String IrMergeGPSearch(
                 UInt32 dstChannID,
                 UInt32 srcChannID,
                 String strGP//区域指针
-        );
+        )
+        {
+            return Marshal.PtrToStringUni(IrMergeGPSearchPtr(dstChannID, srcChannID, strGP));
+        }
+
+        [DllImport("Channels.dll", CharSet = CharSet.Unicode, EntryPoint = "IrMergeGPSearch")]
+        private static extern IntPtr IrMergeGPSearchPtr(UInt32 dstChannID, UInt32 srcChannID, String strGP);
 
         /// <summary>
         /// 获取一张图片的缩略图宽高.
