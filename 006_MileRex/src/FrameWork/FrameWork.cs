@@ -3397,7 +3397,7 @@ namespace MileRex.FrameWork
 
         public static long GetValidTempData(int iChannelId, int iLayerId, ref float[] pTempData, long lDataLenght)
         {
-            return SDKAPI.GetValidTempData(iChannelId, iLayerId, ref pTempData, lDataLenght);
+            return SDKAPI.GetValidTempData(iChannelId, iLayerId, pTempData, lDataLenght);
         }
 
         #region record
@@ -3625,9 +3625,14 @@ namespace MileRex.FrameWork
         /// <param name="crLineColor">线条颜色</param>
         /// <param name="crFontColor">文字颜色</param>
         /// <returns></returns>
-        public static int GetTempDiffLineColor(int iChannelId, Color crLineColor, Color crFontColor)
+        public static int GetTempDiffLineColor(int iChannelId, ref Color crLineColor, ref Color crFontColor)
         {
-            return SDKAPI.GetTempDiffLineColor(iChannelId, crLineColor, crFontColor);
+            int clrLine = 0;
+            int clrfont = 0;
+            int iRet = SDKAPI.GetTempDiffLineColor(iChannelId, ref clrLine, ref clrfont);
+            crLineColor = Color.FromArgb(clrLine & 0x00FF, (clrLine & 0xFF00) >> 8, (clrLine & 0xFF0000) >> 16);
+            crFontColor = Color.FromArgb(clrfont & 0x00FF, (clrfont & 0xFF00) >> 8, (clrfont & 0xFF0000) >> 16);
+            return iRet;
         }
 
         /// <summary>

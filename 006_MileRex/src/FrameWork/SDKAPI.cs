@@ -1397,10 +1397,10 @@ namespace MileRex.FrameWork
 
         /*
 			 函数示例：
-			C#				long GetValidTempData(int iChannelId, int iLayerId, ref float[] pTempData, long lDataLenght);		 
+			C#				long GetValidTempData(int iChannelId, int iLayerId, float[] pTempData, long lDataLenght);		 
         */
         [DllImport("FrameWork.dll", EntryPoint = "GetValidTempData", CharSet = CharSet.Unicode)]
-        public static extern long GetValidTempData(int iChannelId, int iLayerId, ref float[] pTempData, long lDataLenght);
+        public static extern long GetValidTempData(int iChannelId, int iLayerId, [In, Out] float[] pTempData, long lDataLenght);
 
         /*
 			 函数示例：
@@ -1489,10 +1489,10 @@ namespace MileRex.FrameWork
 
         /*
            函数示例：
-           c#          int GetTempDiffLineColor(int iChannelId, Color crLineColor, Color crFontColor)
+           c#          int GetTempDiffLineColor(int iChannelId, ref int crLineColor, ref int crFontColor)
         */
         [DllImport("FrameWork.dll", EntryPoint = "GetTempDiffLineColor", CharSet = CharSet.Unicode)]
-        public static extern int GetTempDiffLineColor(int iChannelId, Color crLineColor, Color crFontColor);
+        public static extern int GetTempDiffLineColor(int iChannelId, ref int crLineColor, ref int crFontColor);
 
         /*
            函数示例：
@@ -1524,13 +1524,13 @@ namespace MileRex.FrameWork
         public static extern int SetMergeCCDRect(int iMergeChannelId, RectangleDll rc);
 
         /// <summary>
-        /// Two declarations share this one export, ResizeMergeCCD: this one takes float scale
-        /// factors and the one further down takes int width and height. C# picks between them by
-        /// argument type, so passing int values selects the other declaration. Both send their
-        /// arguments to the same native function, so check which overload a call site resolves to
-        /// before you change argument types there.
+        /// Two declarations are named ResizeMergeCCD: this one takes float scale factors and
+        /// binds to the ZoomMergeCCD export, and the one further down takes int width and height
+        /// and binds to the ResizeMergeCCD export. C# picks between them by argument type, so
+        /// passing int values selects the other declaration. Check which overload a call site
+        /// resolves to before you change argument types there.
         /// </summary>
-        [DllImport("FrameWork.dll", EntryPoint = "ResizeMergeCCD", CharSet = CharSet.Unicode)]
+        [DllImport("FrameWork.dll", EntryPoint = "ZoomMergeCCD", CharSet = CharSet.Unicode)]
         public static extern int ResizeMergeCCD(int iMergeChannelId, float fScaleX, float fScaleY);
 
         /*
@@ -1606,9 +1606,9 @@ namespace MileRex.FrameWork
         public static extern int ZoomMergeCCD(int iMergeChannelId, float fScaleX, float fScaleY);
 
         /// <summary>
-        /// Same export as the float-scale ResizeMergeCCD above. Calls with int arguments bind here,
-        /// and calls with float arguments bind to the other one. Keep both signatures distinct so
-        /// overload resolution stays unambiguous.
+        /// Binds to the ResizeMergeCCD export; the float-scale overload above binds to ZoomMergeCCD.
+        /// Calls with int arguments bind here, and calls with float arguments bind to the other one.
+        /// Keep both signatures distinct so overload resolution stays unambiguous.
         /// </summary>
         [DllImport("FrameWork.dll", EntryPoint = "ResizeMergeCCD", CharSet = CharSet.Unicode)]
         public static extern int ResizeMergeCCD(int iMergeChannelId, int iWidth, int iHeight);
