@@ -174,6 +174,12 @@ namespace MileRex.FrameWork
             IntPtr hwnd // window handle  
         );
 
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Captures hWnd into a size.Width by size.Height bitmap. An empty fileName skips saving,
         /// but a null fileName is not skipped and reaches Save. The caller owns the returned Bitmap
@@ -199,7 +205,9 @@ namespace MileRex.FrameWork
             {
                 bitmap.Save(fileName);
             }
-            SystemAPI.DeleteDC(hdc);
+            SystemAPI.ReleaseDC(hWnd, hdc);
+            SelectObject(m_hDC, m_hOld);
+            DeleteObject(m_hBitmap);
             SystemAPI.DeleteDC(m_hDC);
 
             return bitmap;
