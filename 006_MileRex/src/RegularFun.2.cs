@@ -59,9 +59,9 @@ namespace MileRex
         /// <returns></returns>
         public static bool IsTelepone(string tel)
         {
-            // The result is inverted, so a string matching the phone pattern returns false.
+            // A string matching the phone pattern returns true.
             Regex notTeleRegex = new Regex("^[+]{0,1}(\\d){1,3}[ ]?([-]?((\\d)|[ ]){1,12})+$");
-            return !notTeleRegex.IsMatch(tel);
+            return notTeleRegex.IsMatch(tel);
         }
 
         /// <summary>
@@ -71,9 +71,9 @@ namespace MileRex
         /// <returns></returns>
         public static bool IsMobil(string mobile)
         {
-            // Same pattern and same inversion as IsTelepone: a matching number returns false.
+            // Same pattern as IsTelepone: a matching number returns true.
             Regex notMobilRegex = new Regex("^[+]{0,1}(\\d){1,3}[ ]?([-]?((\\d)|[ ]){1,12})+$");
-            return !notMobilRegex.IsMatch(mobile);
+            return notMobilRegex.IsMatch(mobile);
         }
 
         /// <summary>
@@ -122,9 +122,8 @@ namespace MileRex
         /// <returns></returns>
         public static bool IsNum(string str)
         {
-            // The pattern is not anchored, so any string containing e.g. "0.5" anywhere matches,
-            // including "10.5".
-            Regex checkFloat = new Regex(@"[0]\.\d+");
+            // The whole string must be "0." followed by digits with at least one non-zero digit.
+            Regex checkFloat = new Regex(@"^[0]\.\d*[1-9]\d*$");
             bool result = checkFloat.IsMatch(str);
             return result;
         }
