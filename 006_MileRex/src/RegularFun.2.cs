@@ -31,13 +31,13 @@ namespace MileRex
         } 
 
         /// <summary>
-        /// Returns true when the name does NOT match the pattern of a letter followed by 4 to 19
-        /// letters, digits, '.' or '_'.
+        /// Returns true when the name matches the pattern of a letter followed by 4 to 19 letters,
+        /// digits, '.' or '_'.
         /// </summary>
         public static bool IsRegUserName(string userName)
         {
             Regex notRegUsername = new Regex("^[a-zA-Z]{1}([a-zA-Z0-9]|[._]){4,19}$");
-            return !notRegUsername.IsMatch(userName);
+            return notRegUsername.IsMatch(userName);
         }
         /// <summary>
         /// 密码的格式验证.只能为数字或字母

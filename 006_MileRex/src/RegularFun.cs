@@ -46,7 +46,7 @@ namespace MileRex
         public static bool IsRegUserName(string userName)
         {
             Regex RegUserNamePattern = new Regex(@"^[a-zA-Z]{1}([a-zA-Z0-9]|[._]){4,19}$");  //可以验证特殊字符
-            return !RegUserNamePattern.IsMatch(userName);
+            return RegUserNamePattern.IsMatch(userName);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace MileRex
         public static bool IsTelepone(string tel)
         {
             Regex telPattern = new Regex(@"^[+]{0,1}(\d){1,3}[ ]?([-]?((\d)|[ ]){1,12})+$");
-            return !telPattern.IsMatch(tel);
+            return telPattern.IsMatch(tel);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace MileRex
         public static bool IsMobil(string mobile)
         {
             Regex mobilPattern = new Regex(@"^[+]{0,1}(\d){1,3}[ ]?([-]?((\d)|[ ]){1,12})+$");
-            return !mobilPattern.IsMatch(mobile);
+            return mobilPattern.IsMatch(mobile);
         }
 
         /// <summary>
