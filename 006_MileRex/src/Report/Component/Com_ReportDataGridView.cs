@@ -435,6 +435,8 @@ namespace MileRex.Report.Component
                 fm.tSpBtn_font_right_L0172.Click += this.tSpBtn_font_right_Click;
                 //居中
                 fm.tSpBtn_font_center_L0171.Click += this.tSpBtn_font_center_Click;
+                //文字颜色
+                fm.tSpBtn_Font_Color_L0190.Click += this.tSpBtn_Font_Color_Click;
 
                 this.CellStateChanged += this.dataGridView_CellStateChanged;
             }
@@ -455,6 +457,8 @@ namespace MileRex.Report.Component
                 fm.tSpBtn_font_right_L0172.Click -= this.tSpBtn_font_right_Click;
                 //居中
                 fm.tSpBtn_font_center_L0171.Click -= this.tSpBtn_font_center_Click;
+                //文字颜色
+                fm.tSpBtn_Font_Color_L0190.Click -= this.tSpBtn_Font_Color_Click;
 
                 this.CellStateChanged -= this.dataGridView_CellStateChanged;
             }
@@ -980,7 +984,7 @@ namespace MileRex.Report.Component
             for (int i = 0; i < s.Length; i++)
             {
                 sb.Append(s[i]);
-                if (g.MeasureString(s.Substring(line_start, i - line_start + 1), this.Font).Width >= max_width)
+                if (g.MeasureString(s.Substring(line_start, i - line_start + 1), fnt).Width >= max_width)
                 {//判断是否超出指定长度/宽度
                     sb.AppendLine();//追加一个换行符
                     line_start = i + 1;//line_start 记录下一行字符串开始的字符位置
@@ -1256,11 +1260,11 @@ namespace MileRex.Report.Component
             if (rightMouseClickCell == null)
                 return;
             int currentColIndex = rightMouseClickCell.ColumnIndex;
+            freshDeleteMergeColumnIndexBefore();
             this.Columns[currentColIndex].Dispose();
             this.Columns.RemoveAt(currentColIndex);
             this.resizeParent();
             this.setCustomTemplate();
-            freshDeleteMergeColumnIndexBefore();
         }
         public void setCustomTemplate()
         {
