@@ -357,6 +357,7 @@ namespace MileRex.Report.ReportFunction
             com_reportGridView.Rows.Clear();
             com_reportGridView.dataGridView.flag_chartTitle = false;
             com_reportGridView.dataGridView.flag_imageTitle = false;
+            com_reportGridView.dataGridView.gridViewConfig.rowIndex = 0;
             try
             {
                 // If any graphic type throws, the remaining types are skipped. The error is logged
