@@ -46,7 +46,7 @@ namespace MileRex.Report.ReportFunction
 
         /// <summary>
         /// Writes one table page per report panel into a new document, then saves it and closes it.
-        /// Any exception is swallowed, so the caller gets no sign that export failed. The finally
+        /// Any exception is passed on to the caller. The finally
         /// block always quits Word and closes the progress window.
         /// </summary>
         public void creatBatchReport(UserC_TempLate UC_template, string fileName)
@@ -76,6 +76,7 @@ namespace MileRex.Report.ReportFunction
             }
             catch
             {
+                throw;
             }
             finally
             {
@@ -540,9 +541,9 @@ namespace MileRex.Report.ReportFunction
 
                 table.Cell(cellrowIndex, cellcolumnIndex).Range.Font.Size = gridViewFont.Size;
 
-                // The column index is never reset, so each following row is written one column
-                // further right as well as one row down.
-                cellcolumnIndex++;
+                // The column index stays at the target cell's column, so each following row is
+                // written one row down in the same column.
+                cellcolumnIndex = cell.ColumnIndex;
                 
                 rowindex++;
                 columnIndex = 0;
@@ -792,7 +793,10 @@ namespace MileRex.Report.ReportFunction
         {
             fProgress.label_clew.Text = fm.languageFun.GetCodeText("C062");
 
-            CreateWordFile(fileName);
+            if (!CreateWordFile(fileName))
+            {
+                throw new IOException(fileName);
+            }
 
         }
 
