@@ -1076,6 +1076,8 @@ namespace MileRex.Report.ReportFunction
                                 break;
                             case TemplateFormat.Template:
                                 docCur = creatWizardWord(templateFilePath, dataWizard);
+                                docCur = tempDir + iNum.ToString() + ".doc";
+                                wizaradWord.SaveAs(docCur);
                                 bmpCur = createWizardPDFImage(templateFilePath, dataWizard);
                                 list_combineDocs.Add(docCur);
                                 list_Bitmap.Add(bmpCur);
