@@ -653,7 +653,8 @@ namespace MileRex.Report.ReportFunction
            
             newTable.Cell(18, 1).Range.Text = "分布图：";
             // Extends 4 lines from row 19, which spans about five rows if each row is one line
-            // tall.
+            // tall. Those rows are single full-width cells, so the merge joins them into one row
+            // and the rows below move up: the histogram rows follow as 20 and 21 to 23.
             mergeCellsWdLine(newTable, 19, 1, 4);//分布图 里面的图合并
             newTable.Cell(20, 1).Range.Text = "直方图：";
             mergeCellsWdLine(newTable, 21, 1, 2);//直方图 里面的图合并
@@ -854,7 +855,7 @@ namespace MileRex.Report.ReportFunction
                     oWordApplic.Selection.Font.Italic = 1;
                     break;
                 case "Underlined":
-                    oWordApplic.Selection.Font.Subscript = 0;
+                    oWordApplic.Selection.Font.Underline = Word.WdUnderline.wdUnderlineSingle;
                     break;
                 default:
                     break;
@@ -992,9 +993,9 @@ namespace MileRex.Report.ReportFunction
         public void GoToTheTable(int ntable)
         {
             object Nothing = Missing.Value;
-            object items = Word.WdUnits.wdTable;
+            object items = Word.WdGoToItem.wdGoToTable;
             object direction = Word.WdGoToDirection.wdGoToFirst;
-            object itable = 1 ;
+            object itable = ntable ;
             oWordApplic.Selection.GoTo(ref items, ref direction, ref itable , ref Nothing);
         }
 
@@ -1232,7 +1233,10 @@ namespace MileRex.Report.ReportFunction
 
             // Quits with default save options before releasing. Any open document may prompt or be
             // discarded according to Word's defaults.
-            oWordApplic.Application.Quit(ref o, ref o, ref o);
+            if (oWordApplic != null)
+            {
+                oWordApplic.Application.Quit(ref o, ref o, ref o);
+            }
 
             if (oDoc != null)
             {
