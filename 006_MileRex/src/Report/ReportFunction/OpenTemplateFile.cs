@@ -534,7 +534,7 @@ namespace MileRex.Report.ReportFunction
                         }
                         else
                         {
-                            tempAtt[2] = templateParam.files.Length / tempAtt[1];
+                            tempAtt[2] = (templateParam.files.Length + tempAtt[1] - 1) / tempAtt[1];
                         }
                     }
                     #endregion
@@ -1734,7 +1734,7 @@ namespace MileRex.Report.ReportFunction
                     dcl_new.formSn = dcl.formSn;
                     dcl_new.viewArrange = dcl.viewArrange;
                     dcl_new.channelMode = dcl.channelMode;
-                    dcl.IrImageInfomation = dcl_new.IrImageInfomation.CopyTo() as DataImageInfomation;
+                    dcl_new.IrImageInfomation = dcl.IrImageInfomation == null ? null : dcl.IrImageInfomation.CopyTo() as DataImageInfomation;
                     dcl_new.streamFile = dcl.streamFile;
                 }
             }
@@ -1839,12 +1839,13 @@ namespace MileRex.Report.ReportFunction
             FormAnalysis fAnalysis = null;//曲线中存储的一个图谱
             Dictionary<string, List<string>> dic = MileRex.DataAccess.IFormatterSet.CopyTo<Dictionary<string, List<string>>>(datafTrend.dic_channelChart);
 
-            List<string> list_chartId = new List<string>();
+            List<string> list_chartId = null;
             foreach (string key in datafTrend.dic_channelChart.Keys)
             {
                 fAnalysis = fm.aFunction.getfAnalysisBySn(key);
                 if (fAnalysis != null)//找到对应的图谱数据
                 {
+                    list_chartId = new List<string>();
                     foreach (ChartInfo chartInfo in fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.Values)
                     {
                         switch (chartInfo.chart_id)
