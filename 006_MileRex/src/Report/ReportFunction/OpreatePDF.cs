@@ -237,6 +237,7 @@ namespace MileRex.Report.ReportFunction
                 string rtf = textBox.Rtf;
                 System.Drawing.Font fontLast = null;
                 System.Drawing.Font selectionFont = null;
+                System.Drawing.Color colorLast = System.Drawing.Color.Empty;
                 string ttfPath = "";
                 string str4 = "";
                 int startIndex = 0;
@@ -260,6 +261,7 @@ namespace MileRex.Report.ReportFunction
                     if (fontLast == null)
                     {
                         fontLast = selectionFont;
+                        colorLast = textBox.SelectionColor;
                     }
                     // A run is flushed when the font changes or on the last character. On the last
                     // character one extra character is taken, so the final character is included.
@@ -299,7 +301,7 @@ namespace MileRex.Report.ReportFunction
                                     return;
                                 }
                             }
-                            iTextSharp.text.Font font4 = new iTextSharp.text.Font(baseFont, fontLast.Size, (int)fontLast.Style, new iTextSharp.text.BaseColor(textBox.SelectionColor));
+                            iTextSharp.text.Font font4 = new iTextSharp.text.Font(baseFont, fontLast.Size, (int)fontLast.Style, new iTextSharp.text.BaseColor(colorLast));
                             // The alignment values follow iText's element alignment constants: 0
                             // is left, 1 is center and 2 is right. The alignment of the last
                             // selection applies to the whole column.
@@ -314,9 +316,10 @@ namespace MileRex.Report.ReportFunction
                             }
                             Chunk chunk = new Chunk(str4, font4);
                             phrase.Add(chunk);
-                            fontLast = selectionFont;
-                            startIndex += str4.Length;
                         }
+                        fontLast = selectionFont;
+                        colorLast = textBox.SelectionColor;
+                        startIndex += str4.Length;
                     }
                 }
                 ColumnText text = new ColumnText(directContent);
