@@ -77,8 +77,10 @@ namespace MileRex.Report.ReportFunction
             {
                 return;
             }
-            // This overwrites the shared margins, so anything drawn afterwards, such as the footer
-            // text, is placed relative to the last table's location.
+            // The shared margins are moved to the table's location while it is drawn and restored
+            // afterwards, so the footer text keeps the page margins.
+            int X_marginSaved = drawP.X_margin;
+            int Y_marginSaved = drawP.Y_margin;
             drawP.X_margin = location.X;
             drawP.Y_margin = location.Y;
             int T_row = dt.Rows.Count;
@@ -116,6 +118,8 @@ namespace MileRex.Report.ReportFunction
                 // the grid ends one empty line below the last row.
                 drawP.g.DrawLine(drawP.pen, new System.Drawing.Point(drawP.X_margin + h * W_cell, drawP.Y_margin), new System.Drawing.Point(drawP.X_margin + h * W_cell, drawP.Y_margin + drawP.H_Font * (T_row + 1)));
             }
+            drawP.X_margin = X_marginSaved;
+            drawP.Y_margin = Y_marginSaved;
         }
 
         /// <summary>
@@ -137,8 +141,7 @@ namespace MileRex.Report.ReportFunction
         private void drawText(string content, int lineIndex)
         {
             System.Drawing.Font font = new System.Drawing.Font("宋体", 10);
-            // Footer lines start 900 pixels below the current Y_margin, which drawTable may have
-            // moved to its own location.
+            // Footer lines start 900 pixels below the current Y_margin.
             drawP.g.DrawString(content, font, System.Drawing.Brushes.Black, drawP.X_margin, drawP.Y_margin +900 + lineIndex*(int)font.GetHeight());
         }
 
@@ -221,8 +224,8 @@ namespace MileRex.Report.ReportFunction
                 rec.Height = 220;
                 drawPicture(reportWizard.bmp_hostrogram, rec);
             }
-            // The image table must be drawn before the chart table and the footer, because each
-            // drawTable call moves the shared margins.
+            // The image table is drawn before the chart table and the footer; each drawTable call
+            // restores the shared margins when it finishes.
             drawTable(new System.Drawing.Point(465, 170), reportWizard.imageDataTable);
             drawTable(new System.Drawing.Point(465, 350), reportWizard.chartDataTable);
             drawText(new System.Drawing.Point(), "");
