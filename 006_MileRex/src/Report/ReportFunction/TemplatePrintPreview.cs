@@ -231,8 +231,8 @@ namespace MileRex.Report.ReportFunction
         }
         /// <summary>
         /// Each call prints the report panel at currentItem and then moves on. noOfItems must
-        /// already be set by the caller that started the run, and it must not exceed the panel
-        /// count, or the indexer throws.
+        /// already be set by the caller that started the run. A page past the last panel is left
+        /// blank.
         /// </summary>
         public void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -240,7 +240,8 @@ namespace MileRex.Report.ReportFunction
             // does not appear in the printed page.
             setUnfocus(fm.dfm.curObject.UC_template);
 
-            fm.proFunction.getPanelImage(fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel[currentItem], e.Graphics, "");
+            if (currentItem < fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
+                fm.proFunction.getPanelImage(fm.dfm.curObject.UC_template.dataTemplate.manageObjList.list_ReportPanel[currentItem], e.Graphics, "");
 
             currentItem++;
 
