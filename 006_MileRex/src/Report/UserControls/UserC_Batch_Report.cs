@@ -421,7 +421,6 @@ namespace MileRex.Report.UserControls
                         this.radioButton_Image_L20032.Checked = true;
                         break;
                 }
-                this.radioButton_Image_L20032.Checked = true;
                 // Each check box mirrors one bit of the fileType flags, so any mix of formats can
                 // be checked.
                 checkBox_DOC.Checked = (fm.dfm.data_System_Report.fileType & FileType.DOC) == FileType.DOC;
