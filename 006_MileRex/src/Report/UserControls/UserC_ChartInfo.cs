@@ -234,6 +234,10 @@ namespace MileRex.Report.UserControls
                 {
                     temp_dataGridView.dic_dgvSource[this.UC_templateData.curGraphic].Remove(e.Item.Name.ToString());
                 }
+                if (!e.Item.Checked)
+                {
+                    temp_dataGridView.dic_itemSelectflag[this.UC_templateData.curGraphic] = false;
+                }
 
             }
             catch (Exception ex)
