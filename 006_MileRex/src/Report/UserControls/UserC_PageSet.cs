@@ -65,6 +65,7 @@ namespace MileRex.Report.UserControls {
         private void UpFormData() {
             if (radioBtn_Report_Horizontal_L0226.Checked) {
                 pageParameter.pageState = PageState.Horizontal;
+                fm.printDoc.DefaultPageSettings.Landscape = true;
             }
             if (radioBtn_Report_Vertical_L0225.Checked) {
                 pageParameter.pageState = PageState.Vertical;
