@@ -197,11 +197,23 @@ namespace MileRex.Report.UserControls
                 if (this.dgv.dataGridView.list_fAnalysis.Contains(this.fAnalysis.formSn))
                 {
                     this.temp_dataGridView = this.dgv.dataGridView.CopyData();
+                    if (this.fTemplateData != null)
+                    {
+                        this.fTemplateData.temp_dataGridView = this.temp_dataGridView;
+                        if (this.UC_chartInfo != null)
+                        {
+                            this.UC_chartInfo.temp_dataGridView = this.temp_dataGridView;
+                        }
+                    }
+                    if (this.fData != null)
+                    {
+                        this.fData.temp_dataGridView = this.temp_dataGridView;
+                    }
                 }
                 else
                 {
-                    // Only when switching to a source not yet in the grid's list is the new
-                    // temp_dataGridView handed to the owner form and the chart info panel.
+                    // Whichever source is chosen, the new temp_dataGridView is handed to the
+                    // owner form and the chart info panel.
                     if (this.fTemplateData != null)
                     {
                         this.temp_dataGridView = this.dgv.dataGridView.CopyData();
@@ -407,14 +419,14 @@ namespace MileRex.Report.UserControls
         public void initEvent()
         {
             this.initComboBox_irObj();
-            this.fAnalysis = this.getSourcefAnalysis();
+            this.fAnalysis = (this.comboBox_IRObj.SelectedItem != null) ? this.dicfAnalysis[(string) this.comboBox_IRObj.SelectedItem] : this.getSourcefAnalysis();
             this.initTreeView(this.fAnalysis);
         }
 
         public void initEvent1()
         {
             this.initComboBox_irObj();
-            this.fAnalysis = this.getSourcefAnalysis();
+            this.fAnalysis = (this.comboBox_IRObj.SelectedItem != null) ? this.dicfAnalysis[(string) this.comboBox_IRObj.SelectedItem] : this.getSourcefAnalysis();
             this.initTreeView(this.fAnalysis);
         }
 
@@ -569,7 +581,14 @@ namespace MileRex.Report.UserControls
                     return;
 
                 case GridViewType.Free:
-                    this.fData.button_save_L0405.Enabled = this.UC_chartInfo.groupBox_showInfo_L0977.Enabled;
+                    if (this.fData != null)
+                    {
+                        this.fData.button_save_L0405.Enabled = this.UC_chartInfo.groupBox_showInfo_L0977.Enabled;
+                    }
+                    if (this.fTemplateData != null)
+                    {
+                        this.fTemplateData.button_save_L0405.Enabled = this.UC_chartInfo.groupBox_showInfo_L0977.Enabled;
+                    }
                     break;
 
                 default:
