@@ -184,6 +184,7 @@ namespace MileRex.ReportView
                 }
                 // Reset so the next grid finds its own insertion point.
                 rowsIndex = -1;
+                insertBeforeReverse = false;
             }
         }
         /// <summary>
