@@ -649,8 +649,9 @@ namespace MileRex.ReportView
             irObjName = (sender as ListView).FocusedItem.SubItems[0].Name;
             addItemToListView_resultDisplay(irObjName);
             // If select-all was ticked, unticking it here fires its handler, which clears every
-            // tick just restored in the new list.
+            // tick just restored in the new list, so the stored ticks are applied again.
             this.checkBox_select.Checked = false;
+            initChecked(irObjName);
         }
 
         /// <summary>
@@ -741,7 +742,7 @@ namespace MileRex.ReportView
             {
                 return;
             }
-            addDataToHashTable(irObjName);
+            addDataToHashTable(irObjLastName);
             dgv.imageValue = imageValue;
             dgv.pointValue = pointValue;
             dgv.polygonValue = polygonValue;
