@@ -998,6 +998,9 @@ namespace MileRex.Business
 								fAnalysis.dcl.dp.initRevs = Convert.ToBoolean( nodeChild.InnerText );
 							break;
 						//Tend					
+						case "delineationType":
+							dcl.delineationType = Convert.ToInt16( nodeChild.InnerText );
+							break;
 						case "trendFlag":
 							dcl.trendFlag = Convert.ToBoolean( nodeChild.InnerText );
 							break;

@@ -1251,6 +1251,9 @@ namespace MileRex.ReportView
                             }
                             fAnalysis.dcl.dp.initRevs = Convert.ToBoolean(cNode.InnerText);
                             break;
+                        case "delineationType":
+                            dcl.delineationType = Convert.ToInt16(cNode.InnerText);
+                            break;
                         case "trendFlag":
                             dcl.trendFlag = Convert.ToBoolean(cNode.InnerText);
                             break;
@@ -1546,9 +1549,8 @@ namespace MileRex.ReportView
                 {
                     continue;
                 }
-                // Photo windows linked to an analysis window are skipped here, so the overlay
-                // branch below is never taken in this method.
-                if (formCCD._fAnalysis != null)//内存中的
+                // Photo windows linked to a non-overlaid analysis window are skipped here.
+                if (formCCD._fAnalysis != null && !formCCD._fAnalysis.dcl.overLayFlag)//内存中的
                 {
                     continue;
                 }
@@ -3271,7 +3273,7 @@ namespace MileRex.ReportView
                                             {
                                                 // For tables tagged -1 or -2, only the first saved
                                                 // serial found in a cell tag is replaced.
-                                                if (dgv.Tag.ToString() == "-1" || dgv.Tag.ToString() == "-2")//必需得判断重点图谱是否存在
+                                                if (dgv.Tag != null && (dgv.Tag.ToString() == "-1" || dgv.Tag.ToString() == "-2"))//必需得判断重点图谱是否存在
                                                 {
                                                     foreach (string ss in this.DicfAnalysis_formSn.Keys)
                                                     {
