@@ -348,7 +348,7 @@ namespace MileRex.ReportView
                 {                    
                     tSpMenuItem_InsertRowBefore.Visible = true;
                     tSpMenuItem_InsertRowAppend.Visible = true;
-                    tSpMenuItem_DelCurrentRow.Visible = true;                   
+                    tSpMenuItem_DelCurrentRow.Visible = 1 < grid.Rows.Count;
                     tSpMenuItem_SeparatorColumnStart.Visible = false;
                     tSpMenuItem_InsertColumnBefore.Visible = false;
                     tSpMenuItem_InsertColumnAppend.Visible = false;
