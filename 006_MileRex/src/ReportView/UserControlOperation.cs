@@ -45,10 +45,11 @@ namespace MileRex.ReportView
             m_control = reportPanel.Controls[0];
             m_controlType=m_control.GetType().ToString();
             reportPanel.Controls.Remove(m_control);
-            // The cast yields null for any other control type, so the next line would then throw.
+            // The cast yields null for any other control type; only a grid goes on to the clipboard.
             ReportDataGridView dataGrid = m_control as ReportDataGridView;
+            if (dataGrid == null)
+                return;
             dataGrid.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
-            System.Xml.Serialization.XmlSerializer s = new System.Xml.Serialization.XmlSerializer(dataGrid.GetType());
             DataFormats.Format f = DataFormats.GetFormat("ReportDataGridView");
             DataObject o = new DataObject(dataGrid);
  
@@ -73,6 +74,7 @@ namespace MileRex.ReportView
         {
             ReportPanel thisPanel = fReport.reportPanel;
             m_control = thisPanel.Controls[0];
+            m_controlType = m_control.GetType().ToString();
         }
 
         private static Boolean IsSerializable(object obj)
