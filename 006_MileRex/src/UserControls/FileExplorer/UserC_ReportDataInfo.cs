@@ -87,7 +87,7 @@ namespace MileRex.UserControls.FileExplorer
             {
                 return;
             }
-            control.Parent.Controls.SetChildIndex(control.Parent, 0);
+            control.Parent.Controls.SetChildIndex(control, 0);
         }
 
         /// <summary>
