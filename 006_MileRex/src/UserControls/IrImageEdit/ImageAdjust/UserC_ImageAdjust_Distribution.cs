@@ -279,7 +279,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             // so the reading is not cut by the current limit.
             fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, -9999, 9999);
             fLevelSpanTemp = fm.proFunction.GetISOPaletteMaxAndMinTemp(UC_IR_SubWin, new float[3]);
-            fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, fLevelSpanTemp1[1], fLevelSpanTemp1[1]);
+            fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, fLevelSpanTemp1[1], fLevelSpanTemp1[0]);
             return fLevelSpanTemp;
         }
         public float[] getSpanMaxMinTemp(UserC_IR_SubWin UC_IR_subwin, float[] fLevelSpanTemp) {
@@ -907,7 +907,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
 
             int pictureWidth = pictureBox_midBar.Width / 2;
             float maxTemp;
-            int maxLocaltion = pictureBox_midBar.Location.X + pictureWidth;
+            int maxLocaltion = pictureBox_midBar.Location.X + pictureWidth - panel_track_Distribution.Location.X;
             maxTemp = maxLocaltion * temp + temp_MaxMinTemp[1];//<pictureWidth时，会出现小于最小温度情况
 
             int panelStartXLocation = panel_track_Distribution.Location.X;
