@@ -125,28 +125,26 @@ namespace MileRex.UserControls.IrImageEdit
       // This is set last because SelectedIndexChanged writes lensID into temp_DataDescription.
       // lensID must be -1 to 2, since the list has three entries.
       this.comboBox_lens_L1021.SelectedIndex = data_Description.lensID;
+      this.temp_DataDescription.lensID = data_Description.lensID;
     }
 
     private void SaveFormData()
     {
       this.temp_DataDescription.flag_Show = this.checkBoxGroupBox_ShowLabel_L0256.Checked;
-      // When the label is hidden, the per-item flags are not read from the form and keep whatever
-      // temp_DataDescription already holds.
-      if (this.temp_DataDescription.flag_Show)
-      {
-        this.temp_DataDescription.flag_showFileName = this.checkBox_fileName_L0373.Checked;
-        this.temp_DataDescription.flag_showSensorTemp = this.checkBox_sensorTemp_L1007.Checked;
-        this.temp_DataDescription.flag_showMaxTemp = this.checkBox_maxTemp_L08301.Checked;
-        this.temp_DataDescription.flag_showMinTemp = this.checkBox_minTemp_L0397.Checked;
-        this.temp_DataDescription.flag_showAvegTemp = this.checkBox_AvegTemp_L0259.Checked;
-        this.temp_DataDescription.flag_showEmissivty = this.checkBox_Emissivty_L08304.Checked;
-        this.temp_DataDescription.flag_showTempAdjust = this.checkBox_adjustTemp_L0264.Checked;
-        this.temp_DataDescription.flag_showDistance = this.checkBox_Distance_L0247.Checked;
-        this.temp_DataDescription.flag_showHumidity = this.checkBox_Humidity_L0263.Checked;
-        this.temp_DataDescription.flag_showEven_Temp = this.checkBox_Even_Temp_L0245.Checked;
-        this.temp_DataDescription.flag_showLocation = this.checkBox_Location_L0265.Checked;
-        this.temp_DataDescription.flag_showArea = this.checkBox_showArer_L0942.Checked;
-      }
+      // The per-item flags are read from the form even when the label is hidden, so the stored
+      // choices shown there are kept.
+      this.temp_DataDescription.flag_showFileName = this.checkBox_fileName_L0373.Checked;
+      this.temp_DataDescription.flag_showSensorTemp = this.checkBox_sensorTemp_L1007.Checked;
+      this.temp_DataDescription.flag_showMaxTemp = this.checkBox_maxTemp_L08301.Checked;
+      this.temp_DataDescription.flag_showMinTemp = this.checkBox_minTemp_L0397.Checked;
+      this.temp_DataDescription.flag_showAvegTemp = this.checkBox_AvegTemp_L0259.Checked;
+      this.temp_DataDescription.flag_showEmissivty = this.checkBox_Emissivty_L08304.Checked;
+      this.temp_DataDescription.flag_showTempAdjust = this.checkBox_adjustTemp_L0264.Checked;
+      this.temp_DataDescription.flag_showDistance = this.checkBox_Distance_L0247.Checked;
+      this.temp_DataDescription.flag_showHumidity = this.checkBox_Humidity_L0263.Checked;
+      this.temp_DataDescription.flag_showEven_Temp = this.checkBox_Even_Temp_L0245.Checked;
+      this.temp_DataDescription.flag_showLocation = this.checkBox_Location_L0265.Checked;
+      this.temp_DataDescription.flag_showArea = this.checkBox_showArer_L0942.Checked;
       this.temp_DataDescription.flag_showFullName = this.checkBox_showFileFullName_L1067.Checked;
       this.temp_DataDescription.line_W = (int) this.com_UpDown_lineWidth.Value;
       this.temp_DataDescription.line_Color = this.com_selectColors_lineColor.SelectColor;
