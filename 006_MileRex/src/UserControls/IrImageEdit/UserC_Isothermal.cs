@@ -634,7 +634,7 @@ namespace MileRex.UserControls.IrImageEdit
         {
             temp_DataIsotherm.colorPices[index].max_isotherm = maxTemp;
             temp_DataIsotherm.colorPices[index].min_isotherm = minTemp;
-            temp_DataIsotherm.colorPices[index].colorPiceLoc = getISObarSize(UC_IR_SubWin, UC_IR_SubWin.dcl.IrSet_DataIsotherm.colorPices[index]);
+            temp_DataIsotherm.colorPices[index].colorPiceLoc = getISObarSize(UC_IR_SubWin, temp_DataIsotherm.colorPices[index]);
         }
 
         /// <summary>
