@@ -76,7 +76,7 @@ namespace MileRex.UserControls.IrImageEdit
             {
                 com_palette.radioButton_cur.Checked = false;
             }
-            com_palette.SelectPalette.paletteType.index = palette.index;
+            com_palette.SelectPalette.paletteType = palette;
             foreach (EnumItem item in com_palette.comboBox_palette.Items)
             {
                 if (((Palette)item.obj).index == palette.index)
