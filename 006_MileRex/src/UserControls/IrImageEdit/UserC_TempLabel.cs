@@ -120,20 +120,19 @@ namespace MileRex.UserControls.IrImageEdit
             com_Colors_center_Color.SelectColor = tempLabel.tempLable[(int)LableID.Center].color;
             checkBox_center_temp_L0296.Checked = tempLabel.tempLable[(int)LableID.Center].flag_Temp;
 
-            // The reference fields are read from temp_DataImageLable, not from tempLabel. A call
-            // with another object refreshes every other control but leaves these as they are.
-            groupBox_referenceTemp_L1060.Checked = temp_DataImageLable.flag_referenceTemp;
+            // The reference fields are read from tempLabel like every other control.
+            groupBox_referenceTemp_L1060.Checked = tempLabel.flag_referenceTemp;
             // The control shows the value in the current standard. The stored value is converted
             // once, and the working object is then marked with the current standard so it is not
             // converted again. The control accepts -9999 to 9999 with one decimal.
-            if (temp_DataImageLable.tempStandard != fm.dfm.tempStandard)
+            if (tempLabel.tempStandard != fm.dfm.tempStandard)
             {
-                numericUpDown_referenceTemp.Value = (decimal)(float)fm.convertTemp.convertTempData(temp_DataImageLable.temp_Reference, false);
+                numericUpDown_referenceTemp.Value = (decimal)(float)fm.convertTemp.convertTempData(tempLabel.temp_Reference, false);
                 temp_DataImageLable.tempStandard = fm.dfm.tempStandard;
             }
             else
             {
-                numericUpDown_referenceTemp.Value = (decimal)temp_DataImageLable.temp_Reference;
+                numericUpDown_referenceTemp.Value = (decimal)tempLabel.temp_Reference;
             }
 
             switch (tempLabel.pointsTypeDiff)
@@ -198,9 +197,8 @@ namespace MileRex.UserControls.IrImageEdit
 
         private void button_default_Click(object sender, EventArgs e)
         {
-            // Unlike dataAssign, an empty list is not handled here. The list must hold "-1" or at
-            // least one sn.
-            if (fIrSet.list_chartInfoSn.Contains("-1"))
+            // As in dataAssign, an empty list or one that holds "-1" uses the image-level set.
+            if (fIrSet.list_chartInfoSn.Contains("-1") || fIrSet.list_chartInfoSn.Count <= 0)
             {
                 initFormData(UC_IR_subwin.dcl.IrSet_DataImageLable);
             }
@@ -308,13 +306,12 @@ namespace MileRex.UserControls.IrImageEdit
             {
                 if (sn == "-1")
                 {
-                    // Each call passes the whole list, so the last matching sn decides what every
-                    // target shows.
-                    fm.proFunction.IrSetTempLabel(UC_IR_subwin, charts, UC_IR_subwin.dcl.IrSet_DataImageLable);
+                    // Each call passes only its own sn, so every target shows its own stored set.
+                    fm.proFunction.IrSetTempLabel(UC_IR_subwin, new List<string> { sn }, UC_IR_subwin.dcl.IrSet_DataImageLable);
                 }
                 else if (UC_IR_subwin.dg.chartInfoDic.Keys.Contains(sn))
                 {
-                    fm.proFunction.IrSetTempLabel(UC_IR_subwin, charts, UC_IR_subwin.dg.chartInfoDic[sn].dataImageLable);
+                    fm.proFunction.IrSetTempLabel(UC_IR_subwin, new List<string> { sn }, UC_IR_subwin.dg.chartInfoDic[sn].dataImageLable);
                 }
             }
         }
