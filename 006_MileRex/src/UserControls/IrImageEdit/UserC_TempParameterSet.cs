@@ -125,10 +125,14 @@ namespace MileRex.UserControls.IrImageEdit
             // SaveFormData divides by 100.
             numericUpDown_humidity.Value = 100 * (decimal)temp_DataTempParameter.tempParameterStruct.humidity;
             decimal decTempValue = fm.convertTemp.convertParameterTempDataToDecimal(temp_DataTempParameter.tempParameterStruct.temp_adjust, temp_DataTempParameter.tempParameterStruct.tempStander);
-            // Only the upper bound is clamped. A stored value below the control's Minimum is not.
+            // The stored value is clamped to the control's Minimum and Maximum.
             if (decTempValue > numericUpDown_temp_adjust.Maximum)
             {
                 decTempValue = this.numericUpDown_temp_adjust.Maximum;
+            }
+            else if (decTempValue < numericUpDown_temp_adjust.Minimum)
+            {
+                decTempValue = this.numericUpDown_temp_adjust.Minimum;
             }
             numericUpDown_temp_adjust.Value = decTempValue;
 
