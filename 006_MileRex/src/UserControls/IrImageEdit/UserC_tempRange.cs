@@ -129,6 +129,8 @@ namespace MileRex.UserControls.IrImageEdit
             // it back under that same standard.
             UC_IR_subwin.dcl.IrSet_DataTempRange.specific = (float)((float)numericUpDown_Specific.Value);
             UC_IR_subwin.dcl.IrSet_DataTempRange.tempRangeType = temp_DataTempRange.tempRangeType;
+            UC_IR_subwin.dcl.IrSet_DataTempRange.tempRangeItemData = temp_DataTempRange.tempRangeItemData;
+            UC_IR_subwin.dcl.IrSet_DataTempRange.dataloadFilePath = com_TextBox_dataloadPath_L0895.Text;
             UC_IR_subwin.dcl.IrSet_DataTempRange.tempStandard = fm.dfm.tempStandard;
         }
 
