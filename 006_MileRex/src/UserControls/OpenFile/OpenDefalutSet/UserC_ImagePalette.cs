@@ -78,7 +78,7 @@ namespace MileRex.UserControls.OpenFile.OpenDefalutSet
 
             if (this.comboBox_palette_L0400.Items.Count <= dataOpenWindows.open_Palette.paletteType.index)
             {
-                this.comboBox_palette_L0400.SelectedIndex = 0;
+                this.comboBox_palette_L0400.SelectedIndex = this.comboBox_palette_L0400.Items.Count > 0 ? 0 : -1;
             }
             else
             {
