@@ -151,7 +151,9 @@ namespace MileRex.UserControls.OpenFile
                 dfe.showIndex = hScrollBar_work_file_picShow.Value;
                 //无切片建文件缩略图
                 hScrollBar_work_file_picShow.Maximum = fm.operateTree.getMaximum(dfe);
+                flagInitBind = true;
                 fm.operateTree.filePicShow((short)1, this, dfe.fileFullPath);
+                flagInitBind = false;
             }
             catch (Exception ex)
             {
@@ -373,7 +375,9 @@ namespace MileRex.UserControls.OpenFile
                 if (!hScrollBar_work_file_picShow.Visible)
                     hScrollBar_work_file_picShow.Visible = true;
                 dfe.fileFullPath = fileFullPath;
+                flagInitBind = true;
                 fm.operateTree.filePicShow((short)1, this, dfe.fileFullPath);  //初始化
+                flagInitBind = false;
             }
         }
 
