@@ -62,7 +62,7 @@ namespace MileRex.UserControls.RealTimeRecord
             {
                 label_reflectionTemp_L0246.Visible = true;
                 com_UpDown_reflectionTemp.Visible = true;
-                com_UpDown_reflectionTemp.Value = (decimal)this.UC_record.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct.reflectionTemp;
+                com_UpDown_reflectionTemp.Value = fm.convertTemp.convertParameterTempDataToDecimal(this.UC_record.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct.reflectionTemp, UC_record.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct.tempStander);
             }
             this.numericUpDown_temp_distance.Value = (decimal)this.UC_record.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct.distance;
             this.numericUpDown_Temp_adjust.Value = fm.convertTemp.convertParameterTempDataToDecimal(this.UC_record.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct.temp_adjust, UC_record.temp_dataRecord.tempParameter.tempParameterStruct.tempStander);
@@ -95,8 +95,12 @@ namespace MileRex.UserControls.RealTimeRecord
             // Humidity is edited as a percentage but stored as a fraction, so 45 in the box
             // becomes 0.45.
             UC_record.temp_dataRecord.tempParameter.tempParameterStruct.humidity = (float)(float)this.numericUpDown_temp_humidity.Value / 100;
-            // Ambient temperature and correction are copied as typed, so the current display
-            // standard is stored with them to say which unit they are in.
+            if (checkDefalutLensAndRandgeMachine((MachineType)this.UC_record.UC_IR_subwin.dcl.get_S_AD_From_USB.machineType))
+            {
+                UC_record.temp_dataRecord.tempParameter.tempParameterStruct.reflectionTemp = (float)this.com_UpDown_reflectionTemp.Value;
+            }
+            // Ambient and reflected temperature and correction are copied as typed, so the current
+            // display standard is stored with them to say which unit they are in.
             UC_record.temp_dataRecord.tempParameter.tempParameterStruct.tempStander = fm.dfm.tempStandard;
             fm.proFunction.SetTempParameter(UC_record.UC_IR_subwin.dcl.channel_Id, 0, UC_record.temp_dataRecord.tempParameter.tempParameterStruct);
         }
