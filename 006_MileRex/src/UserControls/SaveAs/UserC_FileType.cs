@@ -77,7 +77,10 @@ namespace MileRex.UserControls.SaveAs
             }
             // Selecting the first entry raises TextChanged, which sets file_type and may rewrite
             // the path extension.
-            comboBox_fileType_L0445.SelectedIndex = 0;
+            if (comboBox_fileType_L0445.Items.Count > 0)
+            {
+                comboBox_fileType_L0445.SelectedIndex = 0;
+            }
         }
         private void comboBox_fileType_L0445_KeyDown(object sender, KeyEventArgs e)
         {            
