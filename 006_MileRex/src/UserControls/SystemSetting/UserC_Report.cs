@@ -362,8 +362,8 @@ namespace MileRex.UserControls.SystemSetting
 
         private void UpFormData()
         {
-            // Format bits are only OR-ed in, so bits set on the same temp object by an earlier
-            // call stay set.
+            // Format bits are cleared first and then OR-ed in from the check boxes.
+            temp_System_report.fileType &= ~(FileType.DOC | FileType.PDF | FileType.IRT);
             if (this.checkBox_DOC_L0227.Checked)
             {
                 temp_System_report.fileType |= FileType.DOC;
