@@ -281,6 +281,16 @@ namespace MileRex.UserControls.SystemSetting
             {
                 comboBox_fontName.SelectedItem = fm.dfm.data_System_Chart.lFont.lfFaceName;
             }
+            // A face missing from the list leaves nothing selected, so the main font's family,
+            // or else the first listed face, is used.
+            if (comboBox_fontName.SelectedItem == null)
+            {
+                comboBox_fontName.SelectedItem = fm.dfm.font.FontFamily.Name;
+            }
+            if (comboBox_fontName.SelectedItem == null && comboBox_fontName.Items.Count > 0)
+            {
+                comboBox_fontName.SelectedIndex = 0;
+            }
             comboBox_fontStyle.Items.Clear();            
 
             EnumItem eitem;
