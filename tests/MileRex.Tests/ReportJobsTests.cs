@@ -30,6 +30,7 @@ namespace MileRex.Tests
         [Fact] public void TheReportIsSavedAsPdf() => Check(nameof(ReportPdf));
         [Fact] public void TheReportIsSavedAsDoc() => Check(nameof(ReportDoc));
         [Fact] public void TheLanguageItemRelabelsTheWindowAndIsSaved() => Check(nameof(Language));
+        [Fact] public void TheLanguageItemKeepsOneGroupPerPageInTheReportsInfoList() => Check(nameof(LanguageReportInfo));
         [Fact] public void HelpAboutShowsTheAgentsPanel() => Check(nameof(About));
         [Fact] public void HelpActivationRefusesACodeAndStays() => Check(nameof(Activation));
 
@@ -37,6 +38,7 @@ namespace MileRex.Tests
         [Fact] public void TheTableDataDialogPutsTheImagesTemperaturesInTheTableAndAnIrtKeepsThem() => Check(nameof(TableData));
         [Fact] public void ABatchPutsEachFilesValuesInTheTableOfItsPage() => Check(nameof(BatchTable));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
+        [Fact] public void ADocOfTwoPagesHoldsThePagesHeaderAndFooter() => Check(nameof(ReportDocHeader));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void UndoOnTheStartPageTakesBackAnOpenedImage() => Check(nameof(UndoStartPage));
@@ -213,6 +215,20 @@ namespace MileRex.Tests
                 return "the switch showed a dialog";
             fm.Close();
             return null;
+        }
+
+        static string LanguageReportInfo(List<string> dialogs)
+        {
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var list = fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.doubleBufferListView_reportInfo;
+            int pages = fm.dfm.curObject.com_reportPanel.UC_template.dataTemplate.manageObjList.list_ReportPanel.Count;
+            Click(fm, "tSpMnu_System_language_DEU", "tSpMnu_System_language_Click");
+            if (list.Groups.Count != pages)
+                return "after the switch the report's info list shows " + list.Groups.Count + " groups for " + pages + " pages";
+            fm.Close();
+            return dialogs.Count > 0 ? "the switch showed a dialog" : null;
         }
 
         static string About(List<string> dialogs)
@@ -430,6 +446,28 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             int pageBreak = doc.IndexOf("---- page break ----");
             if (pageBreak < 0 || doc.IndexOf("Line two") > pageBreak || doc.LastIndexOf("[picture: ") < pageBreak)
                 return "the DOC's pages are not in order: " + Regex.Replace(doc, @"\[base64: [^\]]*\]", "[base64]");
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>The header and footer of the page settings reach a DOC of two pages, which is merged.</summary>
+        static string ReportDocHeader(List<string> dialogs)
+        {
+            Setup(WordSetup);
+            FormMain fm = Moved(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.openTemplateFile.creatPage(fm.dfm.curObject.UC_template, false);
+            fm.dfm.curObject.UC_template.dataTemplate.pageParameter.strPageHeader = "Site A";
+            fm.dfm.curObject.UC_template.dataTemplate.pageParameter.strPageFooter = "Inspected by B";
+            string file = Path.Combine(Environment.CurrentDirectory, "header.doc");
+            fm.exportReport.creatReport(file);
+            StartTests.Pump(500);
+            if (dialogs.Count > 0)
+                return "saving the DOC showed a dialog";
+            string doc = File.Exists(file) ? File.ReadAllText(file) : "";
+            if (!doc.Contains("[header] [Site A]") || !doc.Contains("[footer] Inspected by B"))
+                return "the DOC lacks the page's header or footer: " + Regex.Replace(doc, @"\[base64: [^\]]*\]", "[base64]");
             fm.Close();
             return null;
         }
