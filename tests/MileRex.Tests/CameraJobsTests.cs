@@ -31,6 +31,9 @@ namespace MileRex.Tests
         public void MonitorNetShowsTheCamerasPictureInAnAnalysisWindow() => Run(nameof(CameraNet));
 
         [Fact]
+        public void MonitorNetConnectsOnThePortTheCameraWasConnectedOnBefore() => Run(nameof(CameraNetPort));
+
+        [Fact]
         public void MonitorUsbAndNetAreOfferedWithoutAWindowOutsideReportMode() => Run(nameof(CameraMenus));
 
         [Fact]
@@ -192,12 +195,21 @@ namespace MileRex.Tests
             return fm == null ? failure : LiveCamera(Temperatures(fm));
         }
 
+        /// <summary>A camera on port 9100, kept from an earlier connect, is connected on that port again.</summary>
+        static string CameraNetPort(List<string> dialogs) => Ended(d =>
+        {
+            FormMain fm = ConnectNet(d, out string failure, 9100);
+            return fm == null ? failure : fm.dRTRecord.ir_Port != 9100 ? "the camera was connected on port " + fm.dRTRecord.ir_Port + ", not 9100" : null;
+        }, dialogs);
+
         /// <summary>The start with the network camera connected through Monitor→NET; null when no analysis window shows it.</summary>
-        static FormMain ConnectNet(List<string> dialogs, out string failure)
+        static FormMain ConnectNet(List<string> dialogs, out string failure, int? port = null)
         {
             FormMain fm = StartWithCamera(dialogs, out failure);
             if (fm == null)
                 return null;
+            if (port != null)
+                fm.dRTRecord.ir_Port = port.Value;
             // The camera's address, kept from an earlier connect, is this machine's (the dialog
             // refuses loopback addresses).
             fm.dRTRecord.ir_IP = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
