@@ -50,6 +50,7 @@ namespace MileRex.Tests
         [Fact] public void AfterClosingOneImageOfAPageTheOtherIsCurrentAndClosesNext() => Check(nameof(ClosePageImages));
         [Fact] public void NoProgressWindowStaysAfterTheWizardsPrintPreviewCloses() => Check(nameof(WizardPreviewClosed));
         [Fact] public void BatchListsTheTemplatesOfTheSettingsFolderAndChoosingOneMakesItTheReportTemplate() => Check(nameof(WizardTemplateList));
+        [Fact] public void TheBatchPanelKeepsTheTemplateDataChosenInIt() => Check(nameof(BatchDataSource));
 
         // ===== The child process =====
 
@@ -763,6 +764,20 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             {
                 File.Delete(other);
             }
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>The batch panel's template data chosen, and the panel made again as the next start makes it.</summary>
+        static string BatchDataSource(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.UC_tab_right.UC_batchReport.radioButton_template_L20033.Checked = true;
+            var again = new Report.UserControls.UserC_Batch_Report(fm);
+            if (!again.radioButton_template_L20033.Checked || fm.dfm.data_System_Report.reportDataStyle != ReportDataAssignStyle.CopyMemory)
+                return "the batch panel shows " + (again.radioButton_template_L20033.Checked ? "the template data" : "the image data") + " and keeps " + fm.dfm.data_System_Report.reportDataStyle;
             fm.Close();
             return null;
         }
