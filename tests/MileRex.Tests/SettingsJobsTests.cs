@@ -26,6 +26,7 @@ namespace MileRex.Tests
         [Fact] public void TheWizardsPrintPreviewShowsTheImageInTheShippedTemplate() => Check(nameof(WizardPreview));
         [Fact] public void TheWizardsOpenBoxOpensTheImageOfAFolderChosenAgain() => Check(nameof(WizardFolder));
         [Fact] public void FullScreenCoversTheScreenAndGivesThePictureBack() => Check(nameof(FullScreen));
+        [Fact] public void AChartFontNotInstalledHereStillLetsTheSettingsApply() => Check(nameof(ChartFont));
 
         // ===== The child process =====
 
@@ -268,6 +269,26 @@ namespace MileRex.Tests
                 return "full screen showed at " + shown + ", the screen's working area is " + screen;
             if (subwin.Parent != parent || subwin.Bounds != bounds)
                 return "after full screen the picture is in " + subwin.Parent?.Name + " at " + subwin.Bounds + ", not in " + parent.Name + " at " + bounds;
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// The charts' font kept from another machine is not installed here: the settings' chart
+        /// page shows an installed face, and Apply stores it.
+        /// </summary>
+        static string ChartFont(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.dfm.data_System_Chart.lFont.lfFaceName = "No Such Face";
+            var settings = new FormSetting(fm);
+            FileJobsTests.Handler(settings, "button_apply_Click", settings, EventArgs.Empty);
+            string face = fm.dfm.data_System_Chart.lFont.lfFaceName;
+            Console.WriteLine("applied face " + face);
+            if (!new System.Drawing.Text.InstalledFontCollection().Families.Any(f => f.Name == face))
+                return "the charts' font applied is \"" + face + "\"";
             fm.Close();
             return null;
         }
