@@ -27,6 +27,7 @@ namespace MileRex.Tests
         [Fact] public void TheWizardsOpenBoxOpensTheImageOfAFolderChosenAgain() => Check(nameof(WizardFolder));
         [Fact] public void FullScreenCoversTheScreenAndGivesThePictureBack() => Check(nameof(FullScreen));
         [Fact] public void AChartFontNotInstalledHereStillLetsTheSettingsApply() => Check(nameof(ChartFont));
+        [Fact] public void AReportFormatUntickedAndAppliedAgainIsNoLongerSaved() => Check(nameof(ReportFormats));
 
         // ===== The child process =====
 
@@ -289,6 +290,34 @@ namespace MileRex.Tests
             Console.WriteLine("applied face " + face);
             if (!new System.Drawing.Text.InstalledFontCollection().Families.Any(f => f.Name == face))
                 return "the charts' font applied is \"" + face + "\"";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// Settings→Report: Word ticked and applied, then Word unticked and PDF ticked and applied
+        /// again in the same dialog: only PDF is kept.
+        /// </summary>
+        static string ReportFormats(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var settings = new FormSetting(fm);
+            settings.Show();
+            FileJobsTests.Handler(settings, "tspBtn_report_Click", Member(settings, "tspBtn_report_L0102"), EventArgs.Empty);
+            var doc = (CheckBox)Member(settings, "UC_Report.checkBox_DOC_L0227");
+            var pdf = (CheckBox)Member(settings, "UC_Report.checkBox_PDF_L0228");
+            var irt = (CheckBox)Member(settings, "UC_Report.checkBox_IRT_L0229");
+            doc.Checked = true; pdf.Checked = false; irt.Checked = false;
+            FileJobsTests.Handler(settings, "button_apply_Click", settings, EventArgs.Empty);
+            doc.Checked = false; pdf.Checked = true;
+            FileJobsTests.Handler(settings, "button_apply_Click", settings, EventArgs.Empty);
+            FileType kept = fm.dfm.data_System_Report.fileType & (FileType.DOC | FileType.PDF | FileType.IRT);
+            Console.WriteLine("formats kept " + kept);
+            if (kept != FileType.PDF)
+                return "after Word unticked and PDF ticked the formats kept are " + kept;
+            settings.Close();
             fm.Close();
             return null;
         }
