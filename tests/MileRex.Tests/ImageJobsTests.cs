@@ -63,6 +63,7 @@ namespace MileRex.Tests
         [Fact] public void ATemperatureDifferenceLineIsDrawnWithTheDifferenceOfItsEnds() => Run(nameof(TempDiff));
         [Fact] public void ALockedShapeStaysAndAHiddenOneIsNotDrawn() => Run(nameof(LockHide));
         [Fact] public void ADraggedShapeMovesWithTheMouse() => Run(nameof(MoveShape));
+        [Fact] public void DraggingTwoSidesOfAPolygonAddsACornerOnEach() => Run(nameof(PolygonSides));
         [Fact] public void GraphSettingsOkGivesTheSelectedShapeItsBorderWidth() => Run(nameof(GraphSet));
         [Fact] public void OkOnThePalettePageKeepsThePicturesDetail() => Run(nameof(PaletteOk));
         [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
@@ -465,6 +466,42 @@ namespace MileRex.Tests
                 return "the dragged rectangle lies at " + chart.chartParam.pPoint[0] + " with max " + max;
             fm.Close();
             return dialogs.Count > 0 ? "moving showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A polygon (2,1)-(12,1)-(12,9)-(2,9), the tool released, its top side dragged up and then
+        /// its right side dragged out: each drag adds a corner, and the four corners stay.
+        /// </summary>
+        static string PolygonSides(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, out string failure, true, StartTests.WriteImage(16, 12));
+            if (fm == null)
+                return failure;
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Point P(int x, int y) => new Point((2 * x + 1) * panel.Width / 32, (2 * y + 1) * panel.Height / 24);
+            Click(fm, "toolStripBtn_drawing_Polygon_L0142", "toolStripBtn_drawing_Polygon_L0142_Click");
+            foreach (var p in new[] { P(2, 1), P(12, 1), P(12, 9), P(2, 9) })
+            {
+                Mouse(panel, "OnMouseMove", p, MouseButtons.None);
+                Mouse(panel, "OnMouseDown", p);
+                Mouse(panel, "OnMouseUp", p);
+            }
+            Mouse(panel, "OnMouseDoubleClick", P(2, 9));
+            if (fm.dfm.lastGraphic != Graphic.PreSelect)
+                Click(fm, "toolStripBtn_drawing_Polygon_L0142", "toolStripBtn_drawing_Polygon_L0142_Click");
+            foreach (var (from, to) in new[] { (P(7, 1), P(7, 0)), (P(12, 5), P(14, 5)) })
+            {
+                Mouse(panel, "OnMouseMove", from, MouseButtons.None);
+                Mouse(panel, "OnMouseDown", from);
+                Mouse(panel, "OnMouseMove", to);
+                Mouse(panel, "OnMouseUp", to);
+            }
+            var points = IrSub(fm).dg.chartInfoDic.Values.First().chartParam.pPoint;
+            var wanted = new[] { new Point(2, 1), new Point(7, 0), new Point(12, 1), new Point(14, 5), new Point(12, 9), new Point(2, 9) };
+            if (!wanted.All(points.Contains))
+                return "the polygon's corners are " + string.Join(" ", points);
+            fm.Close();
+            return dialogs.Count > 0 ? "editing the polygon showed a dialog" : null;
         }
 
         /// <summary>
