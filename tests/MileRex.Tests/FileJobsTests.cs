@@ -50,6 +50,9 @@ namespace MileRex.Tests
         public void SubtractionAndAdditionAreOfferedWithTwoImagesAndAddThem() => Run(nameof(FileJobsSubtraction));
 
         [Fact]
+        public void TheSubtractionWindowShowsItsImagesAndChoicesAboveItsOkButton() => Run(nameof(FileJobsSubtractionLayout));
+
+        [Fact]
         public void AVisibleImageOpensInItsWindowAndSavesAsCcd() => Run(nameof(FileJobsVisibleImage));
 
         [Fact]
@@ -476,6 +479,22 @@ namespace MileRex.Tests
             string max = fm.opeateListView.getTempShowStr(t[1]), shown = row.SubItems[1].Text + " / " + result.UC_C_subwin.UC_PS_fAnalysis.label_max_temp.Text;
             fm.Close();
             return shown == max + " / " + max ? null : "the result window's row / scale show " + shown + ", not " + max;
+        }
+
+        /// <summary>The subtraction window's image control (with the A + B / B + A choice) and its bottom panel (OK, Cancel) don't cover each other.</summary>
+        static string FileJobsSubtractionLayout(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var subtract = new FormTempSubtract(fm);
+            subtract.Show();
+            StartTests.Pump(500);
+            var image = subtract.UC_Image_TempSubtract.Bounds;
+            var bottom = ((Control)Field(subtract, "panel_bottomn")).Bounds;
+            subtract.Close();
+            fm.Close();
+            return image.IntersectsWith(bottom) ? "the image control " + image + " and the bottom panel " + bottom + " overlap" : null;
         }
 
         static string FileJobsVisibleImage(List<string> dialogs)
