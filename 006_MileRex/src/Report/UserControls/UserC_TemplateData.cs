@@ -291,11 +291,16 @@ namespace MileRex.Report.UserControls
         }
 
         /// <summary>
-        /// Uses the same mode skip list and acceptance rule as initComboBox_irObj, so it returns
-        /// the first source the combo would list.
+        /// The source the combo shows. With none shown, it uses the same mode skip list and
+        /// acceptance rule as initComboBox_irObj, so it returns the first source the combo would
+        /// list.
         /// </summary>
         public FormAnalysis getSourcefAnalysis()
         {
+            if (this.comboBox_IRObj.SelectedItem != null)
+            {
+                return this.dicfAnalysis[(string) this.comboBox_IRObj.SelectedItem];
+            }
             foreach (FormAnalysis analysis in this.dgv.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis)
             {
                 switch (analysis.channelMode)
@@ -419,14 +424,14 @@ namespace MileRex.Report.UserControls
         public void initEvent()
         {
             this.initComboBox_irObj();
-            this.fAnalysis = (this.comboBox_IRObj.SelectedItem != null) ? this.dicfAnalysis[(string) this.comboBox_IRObj.SelectedItem] : this.getSourcefAnalysis();
+            this.fAnalysis = this.getSourcefAnalysis();
             this.initTreeView(this.fAnalysis);
         }
 
         public void initEvent1()
         {
             this.initComboBox_irObj();
-            this.fAnalysis = (this.comboBox_IRObj.SelectedItem != null) ? this.dicfAnalysis[(string) this.comboBox_IRObj.SelectedItem] : this.getSourcefAnalysis();
+            this.fAnalysis = this.getSourcefAnalysis();
             this.initTreeView(this.fAnalysis);
         }
 
