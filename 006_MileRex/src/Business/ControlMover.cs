@@ -20,11 +20,19 @@ namespace MileRex.Business
         static EventHandler bw;
         static Dictionary<Control, Action> irMoveRemovers = new Dictionary<Control, Action>();
         static Dictionary<Control, Action> moveRemovers = new Dictionary<Control, Action>();
-        private static void AddRemover(Dictionary<Control, Action> removers, Control control, Action remove)
+        private static void AddRemover(Dictionary<Control, Action> removers, Control control, MouseEventHandler down,
+            MouseEventHandler up, EventHandler leave, EventHandler enter, MouseEventHandler move)
         {
             Action previous;
             removers.TryGetValue(control, out previous);
-            removers[control] = previous + remove;
+            removers[control] = previous + (() =>
+            {
+                control.MouseDown -= down;
+                control.MouseUp -= up;
+                control.MouseLeave -= leave;
+                control.MouseEnter -= enter;
+                control.MouseMove -= move;
+            });
         }
         private static void RunRemover(Dictionary<Control, Action> removers, Control control)
         {
@@ -661,14 +669,7 @@ namespace MileRex.Business
                 }
             };
             control.MouseMove += move;
-            AddRemover(irMoveRemovers, control, () =>
-            {
-                control.MouseDown -= down;
-                control.MouseUp -= up;
-                control.MouseLeave -= leave;
-                control.MouseEnter -= enter;
-                control.MouseMove -= move;
-            });
+            AddRemover(irMoveRemovers, control, down, up, leave, enter, move);
         }
 
         /// <summary>
@@ -743,14 +744,7 @@ namespace MileRex.Business
                 }
             };
             control.MouseMove += move;
-            AddRemover(moveRemovers, control, () =>
-            {
-                control.MouseDown -= down;
-                control.MouseUp -= up;
-                control.MouseLeave -= leave;
-                control.MouseEnter -= enter;
-                control.MouseMove -= move;
-            });
+            AddRemover(moveRemovers, control, down, up, leave, enter, move);
         }
 
         /// <summary>
