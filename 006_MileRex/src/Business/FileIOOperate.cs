@@ -229,22 +229,13 @@ namespace MileRex.Business
             {
                 Directory.CreateDirectory(targ_DirectoryPath);
             }
-            DirectoryInfo di = new DirectoryInfo(orgin_DirectoryPath);
-            FileInfo[] files = di.GetFiles();
-            DirectoryInfo[] dirs = di.GetDirectories();
-            foreach (FileInfo fi in files)
-            {
-                if (!File.Exists(targ_DirectoryPath + "\\" + fi.Name))
-                {
-                    File.Copy(orgin_DirectoryPath + "\\" + fi.Name, targ_DirectoryPath + "\\" + fi.Name, true);
-                }
-            }
-            foreach (DirectoryInfo di1 in dirs)
-            {
-                CopyDirectoryFlat(orgin_DirectoryPath + "\\" + di1.Name, targ_DirectoryPath);
-            }
+            CopyDirectoryFlat(orgin_DirectoryPath, targ_DirectoryPath);
         }
-        private void CopyDirectoryFlat(string orgin_DirectoryPath, string targ_DirectoryPath)
+        /// <summary>
+        /// Copies the files of the folder and of all its subfolders into the target, without
+        /// emptying it; on duplicate names the first file found is kept.
+        /// </summary>
+        public void CopyDirectoryFlat(string orgin_DirectoryPath, string targ_DirectoryPath)
         {
             DirectoryInfo di = new DirectoryInfo(orgin_DirectoryPath);
             foreach (FileInfo fi in di.GetFiles())

@@ -2238,44 +2238,9 @@ namespace MileRex.Business
             {
                 Directory.CreateDirectory(DirAddress);
             }
-            DirectoryInfo di = new DirectoryInfo(DirectoryPath);
-            FileInfo[] fileInfo = di.GetFiles();
-
-            DirectoryInfo[] dirInfo = di.GetDirectories();
-            foreach (FileInfo fi in fileInfo)
-            {
-                // Files already present in the target are not overwritten, so the first copy of a
-                // name wins.
-                if (!File.Exists(DirAddress + "\\" + fi.Name))
-                {
-                    File.Copy(DirectoryPath + "\\" + fi.Name, DirAddress + "\\" + fi.Name, true);
-
-                }
-            }
-
-
-            foreach (DirectoryInfo di1 in dirInfo)
-            {
-
-                copyFilesInto(DirectoryPath + "\\" + di1.Name, DirAddress);
-            }
-
-        }
-
-        private void copyFilesInto(string sourcePath, string DirAddress)
-        {
-            DirectoryInfo di = new DirectoryInfo(sourcePath);
-            foreach (FileInfo fi in di.GetFiles())
-            {
-                if (!File.Exists(DirAddress + "\\" + fi.Name))
-                {
-                    File.Copy(sourcePath + "\\" + fi.Name, DirAddress + "\\" + fi.Name, true);
-                }
-            }
-            foreach (DirectoryInfo sub in di.GetDirectories())
-            {
-                copyFilesInto(sourcePath + "\\" + sub.Name, DirAddress);
-            }
+            // Files already present in the target are not overwritten, so the first copy of a
+            // name wins.
+            fm.fileIoOperate.CopyDirectoryFlat(DirectoryPath, DirAddress);
         }
 
         #region 生成报表时的缩略图函数
