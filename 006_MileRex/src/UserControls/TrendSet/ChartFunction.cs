@@ -398,8 +398,8 @@ namespace MileRex.UserControls.TrendSet
             }
             foreach (Series series in chart_Analysis.Series)
             {
-                // Only series attached to the forecast legend receive these label settings.
-                if (series.Legend != legendForecastName)
+                // Series attached to the forecast legend do not receive these label settings.
+                if (series.Legend == legendForecastName)
                     continue;
 
                 series.IsValueShownAsLabel = chart_label.enabledLabel;
@@ -468,11 +468,11 @@ namespace MileRex.UserControls.TrendSet
             }
 
             // 显示预测线
-            for (int i = 0; i < chart_Analysis.Series.Count; i++)
+            foreach (Series series in chart_Analysis.Series.ToList())
             {
-                if (chart_Analysis.Series[i].Legend != legendForecastName)
+                if (series.Legend != legendForecastName)
                 {
-                    SetChartForecasting(chart_Analysis, chart_Analysis.Series[i], forecasting);
+                    SetChartForecasting(chart_Analysis, series, forecasting);
                 }
             }
         }
