@@ -113,6 +113,7 @@ namespace MileRex.UserControls.UserC_Channel
             {
                 checkBox_showType_L0909.Enabled = true;
                 setParentState(FuseType.Temperature);
+                freshChannel();
             }
         }
 
