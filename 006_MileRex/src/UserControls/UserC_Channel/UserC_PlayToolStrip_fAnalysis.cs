@@ -124,7 +124,10 @@ namespace MileRex.UserControls.UserC_Channel
                     trackBarVideo_L0499.Minimum = 0;
                 }
                 trackBarVideo_L0499.Maximum = UC_IR_subwin.dcl.get_S_AD_From_IDE_D.frameCount;
-                // The speed box starts at the stream's fps. The box itself accepts 1 to 50.
+                // The speed box starts at the stream's fps. The box itself accepts 1 to 50, and its
+                // limits are widened to the stream's fps when that lies outside them.
+                com_UpDown_speed.Maximum = Math.Max(com_UpDown_speed.Maximum, (decimal)UC_IR_subwin.dcl.get_S_AD_From_IDE_D.fps);
+                com_UpDown_speed.Minimum = Math.Min(com_UpDown_speed.Minimum, (decimal)UC_IR_subwin.dcl.get_S_AD_From_IDE_D.fps);
                 com_UpDown_speed.Value = (decimal)UC_IR_subwin.dcl.get_S_AD_From_IDE_D.fps;
                 resetLocation();
             }
@@ -617,11 +620,11 @@ namespace MileRex.UserControls.UserC_Channel
                                     }
                                 case ShowFrameInfo.Time_Relative:
                                     {
-                                        break;
+                                        goto case ShowFrameInfo.FrameCount;
                                     }
                                 case ShowFrameInfo.Time_Absolute:
                                     {
-                                        break;
+                                        goto case ShowFrameInfo.FrameCount;
                                     }
                                 default:
                                     break;
@@ -667,9 +670,12 @@ namespace MileRex.UserControls.UserC_Channel
         /// </summary>
         public void updateFrameIndex()
         {
-            // Maximum is refreshed from the stream's frame count on every call, so the slider
-            // follows a file whose frame count grows.
-            trackBarVideo_L0499.Maximum = UC_IR_subwin.dcl.get_S_AD_From_IDE_D.frameCount;//通过视频流改变帧索引
+            // Maximum is refreshed from the stream's frame count on every call once that count
+            // reaches Minimum, so the slider follows a file whose frame count grows.
+            if (UC_IR_subwin.dcl.get_S_AD_From_IDE_D.frameCount >= trackBarVideo_L0499.Minimum)
+            {
+                trackBarVideo_L0499.Maximum = UC_IR_subwin.dcl.get_S_AD_From_IDE_D.frameCount;//通过视频流改变帧索引
+            }
 
             switch ((ShowFrameInfo)showInfo)
             {
