@@ -865,6 +865,13 @@ namespace MileRex.UserControls
                 tempDic.Add(c.sn, c);
                 c.dataGraphSet = temp_dataGraphSet[c.chartParam.LayerId].CopyTo();// 等参数修改完成后，应用到正式数据集中
             }
+            foreach (KeyValuePair<string, ChartInfo> kv in UC_IR_subwin.dg.chartInfoDic)
+            {
+                if (!tempDic.ContainsKey(kv.Key))
+                {
+                    tempDic.Add(kv.Key, kv.Value);
+                }
+            }
             UC_IR_subwin.dg.chartInfoDic = tempDic;
         }
 
