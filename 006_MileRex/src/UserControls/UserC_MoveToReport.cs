@@ -118,13 +118,14 @@ namespace MileRex.UserControls
             List<FormTrend> list_fTrend = new List<FormTrend>();
             foreach (FormTrend fTrend in fm.dfm.manageObjList.list_fTrend)
             {
-                // A trend is added once for each of its analyses found in the selection, so a
-                // trend linked to two selected analyses appears twice.
+                // A trend is added once when any of its analyses is found in the selection, even
+                // if it is linked to two or more selected analyses.
                 foreach (string formSn in fTrend.UC_C_trend.dataTrend.list_fAnalysis)
                 {
                     if (checkExsitFormAnalysis(formSn, list_fAnalysis))
                     {
                         list_fTrend.Add(fTrend);
+                        break;
                     }
 
 
