@@ -93,6 +93,11 @@ namespace MileRex.UserControls
 
             com_UpDown_temp.Value = (decimal)UC_IR_SubWin.dcl.data_PalySet.startTemp;
 
+            //结束时间
+            if (UC_IR_SubWin.dcl.data_PalySet.endTime >= dateTimePicker_endTime.MinDate
+                && UC_IR_SubWin.dcl.data_PalySet.endTime <= dateTimePicker_endTime.MaxDate)
+                dateTimePicker_endTime.Value = UC_IR_SubWin.dcl.data_PalySet.endTime;
+
             Int64 frameTime = 0;
             //获取当前帧号
             bool bRet = FrameWork.FrameWork.MediaChannelGetCurFrameTime(UC_IR_SubWin.dcl.channel_Id, ref frameTime);
