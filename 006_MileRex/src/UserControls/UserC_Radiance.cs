@@ -255,6 +255,7 @@ namespace MileRex.UserControls
                                     MessageBox.Show(fm.languageFun.resourceCode.GetString("satLegalData"));
                                     return;
                                 }
+                                bool isNewRow = dgv_showEmissivity_L0587.CurrentRow.Cells[(int)EnumRadianceDataGrid.EmissionCode].Value == DBNull.Value;
                                 intn = SaveInfo();
                                 if (intn > 0)
                                 {
@@ -263,7 +264,10 @@ namespace MileRex.UserControls
                                     dglk.Value = fm.languageFun.resourceCode.GetString("Modified");
                                     // Moves the stored-row boundary used by the delete branch, so
                                     // the just-saved row is deleted through DeleteInfo.
-                                    this.rowCount++;
+                                    if (isNewRow)
+                                    {
+                                        this.rowCount++;
+                                    }
                                 }
                                 else
                                 {
