@@ -345,7 +345,7 @@ namespace MileRex.UserControls
             switch (tempStander)
             {
                 case TemperatureStandard.C: aa = ConvertTemperature.UNIT_C; break;
-                case TemperatureStandard.F: aa = ConvertTemperature.UNIT_C; break;
+                case TemperatureStandard.F: aa = ConvertTemperature.UNIT_F; break;
                 case TemperatureStandard.K: aa = " K"; break;
             }
             return aa.ToString();
