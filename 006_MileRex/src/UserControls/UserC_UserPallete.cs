@@ -292,6 +292,7 @@ namespace MileRex.UserControls
             if (Pal_bitmap == null || Pal_bitmap.Height < 256)
             {
                 MessageBox.Show(fm.languageFun.GetCodeText("C041"));
+                return;
             }
             // Pal_bitmap is disposed at the end of this method, so the panel and later edits keep
             // a clone.
