@@ -98,18 +98,14 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
             if (System.IO.File.Exists(Settings.Default.strReportLogoPath))
             {
                 // The stored logo is loaded only when its channel type is S_CCD_From_IDE.
-                // Otherwise the early return also skips the template and texts below, and
-                // flagInitData stays false.
                 int channelMode = (int)FrameWork.FrameWork.GetFileChannelType(Settings.Default.strReportLogoPath);
-                if ((int) channelMode != (int)ChannelMode.S_CCD_From_IDE)
+                if ((int) channelMode == (int)ChannelMode.S_CCD_From_IDE)
                 {
-                    return;
+                    // A Bitmap built from a path keeps that file open for as long as the bitmap lives.
+                    Bitmap bmpLogo = new Bitmap(Settings.Default.strReportLogoPath);
+                    pictureBox_Logo_Wizard.BackgroundImage = bmpLogo;
+                    dataWizardReport.bmp_logo = bmpLogo;
                 }
-
-                // A Bitmap built from a path keeps that file open for as long as the bitmap lives.
-                Bitmap bmpLogo = new Bitmap(Settings.Default.strReportLogoPath);
-                pictureBox_Logo_Wizard.BackgroundImage = bmpLogo;
-                dataWizardReport.bmp_logo = bmpLogo;
             }
             if (File.Exists(Settings.Default.strReportTemplatePath))
             {
@@ -133,11 +129,14 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
         /// </summary>
         public void initData()
         {
-            // Fills the data object straight from settings without touching the text boxes. This
-            // is used when initReportData has not completed.
-            dataWizardReport.strTitle = Settings.Default.strReportTitle;
-            dataWizardReport.strHeader = Settings.Default.strReportHeaderTxt;
-            dataWizardReport.strFooter = Settings.Default.strReportFooter;
+            // Fills empty fields of the data object from settings without touching the text boxes.
+            // This is used when initReportData has not completed.
+            if (string.IsNullOrEmpty(dataWizardReport.strTitle))
+                dataWizardReport.strTitle = Settings.Default.strReportTitle;
+            if (string.IsNullOrEmpty(dataWizardReport.strHeader))
+                dataWizardReport.strHeader = Settings.Default.strReportHeaderTxt;
+            if (string.IsNullOrEmpty(dataWizardReport.strFooter))
+                dataWizardReport.strFooter = Settings.Default.strReportFooter;
         }
 
 
@@ -147,7 +146,6 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
         /// <param name="templatePath"></param>
         void operateVizardFun_EventChangeTemplate(string templatePath)
         {
-            this.templatePath = templatePath;
             string path = templatePath;
             bool isv3Template = fm.operateXml.isV3Template(templatePath);
             // Only v3 templates are accepted. Any other file only shows message C035, and the
@@ -157,6 +155,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Middle
                 MessageBox.Show(fm.languageFun.GetCodeText("C035"));
                 return;
             }
+            this.templatePath = templatePath;
 
             Bitmap btm = null;
 
