@@ -690,6 +690,7 @@ namespace MileRex.UserControls.Vidzard
         {
             int avgValue = (int)getMaxMinTemp3(maxMinTemp[2], this.trackBar_brightness);
             trackBar_brightness.Value = avgValue;
+            tempLeval = trackBar_brightness.Value;
             int barLenth = pictureBox_maxBar.Location.X - pictureBox_minBar.Location.X;
             int spanValue = barLenth;
             if (spanValue > this.trackBar_constrast.Maximum)
