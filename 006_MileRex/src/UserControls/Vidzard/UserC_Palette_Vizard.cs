@@ -266,9 +266,9 @@ namespace MileRex.UserControls.Vidzard
             // This array is replaced by the result of GetISOPaletteMaxAndMinTemp.
             float[] maxValue = new float[2];
 
-            // UC_IR_subwin must already be set because it is dereferenced here. Without isotherm
-            // data nothing on the panel changes.
-            if (UC_IR_subwin.dcl.IrSet_DataIsotherm == null)
+            // Without an attached sub-window or without isotherm data nothing on the panel
+            // changes.
+            if (UC_IR_subwin == null || UC_IR_subwin.dcl.IrSet_DataIsotherm == null)
             {
                 return;
             }
