@@ -38,6 +38,7 @@ namespace MileRex.Tests
         [Fact] public void ClosingATrendWithItsCloseBoxClosesTheTrendOnly() => Run(nameof(TrendClosed));
         [Fact] public void ATrendHoldsAsManyPointsAsItsStripSaysWhilePlaying() => Run(nameof(TrendLimit));
         [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
+        [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -390,6 +391,38 @@ namespace MileRex.Tests
             if (afterUndo != 0)
                 return "after Undo the trend shows " + afterUndo + " curves";
             return series?.Count != 1 || series[0].points.Count < 5 ? "after Redo the trend's curve takes no points" : dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The trend of the rectangle's maximum and minimum, played, with the forecast switched on:
+        /// each of the two curves gets its forecast series.
+        /// </summary>
+        static string TrendForecast(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { WriteSequence() }, out string failure);
+            if (fm == null)
+                return failure;
+            FormAnalysis analysis = fm.dfm.curObject.fAnalysis;
+            DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
+            OnDialog<FormTrendConnect>(f =>
+            {
+                IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
+                all(StartTests.Descendants(f).OfType<TreeView>().First().Nodes).First(n => n.Text == "MinTemp" && n.Parent?.Text == "R1").Checked = true;
+                Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1");
+            });
+            Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
+            Play(analysis);
+            StartTests.Pump(2000);
+            var panel = fm.dfm.manageObjList.list_fTrend.Last().UC_C_trend.UC_Panel_trend;
+            panel.data_TrendSet.forecastingData.enable = true;
+            fm.chartFun.GetType().GetMethod("SetChartSet").Invoke(fm.chartFun, new[] { FileJobsTests.Field(panel, "chart_Analysis_L0475"), panel.data_TrendSet });
+            var names = TrendSeries(fm).Select(s => s.name).ToList();
+            fm.Close();
+            Console.WriteLine("series " + string.Join(", ", names));
+            var curves = names.Where(n => !n.EndsWith("_Range") && !n.EndsWith("_Forecasting")).ToList();
+            return curves.Count < 2 ? "the trend holds " + curves.Count + " curves"
+                : curves.FirstOrDefault(c => !names.Contains(c + "_Forecasting")) is string bare ? "the curve " + bare + " got no forecast"
+                : dialogs.Count > 0 ? "the forecast showed a dialog" : null;
         }
 
         /// <summary>The play button of a window's player strip, pressed.</summary>
