@@ -39,6 +39,7 @@ namespace MileRex.Tests
         [Fact] public void ATrendHoldsAsManyPointsAsItsStripSaysWhilePlaying() => Run(nameof(TrendLimit));
         [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
         [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
+        [Fact] public void AChartOfTwoImagesMovesToTheReportOnce() => Run(nameof(ChartToReport));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -423,6 +424,41 @@ namespace MileRex.Tests
             return curves.Count < 2 ? "the trend holds " + curves.Count + " curves"
                 : curves.FirstOrDefault(c => !names.Contains(c + "_Forecasting")) is string bare ? "the curve " + bare + " got no forecast"
                 : dialogs.Count > 0 ? "the forecast showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Two images and one ratio chart of both: the move dialog with both images ticked puts
+        /// one chart on the new report page.
+        /// </summary>
+        static string ChartToReport(List<string> dialogs)
+        {
+            string first = StartTests.WriteImage(), second = Path.Combine(Environment.CurrentDirectory, "image2.sat");
+            File.Copy(first, second, true);
+            FormMain fm = Open(dialogs, new[] { first, second }, out string failure);
+            if (fm == null)
+                return failure;
+            OnDialog<FormTrendConnect>(f =>
+            {
+                var source = StartTests.Descendants(f).OfType<ComboBox>().First(c => c.Name == "comboBox_IRObj");
+                source.SelectedIndex = 0;
+                IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
+                all(StartTests.Descendants(f).OfType<TreeView>().First().Nodes).First(n => n.Nodes.Count == 0 && n.Parent?.Parent != null).Checked = true;
+                source.SelectedIndex = 1;
+                Connect(f, n => n.Nodes.Count == 0 && n.Parent?.Parent != null);
+            });
+            Click(fm, "tSpBtn_chart_Ratio_L0149", "tSpBtn_chart_Ratio_Click");
+            if (fm.dfm.manageObjList.list_fTrend.LastOrDefault()?.UC_C_trend.dataTrend.list_fAnalysis.Count != 2)
+                return "the chart is not of both images";
+            Click(fm, "tSpMnu_Report_NewReportMenu_L0079", "tSpMnu_Report_New_Click");
+            var move = new FormMoveDataToReport(fm);
+            move.Show();
+            foreach (ListViewItem item in move.UC_moveToReport.userC_ViewFile_IR.listView_files.Items)
+                item.Checked = true;
+            FileJobsTests.Handler(move, "button_ok_L0405_Click", move, EventArgs.Empty);
+            StartTests.Pump(1000);
+            int charts = fm.dfm.curObject.com_reportPanel?.dataTemplatePage.manageObjList.list_fTrend.Count ?? -1;
+            fm.Close();
+            return charts != 1 ? "the report page holds " + charts + " charts" : dialogs.Count > 0 ? "the move showed a dialog" : null;
         }
 
         /// <summary>The play button of a window's player strip, pressed.</summary>
