@@ -41,6 +41,9 @@ namespace MileRex.Tests
         public void ThePlayToolbarStepsAndPlaysTheFramesOfASequence() => Run(nameof(FileJobsPlay));
 
         [Fact]
+        public void ASequenceOfMoreThan50OrLessThan1FramesASecondOpensAtItsSpeed() => Run(nameof(FileJobsPlaySpeed));
+
+        [Fact]
         public void SnapshotWritesTheCurrentImage() => Run(nameof(FileJobsSnapshot));
 
         [Fact]
@@ -402,6 +405,27 @@ namespace MileRex.Tests
                 return "Play shows " + Text(Temperatures(fm)) + " after 1 s, still frame 1";
             fm.Close();
             return dialogs.Count > 0 ? "playing showed a dialog" : null;
+        }
+
+        static string FileJobsPlaySpeed(List<string> dialogs)
+        {
+            // The sequence of WriteSequence at 60 and at 0.5 frames a second (the header's offset 24).
+            var files = new[] { 60.0, 0.5 }.Select(fps =>
+            {
+                byte[] data = File.ReadAllBytes(WriteSequence());
+                BitConverter.GetBytes(fps).CopyTo(data, 24);
+                string path = Path.Combine(Environment.CurrentDirectory, "sequence" + fps * 10 + ".sar");
+                File.WriteAllBytes(path, data);
+                return path;
+            }).ToArray();
+            FormMain fm = StartWithFeatures(files, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var speeds = fm.aFunction.getfAnalysisList().Select(f => f.UC_C_subwin.UC_PTS_fAnalysis?.com_UpDown_speed.Value).OrderBy(v => v).ToList();
+            fm.Close();
+            if (!speeds.SequenceEqual(new decimal?[] { 0.5m, 60m }))
+                return "the sequences at 0.5 and 60 frames a second open with the speeds " + string.Join(", ", speeds);
+            return null;
         }
 
         static string FileJobsSnapshot(List<string> dialogs)
