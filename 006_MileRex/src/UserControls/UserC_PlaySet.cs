@@ -128,10 +128,10 @@ namespace MileRex.UserControls
 
 
             //播放帧率
-            if (UC_IR_SubWin.dcl.data_PalySet.frame > 25d || UC_IR_SubWin.dcl.data_PalySet.frame < 0d)
+            if (UC_IR_SubWin.dcl.data_PalySet.frame > 25d || UC_IR_SubWin.dcl.data_PalySet.frame < 1d)
             {
-                // A stored rate outside 0 to 25 is reset to 25 before it reaches the control,
-                // whose maximum is 25. For example, 30 becomes 25.
+                // A stored rate outside 1 to 25 is reset to 25 before it reaches the control,
+                // whose range is 1 to 25. For example, 30 or 0.5 becomes 25.
                 UC_IR_SubWin.dcl.data_PalySet.frame = 25d;
             }
             com_UpDown_palySeep.Value = (decimal)UC_IR_SubWin.dcl.data_PalySet.frame;
