@@ -506,7 +506,8 @@ namespace MileRex.Tests
 
         /// <summary>
         /// Tool→Paint→Settings for the selected rectangle, border width 4, OK: the rectangle has
-        /// that border width (the font box offers the shapes' default face).
+        /// that border width (the font box offers the shapes' default face), and the difference
+        /// line drawn after it, which the page does not list, stays.
         /// </summary>
         static string GraphSet(List<string> dialogs)
         {
@@ -514,6 +515,12 @@ namespace MileRex.Tests
             if (fm == null)
                 return failure;
             var chart = SelectedRectangle(fm);
+            Control panel = IrSub(fm).Panel_Ir_subwin;
+            Click(fm, "toolStripBtn_drawing_TempDiff_L1066", "toolStripBtn_drawing_TempDiff_Click");
+            Mouse(panel, "OnMouseDown", Pixel(panel, 4, 4));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 5, 4));
+            Mouse(panel, "OnMouseMove", Pixel(panel, 6, 4));
+            Mouse(panel, "OnMouseUp", Pixel(panel, 6, 4));
             ChartJobsTests.OnDialog<FormGraphSet>(f =>
             {
                 ((NumericUpDown)Named(f, "com_UpDown_frameSize")).Value = 4;
@@ -522,6 +529,8 @@ namespace MileRex.Tests
             Click(fm, "tSpMnu_Tool_Paint_Setting_L0061", "tSpMnu_Tool_Paint_Setting_L0061_Click");
             if (chart.dataGraphSet.frameSize != 4)
                 return "after OK the border width is " + chart.dataGraphSet.frameSize;
+            if (!IrSub(fm).dg.chartInfoDic.Values.Any(c => c.chart_id == Graphic.TempDiff))
+                return "after OK the difference line is gone";
             fm.Close();
             return dialogs.Count > 0 ? "the graph settings showed a dialog" : null;
         }
