@@ -612,9 +612,10 @@ namespace MileRex.Tests
         /// <summary>
         /// System→Emissivity as a user fills it: Brick and Wood typed into the grid's new row one
         /// after the other and each saved with the row's link, Steel likewise at the next opening;
-        /// then Brick's default emissivity changed (Update, the cell, Save) and Wood deleted (Delete,
-        /// OK). At the next start the window shows Brick as changed and Steel, and an image's
-        /// measurement parameters offer Brick's emissivity.
+        /// then Brick's default emissivity changed (Update, the cell, Save), Wood deleted (Delete,
+        /// OK), and Tin typed into the new row and deleted before it was saved, which takes it out
+        /// of the grid. At the next start the window shows Brick as changed and Steel, and an
+        /// image's measurement parameters offer Brick's emissivity.
         /// </summary>
         static string Emissivity(List<string> dialogs)
         {
@@ -641,17 +642,24 @@ namespace MileRex.Tests
             };
             inWindow(grid => { add(grid, "Brick", "0.93"); add(grid, "Wood", "0.9"); });
             inWindow(grid => add(grid, "Steel", "0.8"));
+            bool typedKept = true;
             inWindow(grid =>
             {
                 Cell(grid, 9, 0);
                 Cell(grid, 6, 0, "0.95");
                 Cell(grid, 9, 0);
                 Cell(grid, 10, 1);
+                int row = grid.RowCount - 1;
+                Cell(grid, 0, row, "Tin");
+                Cell(grid, 10, row);
+                typedKept = grid.Rows.Cast<DataGridViewRow>().Any(r => "Tin".Equals(r.Cells[0].Value));
             });
             Func<string, string> text = key => fm.languageFun.resourceCode.GetString(key);
             Console.WriteLine("messages: " + string.Join("; ", messages));
-            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully" }.Select(text)))
+            if (!messages.SequenceEqual(new[] { "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "savedSuccessfully", "areYouDel", "deleteSuccessfully", "areYouDel" }.Select(text)))
                 return "the grid's links didn't save, change and delete the rows";
+            if (typedKept)
+                return "a row typed and deleted before it was saved stayed in the grid";
             // the next start's table, shown in the window
             fm.editRadiance = new DataAccess.EditRadianceTable(fm);
             var shown = new List<string>();
