@@ -50,6 +50,7 @@ namespace MileRex.Tests
         [Fact] public void AfterClosingOneImageOfAPageTheOtherIsCurrentAndClosesNext() => Check(nameof(ClosePageImages));
         [Fact] public void NoProgressWindowStaysAfterTheWizardsPrintPreviewCloses() => Check(nameof(WizardPreviewClosed));
         [Fact] public void BatchListsTheTemplatesOfTheSettingsFolderAndChoosingOneMakesItTheReportTemplate() => Check(nameof(WizardTemplateList));
+        [Fact] public void ATemplateDroppedOnBatchThatIsNoV3TemplateIsRefusedAndBatchKeepsItsTemplate() => Check(nameof(WizardTemplateRefused));
         [Fact] public void TheBatchPanelKeepsTheTemplateDataChosenInIt() => Check(nameof(BatchDataSource));
 
         // ===== The child process =====
@@ -764,6 +765,31 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             {
                 File.Delete(other);
             }
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>An image template of an older version dropped on Batch's page: message C035, and Batch keeps the shipped template.</summary>
+        static string WizardTemplateRefused(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (!SettingsJobsTests.ChooseShippedTemplate(fm))
+                return "the wizard settings list no shipped template";
+            var shortcuts = StartTests.Descendants(fm).OfType<UserControls.Vidzard.UserC_Analysis_ShortCut_Wizard>().First();
+            FileJobsTests.Handler(shortcuts, "userC_ShortCutNode_Batch_Click", shortcuts);
+            var view = fm.UC_Vizard.userC_Container_Middel.UC_C_report.userC_Report_View;
+            string shipped = view.getReportTemplate(), old = Path.Combine(Environment.CurrentDirectory, "Old.irtx");
+            using (var image = new Bitmap(40, 30))
+                image.Save(old, System.Drawing.Imaging.ImageFormat.Png);
+            int shown = dialogs.Count;
+            var drop = new DragEventArgs(new DataObject(DataFormats.StringFormat, old), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move);
+            FileJobsTests.Handler(view, "panel_templateImage_DragDrop", view, drop);
+            if (dialogs.Count != shown + 1)
+                return "the drop showed " + string.Join("; ", dialogs.Skip(shown));
+            if (view.getReportTemplate() != shipped)
+                return "after the refused " + old + " Batch uses " + view.getReportTemplate();
             fm.Close();
             return null;
         }
