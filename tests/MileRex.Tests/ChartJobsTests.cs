@@ -40,6 +40,7 @@ namespace MileRex.Tests
         [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
         [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
         [Fact] public void AChartOfTwoImagesMovesToTheReportOnce() => Run(nameof(ChartToReport));
+        [Fact] public void AShapeDrawnInTheWizardAfterAVisitToTheAdvancedLayoutShowsNoError() => Run(nameof(WizardChartsAfterAdvanced));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
         [Fact] public void MergePutsTwoImagesSideBySideWithTheirTemperatures() => Run(nameof(Splice));
         [Fact] public void DataExportWritesTheChosenTemperaturesAsTextRowsAndASheet() => Run(nameof(DataExport));
@@ -494,6 +495,32 @@ namespace MileRex.Tests
             }
             fm.Close();
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// The wizard with an image, the advanced layout and the wizard again by the toolbar's
+        /// button: a rectangle drawn then is drawn without an error box.
+        /// </summary>
+        static string WizardChartsAfterAdvanced(List<string> dialogs)
+        {
+            StubRegisterEdition(5);
+            StubSetFeatureTable(Features);
+            var fm = new FormMain(new[] { StartTests.WriteImage() });
+            fm.Show();
+            StartTests.Pump(2000);
+            if (fm.dfm.curObject.fAnalysis == null || dialogs.Count > 0)
+                return "the wizard didn't open the image";
+            fm.setMainInterface(ApplicationMode.Advanced);
+            StartTests.Pump(500);
+            Click(fm, "toolStripButton_Vizard", "toolStripButton_Vizard_Click");
+            DrawRectangle(fm, p => Pixel(p, 1, 0), p => Pixel(p, 3, 2));
+            StartTests.Pump(500);
+            if (IrSub(fm).dg.chartInfoDic.Count != 1 || dialogs.Count > 0)
+                return IrSub(fm).dg.chartInfoDic.Count + " shapes drawn; " + string.Join("; ", dialogs);
+            // Closed from the advanced layout, whose toolbars the wizard takes out of the window.
+            fm.setMainInterface(ApplicationMode.Advanced);
+            fm.Close();
+            return null;
         }
 
         /// <summary>The 3D distribution of a rectangle ends in the program's message that the 3D view can't start.</summary>
