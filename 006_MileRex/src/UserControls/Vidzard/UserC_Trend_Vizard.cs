@@ -82,9 +82,18 @@ namespace MileRex.UserControls.Vidzard
                 tabPage_histogram_L0149.Controls.Clear();
                 fm.UC_Vizard.fTrend_histogram = fm.UC_Vizard.fTrend_distribution = null;
                 fTrend_histogram = fTrend_distribution = null;
-                if (UC_IR_subwin != null && UC_IR_subwin.dwg != null) UC_IR_subwin.dwg.BindChartEvent -= new DrawGraphs.BindChartHander(dwg_BindChartEvent);
+                unbindChartEvent();
                 UC_IR_subwin = null;
             }
+        }
+
+        /// <summary>
+        /// Stops following the held sub-window's chart additions and removals. A closed sub-window
+        /// has no dwg left, and nothing to unbind.
+        /// </summary>
+        void unbindChartEvent()
+        {
+            if (UC_IR_subwin != null && UC_IR_subwin.dwg != null) UC_IR_subwin.dwg.BindChartEvent -= new DrawGraphs.BindChartHander(dwg_BindChartEvent);
         }
 
         private void delegateBase_EventDrawChart(TrendType trendType)
@@ -122,8 +131,7 @@ namespace MileRex.UserControls.Vidzard
             bool nullInit = this.UC_IR_subwin == null;
             TrendType trendType = TrendType.None;
             bool noTrendForm = fTrend_histogram == null && fTrend_distribution == null;
-            // A closed sub-window has no dwg left, and nothing to unbind.
-            if (!nullInit && this.UC_IR_subwin.dwg != null) this.UC_IR_subwin.dwg.BindChartEvent -= new DrawGraphs.BindChartHander(dwg_BindChartEvent);
+            unbindChartEvent();
             // Assigned before setFormTrend, because showVizardTrend reads this field rather than
             // its argument.
             this.UC_IR_subwin = UC_IR_subwin;
