@@ -174,11 +174,15 @@ namespace MileRex.Tests
         /// <summary>Checks the tree's node of the given folder in the trend connect dialog and presses OK.</summary>
         internal static void Connect(FormTrendConnect ftc, Func<TreeNode, bool> pick)
         {
-            TreeView tree = StartTests.Descendants(ftc).OfType<TreeView>().First();
-            IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
-            TreeNode node = all(tree.Nodes).First(pick);
-            node.Checked = true;
+            Nodes(ftc).First(pick).Checked = true;
             Press(ftc, "button_ok_L0405");
+        }
+
+        /// <summary>Every node of the trend connect dialog's tree, each before its children.</summary>
+        static IEnumerable<TreeNode> Nodes(FormTrendConnect ftc)
+        {
+            IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
+            return all(StartTests.Descendants(ftc).OfType<TreeView>().First().Nodes);
         }
 
         static string Chart(List<string> dialogs, string button, string handler, Func<TreeNode, bool> pick, Action<FormMain> before, Func<List<(double x, double[] y, string label)>, bool> expected)
@@ -408,8 +412,7 @@ namespace MileRex.Tests
             DrawRectangle(fm, p => new Point(85, 40), p => new Point(125, 70));
             OnDialog<FormTrendConnect>(f =>
             {
-                IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
-                all(StartTests.Descendants(f).OfType<TreeView>().First().Nodes).First(n => n.Text == "MinTemp" && n.Parent?.Text == "R1").Checked = true;
+                Nodes(f).First(n => n.Text == "MinTemp" && n.Parent?.Text == "R1").Checked = true;
                 Connect(f, n => n.Text == "MaxTemp" && n.Parent?.Text == "R1");
             });
             Click(fm, "tootSpBtn_chart_Trend_L0151", "tootSpBtn_chart_Trend_Click");
@@ -442,8 +445,7 @@ namespace MileRex.Tests
             {
                 var source = StartTests.Descendants(f).OfType<ComboBox>().First(c => c.Name == "comboBox_IRObj");
                 source.SelectedIndex = 0;
-                IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(all(k.Nodes)));
-                all(StartTests.Descendants(f).OfType<TreeView>().First().Nodes).First(n => n.Nodes.Count == 0 && n.Parent?.Parent != null).Checked = true;
+                Nodes(f).First(n => n.Nodes.Count == 0 && n.Parent?.Parent != null).Checked = true;
                 source.SelectedIndex = 1;
                 Connect(f, n => n.Nodes.Count == 0 && n.Parent?.Parent != null);
             });
