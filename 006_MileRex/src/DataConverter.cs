@@ -1,251 +1,281 @@
 using System;
+using System.Data;
 
 namespace MileRex
 {
-    /// <summary>
-    /// Lenient converters: null, DBNull and unparsable text never throw, they fall back to a value
-    /// instead.
-    /// </summary>
-    public class DataConverter
-    {
-        public static DateTime CDate(object input)
-        {
-            // Convert.IsDBNull covers database nulls; object.Equals covers a plain null; either
-            // way no parse is tried.
-            if (!Convert.IsDBNull(input) && !object.Equals(input, null))
-            {
-                return CDate(input.ToString());
-            }
-            // A missing value yields the current time, not DateTime.MinValue, so callers cannot
-            // tell "no date" from "now".
-            return DateTime.Now;
-            
-        }
+	/// <summary>
+	/// 这个类提供了基本的类型转换 
+	/// </summary>
+	public class DataConverter
+	{
+		/// <summary>
+		/// 将DB类字段转换为DateTime类型的值
+		/// </summary>
+		/// <param name="input">DB类字段</param>
+		/// <returns>DateTime类型的值</returns>
+		public static DateTime CDate(object input)
+		{
+			// A null or DBNull field becomes the current time, so an empty column reads as "now"
+			// rather than failing.
+			if (!((Convert.IsDBNull(input)) || (object.Equals(input, null))))
+				return CDate(input.ToString());
+			else
+				return DateTime.Now;
+		}
 
-        public static DateTime CDate(string input)
-        {
-            DateTime result = DateTime.Now;
+		/// <summary>
+		/// 将字符串转换为日期型数据
+		/// </summary>
+		/// <param name="input">字符串</param>
+		/// <returns>转换后得到的日期型数据</returns>
+		public static DateTime CDate (string input)
+		{
+			DateTime o;
 
-            // TryParse uses the current culture, so "01/02/2024" can read as January or February
-            // depending on the machine.
-            if(!DateTime.TryParse(input,out result))
-            {
-                result = DateTime.Now;
-            } 
+			// TryParse uses the current culture, so the same text can parse differently on
+			// machines with other regional settings; unparseable or null text gives the current
+			// time.
+			if (!DateTime.TryParse(input, out o))
+				o = DateTime.Now; // default value;
 
-            return result;
+			return o;
+		}
 
-        }
+		/// <summary>
+		/// Unlike the other overloads, a failed parse returns the caller's outTime (which may be
+		/// null) instead of the current time.
+		/// </summary>
+		public static DateTime? CDate(string input, DateTime? outTime)
+		{
+			DateTime o;
 
-        /// <summary>
-        /// Unlike the other overloads, a failed parse returns the caller's outTime, which may be
-        /// null.
-        /// </summary>
-        public static DateTime? CDate(string input, DateTime? outTime)
-        {
-            DateTime result = DateTime.Now;
+			if (!DateTime.TryParse(input, out o))
+				return outTime;
 
-            if (!DateTime.TryParse(input, out result))
-            {
-                return outTime;
-            }
+			return o;
+		}
 
-            return result;
-
-        }
-
-        public static decimal CDecimal(object input)
-        {
-            return CDecimal(input, 0);
-           
-        }
+		/// <summary>
+		/// 将DB类字段转换成decimal类型的值
+		/// </summary>
+		/// <param name="input">DB类字段</param>
+		/// <returns>decimal类型的值</returns>
+		public static decimal CDecimal(object input)
+		{
+			return CDecimal(input, 0);
+		}
 
 
         public static decimal CDecimal(string input)
         {
-            return CDecimal(input, 0);
-
-
+           return CDecimal(input, 0);
         }
+        /// <summary>
+		/// 将DB类字段转换成decimal类型的值
+		/// </summary>
+		/// <param name="input">DB类字段</param>
+		/// <param name="defaultValue">缺省值</param>
+		/// <returns>decimal类型的值</returns>
+		public static decimal CDecimal(object input, decimal defaultValue)
+		{
+			// The default applies only when the text fails to parse; a null or DBNull field
+			// returns 0 regardless of defaultValue.
+			if (!((Convert.IsDBNull(input)) || (object.Equals(input, null))))
+				return CDecimal(input.ToString(), defaultValue);
+			else
+				return 0;
 
-        public static decimal CDecimal(object input, decimal defaultValue)
-        {
-            if (!Convert.IsDBNull(input) && !object.Equals(input, null))
-            {
-                return CDecimal(input.ToString(), defaultValue);
-            }
-            // Null or DBNull returns 0 here, ignoring defaultValue, whereas unparsable text
-            // returns defaultValue.
-            return 0;
+		}
 
-        }
+		/// <summary>
+		/// 将一个字符串转换成decimal类型的值
+		/// </summary>
+		/// <param name="input">字符串</param>
+		/// <param name="defaultValue">缺失值</param>
+		/// <returns>转换后得到的decimal类型的值</returns>
+		public static decimal CDecimal(string input, decimal defaultValue)
+		{
+			decimal o;
 
-
-        public static decimal CDecimal(string input, decimal defaultValue)
-        {
-            decimal result = 0;
-
-            if (!decimal.TryParse(input, out result))
-            {
-                result = defaultValue;
-            }
-
-            return result;
+			// A null string, empty text or a value outside the decimal range all fail TryParse and
+			// yield defaultValue.
+			if (!decimal.TryParse(input, out o))
+				o = defaultValue;
+			return o;
+		}
 
 
-        }
-
-
-        public static double CDouble(object input)
-        {
+		/// <summary>
+		/// 将DB类字段转换成double类型的值
+		/// </summary>
+		/// <param name="input">DB类类字段</param>
+		/// <returns>double类型的值</returns>
+		public static double CDouble(object input)
+		{
             return CDouble(input, 0);
-
         }
-
 
         public static double CDouble(string input)
         {
             return CDouble(input, 0);
-
-
         }
 
+        /// <summary>
+        /// 将DB类字段转换成double类型的值
+        /// </summary>
+        /// <param name="input">DB类字段</param>
+        /// <param name="defaultValue">缺省值</param>
+        /// <returns>double类型的值</returns>
         public static double CDouble(object input, double defaultValue)
-        {
-            if (!Convert.IsDBNull(input) && !object.Equals(input, null))
-            {
-                return CDouble(input.ToString(), defaultValue);
-            }
-            // Null or DBNull returns 0 here, ignoring defaultValue; only text that fails to parse
-            // yields defaultValue.
-            return 0;
+		{
+			// As with CDecimal, a null or DBNull field returns 0 and ignores defaultValue.
+			if (!((Convert.IsDBNull(input)) || (object.Equals(input, null))))
+				return CDouble(input.ToString(), defaultValue);
+			else
+				return 0;
+		}
 
-        }
+		/// <summary>
+		/// 将字符串转换成double类型的值
+		/// </summary>
+		/// <param name="input">字符串</param>
+		/// <param name="defaultValue">缺省值</param>
+		/// <returns>转换后得到的double类型的值</returns>
+		public static double CDouble(string input, double defaultValue)
+		{
+			double o;
 
+			if (!double.TryParse(input, out o))
+				return defaultValue;
 
-        public static double CDouble(string input, double defaultValue)
-        {
-            double result = 0;
+			return o;
+		}
+		
 
-            if (!double.TryParse(input, out result))
-            {
-                return defaultValue;
-            }
-
-            return result;
-
-
-        }
-
-
-
-        public static int CInt(object input)
-        {
-            return CInt(input, 0);
-
-        }
-
-
-        public static int CInt(string input)
+		/// <summary>
+		/// 将DB类字段值转换成int型的值
+		/// </summary>
+		/// <param name="input">DB类字段</param>
+		/// <returns>int型的值</returns>
+		public static int CInt(object input)
         {
             return CInt(input, 0);
+		}
 
+		public static int CInt(string input) 
+		{
+			return CInt(input, 0);
+		}
 
-        }
+		/// <summary>
+		/// 将DB字段转换成int型的值
+		/// </summary>
+		/// <param name="input">DB类字段</param>
+		/// <param name="defaultValue">缺省值</param>
+		/// <returns>int型的值</returns>
+		public static int CInt(object input, int defaultValue)
+		{
+			// Here a null or DBNull field returns defaultValue, unlike the decimal, double and
+			// float overloads.
+			if (!((Convert.IsDBNull(input)) || (object.Equals(input, null))))
+				return CInt(input.ToString(), defaultValue);
+			else
+				return defaultValue;
+			
+		}
 
-        public static int CInt(object input, int defaultValue)
-        {
-            if (!Convert.IsDBNull(input) && !object.Equals(input, null))
-            {
-                return CInt(input.ToString(), defaultValue);
-            }
-            // The int overload is the only one that returns defaultValue for null or DBNull.
-            return defaultValue;
+		/// <summary>
+		/// 将字符串转换为int型的值
+		/// </summary>
+		/// <param name="input">字符串</param>
+		/// <param name="defaultValue">缺省值</param>
+		/// <returns>转换后得到的int型的值</returns>
+		public static int CInt(string input, int defaultValue)
+		{
+			int o;
 
-        }
-
-
-        public static int CInt(string input, int defaultValue)
-        {
-            int result = 0;
-
-            if (!int.TryParse(input, out result))
-            {
-                result = defaultValue;
-            }
-
-            return result;
-
-
-        }
-
-
+			// Text with a fraction such as "3.5", or beyond int range, fails and gives
+			// defaultValue; it is not rounded.
+			if(!int.TryParse(input, out o))
+				o = defaultValue;
+			
+			return o;
+		}
+        /// <summary>
+        /// 将DB类字段值转换成float型的值
+        /// </summary>
+        /// <param name="input">DB类字段</param>
+        /// <returns>float型的值</returns>
         public static float CFloat(object input)
         {
             return CFloat(input, 0);
-
         }
-
 
         public static float CFloat(string input)
         {
             return CFloat(input, 0);
-
-
         }
 
+        /// <summary>
+        /// 将DB字段转换成float型的值
+        /// </summary>
+        /// <param name="input">DB类字段</param>
+        /// <param name="defaultValue">缺省值</param>
+        /// <returns>float型的值</returns>
         public static float CFloat(object input, float defaultValue)
         {
-            if (!Convert.IsDBNull(input) && !object.Equals(input, null))
-            {
+            // A null or DBNull field returns 0, not defaultValue.
+            if (!((Convert.IsDBNull(input)) || (object.Equals(input, null))))
                 return CFloat(input.ToString(), defaultValue);
-            }
-            // Null or DBNull returns 0 here, ignoring defaultValue.
-            return 0;
-
-        }
-
-
-        public static float CFloat(string input, float defaultValue)
-        {
-            float result = 0;
-
-            if (!float.TryParse(input, out result))
-            {
-                result = defaultValue;
-            }
-
-            return result;
-
+            else
+                return 0;
 
         }
 
         /// <summary>
-        /// 全角转半角的函数（DBC case）
-        ///全角空格为12288，半角空格为32
-        ///其他字符半角(33-126)与全角(65281-65374)的对应关系是：均相差65248 
+        /// 将字符串转换为float型的值
         /// </summary>
-        /// <param name="defaultValue"></param>
-        /// <returns></returns>
-        public static string ToDBC(string defaultValue)
+        /// <param name="input">字符串</param>
+        /// <param name="defaultValue">缺省值</param>
+        /// <returns>转换后得到的float型的值</returns>
+        public static float CFloat(string input, float defaultValue)
         {
-            // A null argument throws here; an empty string returns an empty string.
-            char[] c = defaultValue.ToCharArray();
-            for (int i = 0; i < defaultValue.Length; i++)
-            {
-                if (c[i] == 12288)
-                {
-                    c[i] = (char)32;
-                    continue;
-                }
-                // Full-width range U+FF01..U+FF5E maps down by 65248, e.g. full-width 'Ａ' 65313
-                // becomes 65 'A'.
-                if (c[i] > 65280 && c[i] < 65375)
-                    c[i] = (char)(c[i] - 65248);
-            }
-            return new string(c);
+            float o;
+
+            if (!float.TryParse(input, out o))
+                o = defaultValue;
+
+            return o;
         }
 
+		/// <summary>
+		/// 将全角字符转成半角字符(中文字符不处理)
+		/// </summary>
+		/// <param name="defaultValue">一个字符串,可能含全角字符</param>
+		/// <returns>返回全半角转换后的字符串</returns>
+		public static string ToDBC(string defaultValue) 
+		{
+			// The input must not be null. Each char is converted on its own, so surrogate pairs
+			// and CJK characters pass through unchanged.
+			char[] c = defaultValue.ToCharArray();
+			for (int i = 0; i < defaultValue.Length; i++)
+			{
+				// The ideographic space U+3000 maps to an ordinary space; it is handled apart
+				// because it lies outside the block shifted below.
+				if (c[i] == 12288) //全角空格 
+				{
+					c[i] = (char)32;
+					continue;
+				}
+				// Full-width forms U+FF01 to U+FF5E sit exactly 65248 above ASCII 0x21 to 0x7E, so
+				// 'Ａ' (65313) becomes 'A' (65). The bounds are exclusive, so U+FF5E itself is left
+				// as it is.
+				if (c[i] > 65280 && c[i] < 65375) //其他全角字符 
+					c[i] = (char)(c[i] - 65248);
+			} 
+			return new string(c);
+		}
 
-    }
+
+	}
 }
