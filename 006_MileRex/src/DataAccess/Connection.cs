@@ -1,167 +1,229 @@
 using System;
-using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using System.IO;
+using MileRex.Business;
 using Microsoft.Win32;
 
 namespace MileRex.DataAccess
 {
     /// <summary>
-    /// Static helpers that build OLE DB connections to the local Jet databases; each returns null
-    /// when its database file cannot be found.
+    /// Builds Jet OLE DB connections to the password-protected databases. Each getter returns an
+    /// unopened connection, or null when its file cannot be found, so callers must check for null
+    /// before opening.
     /// </summary>
     public class Connection
     {
         public static string PROGRAMNAME = "MileRex";
         /// <summary>
-        /// Shared by every getter and overwritten on each call, so it holds the path from whichever
-        /// getter ran last.
+        /// Shared by every getter and overwritten on each call, so it only holds the path of the
+        /// most recent lookup.
         /// </summary>
-        static string dbPath = null;
-
+        private static string dbPath = null; 
         /// <summary>
-        /// 得到数据库连接，目前为硬性代码，并没有考虑Connection的获取
+        /// The configuration database is looked for in three places, in this order: the registered
+        /// install folder, the current directory, then the system directory.
         /// </summary>
-        /// <returns></returns>
         public static OleDbConnection getConnection()
         {
             string dbname = @"\config.dll";
-            // The name keeps its leading backslash because getRegisterPath appends it directly to
-            // a directory with no separator.
+
+            //读取注册表中信息
             dbPath = getRegisterPath(dbname);
+           
             if (dbPath == null)
             {
                 return null;
             }
-            string conStr = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD";
-            // The connection is returned unopened; the caller opens and disposes it.
-            return new OleDbConnection(conStr);
+            else
+            {
+                // The connection is created but not opened. The caller owns it and must open and
+                // dispose it.
+                string str = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+                OleDbConnection objConn = new OleDbConnection(str);
+                return objConn;
+            }
         }
 
         /// <summary>
-        /// 得到用于参考数据库的连接
+        /// The reference database is looked for only in the executable's folder, with no registry
+        /// or system-directory fallback.
         /// </summary>
-        /// <returns></returns>
         public static OleDbConnection getRefDataConnection()
         {
+          
             string dbname = @"\iredd.dll";
-            string str_DBPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\IrReport\\";
-            // The directory already ends in a backslash and dbname starts with one, so the path
-            // holds a doubled separator before the file name.
-            dbPath = str_DBPath + dbname;
+
+            //程序文件夹中
+            string path = Path.GetDirectoryName(Application.ExecutablePath);
+            dbPath = path + dbname;
             FileInfo file = new FileInfo(dbPath);
             if (!file.Exists)
             {
                 dbPath = null;
             }
-            if (dbPath == null) return null;
-            string conStr = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD";
-            return new OleDbConnection(conStr);
+            if (dbPath == null)
+            {
+                return null;
+            }
+            else
+            {
+                string str = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+                OleDbConnection objConn = new OleDbConnection(str);
+                return objConn;
+            }
         }
 
-        //得到发射率链接
+        /// <summary>
+        /// 获取红外报告标准模板
+        /// </summary>
+        /// <returns></returns>
+        public static string getDalroTraReportIRTPath()
+        {
+            string dbname = @"\IrReport.irt";
+
+            // The file's existence is not checked, so the caller gets a path even when the
+            // template is absent.
+            string dbPath = Path.GetDirectoryName(Application.ExecutablePath);
+            return dbPath + dbname;
+        }
+
+        /// <summary>
+        /// 获取红外辐射率数据库访问
+        /// </summary>
+        /// <returns></returns>
         public static OleDbConnection getEmissionConnection()
         {
-            string dbName = @"\emission.dll";
-            string str_DBPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\IrReport\\";
-            dbPath = str_DBPath + dbName;
-            FileInfo fileInfo = new FileInfo(dbPath);
-            // When the per-user copy is missing, it is restored from the copy beside the
-            // executable before connecting.
-            if (!fileInfo.Exists)
+            string dbname = @"\emission.dll";
+
+            //得到appdata的目录路径
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+            //得到当前使用的辐射字典
+            ConfigOperation cop = new ConfigOperation(null);
+            string emissionDic = cop.getConfigDicName();
+            // Example: with dictionary "A" the path becomes "<AppData>\A\emission.dll".
+            dbPath = appData + @"\" + emissionDic + dbname;
+            
+            //没有辐射率architecture
+            FileInfo file = new FileInfo(dbPath);
+            if (!file.Exists)
             {
-                //复制回去;
-                string orgin = Path.GetDirectoryName(Application.ExecutablePath) + "\\emission.dll";
-                FileInfo orginFileInfo = new FileInfo(orgin);
-                if (orginFileInfo.Exists)
+                string tartargetPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\emission.dll";
+                //初始化当前使用的Architecture
+                FileInfo file1 = new FileInfo(tartargetPath);
+                if (file1.Exists)
                 {
                     try
                     {
+                        // The dictionary folder may not exist yet, and File.Create would fail
+                        // without it.
                         if (!Directory.Exists(Path.GetDirectoryName(dbPath)))
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(dbPath));
                         }
-                        // File.Copy with overwrite set replaces this empty file, so the copy
-                        // decides the final content.
-                        File.Create(dbPath).Close();
-                        File.Copy(orgin, dbPath, true);
+                        // The using block disposes the FileStream from File.Create at once. An
+                        // open handle would make the File.Copy below fail.
+                        using (File.Create(dbPath))
+                        {
+                        }
+                        // Overwrite is set to true because the empty placeholder file already
+                        // exists.
+                        File.Copy(tartargetPath, dbPath, true);
                     }
-                    catch (Exception ex)
+                    catch (Exception e)
                     {
-                        // Any failure while creating the folder or copying is shown to the user
-                        // and ends in a null connection instead of an exception.
-                        MessageBox.Show(ex.ToString());
+                        // Any copy failure is shown to the user, and null is returned instead of a
+                        // connection.
+                        MessageBox.Show(e.ToString());
                         dbPath = null;
                     }
+
                 }
-                else
+                else // 工程文件夹中也没有architecture
                 {
                     dbPath = null;
                 }
             }
+
             if (dbPath == null)
             {
                 return null;
             }
-            string conStr = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD";
-            return new OleDbConnection(conStr);
+            else
+            {
+                string str = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+                OleDbConnection objConn = new OleDbConnection(str);
+                return objConn;
+            }
         }
 
-        /// <summary>
-        /// 得到用于多语言的数据库链接
-        /// </summary>
-        /// <returns></returns>
         public static OleDbConnection getlanguageConnection()
         {
-            string dbname = @"\irlanguage.dll";
-            string str_DBPath;
-            // The language database is read only from the executable's folder, with no per-user
-            // copy and no restore.
-            str_DBPath = System.Windows.Forms.Application.ExecutablePath;
-            str_DBPath = System.IO.Path.GetDirectoryName(str_DBPath);//获取应用程序的路径
-            dbPath = str_DBPath + dbname;
+
+            string dbname = @"\irlanguage.dll"; 
+
+            string path = Path.GetDirectoryName(Application.ExecutablePath);
+            dbPath = path + dbname;
             FileInfo file = new FileInfo(dbPath);
             if (!file.Exists)
             {
                 dbPath = null;
             }
-            if (dbPath == null) return null;
-            string conStr = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD";
-            return new OleDbConnection(conStr);
+            if (dbPath == null)
+            {
+                return null;
+            }
+            else
+            {
+                string str = "Provider=Microsoft.Jet.OleDb.4.0 ; Data Source=" + dbPath + "; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+                OleDbConnection objConn = new OleDbConnection(str);
+                return objConn;
+            }
         }
 
         /// <summary>
-        /// 得到软件的安装目录
+        /// 检查配置文件的注册信息
         /// </summary>
         /// <returns></returns>
         public static string getRegisterPath(string dbname)
         {
-            string RegisterPath = null, DataPath = null;
-            string window_Path = Environment.SystemDirectory;
-            string CurrentPath = Environment.CurrentDirectory;
-            FileInfo file;
-            RegistryKey regkey = Registry.ClassesRoot;
-            RegistryKey indexkey = regkey.OpenSubKey("sat.Document");
-            if (indexkey != null)
+            string RegPath = null;
+            string dbPath = null;
+
+            //操作系统路径
+            string systemLibrary = Environment.SystemDirectory;
+
+            // This is the process working directory, which may differ from the executable's
+            // folder.
+            string exePath = Environment.CurrentDirectory;
+
+            //EXE文件的图标地址
+            RegistryKey Root, Regkey;
+            Root = Registry.ClassesRoot;
+            // Reads the install folder from the DefaultIcon entry of the "sat.Document" file
+            // class.
+            Regkey = Root.OpenSubKey("sat.Document");
+            if (Regkey != null)
             {
-                foreach (String SubKeyName in indexkey.GetSubKeyNames())
+                foreach (string keyPath in Regkey.GetSubKeyNames())
                 {
-                    RegistryKey IndexSubKey = indexkey.OpenSubKey(SubKeyName);
-                    foreach (String ValueName in IndexSubKey.GetValueNames())
+            
+                    RegistryKey key = Regkey.OpenSubKey(keyPath); 
+
+                    foreach (string keyName in key.GetValueNames())
                     {
-                        // Only the default (unnamed) value of the DefaultIcon subkey is used; if
-                        // several match, the last one read wins.
-                        if (ValueName.Equals("") && SubKeyName.Equals("DefaultIcon"))
+                        // Only the unnamed default value of the DefaultIcon subkey is used.
+                        if (keyName.Equals("") && keyPath.Equals("DefaultIcon"))
                         {
-                            RegisterPath = IndexSubKey.GetValue(ValueName).ToString();
-                            int index = RegisterPath.IndexOf(PROGRAMNAME);
-                            // Cuts the icon path right after PROGRAMNAME, e.g.
-                            // "C:\Apps\MileRex\x.exe,0" becomes "C:\Apps\MileRex". An
-                            // index of 0 or -1 leaves the value unchanged.
-                            if (index > 0)
+                            RegPath = key.GetValue(keyName).ToString();
+                            int index = RegPath.IndexOf(PROGRAMNAME);
+                            // The icon value is cut right after the program name. Example:
+                            // "C:\Apps\MileRex\x.exe,0" becomes "C:\Apps\MileRex". When the name
+                            // is absent, or sits at position 0, the whole value is kept.
+                            if ( index> 0)
                             {
-                                RegisterPath = RegisterPath.Substring(0, index + PROGRAMNAME.Length);
+                                RegPath = RegPath.Substring(0, index + PROGRAMNAME.Length);
                             }
                         }
                     }
@@ -169,39 +231,60 @@ namespace MileRex.DataAccess
             }
             else
             {
-                RegisterPath = null;
-            }
-
-            if (RegisterPath != null)
-            {
-                DataPath = RegisterPath + dbname;
-                file = new FileInfo(DataPath);
-                if (!file.Exists)
-                {
-                    DataPath = null;
-                }
-            }
-            if (DataPath == null)
-            {
-                DataPath = CurrentPath + dbname;
-                file = new FileInfo(DataPath);
-                if (!file.Exists) DataPath = null;
-            }
-            if (DataPath == null)
-            {
-                DataPath = window_Path + dbname;
-                file = new FileInfo(DataPath);
-                if (!file.Exists) DataPath = null;
-            }
-            if (DataPath != null)
-            {
-                // A read-only flag is cleared, along with every other attribute, so the database
-                // can be opened for writing.
-                if ((File.GetAttributes(DataPath) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
-                    File.SetAttributes(DataPath, FileAttributes.Normal);
+                RegPath = null;
             }
             
-            return DataPath;
+            //当前路径的查找
+            if(RegPath != null)
+            {
+                //全路径
+                dbPath = RegPath + dbname;
+                
+                FileInfo file = new FileInfo(dbPath);
+                //数据库文件不存在
+                if (!file.Exists)
+                {
+                    dbPath = null;
+                }
+            }
+
+            //程序文件夹:可能有configure------------------------------
+            if (dbPath == null )
+            {
+                dbPath = exePath + dbname;
+                FileInfo file = new FileInfo(dbPath);
+                //数据库文件不存在
+                if (!file.Exists)
+                {
+                    dbPath = null;
+                }
+
+            }
+
+            // System32
+            if (dbPath == null)
+            {
+                dbPath = systemLibrary + dbname;
+
+                FileInfo file = new FileInfo(dbPath);
+                //数据库文件不存在
+                if (!file.Exists)
+                {
+                    dbPath = null;
+                }
+            }
+            // 如果只读文件修改为正常文件
+            if (dbPath != null)
+            {
+                // The read-only flag is cleared because Jet needs write access. Setting Normal
+                // also drops any other attributes the file had.
+                if ((File.GetAttributes(dbPath) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+                {
+                    // 设置为正常
+                    File.SetAttributes(dbPath, FileAttributes.Normal);
+                }
+            }
+            return dbPath;
         }
     }
 }
