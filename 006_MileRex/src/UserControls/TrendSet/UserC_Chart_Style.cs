@@ -196,7 +196,7 @@ namespace MileRex.UserControls.TrendSet
         /// </summary>
         public bool CheckSeriesVernier(UserC_ChartSet UC_CSet)
         {
-            bool flag = false;
+            bool isLine = false;
             Chart chart_Analysis_L = UC_CSet.UC_Panel_Trend.chart_Analysis_L0475;
             foreach (Series series in chart_Analysis_L.Series)
             {
@@ -214,11 +214,11 @@ namespace MileRex.UserControls.TrendSet
                     {
                         break;
                     }
-                    flag = true;
+                    isLine = true;
                     break;
                 }
             }
-            return flag;
+            return isLine;
         }
 
         /// <summary>
@@ -230,8 +230,8 @@ namespace MileRex.UserControls.TrendSet
         {
             // These defaults are kept when no series resolves to an analysis window, so the cursor
             // span becomes -9999 to 9999.
-            float num = 9999f;
-            float num2 = -9999f;
+            float maxTemp = 9999f;
+            float minTemp = -9999f;
             Chart chart_Analysis_L = UC_CSet.UC_Panel_Trend.chart_Analysis_L0475;
             foreach (Series series in chart_Analysis_L.Series)
             {
@@ -244,12 +244,12 @@ namespace MileRex.UserControls.TrendSet
                 {
                     // The channel's max and min point temperatures are the fallback. They stay in
                     // place if the series has no points yet or is not a line.
-                    num = this.fm.proFunction.GetChannelTemp(this.fm.aFunction.getfAnalysisByID(id, this.fm.dfm.m_systemMode).UC_C_subwin.UC_IR_subwin, 0, SpecificPointsType.MaxPoint);
-                    num2 = this.fm.proFunction.GetChannelTemp(this.fm.aFunction.getfAnalysisByID(id, this.fm.dfm.m_systemMode).UC_C_subwin.UC_IR_subwin, 0, SpecificPointsType.MinPoint);
+                    maxTemp = this.fm.proFunction.GetChannelTemp(this.fm.aFunction.getfAnalysisByID(id, this.fm.dfm.m_systemMode).UC_C_subwin.UC_IR_subwin, 0, SpecificPointsType.MaxPoint);
+                    minTemp = this.fm.proFunction.GetChannelTemp(this.fm.aFunction.getfAnalysisByID(id, this.fm.dfm.m_systemMode).UC_C_subwin.UC_IR_subwin, 0, SpecificPointsType.MinPoint);
                     if (series.Points.Count > 0)
                     {
-                        DataPoint point = series.Points.FindMaxByValue();
-                        DataPoint point2 = series.Points.FindMinByValue();
+                        DataPoint maxPoint = series.Points.FindMaxByValue();
+                        DataPoint minPoint = series.Points.FindMinByValue();
                         // A non-line series with points ends the scan and keeps the channel
                         // temperatures.
                         if (!UC_CSet.fcSet.chartFun.CheckSeriesIsLine(series.Name))
@@ -258,14 +258,14 @@ namespace MileRex.UserControls.TrendSet
                         }
                         // For a line series, the plotted extremes replace the channel readings,
                         // and the scan ends at this series.
-                        num = (float) point.YValues[0];
-                        num2 = (float) point2.YValues[0];
+                        maxTemp = (float) maxPoint.YValues[0];
+                        minTemp = (float) minPoint.YValues[0];
                         break;
                     }
                 }
             }
-            this.ChannelMaxTemp = num;
-            this.ChannelMinTemp = num2;
+            this.ChannelMaxTemp = maxTemp;
+            this.ChannelMinTemp = minTemp;
             // SetTempVernier takes the minimum first.
             this.userC_Chart_VernierInfoSet1.SetTempVernier(this.ChannelMinTemp, this.ChannelMaxTemp);
         }
@@ -392,12 +392,12 @@ namespace MileRex.UserControls.TrendSet
             }
             // If no item matches the stored chartType, nothing is selected. SaveData then fails
             // when it casts the empty SelectedItem.
-            foreach (object obj2 in this.comboBox_ChartStyle.Items)
+            foreach (object item in this.comboBox_ChartStyle.Items)
             {
-                SeriesChartType obj = (SeriesChartType) ((EnumItem) obj2).obj;
-                if (obj == this.UC_ChartSet.temp_dataTrendSet.chart_set.chartType)
+                SeriesChartType chartType = (SeriesChartType) ((EnumItem) item).obj;
+                if (chartType == this.UC_ChartSet.temp_dataTrendSet.chart_set.chartType)
                 {
-                    this.comboBox_ChartStyle.SelectedItem = obj2;
+                    this.comboBox_ChartStyle.SelectedItem = item;
                 }
             }
         }
@@ -440,12 +440,12 @@ namespace MileRex.UserControls.TrendSet
             try
             {
                 // The selected item's string form must parse as a SeriesChartType name.
-                SeriesChartType item = (SeriesChartType) Enum.Parse(typeof(SeriesChartType), this.comboBox_ChartStyle.SelectedItem.ToString());
+                SeriesChartType chartType = (SeriesChartType) Enum.Parse(typeof(SeriesChartType), this.comboBox_ChartStyle.SelectedItem.ToString());
                 foreach (Series series in this.UC_ChartSet.chart_test.Series)
                 {
                     if (series.Legend != this.fcSet.chartFun.legendForecastName)
                     {
-                        series.ChartType = item;
+                        series.ChartType = chartType;
                         // Point, bubble, column, bar and area types disable the border width.
                         switch (series.ChartType)
                         {
