@@ -76,15 +76,14 @@ namespace MileRex.Analysis
 		{
 			if (chartInfo != null && pointNum > 0)
 			{
-				int[] array = new int[4];
+				int[] bounds = new int[4];
 				int chart_id = (int)chartInfo.chart_id;
 				System.Drawing.Point[] point = chartInfo.point;
-				if (point != null && array != null)
+				if (point != null && bounds != null)
 				{
 					if (pointNum > 0)
 					{
-						int num = chart_id;
-						switch (num)
+						switch (chart_id)
 						{
 						case 1:
 							if (pointNum > 0)
@@ -107,7 +106,7 @@ namespace MileRex.Analysis
 								para.y2 = (short)point[1].Y;
 								// Longest side in pixels, counting both ends. For example, (10,5)
 								// to (14,20) gives max(5, 16) = 16.
-								para.areaRatio = (int)(float)Math.Max(Math.Abs((int)para.x1 - (int)para.x2) + 1, Math.Abs((int)para.y1 - (int)para.y2) + 1);
+								para.areaRatio = (int)(float)Math.Max(Math.Abs(para.x1 - para.x2) + 1, Math.Abs(para.y1 - para.y2) + 1);
 							}
 							break;
 						case 3:
@@ -151,13 +150,13 @@ namespace MileRex.Analysis
 									return;
 								}
 								polygon.Init();
-								// array receives the bounds in the order x1, y1, x2, y2.
-								polygon.GetAreaRate(5, point, pointNum, region, array, ref para.areaRatio);
+								// bounds receives the box in the order x1, y1, x2, y2.
+								polygon.GetAreaRate(5, point, pointNum, region, bounds, ref para.areaRatio);
 								para.chart_id = 5;
-								para.x1 = (short)array[0];
-								para.y1 = (short)array[1];
-								para.x2 = (short)array[2];
-								para.y2 = (short)array[3];
+								para.x1 = (short)bounds[0];
+								para.y1 = (short)bounds[1];
+								para.x2 = (short)bounds[2];
+								para.y2 = (short)bounds[3];
 							}
 							break;
 						}
