@@ -136,33 +136,33 @@ namespace MileRex.Component
             float curMaxTemp = -99999;
             for (int i = 0; i < count; i++)
             {
-                float lowTemp;
+                float topTemp;
                 if (m_liveDataHigh.m_data[i] >= 0)
                 {
-                    lowTemp = ((float)(m_liveDataHigh.m_data[i]) * 1.1f);
+                    topTemp = (m_liveDataHigh.m_data[i] * 1.1f);
                 }
                 else
                 {
-                    lowTemp = ((float)(m_liveDataHigh.m_data[i]) * 0.9f);
+                    topTemp = (m_liveDataHigh.m_data[i] * 0.9f);
                 }
 
-                float highTemp;
+                float bottomTemp;
                 if (m_liveData.m_data[i] >= 0)
                 {
-                    highTemp = ((float)(m_liveData.m_data[i]) * 0.9f);
+                    bottomTemp = (m_liveData.m_data[i] * 0.9f);
                 }
                 else
                 {
-                    highTemp = ((float)(m_liveData.m_data[i]) * 1.1f);
+                    bottomTemp = (m_liveData.m_data[i] * 1.1f);
                 }
 
-                if (curMaxTemp < lowTemp )
+                if (curMaxTemp < topTemp )
                 {
-                    curMaxTemp = lowTemp;
+                    curMaxTemp = topTemp;
                 }
-                if (curMinTemp > highTemp)
+                if (curMinTemp > bottomTemp)
                 {
-                    curMinTemp = highTemp;
+                    curMinTemp = bottomTemp;
                 }
             }
 
@@ -437,11 +437,11 @@ namespace MileRex.Component
         }
         public bool SetLiveColor(string GraphName,byte r, byte g, byte b)
         {
-            foreach (TrendIndex liveQueue in m_LiveList)
+            foreach (TrendIndex trend in m_LiveList)
             {
-                if(GraphName == liveQueue.liveQueue.m_GraphName)
+                if(GraphName == trend.liveQueue.m_GraphName)
                 {
-                    liveQueue.liveQueue.SetColor(r, g, b);
+                    trend.liveQueue.SetColor(r, g, b);
                     return true;
                 }
             }
@@ -494,11 +494,11 @@ namespace MileRex.Component
         public bool DelLiveQueue(string GraphName)
         {
 
-            foreach (TrendIndex liveQueue in m_LiveList)
+            foreach (TrendIndex trend in m_LiveList)
             {
-                if (GraphName == liveQueue.liveQueue.m_GraphName)
+                if (GraphName == trend.liveQueue.m_GraphName)
                 {
-                    m_LiveList.Remove(liveQueue);
+                    m_LiveList.Remove(trend);
                     // Returning right after Remove keeps the foreach from continuing over the
                     // modified list.
                     return true;
@@ -510,11 +510,11 @@ namespace MileRex.Component
         }
         public bool AddLiveQueue(string GraphName, float value)
         {
-            foreach (TrendIndex liveQueue in m_LiveList)
+            foreach (TrendIndex trend in m_LiveList)
             {
-                if (GraphName == liveQueue.liveQueue.m_GraphName)
+                if (GraphName == trend.liveQueue.m_GraphName)
                 {
-                    liveQueue.liveQueue.AddValue(value);
+                    trend.liveQueue.AddValue(value);
                     return true;
                 }
             }
@@ -524,9 +524,9 @@ namespace MileRex.Component
         {
             clear(m_GP);
             m_GP.Clear(Color.White);
-            foreach (TrendIndex liveQueue in m_LiveList)
+            foreach (TrendIndex trend in m_LiveList)
             {
-                DrawStaticChart(1, 0, liveQueue.liveQueue.m_color, liveQueue.liveQueue.m_data, liveQueue.liveQueue.GetQueueSize(), liveQueue.liveQueue.GetCurSize(), null);
+                DrawStaticChart(1, 0, trend.liveQueue.m_color, trend.liveQueue.m_data, trend.liveQueue.GetQueueSize(), trend.liveQueue.GetCurSize(), null);
             }
 
         }
@@ -539,11 +539,11 @@ namespace MileRex.Component
         {
             float maxData = -99999;
             float minData = 99999;
-            foreach (TrendIndex liveQueue in m_LiveList)
+            foreach (TrendIndex trend in m_LiveList)
             {
-                foreach (float f in liveQueue.liveQueue.m_data)
+                foreach (float f in trend.liveQueue.m_data)
                 {
-                    float data = (float)f;
+                    float data = f;
                     if (maxData < data)
                     {
                         maxData = data;
