@@ -171,7 +171,7 @@ namespace MileRex.Component
             m_chartWidth = m_TickWidthX;
             // Integer division, so any height left over below a whole tick step is not part of the
             // axis. The axis height in pixels is always m_TickNumY * m_majorTickStepY.
-            m_TickNumY = (int)(m_yAvail / m_majorTickStepY);
+            m_TickNumY = m_yAvail / m_majorTickStepY;
             if (m_TickNumY < 0)
             {
                 return;
@@ -458,7 +458,7 @@ namespace MileRex.Component
                 chartX[i] = 0;
                 chartY[i] = 0;
             }
-            m_chartWidth = (int)(m_xAvail / num);
+            m_chartWidth = m_xAvail / num;
             if (m_chartWidth <= 0)
             {
                 return;
@@ -476,7 +476,7 @@ namespace MileRex.Component
             }
             for (int i = 0; i < num; i++)
             {
-                m_chartGP.FillRectangle(m_HistroBrush, chartX[i], chartY[i], m_chartWidth, (int)(m_startY - chartY[i]));
+                m_chartGP.FillRectangle(m_HistroBrush, chartX[i], chartY[i], m_chartWidth, m_startY - chartY[i]);
             }
         }
 
@@ -495,7 +495,7 @@ namespace MileRex.Component
                 chartX[i] = 0;
                 chartY[i] = 0;
             }
-            m_chartWidth = (int)(m_xAvail / num);					//rectangle width
+            m_chartWidth = m_xAvail / num;					//rectangle width
             if (m_chartWidth <= 0)
             {
                 return;
@@ -517,7 +517,7 @@ namespace MileRex.Component
                 {
                     m_HistroBrush.Color = RectColor[255];
                 }
-                m_chartGP.FillRectangle(m_HistroBrush, chartX[i], chartY[i], m_chartWidth, (int)(m_startY - chartY[i]));	//draw the histrogram
+                m_chartGP.FillRectangle(m_HistroBrush, chartX[i], chartY[i], m_chartWidth, m_startY - chartY[i]);	//draw the histrogram
             }
         }
         public void DrawTickMarkX(float[] temp, int count)
@@ -527,14 +527,14 @@ namespace MileRex.Component
                 return;
             }
             int i = m_startX;
-            int j = (int)(m_startY + m_yLabelH / 2);
+            int j = m_startY + m_yLabelH / 2;
             // All labels are drawn when each slot is at least m_TickMarkXW wide. Otherwise only
             // the first, last and middle values are shown, with two decimals.
             if (m_xAvail / count >= m_TickMarkXW)
             {
-                for (int i1 = 0; i1 < count; i1++)
+                for (int labelIndex = 0; labelIndex < count; labelIndex++)
                 {
-                    m_chartGP.DrawString(Math.Round(temp[i1], 1).ToString(), m_axisFont, m_chartBrush, new RectangleF(i, j, m_xAvail / count, m_yLabelH));
+                    m_chartGP.DrawString(Math.Round(temp[labelIndex], 1).ToString(), m_axisFont, m_chartBrush, new RectangleF(i, j, m_xAvail / count, m_yLabelH));
                     m_chartGP.DrawLine(m_axisPen, i + m_xAvail / (count * 2), m_startY, i + m_xAvail / (count * 2), m_startY + 3);
                     i = i + m_xAvail / count;
                 }
@@ -546,7 +546,7 @@ namespace MileRex.Component
                 m_chartGP.DrawString(Math.Round(temp[count - 1], 2).ToString(), m_axisFont, m_chartBrush, new RectangleF(i + m_xAvail - m_TickMarkXW, j, m_TickMarkXW, m_yLabelH));
                 m_chartGP.DrawLine(m_axisPen, i + m_xAvail - m_TickMarkXW + m_TickMarkXW / 2, m_startY, i + m_xAvail - m_TickMarkXW + m_TickMarkXW / 2, m_startY + 3);
 
-                m_chartGP.DrawString(Math.Round(temp[(int)(count / 2)], 2).ToString(), m_axisFont, m_chartBrush, new RectangleF(i + m_xAvail / 2, j, m_TickMarkXW, m_yLabelH));
+                m_chartGP.DrawString(Math.Round(temp[count / 2], 2).ToString(), m_axisFont, m_chartBrush, new RectangleF(i + m_xAvail / 2, j, m_TickMarkXW, m_yLabelH));
                 m_chartGP.DrawLine(m_axisPen, i + m_xAvail / 2 + m_TickMarkXW / 2, m_startY, i + m_xAvail / 2 + m_TickMarkXW / 2, m_startY + 3);
             }
         }
@@ -574,42 +574,42 @@ namespace MileRex.Component
             }
             // The point count is limited to the shortest of chartP, resCoorX (when given) and
             // dataNum, so no index runs past any of them.
-            int num = chartP.Length;
+            int pointCount = chartP.Length;
             if (resCoorX != null)
-                num = Math.Min(chartP.Length, resCoorX.Length);
-            num = Math.Min(num, dataNum);
-            int[] chartX = new int[num];
-            int[] chartY = new int[num];
+                pointCount = Math.Min(chartP.Length, resCoorX.Length);
+            pointCount = Math.Min(pointCount, dataNum);
+            int[] chartX = new int[pointCount];
+            int[] chartY = new int[pointCount];
             if (chartX == null || chartY == null)
                 return;
             switch (leftRightFlag)
             {
                 case 0:
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < pointCount; i++)
                     {
                         if (m_TickWidthX > 0 && m_TickNumX > 0)
                         {
-                            chartX[i] = m_startX + i * m_TickNumX * m_TickWidthX / num;
+                            chartX[i] = m_startX + i * m_TickNumX * m_TickWidthX / pointCount;
                         }
                         else
                         {
-                            chartX[i] = m_startX + i * m_xAvail / num;
+                            chartX[i] = m_startX + i * m_xAvail / pointCount;
                         }
                         chartY[i] = m_startY - (int)(m_TickNumY * m_majorTickStepY * (chartP[i] - m_minY) / (m_maxY - m_minY));
                     }
                     break;
                 case 1:
-                    for (int i = num - count; i < num; i++)
+                    for (int i = pointCount - count; i < pointCount; i++)
                     {
                         if (m_TickWidthX > 0 && m_TickNumX > 0)
                         {
                             // With flag 1, only the last count samples are placed, starting at the
                             // left edge. Earlier entries stay at 0 and are not drawn.
-                            chartX[i] = m_startX + (i - (num - count)) * m_TickNumX * m_TickWidthX / num;
+                            chartX[i] = m_startX + (i - (pointCount - count)) * m_TickNumX * m_TickWidthX / pointCount;
                         }
                         else
                         {
-                            chartX[i] = m_startX + (i - (num - count)) * m_xAvail / num;
+                            chartX[i] = m_startX + (i - (pointCount - count)) * m_xAvail / pointCount;
                         }
                         chartY[i] = m_startY - (int)(m_TickNumY * m_majorTickStepY * (chartP[i] - m_minY) / (m_maxY - m_minY));
                     }
@@ -623,7 +623,7 @@ namespace MileRex.Component
                 case 0:
                     if (resCoorX == null)
                     {
-                        for (int i = 0; i < num - 1; i++)
+                        for (int i = 0; i < pointCount - 1; i++)
                         {
                             m_chartGP.DrawLine(m_chartPen, chartX[i], chartY[i], chartX[i + 1], chartY[i + 1]);
                         }
@@ -632,7 +632,7 @@ namespace MileRex.Component
                     {
                         // When resCoorX is supplied, its x positions replace the computed ones,
                         // and only chartY is used from the calculation.
-                        for (int i = 0; i < num - 1; i++)
+                        for (int i = 0; i < pointCount - 1; i++)
                         {
                             m_chartGP.DrawLine(m_chartPen, resCoorX[i], chartY[i], resCoorX[i + 1], chartY[i + 1]);
                         }
@@ -640,7 +640,7 @@ namespace MileRex.Component
                     }
                     break;
                 case 1:
-                    for (int i = num - 1; i > num - count; i--)
+                    for (int i = pointCount - 1; i > pointCount - count; i--)
                     {
                         m_chartGP.DrawLine(m_chartPen, chartX[i], chartY[i], chartX[i - 1], chartY[i - 1]);
                     }
@@ -665,7 +665,7 @@ namespace MileRex.Component
             int[] chartY = new int[num];
             if (chartX == null || chartY == null)
                 return;
-            m_chartWidth = (int)(m_xAvail / num);					//rectangle width
+            m_chartWidth = m_xAvail / num;					//rectangle width
             // The colour strip is 256 px wide and centred, one pixel column per entry. For
             // example, m_xAvail 400 gives deltaX 72.
             int deltaX = (m_xAvail - 256) / 2;
@@ -788,7 +788,7 @@ namespace MileRex.Component
                 chartX[i] = m_startX + i * m_xAvail / num;
                 // Data values are used directly as pixel heights above the axis, and the colours
                 // repeat every colorNum entries.
-                chartY[i] = (int)(m_startY - System.Convert.ToInt32(data[i]));
+                chartY[i] = m_startY - System.Convert.ToInt32(data[i]);
             }
             for (int i = 0; i < num; i++)
             {
