@@ -2196,14 +2196,14 @@ namespace MileRex.Business
         {
             int[] lines = new int[1];
             int channelId = getChannelID();
-            int num = FrameWork.FrameWork.GetLayerRefTempDiffLines(channelId, LayerID, ref lines, 0);
-            if (num <= 0)
+            int lineCount = FrameWork.FrameWork.GetLayerRefTempDiffLines(channelId, LayerID, ref lines, 0);
+            if (lineCount <= 0)
             {
                 return;
             }
-            lines = new int[num];
-            FrameWork.FrameWork.GetLayerRefTempDiffLines(channelId, LayerID, ref lines, num);
-            for (int i = 0; i < num; i++)//update all refrence tempdiff
+            lines = new int[lineCount];
+            FrameWork.FrameWork.GetLayerRefTempDiffLines(channelId, LayerID, ref lines, lineCount);
+            for (int i = 0; i < lineCount; i++)//update all refrence tempdiff
             {
                 foreach (ChartInfo chartInfo in m_dataGraph.chartInfoDic.Values)
                 {
@@ -2311,8 +2311,8 @@ namespace MileRex.Business
             }
             else
             {
-                int flag = flagDelete ? -1 : 1;
-                dg.countChart[(int)graphic] += (short)flag;
+                int delta = flagDelete ? -1 : 1;
+                dg.countChart[(int)graphic] += (short)delta;
             }
         }
 
@@ -2588,7 +2588,7 @@ namespace MileRex.Business
             m_nLayerID++;
             if (false == flag_addID)
                 return m_nLayerID;
-            int idp = (int)FrameWork.FrameWork.FindLayer(UC_IR_subwin.dcl.channel_Id, m_nLayerID);
+            int idp = FrameWork.FrameWork.FindLayer(UC_IR_subwin.dcl.channel_Id, m_nLayerID);
             if (idp != -1)
             {
                 getLayerID(true);
@@ -3150,8 +3150,7 @@ namespace MileRex.Business
 
         private bool showVizardTrend(ChartInfo chartInfo)
         {
-            bool flag = false;
-            if (fm.dfm.m_appMode != ApplicationMode.Vidzard) return flag;
+            if (fm.dfm.m_appMode != ApplicationMode.Vidzard) return false;
             
             return true;
         }
