@@ -217,13 +217,13 @@ public partial class AnalysisFunction
         for (int i = 0; i < fAnalysis.dcl.recordTimeDT.Rows.Count; i++)
         {
             string value = fAnalysis.dcl.recordTimeDT.Rows[i]["Time"].ToString();
-            int num = Convert.ToInt32(fAnalysis.dcl.recordTimeDT.Rows[i]["Cycle"].ToString());
+            int cycle = Convert.ToInt32(fAnalysis.dcl.recordTimeDT.Rows[i]["Cycle"].ToString());
             DateTime dateTime = Convert.ToDateTime(value);
             int timeSpan = getTimeSpan(curDateTime, dateTime);
             if (timeSpan > 1)
             {
                 fAnalysis.dcl.nextRecordTime = dateTime;
-                fAnalysis.dcl.nextRecordCycle = num;
+                fAnalysis.dcl.nextRecordCycle = cycle;
                 break;
             }
         }
@@ -456,14 +456,12 @@ public partial class AnalysisFunction
     /// </summary>
     public float conversionRelHumidity(float relhumidity, bool IsDLL)
     {
-        bool flag = IsDLL;
-        bool flag2 = true;
         float result = 0f;
-        if (!flag)
+        if (!IsDLL)
         {
             result = relhumidity * 100f;
         }
-        else if (flag == flag2)
+        else if (IsDLL)
         {
             result = relhumidity / 100f;
         }
@@ -518,18 +516,18 @@ public partial class AnalysisFunction
     {
         int numberOfLens = LanlaBex.GetNumberOfLens(fAnalysis.formIndex);
         // Only lens 0 is applied, because the loop breaks after the first pass. Menu item i shows
-        // its range as "low - high", taken from array2 and array, for three ranges.
-        for (int num = 0; num < numberOfLens; num++)
+        // its range as "low - high", taken from minTemps and maxTemps, for three ranges.
+        for (int lensIndex = 0; lensIndex < numberOfLens; lensIndex++)
         {
-            int[] array = new int[3];
-            int[] array2 = new int[3];
-            LanlaBex.GetRangeOfLens(fAnalysis.formIndex, num, array, array2);
+            int[] maxTemps = new int[3];
+            int[] minTemps = new int[3];
+            LanlaBex.GetRangeOfLens(fAnalysis.formIndex, lensIndex, maxTemps, minTemps);
             for (int i = 0; i < 3; i++)
             {
-                string text = array2[i] + " - " + array[i];
-                fm.menuItem_measure_range.MenuItems[i].Text = text;
+                string rangeText = minTemps[i] + " - " + maxTemps[i];
+                fm.menuItem_measure_range.MenuItems[i].Text = rangeText;
             }
-            if (num == 0)
+            if (lensIndex == 0)
             {
                 break;
             }
@@ -557,32 +555,32 @@ public partial class AnalysisFunction
                 openFileDialog.Filter = "Sat(*.sat)|*.sat";
                 break;
         }
-        string text = "";
+        string filePath = "";
         if (openFileDialog.ShowDialog() != DialogResult.OK)
         {
             return;
         }
-        text = openFileDialog.FileName;
+        filePath = openFileDialog.FileName;
         // Picking the file already shown returns at once. chekFileInvalid returns false for
         // sequence files and for .jpg/.bmp, which it opens itself, so those never reach the swap
         // below.
-        if (fAnalysis.dcl.fileFullName == text || !chekFileInvalid(text, 1))
+        if (fAnalysis.dcl.fileFullName == filePath || !chekFileInvalid(filePath, 1))
         {
             return;
         }
-        uint intp = 0u;
-        int intp2 = 0;
-        int intp3 = 0;
-        int intp4 = 0;
-        LanlaBex.IRType(text, ref intp2, ref intp3, ref intp, ref intp4);
+        uint typeNo = 0u;
+        int width = 0;
+        int height = 0;
+        int machineCode = 0;
+        LanlaBex.IRType(filePath, ref width, ref height, ref typeNo, ref machineCode);
         // Both dimensions must differ before the file is rejected; a file that matches the current
         // window in only width or only height passes this check and is loaded.
-        if (fAnalysis.dcl.imageWidth != intp2 && fAnalysis.dcl.imageHeight != intp3)
+        if (fAnalysis.dcl.imageWidth != width && fAnalysis.dcl.imageHeight != height)
         {
             MessageBox.Show(ds.MessageLanguage("changeIRFile", dfm.systemLanguage), ds.MessageLanguage(info, dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        int irCycleByFilePath = LanlaBex.GetIrCycleByFilePath(text);
+        int irCycleByFilePath = LanlaBex.GetIrCycleByFilePath(filePath);
         // A single-frame window (m_adCount below 2) only accepts files whose cycle count is at
         // most 2; a recorded window only accepts files with a cycle count of 2 or more. A count of
         // exactly 2 passes both branches.
@@ -600,12 +598,12 @@ public partial class AnalysisFunction
             return;
         }
         uint formIndex = fAnalysis.formIndex;
-        fAnalysis.dcl.fileName = "IR" + formIndex + "--" + Path.GetFileName(text);
-        fAnalysis.dcl.fileFullName = text;
-        fm.proFunction.setFormAnalysisTitle(fAnalysis, text);
+        fAnalysis.dcl.fileName = "IR" + formIndex + "--" + Path.GetFileName(filePath);
+        fAnalysis.dcl.fileFullName = filePath;
+        fm.proFunction.setFormAnalysisTitle(fAnalysis, filePath);
         // The channel is switched to the new file before its parameters, frame count and palette
         // are read back, because each of the following calls reads from the newly loaded file.
-        LanlaBex.IrChannSwitchSATFile(fAnalysis.formIndex, text, fAnalysis.panel_subwin.Handle);
+        LanlaBex.IrChannSwitchSATFile(fAnalysis.formIndex, filePath, fAnalysis.panel_subwin.Handle);
         LanlaBex.GetFrameFiveTempPara(fAnalysis.formIndex, ref fAnalysis.dcl.distance, ref fAnalysis.dcl.emissivity, ref fAnalysis.dcl.humidity, ref fAnalysis.dcl.evn_temp, ref fAnalysis.dcl.temp_adjust);
         fAnalysis.dwg.getPoints(fAnalysis.dg, false, false, "-1");
         // The cycle count is read again after the switch; the track bar maximum is only raised for
@@ -696,7 +694,7 @@ public partial class AnalysisFunction
 
     public void saveIrw()
     {
-        string text = "";
+        string irwPath = "";
         if (!fm.tSBtn_S_operater_merge.Enabled)
         {
             DialogResult dialogResult = MessageBox.Show(fm.ds.MessageLanguage("irwSaveWarring", fm.dfm.systemLanguage), fm.ds.MessageLanguage("info", fm.dfm.systemLanguage), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
@@ -715,31 +713,31 @@ public partial class AnalysisFunction
         {
             return;
         }
-        text = saveFileDialog.FileName;
+        irwPath = saveFileDialog.FileName;
         // An existing file is deleted before the temp and target file maps are built and the
         // workspace is written.
-        if (File.Exists(text))
+        if (File.Exists(irwPath))
         {
-            File.Delete(text);
+            File.Delete(irwPath);
         }
         if (fm.irw == null)
         {
             fm.irw = new IRWOperation(fm);
         }
-        fm.dfm.relatingTempFileDic = fm.irw.xmlOpera.getRelatingFileDic(fm.dfm.systemTempDir, text, true, 1);
-        fm.dfm.relatingFileDic = fm.irw.xmlOpera.getRelatingFileDic(Path.GetDirectoryName(text), text, false, 1);
-        fm.irw.open(text);
+        fm.dfm.relatingTempFileDic = fm.irw.xmlOpera.getRelatingFileDic(fm.dfm.systemTempDir, irwPath, true, 1);
+        fm.dfm.relatingFileDic = fm.irw.xmlOpera.getRelatingFileDic(Path.GetDirectoryName(irwPath), irwPath, false, 1);
+        fm.irw.open(irwPath);
         fm.irw.saveIRWInfor();
         fm.irw.save();
-        string text2 = fm.irw.xmlOpera.moveRelatingFile(text, fm.dfm.relatingTempFileDic, 1);
+        string savedPath = fm.irw.xmlOpera.moveRelatingFile(irwPath, fm.dfm.relatingTempFileDic, 1);
         // A null result from moving the related files means the save failed; the partly written
         // .irw is deleted and an error is shown.
-        if (text2 == null)
+        if (savedPath == null)
         {
-            File.Delete(text);
+            File.Delete(irwPath);
             ConfigOperation configOp = getConfigOp();
-            string text3 = configOp.configValueGet("CultrueInfo");
-            MessageBox.Show(fm.ds.MessageLanguage("IRTSaveError", text3), fm.ds.MessageLanguage("err", text3), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            string language = configOp.configValueGet("CultrueInfo");
+            MessageBox.Show(fm.ds.MessageLanguage("IRTSaveError", language), fm.ds.MessageLanguage("err", language), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 
@@ -869,13 +867,12 @@ public partial class AnalysisFunction
         bool result = true;
         // A file that opens as CCD counts as handled and returns false. Images are opened at once
         // with mode 4 or 6, depending on fileType.
-        bool flag = openCCDFile(fileFullName, true);
-        if (flag)
+        if (openCCDFile(fileFullName, true))
         {
             return false;
         }
-        string text = Path.GetExtension(fileFullName).ToLower();
-        if (text == ".jpg" || text == ".bmp")
+        string extension = Path.GetExtension(fileFullName).ToLower();
+        if (extension == ".jpg" || extension == ".bmp")
         {
             switch (fileType)
             {
@@ -896,8 +893,7 @@ public partial class AnalysisFunction
     /// </summary>
     public void InitFormAnalysisSize(uint machineType, ref int imageWidth, ref int imageHeight)
     {
-        uint num = machineType;
-        switch (num)
+        switch (machineType)
         {
             case 0u:
             case 1u:
