@@ -400,9 +400,9 @@ public partial class AnalysisFunction
         string path = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\MediaPlayer.exe";
         if (!File.Exists(path))
         {
-            string key = "mediaPlayernotfound";
-            string key2 = "info";
-            MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            string notFoundKey = "mediaPlayernotfound";
+            string captionKey = "info";
+            MessageBox.Show(ds.MessageLanguage(notFoundKey, fm.dfm.systemLanguage), ds.MessageLanguage(captionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return -1;
         }
         try
@@ -413,9 +413,9 @@ public partial class AnalysisFunction
         }
         catch
         {
-            string key3 = "mediaPlayererr";
-            string key4 = "warning";
-            MessageBox.Show(ds.MessageLanguage(key3, fm.dfm.systemLanguage), ds.MessageLanguage(key4, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            string errorKey = "mediaPlayererr";
+            string errorCaptionKey = "warning";
+            MessageBox.Show(ds.MessageLanguage(errorKey, fm.dfm.systemLanguage), ds.MessageLanguage(errorCaptionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         return 0;
     }
@@ -425,9 +425,9 @@ public partial class AnalysisFunction
         string path = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\ChangeClientIP.exe";
         if (!File.Exists(path))
         {
-            string key = "clinetIPnotfound";
-            string key2 = "info";
-            MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            string notFoundKey = "clinetIPnotfound";
+            string captionKey = "info";
+            MessageBox.Show(ds.MessageLanguage(notFoundKey, fm.dfm.systemLanguage), ds.MessageLanguage(captionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return -1;
         }
         try
@@ -438,9 +438,9 @@ public partial class AnalysisFunction
         }
         catch
         {
-            string key3 = "clientIPerr";
-            string key4 = "warning";
-            MessageBox.Show(ds.MessageLanguage(key3, fm.dfm.systemLanguage), ds.MessageLanguage(key4, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            string errorKey = "clientIPerr";
+            string errorCaptionKey = "warning";
+            MessageBox.Show(ds.MessageLanguage(errorKey, fm.dfm.systemLanguage), ds.MessageLanguage(errorCaptionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         return 0;
     }
