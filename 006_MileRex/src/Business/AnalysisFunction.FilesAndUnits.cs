@@ -139,15 +139,15 @@ namespace MileRex.Business
         /// <returns>the existence of the file</returns>
         public bool fileExsit(string fileName)
         {
-            FileInfo file1 = new FileInfo(fileName);
+            FileInfo fileInfo = new FileInfo(fileName);
             bool isBool = true;
             // Despite its name, this deletes an existing file and returns false only when the
             // delete fails, so true means the path is free to write.
-            if (file1.Exists)
+            if (fileInfo.Exists)
             {
                 try
                 {
-                    file1.Delete();
+                    fileInfo.Delete();
                 }
                 catch
                 {
@@ -568,10 +568,10 @@ namespace MileRex.Business
             }
             string dirPath = Path.GetDirectoryName(filePath);
             string fileName = Path.GetFileNameWithoutExtension(filePath);
-            string relPath1 = dirPath + "\\" + fileName;
+            string basePath = dirPath + "\\" + fileName;
             // The related file must share the IR file's folder and base name, with a .CCD
             // extension.
-            string relPath = relPath1 + ".CCD"; ;
+            string relPath = basePath + ".CCD"; ;
             string picFullNamePath = "";
             short fileType = 0;
 
@@ -597,8 +597,7 @@ namespace MileRex.Business
         /// <returns></returns>
         public float convertTempData(float tempData, int precision)
         {
-            float convertFlaotData = (float)Math.Round(tempData, precision);
-            return convertFlaotData;
+            return (float)Math.Round(tempData, precision);
         }
 
         /// <summary>
@@ -901,10 +900,10 @@ namespace MileRex.Business
             int cycle_interval = 1;
             totalTime = getRecCycleTime(fAnalysis);
             //录制采集间隔
-            StringBuilder timeValue1 = getStr(totalTime);
+            StringBuilder cycleText = getStr(totalTime);
             //录制间隔
-            StringBuilder timeValue2 = getStr(fAnalysis.dcn.satinfo.record_interval);
-            StringBuilder timeValue3 = getStr(fAnalysis.dcn.satinfo.record_span);
+            StringBuilder intervalText = getStr(fAnalysis.dcn.satinfo.record_interval);
+            StringBuilder spanText = getStr(fAnalysis.dcn.satinfo.record_span);
             // With fewer than two frames the method returns before any control is filled, so the
             // description box keeps its old text.
             if (fAnalysis.ca.m_adCount < 2)
@@ -913,17 +912,17 @@ namespace MileRex.Business
             }
             // An empty text means the period was 0 seconds, so a one-second label is shown
             // instead.
-            if (timeValue1.ToString() == "")
+            if (cycleText.ToString() == "")
             {
-                timeValue1.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
+                cycleText.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
             }
-            if (timeValue2.ToString() == "")
+            if (intervalText.ToString() == "")
             {
-                timeValue2.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
+                intervalText.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
             }
-            if (timeValue3.ToString() == "")
+            if (spanText.ToString() == "")
             {
-                timeValue3.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
+                spanText.Append(ds.sysytemsurpluslang(onesecond, fm.dfm.systemLanguage));
             }
             int interval_cycle = fAnalysis.dcn.satinfo.record_cycle;
             int collect_interval = fAnalysis.dcn.satinfo.record_span;
