@@ -341,8 +341,8 @@ namespace MileRex.Business
             // getCurLineTempData cannot index.
             int count = fAnalysis.dg.chartInfoDic[chartSn].point.Length - 1;
 
-            float[] maxTemp1 = new float[count]; float[] minTemp1 = new float[count];
-            if (maxTemp1 == null || minTemp1 == null)
+            float[] segmentMaxTemps = new float[count]; float[] segmentMinTemps = new float[count];
+            if (segmentMaxTemps == null || segmentMinTemps == null)
             {
                 return null;
             }
@@ -352,11 +352,11 @@ namespace MileRex.Business
                 ChartAnalysis.GetAnalysisCurParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.m_pRegion, i);
                 LanlaBex.GetReport(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, ref fAnalysis.ca.minTemp, ref fAnalysis.ca.maxTemp,
                     ref fAnalysis.ca.aveTemp, fAnalysis.ca.m_pRegion, null, null, 0, null, fAnalysis.ca.max_PosXY, fAnalysis.ca.min_PosXY);
-                maxTemp1[i] = fAnalysis.ca.maxTemp;
-                minTemp1[i] = fAnalysis.ca.minTemp;
+                segmentMaxTemps[i] = fAnalysis.ca.maxTemp;
+                segmentMinTemps[i] = fAnalysis.ca.minTemp;
 
             }
-            tempData = getCurLineTempData(fAnalysis, maxTemp1, minTemp1);
+            tempData = getCurLineTempData(fAnalysis, segmentMaxTemps, segmentMinTemps);
             return tempData;
         }
         /// <summary>
@@ -465,7 +465,7 @@ namespace MileRex.Business
 
                 // The first view has a ninth column for the temperature adjustment; the others
                 // have eight.
-                string[] str1 = new string[] {fileName, 
+                string[] firstViewRow = new string[] {fileName, 
                                                   temp_max,
                                                   temp_min,
                                                   temp_ave,
@@ -475,7 +475,7 @@ namespace MileRex.Business
                                                   humi.ToString(fm.cultureInfo),
                                                   tempAdj
                                                  };
-                string[] str2 = new string[]{ fileName, 
+                string[] otherViewRow = new string[]{ fileName, 
                                                   temp_max,
                                                   temp_min,
                                                   temp_ave,
@@ -486,23 +486,23 @@ namespace MileRex.Business
                                                  };
 
                 // An empty eight-column row follows each image row in every view.
-                string[] str3 = new string[8];
+                string[] emptyRow = new string[8];
 
                 for (int i = 0; i < fm.analysisDataShow.listView.Length; i++)
                 {
                     ListViewItem li;
                     if (i == 0)
                     {
-                        li = new ListViewItem(str1);
+                        li = new ListViewItem(firstViewRow);
                     }
                     else
                     {
-                        li = new ListViewItem(str2);
+                        li = new ListViewItem(otherViewRow);
                     }
-                    ListViewItem li1 = new ListViewItem(str3);
+                    ListViewItem emptyItem = new ListViewItem(emptyRow);
 
                     listView[i].Items.Add(li);
-                    listView[i].Items.Add(li1);
+                    listView[i].Items.Add(emptyItem);
                     // While the current image is not shown as an IR image, only the newest row is
                     // highlighted; with more than one image, the first item of each view is reset
                     // to the plain colour.
