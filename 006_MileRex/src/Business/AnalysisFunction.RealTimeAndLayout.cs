@@ -1089,26 +1089,26 @@ namespace MileRex.Business
             {
                 if (fm.dfm.snapShowForm == true)
                 {
-                    SaveFileDialog saveFileDialog1;
+                    SaveFileDialog saveFileDialog;
                     int index;
                     int i;
                     int fileIndex;
-                    saveFileDialog1 = new SaveFileDialog();
+                    saveFileDialog = new SaveFileDialog();
                     switch (fm.dfm.systemAgent)
                     {
                         case AGENT.DalroTra:
-                            saveFileDialog1.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.mir|*.mir";
+                            saveFileDialog.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.mir|*.mir";
                             break;
                         case AGENT.UIR:	//uir
-                            saveFileDialog1.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.UIR|*.UIR";
+                            saveFileDialog.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.UIR|*.UIR";
                             break;
                         default:
-                            saveFileDialog1.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.sat|*.sat";
+                            saveFileDialog.Filter = "*.jpg|*.jpg|*.bmp|*.bmp|*.sat|*.sat";
                             break;					
                     }                   
-                    saveFileDialog1.AddExtension = true;
-                    saveFileDialog1.DefaultExt = ".jpg";
-                    saveFileDialog1.InitialDirectory = fm.dfm.snapFolder;
+                    saveFileDialog.AddExtension = true;
+                    saveFileDialog.DefaultExt = ".jpg";
+                    saveFileDialog.InitialDirectory = fm.dfm.snapFolder;
                     // FilterIndex is 1-based, so .jpg selects the first filter, .bmp the second
                     // and any other extension the third, device-specific format.
                     switch (fm.dfm.snapSaveType.ToLower())
@@ -1123,18 +1123,18 @@ namespace MileRex.Business
                             index = 3;
                             break;
                     }
-                    saveFileDialog1.FilterIndex = index;
-                    saveFileDialog1.Title = fAnalysis.Text + ds.sysytemsurpluslang(saveas, fm.dfm.systemLanguage) + " ";
-                    saveFileDialog1.FileName = System.DateTime.Now.ToString("yyyyMMddHHmmss");//默认用时间来命名
-                    if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                    saveFileDialog.FilterIndex = index;
+                    saveFileDialog.Title = fAnalysis.Text + ds.sysytemsurpluslang(saveas, fm.dfm.systemLanguage) + " ";
+                    saveFileDialog.FileName = System.DateTime.Now.ToString("yyyyMMddHHmmss");//默认用时间来命名
+                    if (saveFileDialog.ShowDialog() != DialogResult.OK)
                     {
                         return;
                     }
-                    if (!fileExsit(saveFileDialog1.FileName))
+                    if (!fileExsit(saveFileDialog.FileName))
                     {
                         return;
                     }
-                    fileName = saveFileDialog1.FileName;
+                    fileName = saveFileDialog.FileName;
                     // The chosen folder and the lower-cased extension are kept as defaults for the
                     // next snapshot.
                     fm.dfm.snapFolder = System.IO.Path.GetDirectoryName(fileName);
@@ -1150,7 +1150,7 @@ namespace MileRex.Business
                     LanlaBex.Snap(fAnalysis.formIndex, true);
                     
                     //保存循环次数
-                    for (int i = 1; i <= (int)fm.dfm.snapCount; i++)
+                    for (int i = 1; i <= fm.dfm.snapCount; i++)
                     {
                         if (i > 1)
                         {
