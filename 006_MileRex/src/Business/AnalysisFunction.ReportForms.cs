@@ -747,8 +747,8 @@ namespace MileRex.Business
                 fAnalysis.panel_subwin.Tag = "form_fAnalysis";
                 fAnalysis.Left = (panelContainer.Width - fAnalysis.Width) / 2;
                 fAnalysis.Top = (panelContainer.Height  - fAnalysis.Height) / 2;
-                DragControl dc2 = new DragControl(fAnalysis.panel_subwin);
-                dc2._fm = fm;
+                DragControl subWinDrag = new DragControl(fAnalysis.panel_subwin);
+                subWinDrag._fm = fm;
                 // 增加UndoRedo管理
                 initUndoRedoManager("Add fAnalysis", parPanel, panelContainer);
             }
@@ -819,9 +819,9 @@ namespace MileRex.Business
                 // moveInitFlag, except when a templet is opening, which always attaches it.
                 if (!fCCD.UC_subWin.moveInitFlag || fm.templetFun != null)  //在打开Templet文件的时候，开始初始化拖拽控件
                 {
-                    DragControl dc2 = new DragControl(fCCD.UC_subWin.panel_subwin);
-                    dc2._fm = fm;
-                    dc2._formPanel = fCCD.UC_subWin.panel_subwin;
+                    DragControl subWinDrag = new DragControl(fCCD.UC_subWin.panel_subwin);
+                    subWinDrag._fm = fm;
+                    subWinDrag._formPanel = fCCD.UC_subWin.panel_subwin;
                     fCCD.UC_subWin.moveInitFlag = true;
                 }
                 // 处理第一次打开融合图像报告的情况
@@ -914,8 +914,8 @@ namespace MileRex.Business
                 // 初始化panelContainer容器
                 fWholeTrend.panel_wholeFramInfo.Tag = "trend";
                 fWholeTrend.panel_partFrameInfo.Tag = "trend";
-                DragControl dc1 = new DragControl(fWholeTrend.panel_wholeFramInfo);
-                DragControl dc2 = new DragControl(fWholeTrend.panel_partFrameInfo);
+                DragControl wholeFrameDrag = new DragControl(fWholeTrend.panel_wholeFramInfo);
+                DragControl partFrameDrag = new DragControl(fWholeTrend.panel_partFrameInfo);
                 // 增加UndoRedo管理
                 initUndoRedoManager("Add fWTrend", parPanel, panelContainer);
             }
