@@ -47,13 +47,13 @@ namespace MileRex.Report.Business
 			Com_ReportPanel com_ReportPanel = (fm.dfm.curObject.com_reportPanel = new Com_ReportPanel(UC_template));
 			com_ReportPanel.panelBackGround = panel;
 			DataTemplate dataTemplate = UC_template.dataTemplate;
-			int num = dataTemplate.manageObjList.list_ReportPanel.IndexOf(UC_template.dataTemplate.reportPanel);
+			int curIndex = dataTemplate.manageObjList.list_ReportPanel.IndexOf(UC_template.dataTemplate.reportPanel);
 			UC_template.dataTemplate.reportPanel = com_ReportPanel;
 			fm.redoUndoFun.changeUndoRedoManager(SystemMode.Report);
 			panelContainer.Controls.Add(com_ReportPanel);
 			panelContainer.Controls.Add(panel);
 			panel.BackColor = Color.Black;
-			int num2 = 0;
+			int newIndex = 0;
 			switch (position)
 			{
 			case P_Position.None:
@@ -62,61 +62,61 @@ namespace MileRex.Report.Business
 				updateLocation(com_ReportPanel);
 				com_ReportPanel.Visible = true;
 				activedCurMarkPanel(com_ReportPanel);
-				num2 = 0;
+				newIndex = 0;
 				break;
 			case P_Position.Before:
 				com_ReportPanel.Location = new Point(marginLeft, marginTop);
 				// With a current index of 0, or -1 when the current page is not in the list, the
 				// insert goes at that index; -1 would make Insert throw. Otherwise the new page
 				// goes one slot before the page just ahead of the current one.
-				if (num <= 0)
+				if (curIndex <= 0)
 				{
-					dataTemplate.manageObjList.list_ReportPanel.Insert(num, com_ReportPanel);
+					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
 				}
 				else
 				{
-					dataTemplate.manageObjList.list_ReportPanel.Insert(num - 1, com_ReportPanel);
+					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex - 1, com_ReportPanel);
 				}
-				num2 = num;
+				newIndex = curIndex;
 				break;
 			case P_Position.After:
 				com_ReportPanel.Location = new Point(marginLeft, marginTop);
-				dataTemplate.manageObjList.list_ReportPanel.Insert(num + 1, com_ReportPanel);
-				num2 = num + 1;
+				dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex + 1, com_ReportPanel);
+				newIndex = curIndex + 1;
 				break;
 			case P_Position.New:
 				com_ReportPanel.Location = new Point(marginLeft, marginTop);
 				dataTemplate.manageObjList.list_ReportPanel.Add(com_ReportPanel);
-				num2 = dataTemplate.manageObjList.list_ReportPanel.Count - 1;
+				newIndex = dataTemplate.manageObjList.list_ReportPanel.Count - 1;
 				break;
 			}
 			setContainerSize(com_ReportPanel);
 			setScrollSize(com_ReportPanel);
 			// Scroll offset of the new page: index times (page height + marginTop), or marginTop
 			// for the first page. Example: page height 1123, index 2 gives (1123 + 33) * 2 = 2312.
-			int num3 = ((num2 == 0) ? marginTop : ((com_ReportPanel.Height + marginTop) * num2));
+			int scrollValue = ((newIndex == 0) ? marginTop : ((com_ReportPanel.Height + marginTop) * newIndex));
 			// An offset outside the scroll bar's range would make setting Value throw, so the bar
 			// falls back to the top instead.
-			if (num3 >= UC_template.vScrollBar_Panel.Minimum && num3 <= UC_template.vScrollBar_Panel.Maximum)
+			if (scrollValue >= UC_template.vScrollBar_Panel.Minimum && scrollValue <= UC_template.vScrollBar_Panel.Maximum)
 			{
-				UC_template.vScrollBar_Panel.Value = num3;
+				UC_template.vScrollBar_Panel.Value = scrollValue;
 			}
 			else
 			{
 				UC_template.vScrollBar_Panel.Value = 0;
 			}
-			// The current page becomes whatever now sits at num2, which for Before may be a page
+			// The current page becomes whatever now sits at newIndex, which for Before may be a page
 			// other than the one just created.
-			UC_template.dataTemplate.reportPanel = UC_template.dataTemplate.manageObjList.list_ReportPanel[num2];
+			UC_template.dataTemplate.reportPanel = UC_template.dataTemplate.manageObjList.list_ReportPanel[newIndex];
 			UC_template.dataTemplate.reportPanel.activedObject();
 			doScroll(com_ReportPanel, UC_template.vScrollBar_Panel.Value);
 			// Every insert or append shifts later pages, so all footers are renumbered 1..Count
 			// with the new total.
-			int num4 = 1;
+			int pageNumber = 1;
 			foreach (Com_ReportPanel item in dataTemplate.manageObjList.list_ReportPanel)
 			{
-				item.setPageFooter(num4, dataTemplate.manageObjList.list_ReportPanel.Count);
-				num4++;
+				item.setPageFooter(pageNumber, dataTemplate.manageObjList.list_ReportPanel.Count);
+				pageNumber++;
 			}
 			fm.UC_tab_right.UC_reportInfo_explorer.UC_reportData_Info.operateReport.addReportPage(com_ReportPanel);
 			return com_ReportPanel;
@@ -136,10 +136,10 @@ namespace MileRex.Report.Business
 			UC_template.panel_container.Height = com_reportPanel.Height * panelCycle + marginTop * (panelCycle + 1);
 			UC_template.panel_container.Width = com_reportPanel.Width + marginLeft * 2;
 			UC_template.panel_container.Top = UC_template.dataTemplate.marginTop;
-			int num = UC_template.Width - UC_template.panel_container.Width;
+			int spareWidth = UC_template.Width - UC_template.panel_container.Width;
 			// Centers the container horizontally; a container wider than the template gives a
 			// negative Left.
-			UC_template.panel_container.Left = Convert.ToInt32(num / 2);
+			UC_template.panel_container.Left = Convert.ToInt32(spareWidth / 2);
 		}
 
 		public void setInsertPanelPara(Com_ReportPanel com_reportPanel, int pageIndex)
@@ -154,16 +154,16 @@ namespace MileRex.Report.Business
 			int count = dataTemplate.manageObjList.list_ReportPanel.Count;
 			// Total scroll height is Count pages each with a marginTop gap, plus two extra
 			// margins. Example: 3 pages of 1123 give 3*1156 + 66 = 3534.
-			int num = count * (com_reportPanel.Height + marginTop) + marginTop + marginTop;
+			int totalHeight = count * (com_reportPanel.Height + marginTop) + marginTop + marginTop;
 			// Visible height left for pages after the menu, the shortcut strip and a fixed 23
 			// pixels.
-			int num2 = fm.ClientRectangle.Height - fm.mainMenu.Height - fm.tSpContainer_shortCut.Height - 23;
+			int visibleHeight = fm.ClientRectangle.Height - fm.mainMenu.Height - fm.tSpContainer_shortCut.Height - 23;
 			try
 			{
 				UC_template.vScrollBar_Panel.Minimum = 0;
 				// Maximum is total height minus visible height, and may be negative when every
 				// page fits on screen.
-				UC_template.vScrollBar_Panel.Maximum = num - num2;
+				UC_template.vScrollBar_Panel.Maximum = totalHeight - visibleHeight;
 				UC_template.vScrollBar_Panel.LargeChange = 120;
 				UC_template.vScrollBar_Panel.SmallChange = 110;
 				// A scroll bar can only reach Maximum - LargeChange + 1 by the user, so
@@ -302,55 +302,55 @@ namespace MileRex.Report.Business
 
 		public void removePanel(Com_ReportPanel com_reportPanel)
 		{
-			// flag records whether the removed page was the last one, and must be read before
+			// wasLast records whether the removed page was the last one, and must be read before
 			// Remove changes the indexes.
 			_ = com_reportPanel.Location;
-			bool flag = false;
-			int num = UC_template.dataTemplate.manageObjList.list_ReportPanel.IndexOf(com_reportPanel);
+			bool wasLast = false;
+			int removedIndex = UC_template.dataTemplate.manageObjList.list_ReportPanel.IndexOf(com_reportPanel);
 			if (UC_template.dataTemplate.manageObjList.list_ReportPanel.IndexOf(com_reportPanel) == UC_template.dataTemplate.manageObjList.list_ReportPanel.Count - 1)
 			{
-				flag = true;
+				wasLast = true;
 			}
 			UC_template.dataTemplate.manageObjList.list_ReportPanel.Remove(com_reportPanel);
 			// The scroll range is recomputed from the shorter list, so the Value checks below use
 			// the new Maximum.
 			setScrollSize(com_reportPanel);
-			int num2 = 0;
+			int pageNumber = 0;
 			foreach (Com_ReportPanel item in UC_template.dataTemplate.manageObjList.list_ReportPanel)
 			{
-				num2++;
-				item.setPageFooter(num2, UC_template.dataTemplate.manageObjList.list_ReportPanel.Count);
+				pageNumber++;
+				item.setPageFooter(pageNumber, UC_template.dataTemplate.manageObjList.list_ReportPanel.Count);
 			}
 			UC_template.panel_container.Controls.Remove(com_reportPanel);
 			UC_template.panel_container.Controls.Remove(com_reportPanel.panelBackGround);
-			int num3 = UC_template.vScrollBar_Panel.Value;
-			if (flag)
+			int scrollValue = UC_template.vScrollBar_Panel.Value;
+			if (wasLast)
 			{
 				// After removing the last page the view jumps to the end of the new range.
-				num3 = UC_template.vScrollBar_Panel.Maximum - UC_template.vScrollBar_Panel.LargeChange;
-				UC_template.vScrollBar_Panel.Value = num3;
+				scrollValue = UC_template.vScrollBar_Panel.Maximum - UC_template.vScrollBar_Panel.LargeChange;
+				UC_template.vScrollBar_Panel.Value = scrollValue;
 			}
-			else if (num3 > UC_template.vScrollBar_Panel.Maximum - UC_template.vScrollBar_Panel.LargeChange)
+			else if (scrollValue > UC_template.vScrollBar_Panel.Maximum - UC_template.vScrollBar_Panel.LargeChange)
 			{
 				// If the current offset lies past the new end, it moves back by one page step.
-				num3 -= com_reportPanel.Height + marginTop;
-				UC_template.vScrollBar_Panel.Value = num3;
+				scrollValue -= com_reportPanel.Height + marginTop;
+				UC_template.vScrollBar_Panel.Value = scrollValue;
 			}
-			doScroll(UC_template.dataTemplate.reportPanel, num3);
-			int num4;
+			doScroll(UC_template.dataTemplate.reportPanel, scrollValue);
+			int newIndex;
 			// The page before the removed one becomes current, or the first page if the removed
 			// one was first. Removing the only page leaves an empty list, and indexing it throws.
-			if (num <= 0)
+			if (removedIndex <= 0)
 			{
-				num4 = 0;
+				newIndex = 0;
 				UC_template.vScrollBar_Panel.Value = marginTop;
 			}
 			else
 			{
-				num4 = num - 1;
-				UC_template.vScrollBar_Panel.Value = (com_reportPanel.Height + marginTop) * num4;
+				newIndex = removedIndex - 1;
+				UC_template.vScrollBar_Panel.Value = (com_reportPanel.Height + marginTop) * newIndex;
 			}
-			UC_template.dataTemplate.reportPanel = UC_template.dataTemplate.manageObjList.list_ReportPanel[num4];
+			UC_template.dataTemplate.reportPanel = UC_template.dataTemplate.manageObjList.list_ReportPanel[newIndex];
 			UC_template.dataTemplate.reportPanel.activedObject();
 		}
 
@@ -421,33 +421,33 @@ namespace MileRex.Report.Business
 		{
 			try
 			{
-				int num = 0;
-				int num2 = 0;
-				// Number of page slots that fit in the container; num3 + 1 pages are laid out so a
+				int firstTop = 0;
+				int firstIndex = 0;
+				// Number of page slots that fit in the container; slotCount + 1 pages are laid out so a
 				// partly visible page is covered.
-				int num3 = UC_template.panel_container.Height / (com_reportPanel.Height + marginTop);
+				int slotCount = UC_template.panel_container.Height / (com_reportPanel.Height + marginTop);
 				// Index of the first visible page, from curLocation rather than the position
 				// argument. Example: curLocation 1300, height 1123 gives (1300-66)/1156 = 1.
-				num2 = (curLocation - 2 * marginTop) / (com_reportPanel.Height + marginTop);
-				if (num2 == -1)
+				firstIndex = (curLocation - 2 * marginTop) / (com_reportPanel.Height + marginTop);
+				if (firstIndex == -1)
 				{
-					num2 = 0;
+					firstIndex = 0;
 				}
 				// Within the first two margins the container slides down from 33; beyond that it
 				// stays at -32 and the pages move inside it.
 				if (curLocation < marginTop * 2)
 				{
 					UC_template.panel_container.Top = 33 - curLocation;
-					num = 33;
+					firstTop = 33;
 				}
 				else
 				{
 					UC_template.panel_container.Top = -32;
-					num = 99 - curLocation + num2 * (com_reportPanel.Height + marginTop);
+					firstTop = 99 - curLocation + firstIndex * (com_reportPanel.Height + marginTop);
 				}
 				// Pages before and after the visible window are hidden, so only a few page
 				// controls are shown at once.
-				for (int i = 0; i < num2; i++)
+				for (int i = 0; i < firstIndex; i++)
 				{
 					if (i >= UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
 					{
@@ -456,7 +456,7 @@ namespace MileRex.Report.Business
 					UC_template.dataTemplate.manageObjList.list_ReportPanel[i].Visible = false;
 					updateLocation(UC_template.dataTemplate.manageObjList.list_ReportPanel[i]);
 				}
-				for (int j = num2 + num3 + 1; j < UC_template.dataTemplate.manageObjList.list_ReportPanel.Count; j++)
+				for (int j = firstIndex + slotCount + 1; j < UC_template.dataTemplate.manageObjList.list_ReportPanel.Count; j++)
 				{
 					if (j >= UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
 					{
@@ -465,14 +465,14 @@ namespace MileRex.Report.Business
 					UC_template.dataTemplate.manageObjList.list_ReportPanel[j].Visible = false;
 					updateLocation(UC_template.dataTemplate.manageObjList.list_ReportPanel[j]);
 				}
-				for (int k = num2; k < num2 + num3 + 1; k++)
+				for (int k = firstIndex; k < firstIndex + slotCount + 1; k++)
 				{
 					if (k >= UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
 					{
 						break;
 					}
 					UC_template.dataTemplate.manageObjList.list_ReportPanel[k].Visible = true;
-					UC_template.dataTemplate.manageObjList.list_ReportPanel[k].Top = num + (k - num2) * (com_reportPanel.Height + marginTop);
+					UC_template.dataTemplate.manageObjList.list_ReportPanel[k].Top = firstTop + (k - firstIndex) * (com_reportPanel.Height + marginTop);
 					updateLocation(UC_template.dataTemplate.manageObjList.list_ReportPanel[k]);
 				}
 			}
