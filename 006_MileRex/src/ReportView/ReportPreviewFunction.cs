@@ -95,44 +95,43 @@ namespace MileRex.ReportView
 
 		public float[] getChartData(FormAnalysis fAnalysis, ChartInfo chartInfo)
 		{
-			float[] array = new float[3];
+			float[] temps = new float[3];
 			// Curves (chart id 6) get their readings from the curve interface. Every other shape
 			// first loads its analysis parameters from chartByteDic, which must hold chartInfo.sn.
 			if ((int)chartInfo.chart_id == 6)
 			{
-				array = getCurLineChartTemp(fAnalysis, chartInfo);
-				return array;
+				return getCurLineChartTemp(fAnalysis, chartInfo);
 			}
 			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.chartByteDic[chartInfo.sn]);
 			// Results land in the shared fAnalysis.ca fields, so the max/min position rows read
 			// afterwards reflect the most recently evaluated shape.
 			LanlaBex.GetReport(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, ref fAnalysis.ca.minTemp, ref fAnalysis.ca.maxTemp, ref fAnalysis.ca.aveTemp, fAnalysis.ca.chartByteDic[chartInfo.sn], null, null, 0, null, fAnalysis.ca.max_PosXY, fAnalysis.ca.min_PosXY);
-			array[0] = fAnalysis.ca.maxTemp;
-			array[1] = fAnalysis.ca.minTemp;
-			array[2] = fAnalysis.ca.aveTemp;
-			return array;
+			temps[0] = fAnalysis.ca.maxTemp;
+			temps[1] = fAnalysis.ca.minTemp;
+			temps[2] = fAnalysis.ca.aveTemp;
+			return temps;
 		}
 
 		public float[] getCurLineChartTemp(FormAnalysis fAnalysis, ChartInfo chartInfo)
 		{
-			float[] array = new float[3];
+			float[] temps = new float[3];
 			LanlaBex.GetCurveTempCoor(fAnalysis.formIndex, chartInfo.sn, ref fAnalysis.ca.maxTemp, fAnalysis.ca.max_PosXY, ref fAnalysis.ca.minTemp, fAnalysis.ca.min_PosXY);
 			LanlaBex.IrGetGraphTemp(fAnalysis.formIndex, chartInfo.sn, ref fAnalysis.ca.minTemp, ref fAnalysis.ca.maxTemp, ref fAnalysis.ca.aveTemp);
-			array[0] = fAnalysis.ca.maxTemp;
-			array[1] = fAnalysis.ca.minTemp;
-			array[2] = fAnalysis.ca.aveTemp;
-			return array;
+			temps[0] = fAnalysis.ca.maxTemp;
+			temps[1] = fAnalysis.ca.minTemp;
+			temps[2] = fAnalysis.ca.aveTemp;
+			return temps;
 		}
 
 		public short[] getCycleInfo(ChartInfo chartInfo)
 		{
-			short[] array = new short[3];
+			short[] circle = new short[3];
 			// Points 0 and 1 are taken as opposite corners of the circle's bounding box. Example:
 			// (10,20) and (30,40) give center (20,30) and radius 10. The radius comes from X only.
-			array[0] = (short)((chartInfo.point[1].X + chartInfo.point[0].X) / 2);
-			array[1] = (short)((chartInfo.point[1].Y + chartInfo.point[0].Y) / 2);
-			array[2] = (short)(Math.Abs(chartInfo.point[1].X - chartInfo.point[0].X) / 2);
-			return array;
+			circle[0] = (short)((chartInfo.point[1].X + chartInfo.point[0].X) / 2);
+			circle[1] = (short)((chartInfo.point[1].Y + chartInfo.point[0].Y) / 2);
+			circle[2] = (short)(Math.Abs(chartInfo.point[1].X - chartInfo.point[0].X) / 2);
+			return circle;
 		}
 
 		public object getIRImageData(object tag, FormAnalysis fAnalysiss)
@@ -141,33 +140,33 @@ namespace MileRex.ReportView
 			// rather than being left blank.
 			object result = new object();
 			FormAnalysis formAnalysis = fAnalysiss;
-			int[] array = new int[2];
-			int[] array2 = new int[2];
+			int[] maxPos = new int[2];
+			int[] minPos = new int[2];
 			// The channel max and min calls write pixel coordinates into the two-element arrays,
 			// which the position tags then read.
-			float irChannelMaxTemp = LanlaBex.GetIrChannelMaxTemp(formAnalysis.formIndex, array);
-			float irChannelMinTemp = LanlaBex.GetIrChannelMinTemp(formAnalysis.formIndex, array2);
+			float irChannelMaxTemp = LanlaBex.GetIrChannelMaxTemp(formAnalysis.formIndex, maxPos);
+			float irChannelMinTemp = LanlaBex.GetIrChannelMinTemp(formAnalysis.formIndex, minPos);
 			float irChannelAveTemp = LanlaBex.GetIrChannelAveTemp(formAnalysis.formIndex);
-			string text = tag.ToString();
-			switch (text.Trim())
+			string tagText = tag.ToString();
+			switch (tagText.Trim())
 			{
 				case "maxTemp":
 					result = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, irChannelMaxTemp, false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
 					break;
 				case "maxTemp_PoinX":
-					result = array[0].ToString(fm.cultureInfo) + " pix";
+					result = maxPos[0].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "maxTemp_PoinY":
-					result = array[1].ToString(fm.cultureInfo) + " pix";
+					result = maxPos[1].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "minTemp":
 					result = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, irChannelMinTemp, false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
 					break;
 				case "minTemp_PoinX":
-					result = array2[0].ToString(fm.cultureInfo) + " pix";
+					result = minPos[0].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "minTemp_PoinY":
-					result = array2[1].ToString(fm.cultureInfo) + " pix";
+					result = minPos[1].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "averageTemp":
 					result = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, irChannelAveTemp, false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
@@ -253,18 +252,18 @@ namespace MileRex.ReportView
 			int row = -1;
 			int col = 11;
 			float temp = -9999f;
-			float[] array = new float[3];
+			float[] vernier = new float[3];
 			// A vernier exists only on lines (id 2) whose third point is set. The value 9999 in
 			// point[2].X marks it unset, and then all three values stay 0.
 			if ((int)chartInfo.chart_id == 2 && chartInfo.point[2].X != 9999)
 			{
 				ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.chartByteDic[chartInfo.sn]);
 				LanlaBex.GetVERNIERCoorTemp(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, chartInfo.point[2].X, chartInfo.point[2].Y, ref row, ref col, ref temp);
-				array[0] = row;
-				array[1] = col;
-				array[2] = temp;
+				vernier[0] = row;
+				vernier[1] = col;
+				vernier[2] = temp;
 			}
-			return array;
+			return vernier;
 		}
 
 		public string getChartOneData(FormAnalysis fAnalysis, ChartInfo chartInfo, object Tag)
@@ -273,19 +272,19 @@ namespace MileRex.ReportView
 			// Readings are computed for every tag requested, so filling one shape with N rows
 			// queries the interface N times.
 			float[] chartData = getChartData(fAnalysis, chartInfo);
-			short[] array = new short[3];
-			float[] array2 = new float[3];
+			short[] circle = new short[3];
+			float[] vernier = new float[3];
 			switch ((int)chartInfo.chart_id)
 			{
 				case 3:
-				array = getCycleInfo(chartInfo);
+				circle = getCycleInfo(chartInfo);
 				break;
 				case 2:
-				array2 = getVernierInfo(fAnalysis, chartInfo);
+				vernier = getVernierInfo(fAnalysis, chartInfo);
 				break;
 			}
-			string text2 = Tag.ToString();
-			switch (text2)
+			string tagText = Tag.ToString();
+			switch (tagText)
 			{
 				case "maxTemp":
 					text = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, chartData[0], false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
@@ -297,13 +296,13 @@ namespace MileRex.ReportView
 					text = fAnalysis.ca.max_PosXY[1].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "center_PoinX":
-					text = array[0].ToString(fm.cultureInfo) + " pix";
+					text = circle[0].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "center_PoinY":
-					text = array[1].ToString(fm.cultureInfo) + " pix";
+					text = circle[1].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "radii":
-					text = array[2].ToString(fm.cultureInfo);
+					text = circle[2].ToString(fm.cultureInfo);
 					break;
 				case "areas":
 					text = chartInfo.selectAreas.ToString(fm.cultureInfo);
@@ -312,13 +311,13 @@ namespace MileRex.ReportView
 					text = chartInfo.selectAreas.ToString(fm.cultureInfo);
 					break;
 				case "verlier_Temp":
-					text = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, array2[2], false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
+					text = fm.proFunction.getTempDataStr(fm.dfm.tempFormat, vernier[2], false, 2) + fm.aFunction.showUnit(fm.dfm.tempFormat);
 					break;
 				case "verlier_PoinX":
-					text = array2[0].ToString(fm.cultureInfo) + " pix";
+					text = vernier[0].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "verlier_PoinY":
-					text = array2[1].ToString(fm.cultureInfo) + " pix";
+					text = vernier[1].ToString(fm.cultureInfo) + " pix";
 					break;
 				case "XPos1":
 					text = getPos(chartInfo, 0);
@@ -480,41 +479,39 @@ namespace MileRex.ReportView
 						}
 						break;
 				}
-				RECT lParam = default(RECT);
+				RECT rcTwips = default(RECT);
 				// EM_FORMATRANGE measures in twips: 1440 per inch over about 100 pixels per inch
 				// gives 14.4, so a 50-pixel left edge becomes 720 twips.
-				lParam.Left = (int)(layout.Left * 14.4);
-				lParam.Top = (int)(layout.Top * 14.4);
-				lParam.Right = (int)(layout.Right * 14.4);
-				lParam.Bottom = (int)(layout.Bottom * 14.4);
-				RECT rECT = new RECT();
-				rECT.Left = (int)(layout.Left * 14.4);
-				rECT.Top = (int)(layout.Top * 14.4);
-				rECT.Right = (int)(layout.Right * 14.4);
-				rECT.Bottom = (int)(layout.Bottom * 14.4);
+				rcTwips.Left = (int)(layout.Left * 14.4);
+				rcTwips.Top = (int)(layout.Top * 14.4);
+				rcTwips.Right = (int)(layout.Right * 14.4);
+				rcTwips.Bottom = (int)(layout.Bottom * 14.4);
+				RECT rcPageTwips = new RECT();
+				rcPageTwips.Left = (int)(layout.Left * 14.4);
+				rcPageTwips.Top = (int)(layout.Top * 14.4);
+				rcPageTwips.Right = (int)(layout.Right * 14.4);
+				rcPageTwips.Bottom = (int)(layout.Bottom * 14.4);
 				// Target and output device share one handle, so line breaks are computed for the
 				// printer rather than the screen.
 				IntPtr hdc = e.Graphics.GetHdc();
-				FORMATRANGE fORMATRANGE = default(FORMATRANGE);
+				FORMATRANGE formatRange = default(FORMATRANGE);
 				// The range covers the whole text, from 0 to its length.
-				fORMATRANGE.chrg.cpMax = exRichTextBox.Text.Length;
-				fORMATRANGE.chrg.cpMin = 0;
-				fORMATRANGE.hdc = hdc;
-				fORMATRANGE.hdcTarget = hdc;
-				fORMATRANGE.rc = lParam;
-				fORMATRANGE.rcPage = rECT;
-				IntPtr intPtr2 = IntPtr.Zero;
-				intPtr2 = new IntPtr(1);
-				IntPtr intPtr3 = IntPtr.Zero;
-				intPtr3 = Marshal.AllocCoTaskMem(Marshal.SizeOf(fORMATRANGE));
-				Marshal.StructureToPtr(fORMATRANGE, intPtr3, fDeleteOld: false);
+				formatRange.chrg.cpMax = exRichTextBox.Text.Length;
+				formatRange.chrg.cpMin = 0;
+				formatRange.hdc = hdc;
+				formatRange.hdcTarget = hdc;
+				formatRange.rc = rcTwips;
+				formatRange.rcPage = rcPageTwips;
+				IntPtr wParam = new IntPtr(1);
+				IntPtr lParam = Marshal.AllocCoTaskMem(Marshal.SizeOf(formatRange));
+				Marshal.StructureToPtr(formatRange, lParam, fDeleteOld: false);
 				// A wParam of 1 asks the control to render, not only to measure. The returned
 				// index of the next unfitted character is ignored, so text that overflows the box
 				// is cut off.
-				SendMessage(exRichTextBox.Handle, EM_FORMATRANGE, intPtr2, intPtr3);
+				SendMessage(exRichTextBox.Handle, EM_FORMATRANGE, wParam, lParam);
 				// The block is freed right after SendMessage because the message is synchronous
 				// and the control keeps no pointer to it.
-				Marshal.FreeCoTaskMem(intPtr3);
+				Marshal.FreeCoTaskMem(lParam);
 				// The HDC must be released before the next loop pass or before any further drawing
 				// on e.Graphics, or later GDI+ calls on that Graphics fail while it is held.
 				e.Graphics.ReleaseHdc(hdc);
@@ -552,7 +549,7 @@ namespace MileRex.ReportView
 		public void getTempDistr_Curve(FormAnalysis fAnalysis, ChartInfo chartInfo, string chartSn, ref float[] temp, ref Point[] point)
 		{
 			int length = -1;
-			int num = 0;
+			int readCount = 0;
 			List<float> list = new List<float>();
 			if (!(chartInfo.chart_name == "Cur"))
 			{
@@ -561,37 +558,37 @@ namespace MileRex.ReportView
 
 			list.Clear();
 			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.chartByteDic[chartSn]);
-			int length2 = fAnalysis.ca.lineTemps.Length;
+			int bufferLength = fAnalysis.ca.lineTemps.Length;
 			// Each pair of consecutive vertices is one segment. A curve with fewer than two points
 			// adds nothing, and temp is left untouched.
 			for (int i = 0; i < chartInfo.point.GetLength(0) - 1; i++)
 			{
-				num = 0;
+				readCount = 0;
 				fAnalysis.chartPara.m_analyPara.x1 = (short)chartInfo.point[i].X;
 				fAnalysis.chartPara.m_analyPara.y1 = (short)chartInfo.point[i].Y;
 				fAnalysis.chartPara.m_analyPara.x2 = (short)chartInfo.point[i + 1].X;
 				fAnalysis.chartPara.m_analyPara.y2 = (short)chartInfo.point[i + 1].Y;
 				// A fresh buffer per segment keeps readings from an earlier segment out of the
-				// unused tail. Its width is the image width, while length2 was taken before the
+				// unused tail. Its width is the image width, while bufferLength was taken before the
 				// loop.
 				fAnalysis.ca.lineTemps = new float[fAnalysis.dcl.imageWidth];
-				num = LanlaBex.GetIrLineTemp(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.lineTemps, length2);
+				readCount = LanlaBex.GetIrLineTemp(fAnalysis.formIndex, ref fAnalysis.chartPara.m_analyPara, fAnalysis.ca.lineTemps, bufferLength);
 				// Segments that return no readings are skipped and contribute nothing to min, max
 				// or average.
-				if (num <= 0)
+				if (readCount <= 0)
 				{
 					continue;
 				}
 
 				list.AddRange(fAnalysis.ca.lineTemps);
-				// GetIrLineTemp fills a buffer of length2 slots with num valid readings, so
-				// length2 - num trailing slots are padding. One more slot, the last valid reading,
+				// GetIrLineTemp fills a buffer of bufferLength slots with readCount valid readings, so
+				// bufferLength - readCount trailing slots are padding. One more slot, the last valid reading,
 				// is dropped as well, so the joint point is not counted twice when the next
-				// segment starts there. Example: length2 = 640 and num = 100 after an empty list
+				// segment starts there. Example: bufferLength = 640 and readCount = 100 after an empty list
 				// leaves 99 values.
-				length = list.Count - (length2 - num);
+				length = list.Count - (bufferLength - readCount);
 				length--;
-				list.RemoveRange(length, length2 - num + 1);
+				list.RemoveRange(length, bufferLength - readCount + 1);
 			}
 			if (list.Count <= 0)
 			{
@@ -614,65 +611,65 @@ namespace MileRex.ReportView
 					temp[1] = list[i];
 				}
 			}
-			float num4 = 0f;
+			float sum = 0f;
 			for (int i = 0; i < list.Count; i++)
 			{
-				num4 += list[i];
+				sum += list[i];
 			}
-			temp[2] = num4 / (float)list.Count;
+			temp[2] = sum / (float)list.Count;
 		}
 
 		public void insertImageDataToTabel(ReportDataGridView dgv, FormAnalysis fAnalysis)
 		{
-			int num = 0;
-			int num2 = dgv.Rows.Count;
+			int rowIndex = 0;
+			int rowsLeft = dgv.Rows.Count;
 			// This loop keeps only the first row and turns it into the localized header, tagged
 			// "image". Every later row is removed from the bottom up, and the grid height shrinks
 			// by each removed row's height.
-			while (num2 > 0)
+			while (rowsLeft > 0)
 			{
 				if (dgv.Rows.Count == 1)
 				{
 					switch (fm.dfm.systemAgent)
 					{
 						case AGENT.FRA:
-							dgv[0, num].Value = fm.ds.MessageLanguage("Imageinfo", fm.dfm.systemLanguage);
-							dgv[1, num].Value = fm.ds.MessageLanguage("TableValue", fm.dfm.systemLanguage);
-							dgv.Rows[num].Tag = "image";
+							dgv[0, rowIndex].Value = fm.ds.MessageLanguage("Imageinfo", fm.dfm.systemLanguage);
+							dgv[1, rowIndex].Value = fm.ds.MessageLanguage("TableValue", fm.dfm.systemLanguage);
+							dgv.Rows[rowIndex].Tag = "image";
 							break;
 						default:
-							dgv[0, num].Value = fm.ds.MessageLanguage("Imageinfo", fm.dfm.systemLanguage);
-							dgv[1, num].Value = fm.ds.MessageLanguage("TableValue", fm.dfm.systemLanguage);
-							dgv.Rows[num].Tag = "image";
+							dgv[0, rowIndex].Value = fm.ds.MessageLanguage("Imageinfo", fm.dfm.systemLanguage);
+							dgv[1, rowIndex].Value = fm.ds.MessageLanguage("TableValue", fm.dfm.systemLanguage);
+							dgv.Rows[rowIndex].Tag = "image";
 							break;
 					}
-					num++;
+					rowIndex++;
 				}
 				else
 				{
-					DataGridViewRow dataGridViewRow = dgv.Rows[num2 - 1];
+					DataGridViewRow dataGridViewRow = dgv.Rows[rowsLeft - 1];
 					dataGridViewRow.Dispose();
 					dgv.Rows.Remove(dataGridViewRow);
 					dgv.Height -= dataGridViewRow.Height;
 				}
-				num2--;
+				rowsLeft--;
 			}
 			dgv.ReadOnly = true;
 			foreach (DictionaryEntry item in (IEnumerable)dgv.imageValue)
 			{
 				// Extra rows are appended on demand, tagged "-1", and grow the grid so it shows
 				// every row without scrolling.
-				if (num >= dgv.Rows.Count)
+				if (rowIndex >= dgv.Rows.Count)
 				{
-					DataGridViewRow dataGridViewRow2 = new DataGridViewRow();
-					dgv.Rows.Insert(dgv.Rows.Count, dataGridViewRow2);
-					dataGridViewRow2.Tag = "-1";
-					dgv.Height += dataGridViewRow2.Height;
+					DataGridViewRow newRow = new DataGridViewRow();
+					dgv.Rows.Insert(dgv.Rows.Count, newRow);
+					newRow.Tag = "-1";
+					dgv.Height += newRow.Height;
 				}
-				dgv[0, num].Value = item.Value;
-				dgv[1, num].Value = getIRImageData(item.Key, fAnalysis);
-				dgv[1, num].Tag = item.Key;
-				num++;
+				dgv[0, rowIndex].Value = item.Value;
+				dgv[1, rowIndex].Value = getIRImageData(item.Key, fAnalysis);
+				dgv[1, rowIndex].Tag = item.Key;
+				rowIndex++;
 			}
 		}
 
@@ -710,7 +707,7 @@ namespace MileRex.ReportView
 					return;
 			}
 			addTitle(dgv);
-			int num = 0;
+			int shownCount = 0;
 			foreach (string key in fAnalysis.dg.chartInfoDic.Keys)
 			{
 				ChartInfo chartInfo = fAnalysis.dg.chartInfoDic[key];
@@ -727,14 +724,14 @@ namespace MileRex.ReportView
 						// For these agents at most four shapes of the given type are listed. On
 						// the fifth a notice is shown and filling stops, so rows already added
 						// stay in place.
-						if (num == 4)
+						if (shownCount == 4)
 						{
 							MessageBox.Show(fm.ds.MessageLanguage("onlyShow", fm.dfm.systemLanguage));
 							return;
 						}
 						break;
 					case AGENT.UIR:
-						if (num == 4)
+						if (shownCount == 4)
 						{
 							MessageBox.Show(fm.ds.MessageLanguage("onlyShow", fm.dfm.systemLanguage));
 							return;
@@ -753,7 +750,7 @@ namespace MileRex.ReportView
 					dgv[1, dgv.Rows.Count - 1].Value = getChartOneData(fAnalysis, chartInfo, item.Key);
 					dgv[1, dgv.Rows.Count - 1].Tag = item.Key;
 				}
-				num++;
+				shownCount++;
 			}
 			dgv.ReadOnly = true;
 		}
