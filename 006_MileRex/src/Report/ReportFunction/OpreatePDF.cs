@@ -49,22 +49,22 @@ namespace MileRex.Report.ReportFunction
             // Focus is cleared first, which keeps selection or focus decoration off the controls
             // that get captured as images.
             this.fm.templatePrintPreview.setUnfocus(this.UC_template);
-            int num = 0;
-            int num2 = 0;
+            int panelCount = 0;
+            int contentCount = 0;
             foreach (Com_ReportPanel com_reportPanel in this.UC_template.dataTemplate.manageObjList.list_ReportPanel)
             {
-                num2 += this.convertToPDF(com_reportPanel);
-                num++;
+                contentCount += this.convertToPDF(com_reportPanel);
+                panelCount++;
                 // A new page is started after every panel except the last one, so the PDF has
                 // exactly one page per panel and no trailing blank page.
-                if (num != this.UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
+                if (panelCount != this.UC_template.dataTemplate.manageObjList.list_ReportPanel.Count)
                 {
                     this.addNewPage();
                 }
             }
             // The count of panels that produced content decides whether the document can be
             // closed.
-            disposeResource(num2 > 0);
+            disposeResource(contentCount > 0);
         }
 
         /// <summary>
@@ -74,23 +74,23 @@ namespace MileRex.Report.ReportFunction
         /// </summary>
         private int convertToPDF(Com_ReportPanel com_reportPanel)
         {
-            System.Collections.Generic.List<FormAnalysis> list = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fAnalysis : com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
-            System.Collections.Generic.List<FormVisualImage> list2 = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fVisualImage : com_reportPanel.dataTemplatePage.manageObjList.list_fVisualImage;
-            System.Collections.Generic.List<FormTrend> list3 = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fTrend : com_reportPanel.dataTemplatePage.manageObjList.list_fTrend;
-            System.Collections.Generic.List<Com_ReportDataGridView> list4 = (com_reportPanel == null) ? new System.Collections.Generic.List<Com_ReportDataGridView>() : com_reportPanel.dataTemplatePage.manageObjList.list_gridView;
-            System.Collections.Generic.List<UserC_Drag_Drop_Object> list5 = (com_reportPanel == null) ? new System.Collections.Generic.List<UserC_Drag_Drop_Object>() : com_reportPanel.dataTemplatePage.manageObjList.list_arrowLine;
-            System.Collections.Generic.List<ExRichTextBox> list6 = (com_reportPanel == null) ? new System.Collections.Generic.List<ExRichTextBox>() : com_reportPanel.dataTemplatePage.manageObjList.list_TextBox;
+            System.Collections.Generic.List<FormAnalysis> analyses = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fAnalysis : com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis;
+            System.Collections.Generic.List<FormVisualImage> visualImages = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fVisualImage : com_reportPanel.dataTemplatePage.manageObjList.list_fVisualImage;
+            System.Collections.Generic.List<FormTrend> trends = (com_reportPanel == null) ? this.fm.dfm.manageObjList.list_fTrend : com_reportPanel.dataTemplatePage.manageObjList.list_fTrend;
+            System.Collections.Generic.List<Com_ReportDataGridView> gridViews = (com_reportPanel == null) ? new System.Collections.Generic.List<Com_ReportDataGridView>() : com_reportPanel.dataTemplatePage.manageObjList.list_gridView;
+            System.Collections.Generic.List<UserC_Drag_Drop_Object> arrowLines = (com_reportPanel == null) ? new System.Collections.Generic.List<UserC_Drag_Drop_Object>() : com_reportPanel.dataTemplatePage.manageObjList.list_arrowLine;
+            System.Collections.Generic.List<ExRichTextBox> textBoxes = (com_reportPanel == null) ? new System.Collections.Generic.List<ExRichTextBox>() : com_reportPanel.dataTemplatePage.manageObjList.list_TextBox;
             Bitmap bmp = null;
             Point location = new Point();
-            int num = 0;
+            int contentPlaced = 0;
             // Text goes first, so the images drawn after it paint over any text that overlaps them
             // on the page.
-            foreach (ExRichTextBox textBox in list6)
+            foreach (ExRichTextBox textBox in textBoxes)
             {
                 this.insertText(textBox);
-                num = 1;
+                contentPlaced = 1;
             }
-            foreach (FormAnalysis analysis in list)
+            foreach (FormAnalysis analysis in analyses)
             {
                 ChannelMode channelMode = analysis.UC_C_subwin.UC_IR_subwin.dcl.channelMode;
                 // Only infrared windows in these two channel modes are exported. Windows in any
@@ -112,43 +112,43 @@ namespace MileRex.Report.ReportFunction
                         {
                             // With a panel, the window's parent location on the panel is used
                             // directly as the position in panel pixels.
-                            Point point = analysis.UC_C_subwin.controlParent.Location;
-                            location.X = point.X;
-                            point = analysis.UC_C_subwin.controlParent.Location;
-                            location.Y = point.Y;
+                            Point analysisParent = analysis.UC_C_subwin.controlParent.Location;
+                            location.X = analysisParent.X;
+                            analysisParent = analysis.UC_C_subwin.controlParent.Location;
+                            location.Y = analysisParent.Y;
                         }
-                        num = 1;
+                        contentPlaced = 1;
                         this.insertImage(bmp, location);
                     }
                 }
             }
-            foreach (FormVisualImage visualImage in list2)
+            foreach (FormVisualImage visualImage in visualImages)
             {
-                ChannelMode mode2 = visualImage.UC_C_subwin.UC_CCD_subwin.dvcl.channelMode;
-                if (mode2 == ChannelMode.S_CCD_From_IDE)
+                ChannelMode visualMode = visualImage.UC_C_subwin.UC_CCD_subwin.dvcl.channelMode;
+                if (visualMode == ChannelMode.S_CCD_From_IDE)
                 {
                     bmp = this.fm.proFunction.getVisualImageBitmap(visualImage.UC_C_subwin, "", true);
                     if (bmp != null)
                     {
                         if (com_reportPanel == null)
                         {
-                            System.Drawing.Size size2 = this.fm.aFunction.getFormBorderData(visualImage);
+                            System.Drawing.Size visualBorderData = this.fm.aFunction.getFormBorderData(visualImage);
                             location = visualImage.UC_C_subwin.PointToScreen(visualImage.UC_C_subwin.Location);
-                            location.Y -= size2.Height;
+                            location.Y -= visualBorderData.Height;
                         }
                         else
                         {
-                            Point point2 = visualImage.UC_C_subwin.controlParent.Location;
-                            location.X = point2.X;
-                            point2 = visualImage.UC_C_subwin.controlParent.Location;
-                            location.Y = point2.Y;
+                            Point visualParent = visualImage.UC_C_subwin.controlParent.Location;
+                            location.X = visualParent.X;
+                            visualParent = visualImage.UC_C_subwin.controlParent.Location;
+                            location.Y = visualParent.Y;
                         }
-                        num = 1;
+                        contentPlaced = 1;
                         this.insertImage(bmp, location);
                     }
                 }
             }
-            foreach (FormTrend trend in list3)
+            foreach (FormTrend trend in trends)
             {
                 int height = trend.UC_C_trend.Height;
                 if (trend.UC_C_trend.com_3DIrImage != null)
@@ -169,59 +169,59 @@ namespace MileRex.Report.ReportFunction
                 {
                     if (com_reportPanel == null)
                     {
-                        System.Drawing.Size size3 = this.fm.aFunction.getFormBorderData(trend);
+                        System.Drawing.Size trendBorderData = this.fm.aFunction.getFormBorderData(trend);
                         location = trend.UC_C_trend.PointToScreen(trend.UC_C_trend.Location);
-                        location.Y -= size3.Height;
+                        location.Y -= trendBorderData.Height;
                     }
                     else
                     {
-                        Point point3 = trend.UC_C_trend.controlParent.Location;
-                        location.X = point3.X;
-                        point3 = trend.UC_C_trend.controlParent.Location;
-                        location.Y = point3.Y;
+                        Point trendParent = trend.UC_C_trend.controlParent.Location;
+                        location.X = trendParent.X;
+                        trendParent = trend.UC_C_trend.controlParent.Location;
+                        location.Y = trendParent.Y;
                     }
-                    num = 1;
+                    contentPlaced = 1;
                     this.insertImage(bmp, location);
                 }
             }
-            foreach (Com_ReportDataGridView _view in list4)
+            foreach (Com_ReportDataGridView gridView in gridViews)
             {
-                this.insertTable(_view);
-                num = 1;
+                this.insertTable(gridView);
+                contentPlaced = 1;
             }
-            foreach (UserC_Drag_Drop_Object obj2 in list5)
+            foreach (UserC_Drag_Drop_Object arrow in arrowLines)
             {
                 // The arrow is captured only to confirm it renders. The PDF itself gets a vector
                 // line drawn between the converted start and end points.
-                FrameWork.CaptureWindow(obj2.Handle);
+                FrameWork.CaptureWindow(arrow.Handle);
                 bmp = FrameWork.getClipboardImage();
                 if (bmp != null)
                 {
-                    Point lineStartP = obj2.dataVercotrUC.dataArrowLine.lineStartP;
-                    Point lineEndP = obj2.dataVercotrUC.dataArrowLine.lineEndP;
-                    Point lineDirectP = obj2.dataVercotrUC.dataArrowLine.startPoint;
-                    location.X = obj2.Location.X;
-                    location.Y = obj2.Location.Y;
+                    Point lineStartP = arrow.dataVercotrUC.dataArrowLine.lineStartP;
+                    Point lineEndP = arrow.dataVercotrUC.dataArrowLine.lineEndP;
+                    Point lineDirectP = arrow.dataVercotrUC.dataArrowLine.startPoint;
+                    location.X = arrow.Location.X;
+                    location.Y = arrow.Location.Y;
                     this.convertLocation(location);
                     // The line ends are stored relative to the arrow control, so the control's
                     // location is added before converting to PDF space.
-                    Point point7 = this.convertLocation(new Point(location.X + lineStartP.X, location.Y + lineStartP.Y));
-                    Point point8 = this.convertLocation(new Point(location.X + lineEndP.X, location.Y + lineEndP.Y));
+                    Point startP = this.convertLocation(new Point(location.X + lineStartP.X, location.Y + lineStartP.Y));
+                    Point endP = this.convertLocation(new Point(location.X + lineEndP.X, location.Y + lineEndP.Y));
                     // The width and stroke color are set before Stroke, so they apply to this
                     // path.
                     this.writer.DirectContent.SetLineWidth(2.5f);
-                    float x = (float)point7.X;
-                    float y = (float)point7.Y;
+                    float x = (float)startP.X;
+                    float y = (float)startP.Y;
                     this.writer.DirectContent.MoveTo(x, y);
-                    float num10 = (float)point8.X;
-                    float num11 = (float)point8.Y;
-                    this.writer.DirectContent.LineTo(num10, num11);
+                    float endX = (float)endP.X;
+                    float endY = (float)endP.Y;
+                    this.writer.DirectContent.LineTo(endX, endY);
                     this.writer.DirectContent.SetColorStroke(BaseColor.Black);
                     this.writer.DirectContent.Stroke();
-                    num = 1;
+                    contentPlaced = 1;
                 }
             }
-            return num;
+            return contentPlaced;
         }
 
         /// <summary>
@@ -239,13 +239,13 @@ namespace MileRex.Report.ReportFunction
                 System.Drawing.Font selectionFont = null;
                 System.Drawing.Color colorLast = System.Drawing.Color.Empty;
                 string ttfPath = "";
-                string str4 = "";
+                string runText = "";
                 int startIndex = 0;
                 PdfContentByte directContent = this.writer.DirectContent;
                 iTextSharp.text.Phrase phrase = new iTextSharp.text.Phrase("");
                 int alignment = 0;
                 float originalFontSize = 1f;
-                float num8 = 1f;
+                float minFontSize = 1f;
                 // Each character is selected in turn to read its font, because a RichTextBox
                 // reports formatting only for the current selection. The selection is reset to 0,0
                 // at the end.
@@ -256,8 +256,8 @@ namespace MileRex.Report.ReportFunction
                     // The largest font size in the box becomes the line leading, so lines with
                     // mixed sizes do not overlap.
                     originalFontSize = (originalFontSize < selectionFont.Size) ? selectionFont.Size : originalFontSize;
-                    num8 = (num8 > selectionFont.Size) ? selectionFont.Size : num8;
-                    bool flag = this.checkFontState(fontLast, selectionFont);
+                    minFontSize = (minFontSize > selectionFont.Size) ? selectionFont.Size : minFontSize;
+                    bool sameFont = this.checkFontState(fontLast, selectionFont);
                     if (fontLast == null)
                     {
                         fontLast = selectionFont;
@@ -266,26 +266,26 @@ namespace MileRex.Report.ReportFunction
                     // A run is flushed when the font changes or on the last character. On the last
                     // character one extra character is taken, so the final character is included.
                     // Runs end before i, so the character that broke the run starts the next one.
-                    if (!flag || (i == (textBox.Text.Length - 1)))
+                    if (!sameFont || (i == (textBox.Text.Length - 1)))
                     {
-                        int num6 = (i == (textBox.Text.Length - 1)) ? 1 : 0;
-                        str4 = textBox.Text.Substring(startIndex, (i - startIndex) + num6);
+                        int lastCharExtra = (i == (textBox.Text.Length - 1)) ? 1 : 0;
+                        runText = textBox.Text.Substring(startIndex, (i - startIndex) + lastCharExtra);
                         // Tabs are turned into spaces before the text is written.
-                        str4 = str4.Replace('\t', ' ');
-                        bool flag2 = false;
+                        runText = runText.Replace('\t', ' ');
+                        bool useSimSun = false;
                         // A run is written only if its font family has a known font file. Runs in
                         // any other family are left out of the PDF.
                         if (this.fm.creatPDF.dic_fontNamePath.ContainsKey(fontLast.FontFamily.Name))
                         {
                             if ((fontLast.GdiCharSet == 0x86) || (fontLast.GdiCharSet == 0x88))
                             {
-                                flag2 = true;
+                                useSimSun = true;
                             }
                             ttfPath = this.fm.creatPDF.dic_fontNamePath[fontLast.FontFamily.Name];
                             BaseFont baseFont = null;
                             try
                             {
-                                baseFont = flag2 ? iTextSharp.text.pdf.BaseFont.CreateFont("C:/windows/fonts/simsun.ttc,1", "Identity-H", true) : iTextSharp.text.pdf.BaseFont.CreateFont(ttfPath, "Identity-H", true);
+                                baseFont = useSimSun ? iTextSharp.text.pdf.BaseFont.CreateFont("C:/windows/fonts/simsun.ttc,1", "Identity-H", true) : iTextSharp.text.pdf.BaseFont.CreateFont(ttfPath, "Identity-H", true);
                             }
                             catch
                             {
@@ -301,7 +301,7 @@ namespace MileRex.Report.ReportFunction
                                     return;
                                 }
                             }
-                            iTextSharp.text.Font font4 = new iTextSharp.text.Font(baseFont, fontLast.Size, (int)fontLast.Style, new iTextSharp.text.BaseColor(colorLast));
+                            iTextSharp.text.Font runFont = new iTextSharp.text.Font(baseFont, fontLast.Size, (int)fontLast.Style, new iTextSharp.text.BaseColor(colorLast));
                             // The alignment values follow iText's element alignment constants: 0
                             // is left, 1 is center and 2 is right. The alignment of the last
                             // selection applies to the whole column.
@@ -314,19 +314,19 @@ namespace MileRex.Report.ReportFunction
                             {
                                 alignment = 2;
                             }
-                            Chunk chunk = new Chunk(str4, font4);
+                            Chunk chunk = new Chunk(runText, runFont);
                             phrase.Add(chunk);
                         }
                         fontLast = selectionFont;
                         colorLast = textBox.SelectionColor;
-                        startIndex += str4.Length;
+                        startIndex += runText.Length;
                     }
                 }
-                ColumnText text = new ColumnText(directContent);
+                ColumnText column = new ColumnText(directContent);
                 iTextSharp.text.Rectangle textBoxRecInDocument = this.getTextBoxRecInDocument(textBox);
                 // The left edge is shifted by 3 pt so the text does not touch the border line.
-                text.SetSimpleColumn(phrase, textBoxRecInDocument.Left + 3f, textBoxRecInDocument.Top, textBoxRecInDocument.Right, textBoxRecInDocument.Bottom, originalFontSize, alignment);
-                text.Go();
+                column.SetSimpleColumn(phrase, textBoxRecInDocument.Left + 3f, textBoxRecInDocument.Top, textBoxRecInDocument.Right, textBoxRecInDocument.Bottom, originalFontSize, alignment);
+                column.Go();
                 // The border rectangle is drawn only when the box's border is not set as
                 // transparent. Width and height use the same 0.75 pixel-to-point scaling.
                 if (!textBox.dataTextBoxConfig.flag_borderTransparency)
@@ -375,26 +375,26 @@ namespace MileRex.Report.ReportFunction
         /// </summary>
         public iTextSharp.text.pdf.BaseFont getBaseFont(System.Drawing.Font fontNew, string str)
         {
-            bool flag = false;
+            bool useSimSun = false;
             string ttfPath = "C:/windows/fonts/simsun.ttc,1";
             if (fm.creatPDF.dic_fontNamePath.ContainsKey(fontNew.FontFamily.Name))
             {
                 if ((fontNew.GdiCharSet == 0x86) || (fontNew.GdiCharSet == 0x88))
                 {
-                    flag = true;
+                    useSimSun = true;
                 }
                 ttfPath = fm.creatPDF.dic_fontNamePath[fontNew.FontFamily.Name];
                 // The path is upper-cased so the comparison with the SimSun file ignores case.
                 ttfPath = ttfPath.ToUpper();
                 if ((ttfPath == @"C:\WINDOWS\FONTS\SIMSUN.TTC")  || this.WordsIsChinese(str))
                 {
-                    flag = true;
+                    useSimSun = true;
                 }
             }
             BaseFont font = null;
             try
             {
-                font = flag ? iTextSharp.text.pdf.BaseFont.CreateFont("C:/windows/fonts/simsun.ttc,1", "Identity-H", true) : iTextSharp.text.pdf.BaseFont.CreateFont(ttfPath, "Identity-H", true);
+                font = useSimSun ? iTextSharp.text.pdf.BaseFont.CreateFont("C:/windows/fonts/simsun.ttc,1", "Identity-H", true) : iTextSharp.text.pdf.BaseFont.CreateFont(ttfPath, "Identity-H", true);
             }
             catch
             {
@@ -421,10 +421,10 @@ namespace MileRex.Report.ReportFunction
             {
                 return dgv.DefaultCellStyle.BackColor;
             }
-            string str = string.Format("{0}--{1}", RowIndex, ColumnIndex);
-            if (dgv.dataGridView.CellStyle_dic.ContainsKey(str))
+            string cellKey = string.Format("{0}--{1}", RowIndex, ColumnIndex);
+            if (dgv.dataGridView.CellStyle_dic.ContainsKey(cellKey))
             {
-                ComReportDataGridViewCellStyle style = dgv.dataGridView.CellStyle_dic[str];
+                ComReportDataGridViewCellStyle style = dgv.dataGridView.CellStyle_dic[cellKey];
                 return style.cellBackColor;
             }
             return dgv.DefaultCellStyle.BackColor;
@@ -450,42 +450,42 @@ namespace MileRex.Report.ReportFunction
                     for (int j = 0; j < columnCount; j++)
                     {
                         string text = (gridView[j, i].Value == null) ? "" : gridView[j, i].Value.ToString();
-                        System.Drawing.Font font3 = gridView.DefaultCellStyle.Font;
+                        System.Drawing.Font cellFont = gridView.DefaultCellStyle.Font;
                         if (gridView[j, i].Style.Font != null)
                         {
-                            font3 = gridView[j, i].Style.Font;
+                            cellFont = gridView[j, i].Style.Font;
                         }
-                        BaseFont baseFont = getBaseFont(font3, text);
-                        int num = 0;
+                        BaseFont baseFont = getBaseFont(cellFont, text);
+                        int fontStyle = 0;
                         // The style bits follow the iText font style values: 1 is bold, 2 is
                         // italic and 4 is underline. For example, bold with underline gives 5.
-                        if (font3.Bold)
+                        if (cellFont.Bold)
                         {
-                            num |= 1;
+                            fontStyle |= 1;
                         }
-                        if (font3.Underline)
+                        if (cellFont.Underline)
                         {
-                            num |= 4;
+                            fontStyle |= 4;
                         }
-                        if (font3.Italic)
+                        if (cellFont.Italic)
                         {
-                            num |= 2;
+                            fontStyle |= 2;
                         }
                         // Font sizes are scaled by 0.75, so the table text matches the on-screen
                         // size in points.
-                        iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, font3.Size * 0.75f, num);
-                        int num3 = 0;
+                        iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, cellFont.Size * 0.75f, fontStyle);
+                        int alignment = 0;
                         if (gridView[j, i].Style.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter)
                         {
-                            num3 = 1;
+                            alignment = 1;
                         }
                         else if (gridView[j, i].Style.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleRight)
                         {
-                            num3 = 2;
+                            alignment = 2;
                         }
                         else if (gridView[j, i].Style.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft)
                         {
-                            num3 = 0;
+                            alignment = 0;
                         }
                         System.Drawing.Color cellColor = this.SetCellStyleBackColor(i, j, gridView);
                         gridView.GetRowDisplayRectangle(i, false);
@@ -496,7 +496,7 @@ namespace MileRex.Report.ReportFunction
                         {
                             FixedHeight = (gridView.Height / gridView.Rows.Count) * 0.75f,
                             BackgroundColor = new iTextSharp.text.BaseColor(cellColor),
-                            HorizontalAlignment = num3
+                            HorizontalAlignment = alignment
                         };
                         // The column pixel widths act as relative widths. TotalWidth below then
                         // scales their sum to the grid width on the page.
@@ -505,8 +505,8 @@ namespace MileRex.Report.ReportFunction
                     }
                 }
                 table.SetWidths(widths);
-                MyTableEvent event2 = new MyTableEvent();
-                table.TableEvent = event2;
+                MyTableEvent tableEvent = new MyTableEvent();
+                table.TableEvent = tableEvent;
                 table.TotalWidth = gridView.Width * this.zoomFactor.X_zoom;
                 // The graphics state is saved and restored around the table, so that line and
                 // colour settings from the table event do not leak into later drawing.
@@ -518,61 +518,61 @@ namespace MileRex.Report.ReportFunction
                 {
                     foreach (dgvMergeData data in gridView.dgvMD_list)
                     {
-                        PdfPTable table2 = new PdfPTable(1);
-                        table2.DefaultCell.Border = 0;
-                        float[] numArray2 = new float[] { 0f };
-                        System.Drawing.Font font4 = data.font;
-                        BaseFont font5 = getBaseFont(font4, data.strMergeContent);
-                        int num5 = 0;
-                        if (font4.Bold)
+                        PdfPTable mergeTable = new PdfPTable(1);
+                        mergeTable.DefaultCell.Border = 0;
+                        float[] mergeWidths = new float[] { 0f };
+                        System.Drawing.Font mergeFont = data.font;
+                        BaseFont mergeBaseFont = getBaseFont(mergeFont, data.strMergeContent);
+                        int mergeStyle = 0;
+                        if (mergeFont.Bold)
                         {
-                            num5 |= 1;
+                            mergeStyle |= 1;
                         }
-                        if (font4.Underline)
+                        if (mergeFont.Underline)
                         {
-                            num5 |= 4;
+                            mergeStyle |= 4;
                         }
-                        if (font4.Italic)
+                        if (mergeFont.Italic)
                         {
-                            num5 |= 2;
+                            mergeStyle |= 2;
                         }
-                        iTextSharp.text.Font font2 = new iTextSharp.text.Font(font5, font4.Size * 0.75f, num5);
-                        int num6 = 0;
+                        iTextSharp.text.Font mergePdfFont = new iTextSharp.text.Font(mergeBaseFont, mergeFont.Size * 0.75f, mergeStyle);
+                        int mergeAlignment = 0;
                         if (data.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter)
                         {
-                            num6 = 1;
+                            mergeAlignment = 1;
                         }
                         else if (data.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleRight)
                         {
-                            num6 = 2;
+                            mergeAlignment = 2;
                         }
                         else if (data.Alignment == System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft)
                         {
-                            num6 = 0;
+                            mergeAlignment = 0;
                         }
-                        iTextSharp.text.pdf.PdfPCell cell2 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(data.strMergeContent, font2));
+                        iTextSharp.text.pdf.PdfPCell mergeCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(data.strMergeContent, mergePdfFont));
                         System.Drawing.Rectangle r = gridView.calcRectangleInDGVWithdgvMergeData(gridView, data);
                         // The merged rectangle comes from the equal-row-height method below, so it
                         // lines up with the FixedHeight rows of the main table.
                         r = this.RectangleInDGVWithdgvMergeData(gridView, data);
-                        cell2.HorizontalAlignment = num6;
-                        cell2.FixedHeight = r.Height * 0.75f;
-                        cell2.BackgroundColor = new iTextSharp.text.BaseColor(data.cellBackColor);
-                        cell2.HorizontalAlignment = num6;
-                        cell2.BorderWidth = 0f;
-                        numArray2[0] = r.Width;
-                        table2.AddCell(cell2);
-                        table2.SetWidths(numArray2);
-                        MyTableEvent event3 = new MyTableEvent();
-                        table2.TableEvent = event3;
-                        table2.TotalWidth = r.Width * this.zoomFactor.X_zoom;
+                        mergeCell.HorizontalAlignment = mergeAlignment;
+                        mergeCell.FixedHeight = r.Height * 0.75f;
+                        mergeCell.BackgroundColor = new iTextSharp.text.BaseColor(data.cellBackColor);
+                        mergeCell.HorizontalAlignment = mergeAlignment;
+                        mergeCell.BorderWidth = 0f;
+                        mergeWidths[0] = r.Width;
+                        mergeTable.AddCell(mergeCell);
+                        mergeTable.SetWidths(mergeWidths);
+                        MyTableEvent mergeEvent = new MyTableEvent();
+                        mergeTable.TableEvent = mergeEvent;
+                        mergeTable.TotalWidth = r.Width * this.zoomFactor.X_zoom;
                         this.writer.DirectContent.SaveState();
                         // The merged cell's offset inside the grid is turned into points and
                         // placed relative to the grid's top-left corner. Y goes down the page, so
                         // the offset is subtracted.
                         float x = point.X + (((r.X - 1) * 75) / 100.0f);
                         float y = (point.Y - (r.Y * 75) / 100.0f) + 75 / 100.0f ;
-                        table2.WriteSelectedRows(0, 1, x, y, this.writer.DirectContent);
+                        mergeTable.WriteSelectedRows(0, 1, x, y, this.writer.DirectContent);
                         this.writer.DirectContent.RestoreState();
                     }
                 }
@@ -592,24 +592,24 @@ namespace MileRex.Report.ReportFunction
         /// </summary>
         public System.Drawing.Rectangle RectangleInDGVWithdgvMergeData(System.Windows.Forms.DataGridView dgv, dgvMergeData dgvMD)
         {
-            System.Drawing.Rectangle empty = System.Drawing.Rectangle.Empty;
-            int num = 1;
-            int num2 = ((dgv.Height / dgv.Rows.Count) * dgvMD.leftRow) + 1;
-            int num3 = (dgv.Height / dgv.Rows.Count) * ((dgvMD.rightRow - dgvMD.leftRow) + 1);
-            int num4 = 0;
+            System.Drawing.Rectangle area = System.Drawing.Rectangle.Empty;
+            int x = 1;
+            int y = ((dgv.Height / dgv.Rows.Count) * dgvMD.leftRow) + 1;
+            int height = (dgv.Height / dgv.Rows.Count) * ((dgvMD.rightRow - dgvMD.leftRow) + 1);
+            int width = 0;
             for (int i = 0; i < dgvMD.topCol; i++)
             {
-                num += dgv.Columns[i].Width;
+                x += dgv.Columns[i].Width;
             }
             for (int j = dgvMD.topCol; j <= dgvMD.bottomCol; j++)
             {
-                num4 += dgv.Columns[j].Width;
+                width += dgv.Columns[j].Width;
             }
-            empty.X = num;
-            empty.Y = num2;
-            empty.Width = num4;
-            empty.Height = num3;
-            return empty;
+            area.X = x;
+            area.Y = y;
+            area.Width = width;
+            area.Height = height;
+            return area;
         }
 
         private PdfPTable PDFTable1()
@@ -639,19 +639,19 @@ namespace MileRex.Report.ReportFunction
                 int index = 0;
                 for (int i = 0; i < rowCount; i++)
                 {
-                    int num4 = 0;
-                    while (num4 < columnCount)
+                    int col = 0;
+                    while (col < columnCount)
                     {
-                        string str2 = (gridView[num4, i].Value == null) ? "" : gridView[num4, i].Value.ToString();
-                        tableContent[index] = str2;
+                        string cellText = (gridView[col, i].Value == null) ? "" : gridView[col, i].Value.ToString();
+                        tableContent[index] = cellText;
                         table.AddCell(" ");
-                        num4++;
+                        col++;
                         index++;
                     }
                 }
-                MyTableEventbyMo event2 = new MyTableEventbyMo();
-                event2.InitTable(tableContent);
-                table.TableEvent = event2;
+                MyTableEventbyMo tableEvent = new MyTableEventbyMo();
+                tableEvent.InitTable(tableContent);
+                table.TableEvent = tableEvent;
                 table.TotalWidth = gridView.Width * this.zoomFactor.X_zoom;
                 System.Drawing.Point point = this.convertLocation(gridView.UC_Drag_Drop_obj.Location);
                 table.WriteSelectedRows(0, -1, (float)point.X, (float)point.Y, this.writer.DirectContent);
@@ -731,15 +731,15 @@ namespace MileRex.Report.ReportFunction
                     {
                         string str = (gridView[j, i].Value == null) ? "" : gridView[j, i].Value.ToString();
                         sTable.contentTable[index] = str;
-                        float num6 = 1f;
-                        float num7 = 1f;
+                        float maxFontSize = 1f;
+                        float minFontSize = 1f;
                         System.Drawing.Font font = gridView.DefaultCellStyle.Font;
                         if (gridView[j, i].Style.Font != null)
                         {
                             font = gridView[j, i].Style.Font;
                         }
-                        num6 = (num6 < font.Size) ? font.Size : num6;
-                        num7 = (num7 > font.Size) ? font.Size : num7;
+                        maxFontSize = (maxFontSize < font.Size) ? font.Size : maxFontSize;
+                        minFontSize = (minFontSize > font.Size) ? font.Size : minFontSize;
                         iTextSharp.text.pdf.BaseFont baseFont = this.getBaseFont(font, str);
                         sTable.contentBaseFont[index] = baseFont;
                         if (gridView[j, i].Style.Font != null)
@@ -765,13 +765,13 @@ namespace MileRex.Report.ReportFunction
         public iTextSharp.text.pdf.PdfPTable GenerateFooter(iTextSharp.text.pdf.PdfWriter writer)
         {
             iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont("C:/windows/fonts/simsun.ttc,1", "Identity-H", true);
-            iTextSharp.text.Font font2 = new iTextSharp.text.Font(baseFont, 10f, 0);
+            iTextSharp.text.Font footerFont = new iTextSharp.text.Font(baseFont, 10f, 0);
             float[] widths = new float[] { 1f, 1f, 2f, 1f };
             iTextSharp.text.pdf.PdfPTable foot = new iTextSharp.text.pdf.PdfPTable(widths);
-            this.AddFooterCell(foot, "电话:000-00000000-0000", font2);
-            this.AddFooterCell(foot, "传真:000-00000000", font2);
-            this.AddFooterCell(foot, "电子邮件:contact@mail.example", font2);
-            this.AddFooterCell(foot, "联系人:张三", font2);
+            this.AddFooterCell(foot, "电话:000-00000000-0000", footerFont);
+            this.AddFooterCell(foot, "传真:000-00000000", footerFont);
+            this.AddFooterCell(foot, "电子邮件:contact@mail.example", footerFont);
+            this.AddFooterCell(foot, "联系人:张三", footerFont);
             return foot;
         }
 
@@ -814,15 +814,15 @@ namespace MileRex.Report.ReportFunction
             }
             directContent.Stroke();
             directContent.BeginText();
-            int num3 = 0;
+            int cellIndex = 0;
             for (int i = 0; i < sTable.rows; i++)
             {
                 for (int j = 0; j < sTable.cols; j++)
                 {
-                    iTextSharp.text.Font font = new iTextSharp.text.Font(sTable.contentBaseFont[num3], 12f);
-                    directContent.SetFontAndSize(sTable.contentBaseFont[num3], sTable.contentBaseFontSize[num3]);
-                    directContent.ShowTextAligned(0, sTable.contentTable[num3], sTable.x + (sTable.colWidth * j) + sTable.contentOffsetX, sTable.y - (sTable.rowHeight * (i + 1)) + sTable.contentOffsetY, 0f);
-                    num3++;
+                    iTextSharp.text.Font font = new iTextSharp.text.Font(sTable.contentBaseFont[cellIndex], 12f);
+                    directContent.SetFontAndSize(sTable.contentBaseFont[cellIndex], sTable.contentBaseFontSize[cellIndex]);
+                    directContent.ShowTextAligned(0, sTable.contentTable[cellIndex], sTable.x + (sTable.colWidth * j) + sTable.contentOffsetX, sTable.y - (sTable.rowHeight * (i + 1)) + sTable.contentOffsetY, 0f);
+                    cellIndex++;
                 }
             }
             directContent.EndText();
@@ -852,13 +852,13 @@ namespace MileRex.Report.ReportFunction
             directContent.Stroke();
             directContent.BeginText();
             directContent.SetFontAndSize(baseFont, size);
-            int num3 = 0;
+            int cellIndex = 0;
             for (int i = 0; i < sTable.rows; i++)
             {
                 for (int j = 0; j < sTable.cols; j++)
                 {
-                    directContent.ShowTextAligned(0, sTable.contentTable[num3], sTable.x + (sTable.colWidth * j) + sTable.contentOffsetX, sTable.y - (sTable.rowHeight * (i + 1)) + sTable.contentOffsetY, 0f);
-                    num3++;
+                    directContent.ShowTextAligned(0, sTable.contentTable[cellIndex], sTable.x + (sTable.colWidth * j) + sTable.contentOffsetX, sTable.y - (sTable.rowHeight * (i + 1)) + sTable.contentOffsetY, 0f);
+                    cellIndex++;
                 }
             }
             directContent.EndText();
@@ -874,14 +874,14 @@ namespace MileRex.Report.ReportFunction
         /// </summary>
         public iTextSharp.text.Rectangle getTextBoxRecInDocument(ExRichTextBox textBox)
         {
-            System.Drawing.Point point;
-            System.Drawing.Point point2;
-            System.Drawing.Point point3 = textBox.Parent.Location;
-            point = new System.Drawing.Point(point3.X - 6, textBox.Parent.Location.Y - 6);
-            point2 = new System.Drawing.Point(point.X + textBox.Width, point.Y + textBox.Height);
-            System.Drawing.Point point4 = this.convertLocation(point);
-            System.Drawing.Point point5 = this.convertLocation(point2);
-            return new iTextSharp.text.Rectangle((float)point4.X, (float)point4.Y, (float)point5.X, (float)point5.Y);
+            System.Drawing.Point topLeft;
+            System.Drawing.Point bottomRight;
+            System.Drawing.Point parentLocation = textBox.Parent.Location;
+            topLeft = new System.Drawing.Point(parentLocation.X - 6, textBox.Parent.Location.Y - 6);
+            bottomRight = new System.Drawing.Point(topLeft.X + textBox.Width, topLeft.Y + textBox.Height);
+            System.Drawing.Point pdfTopLeft = this.convertLocation(topLeft);
+            System.Drawing.Point pdfBottomRight = this.convertLocation(bottomRight);
+            return new iTextSharp.text.Rectangle((float)pdfTopLeft.X, (float)pdfTopLeft.Y, (float)pdfBottomRight.X, (float)pdfBottomRight.Y);
         }
 
         /// <summary>
@@ -889,14 +889,14 @@ namespace MileRex.Report.ReportFunction
         /// </summary>
         public iTextSharp.text.Rectangle getGridRecInDocument(System.Windows.Forms.Control control)
         {
-            System.Drawing.Point point;
-            System.Drawing.Point point2;
-            System.Drawing.Point point3 = control.Parent.Location;
-            point = new System.Drawing.Point(point3.X - 6, control.Parent.Location.Y - 6);
-            point2 = new System.Drawing.Point(point.X + control.Width, point.Y + control.Height);
-            System.Drawing.Point point4 = this.convertLocation(point);
-            System.Drawing.Point point5 = this.convertLocation(point2);
-            return new iTextSharp.text.Rectangle((float)point4.X, (float)point4.Y, (float)point5.X, (float)point5.Y);
+            System.Drawing.Point topLeft;
+            System.Drawing.Point bottomRight;
+            System.Drawing.Point parentLocation = control.Parent.Location;
+            topLeft = new System.Drawing.Point(parentLocation.X - 6, control.Parent.Location.Y - 6);
+            bottomRight = new System.Drawing.Point(topLeft.X + control.Width, topLeft.Y + control.Height);
+            System.Drawing.Point pdfTopLeft = this.convertLocation(topLeft);
+            System.Drawing.Point pdfBottomRight = this.convertLocation(bottomRight);
+            return new iTextSharp.text.Rectangle((float)pdfTopLeft.X, (float)pdfTopLeft.Y, (float)pdfBottomRight.X, (float)pdfBottomRight.Y);
         }
 
         public void init(string pdfPath, ReportPageParameter pageParameter)
@@ -1014,20 +1014,20 @@ namespace MileRex.Report.ReportFunction
             // PDF user space has its origin at the bottom left, while WinForms has it at the top
             // left. X only needs scaling, but Y must be flipped against the page height.
             int x = Convert.ToInt32((float)(location_Panel.X * 0.75));
-            int num2 = Convert.ToInt32((float)(location_Panel.Y * 0.75));
+            int y = Convert.ToInt32((float)(location_Panel.Y * 0.75));
             // SetAbsolutePosition places an image by its lower-left corner, so the scaled image
             // height is also taken off. For example, on an 842 pt page, a 200 px tall image at y =
             // 100 px gives 842 - 75 - 150 = 617.
-            return new System.Drawing.Point { X = x, Y = Convert.ToInt32(this.m_document.PageSize.Height - num2 - (imageSize.Height * 0.75)) };
+            return new System.Drawing.Point { X = x, Y = Convert.ToInt32(this.m_document.PageSize.Height - y - (imageSize.Height * 0.75)) };
         }
 
         public System.Drawing.Point convertLocation(System.Drawing.Point location_Panel)
         {
             int x = Convert.ToInt32((float)(location_Panel.X * 0.75));
-            int num2 = Convert.ToInt32((float)(location_Panel.Y * 0.75));
+            int y = Convert.ToInt32((float)(location_Panel.Y * 0.75));
             // This overload flips only the point itself, so the result is the top-left corner
             // expressed in PDF space. Tables and lines are drawn downward from it.
-            return new System.Drawing.Point { X = x, Y = Convert.ToInt32(this.m_document.PageSize.Height - num2) };
+            return new System.Drawing.Point { X = x, Y = Convert.ToInt32(this.m_document.PageSize.Height - y) };
         }
 
         public void addNewPage()
