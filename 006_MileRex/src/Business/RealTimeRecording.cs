@@ -47,8 +47,8 @@ namespace MileRex.Business
 				else
 				{
 					USER_RECORD_SETTING userParamStruct = default(USER_RECORD_SETTING);
-					int i = 0;
-					int num = 0;
+					int spanTotal = 0;
+					int largeSpan = 0;
 					this.availabilityFrame = 0;
 					this.getRateIndex = 0;
 					this.curRateCount = 0;
@@ -61,10 +61,10 @@ namespace MileRex.Business
 						// are left out of the total; other styles count every row.
 						if(this.dcl.IrSet_DataRecording.recordStyle != RecordStyle.UnSpace || !this.checkTimeOut1(DateTime.Now, dataRow))
 						{
-							i += Convert.ToInt32(dataRow[DataRecording.Span]);
+							spanTotal += Convert.ToInt32(dataRow[DataRecording.Span]);
 						}
 					}
-					this.availabilityFrame = i * framSpeed;
+					this.availabilityFrame = spanTotal * framSpeed;
 					// The start timer is on by default; FixTime and UnFixTime start at once and
 					// turn it off.
 					this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Enabled = true;
@@ -80,21 +80,20 @@ namespace MileRex.Business
 					{
 						// Only the first row is used, because the inner break leaves the loop
 						// after it.
-						foreach(DataRow dataRow2 in this.dcl.IrSet_DataRecording.dataTable.Rows)
+						foreach(DataRow firstRow in this.dcl.IrSet_DataRecording.dataTable.Rows)
 						{
-							num = Convert.ToInt32(dataRow2[DataRecording.LargeSpan]);
-							int num2 = Convert.ToInt32(dataRow2[DataRecording.Frequency]);
-							if(num2 == 0)
+							largeSpan = Convert.ToInt32(firstRow[DataRecording.LargeSpan]);
+							int frequency = Convert.ToInt32(firstRow[DataRecording.Frequency]);
+							if(frequency == 0)
 							{
 								this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Enabled = false;
-								result = false;
-								return result;
+								return false;
 							}
-							this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Interval = Convert.ToInt32(dataRow2[DataRecording.Frequency]) * 1000;
+							this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Interval = Convert.ToInt32(firstRow[DataRecording.Frequency]) * 1000;
 							// This is integer division: LargeSpan 65 with Frequency 10 gives 6
 							// bursts, so 750 frames become 4500.
-							int num3 = Convert.ToInt32(num / num2);
-							this.availabilityFrame *= num3;
+							int burstCount = Convert.ToInt32(largeSpan / frequency);
+							this.availabilityFrame *= burstCount;
 							break;
 						}
 						break;
@@ -106,14 +105,14 @@ namespace MileRex.Business
 						break;
 					case RecordStyle.FixTemperature:
 						this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Interval = 1000;
-						foreach(DataRow dataRow3 in this.dcl.IrSet_DataRecording.dataTable.Rows)
+						foreach(DataRow row in this.dcl.IrSet_DataRecording.dataTable.Rows)
 						{
-							object obj = dataRow3[DataRecording.EndTime];
-							object obj2 = dataRow3[DataRecording.EndTemprature];
-							if(obj != DBNull.Value)
+							object endTime = row[DataRecording.EndTime];
+							object endTemperature = row[DataRecording.EndTemprature];
+							if(endTime != DBNull.Value)
 							{
 								DateTime now = DateTime.Now;
-								DateTime dateTime = Convert.ToDateTime(obj);
+								DateTime dateTime = Convert.ToDateTime(endTime);
 								// Only the time of day of EndTime counts. It is moved onto today
 								// with the current millisecond, so the difference is whole
 								// seconds.
@@ -122,8 +121,7 @@ namespace MileRex.Business
 								if(timeSpan.TotalSeconds < 0.0)
 								{
 									this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Enabled = false;
-									result = false;
-									return result;
+									return false;
 								}
 							}
 						}
@@ -157,30 +155,30 @@ namespace MileRex.Business
 		/// </summary>
 		public string getRecordPath()
 		{
-			string text = this.dcl.IrSet_DataRecording.filePath;
-			if(System.IO.File.Exists(text))
+			string path = this.dcl.IrSet_DataRecording.filePath;
+			if(System.IO.File.Exists(path))
 			{
-				string text2 = Settings.Default.RealTimeRecordPath;
-				if(string.IsNullOrEmpty(text2))
+				string recordFolder = Settings.Default.RealTimeRecordPath;
+				if(string.IsNullOrEmpty(recordFolder))
 				{
-					text2 = this.fm.dfm.filePathSystem.sysRecordFilePath;
+					recordFolder = this.fm.dfm.filePathSystem.sysRecordFilePath;
 				}
-				text = text2 + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".sar";
+				path = recordFolder + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".sar";
 			}
-			return text;
+			return path;
 		}
 
 		/// <summary>
-		/// num is the frame count handed to the recorder; UnFixTime passes 0. It stays -1 and
+		/// frameCount is the frame count handed to the recorder; UnFixTime passes 0. It stays -1 and
 		/// nothing starts when no row matches, so the timer can call this again.
 		/// </summary>
 		public void startRecord()
 		{
-			int num = -1;
+			int frameCount = -1;
 			switch(this.dcl.IrSet_DataRecording.recordStyle)
 			{
 			case RecordStyle.FixTime:
-				num = this.availabilityFrame;
+				frameCount = this.availabilityFrame;
 				break;
 			// Starts the first row whose start time equals the current second.
 			case RecordStyle.UnSpace:
@@ -190,45 +188,45 @@ namespace MileRex.Business
 				{
 					if(!this.checkTimeOut(now, dataRow))
 					{
-						num = Convert.ToInt32(dataRow[DataRecording.Span]) * this.dcl.IrSet_DataRecording.framSpeed;
+						frameCount = Convert.ToInt32(dataRow[DataRecording.Span]) * this.dcl.IrSet_DataRecording.framSpeed;
 						break;
 					}
 				}
 				break;
 			}
 			case RecordStyle.Space:
-				foreach(DataRow dataRow2 in this.dcl.IrSet_DataRecording.dataTable.Rows)
+				foreach(DataRow firstRow in this.dcl.IrSet_DataRecording.dataTable.Rows)
 				{
-					num = Convert.ToInt32(dataRow2[DataRecording.Span]) * this.dcl.IrSet_DataRecording.framSpeed;
+					frameCount = Convert.ToInt32(firstRow[DataRecording.Span]) * this.dcl.IrSet_DataRecording.framSpeed;
 					break;
 				}
 				break;
 			case RecordStyle.UnFixTime:
-				num = 0;
+				frameCount = 0;
 				break;
 			case RecordStyle.FixTemperature:
 			{
-				float num2 = 0f;
+				float threshold = 0f;
 				// The temperature comes from point 0 of the chart's layer, or from layer 0 when
 				// chartSn is "-1" or not found.
-				int num3 = this.getLayerID(this.dcl.IrSet_DataRecording.chartSn);
+				int layerId = this.getLayerID(this.dcl.IrSet_DataRecording.chartSn);
 				SpecificPoint specificPoint = default(SpecificPoint);
-				this.fm.convertTemp.GetSpecificPointTemp(this.dcl.channel_Id, num3, 0, ref specificPoint);
-				foreach(DataRow dataRow3 in this.dcl.IrSet_DataRecording.dataTable.Rows)
+				this.fm.convertTemp.GetSpecificPointTemp(this.dcl.channel_Id, layerId, 0, ref specificPoint);
+				foreach(DataRow row in this.dcl.IrSet_DataRecording.dataTable.Rows)
 				{
-					num2 = Convert.ToSingle(dataRow3[DataRecording.Temprature]);
+					threshold = Convert.ToSingle(row[DataRecording.Temprature]);
 					// The first row whose threshold is below the reading triggers; without an
 					// EndTime the count is 0.
-					if(specificPoint.temp > num2)
+					if(specificPoint.temp > threshold)
 					{
-						num = 0;
-						object obj = dataRow3[DataRecording.EndTime];
-						if(obj != DBNull.Value)
+						frameCount = 0;
+						object endTime = row[DataRecording.EndTime];
+						if(endTime != DBNull.Value)
 						{
-							DateTime now2 = DateTime.Now;
-							DateTime dateTime = Convert.ToDateTime(obj);
-							dateTime = new DateTime(now2.Year, now2.Month, now2.Day, dateTime.Hour, dateTime.Minute, dateTime.Second, now2.Millisecond);
-							TimeSpan timeSpan = dateTime - now2;
+							DateTime now = DateTime.Now;
+							DateTime dateTime = Convert.ToDateTime(endTime);
+							dateTime = new DateTime(now.Year, now.Month, now.Day, dateTime.Hour, dateTime.Minute, dateTime.Second, now.Millisecond);
+							TimeSpan timeSpan = dateTime - now;
 							if(timeSpan.TotalSeconds < 0.0)
 							{
 								this.endRecordDisposeResouce();
@@ -236,8 +234,8 @@ namespace MileRex.Business
 							}
 							// Frames until today's EndTime, e.g. 90 s at 25 fps gives 2250. This
 							// also replaces the bar maximum and the frame total.
-							num = Convert.ToInt32(timeSpan.TotalSeconds * (double)this.dcl.IrSet_DataRecording.framSpeed);
-							this.bar.Maximum = (this.availabilityFrame = num);
+							frameCount = Convert.ToInt32(timeSpan.TotalSeconds * (double)this.dcl.IrSet_DataRecording.framSpeed);
+							this.bar.Maximum = (this.availabilityFrame = frameCount);
 						}
 						// Stopping the timer makes the trigger fire only once.
 						this.UC_C_subwin.UC_RTS_fAnalysis.timer_startRecord.Enabled = false;
@@ -247,15 +245,15 @@ namespace MileRex.Business
 				break;
 			}
 			}
-			if(num > -1)
+			if(frameCount > -1)
 			{
 				if(this.dcl.IrSet_DataRecording.flag_highSpeedRecord)
 				{
-					FrameWork.FrameWork.MediaStartFastRecord(this.dcl.channel_Id, num);
+					FrameWork.FrameWork.MediaStartFastRecord(this.dcl.channel_Id, frameCount);
 				}
 				else
 				{
-					FrameWork.FrameWork.StartRecord(this.dcl.channel_Id, num);
+					FrameWork.FrameWork.StartRecord(this.dcl.channel_Id, frameCount);
 				}
 			}
 		}
@@ -276,8 +274,7 @@ namespace MileRex.Business
 				{
 					if(chartInfo.sn == sn)
 					{
-						result = chartInfo.chartParam.LayerId;
-						return result;
+						return chartInfo.chartParam.LayerId;
 					}
 				}
 				result = 0;
@@ -293,9 +290,9 @@ namespace MileRex.Business
 		{
 			DateTime dateTime = (DateTime)row[DataRecording.StartTime];
 			dateTime = new DateTime(now.Year, now.Month, now.Day, dateTime.Hour, dateTime.Minute, dateTime.Second, now.Millisecond);
-			long num = now.Ticks - dateTime.Ticks;
+			long tickDiff = now.Ticks - dateTime.Ticks;
 			bool result;
-			if(num < 10000L && num > -10000L)
+			if(tickDiff < 10000L && tickDiff > -10000L)
 			{
 				result = false;
 			}
@@ -313,9 +310,9 @@ namespace MileRex.Business
 		{
 			DateTime dateTime = (DateTime)row[DataRecording.StartTime];
 			dateTime = new DateTime(now.Year, now.Month, now.Day, dateTime.Hour, dateTime.Minute, dateTime.Second, now.Millisecond);
-			long num = now.Ticks - dateTime.Ticks;
+			long tickDiff = now.Ticks - dateTime.Ticks;
 			bool result;
-			if(num < 0L)
+			if(tickDiff < 0L)
 			{
 				result = false;
 			}
@@ -333,7 +330,7 @@ namespace MileRex.Business
 		/// </summary>
 		public void endRecord()
 		{
-			bool flag = false;
+			bool handlerAdded = false;
 			FormSchedule formSchedule = null;
 			IntPtr handle = IntPtr.Zero;
 			if(this.dcl.IrSet_DataRecording.flag_highSpeedRecord)
@@ -341,12 +338,12 @@ namespace MileRex.Business
 				formSchedule = new FormSchedule(this.fm);
 				handle = formSchedule.Handle;
 				FrameWork.FrameWork.AddChannelMsgHandler(this.dcl.channel_Id, handle);
-				flag = true;
+				handlerAdded = true;
 			}
 			FrameWork.FrameWork.EndRecord(this.dcl.channel_Id);
 			this.setRecordOpState(true);
 			this.endRecordDisposeResouce();
-			if(flag)
+			if(handlerAdded)
 			{
 				formSchedule.ShowDialog();
 				FrameWork.FrameWork.RemoveChannelMsgHandler(this.dcl.channel_Id, handle);
@@ -364,7 +361,7 @@ namespace MileRex.Business
 			TempFilter tempFilter = this.dcl.IrSet_DataRecording.tempFilter;
 			result.iLoopTimes = -1;
 			result.fOverTemp = -9999f;
-			float num = 9998f;
+			float tempBound = 9998f;
 			result.uPointType = 0u;
 			result.uFilterOperator = 6u;
 			switch(tempFilter)
@@ -377,20 +374,20 @@ namespace MileRex.Business
 				result.fEndTemp = this.dcl.IrSet_DataRecording.maxTemp;
 				break;
 			case TempFilter.LessThan_MaxTemp:
-				result.fBeginTemp = -num;
+				result.fBeginTemp = -tempBound;
 				result.fEndTemp = this.dcl.IrSet_DataRecording.maxTemp;
 				break;
 			case TempFilter.MoreThan_MinTemp:
 				result.fBeginTemp = this.dcl.IrSet_DataRecording.minTemp;
-				result.fEndTemp = num;
+				result.fEndTemp = tempBound;
 				break;
 			case TempFilter.LessThanOrEqual_MinTemp:
-				result.fBeginTemp = -num;
+				result.fBeginTemp = -tempBound;
 				result.fEndTemp = this.dcl.IrSet_DataRecording.minTemp;
 				break;
 			case TempFilter.MoreThanOrEqual_MaxTemp:
 				result.fBeginTemp = this.dcl.IrSet_DataRecording.maxTemp;
-				result.fEndTemp = num;
+				result.fEndTemp = tempBound;
 				break;
 			default:
 				result.bEnable = false;
@@ -426,25 +423,23 @@ namespace MileRex.Business
 			switch(this.dcl.IrSet_DataRecording.recordStyle)
 			{
 			case RecordStyle.UnFixTime:
-				result = this.getLoopRate();
-				return result;
+				return this.getLoopRate();
 			case RecordStyle.FixTemperature:
 			{
-				bool flag = false;
+				bool hasEndTime = false;
 				foreach(DataRow dataRow in this.dcl.IrSet_DataRecording.dataTable.Rows)
 				{
-					object obj = dataRow[DataRecording.EndTime];
-					if(obj == DBNull.Value)
+					object endTime = dataRow[DataRecording.EndTime];
+					if(endTime == DBNull.Value)
 					{
 						break;
 					}
-					flag = true;
+					hasEndTime = true;
 					break;
 				}
-				if(!flag)
+				if(!hasEndTime)
 				{
-					result = this.getLoopRate();
-					return result;
+					return this.getLoopRate();
 				}
 				break;
 			}
@@ -463,9 +458,9 @@ namespace MileRex.Business
 				}
 				else
 				{
-					float num = (float)count * 1f / (float)this.availabilityFrame;
+					float rate = (float)count * 1f / (float)this.availabilityFrame;
 					this.bar.Value = count;
-					result = (num * 100f).ToString("f1") + "%";
+					result = (rate * 100f).ToString("f1") + "%";
 				}
 			}
 			return result;
@@ -534,18 +529,15 @@ namespace MileRex.Business
 		/// </summary>
 		public bool warning()
 		{
-			bool result;
 			if(!this.UC_IR_subwin.dcl.IrSet_DataRecording.flag_init)
 			{
 				DialogResult dialogResult = MessageBox.Show("您还没有设置录像参数，我们将按系统默认参数录像，这可能导致录像温度不准！", "提示:", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 				if(dialogResult == DialogResult.Cancel)
 				{
-					result = false;
-					return result;
+					return false;
 				}
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		/// <summary>
