@@ -223,20 +223,20 @@ public class FormCCDPLAY : Form
 			UC_fusionAdjust.trackBar_IRFuseAdjust.Value = fAnalysis.dcl.trackBarIRValue;
 			// Width minus ClientRectangle.Width is the border size, so this is the outer size
 			// whose client area fits the sub-window exactly.
-			int num = UC_subWin.Width + Width - ClientRectangle.Width;
-			int num2 = UC_subWin.Height + UC_fusionAdjust.Height + Height - ClientRectangle.Height;
+			int outerWidth = UC_subWin.Width + Width - ClientRectangle.Width;
+			int outerHeight = UC_subWin.Height + UC_fusionAdjust.Height + Height - ClientRectangle.Height;
 			if (fm.IsReport)
 			{
 				MileRex.ReportView.MyPanel myPanel = (MileRex.ReportView.MyPanel)base.Parent;
 				// In a report this form sits inside a MyPanel, so the panel is resized (with a 15
 				// px margin) instead of the form.
-				myPanel.Width = num + 15;
-				myPanel.Height = num2 + 15;
+				myPanel.Width = outerWidth + 15;
+				myPanel.Height = outerHeight + 15;
 			}
 			else
 			{
-				Width = num;
-				Height = num2;
+				Width = outerWidth;
+				Height = outerHeight;
 			}
 			UC_subWin.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			UC_fusionAdjust.Dock = DockStyle.Bottom;
@@ -313,19 +313,19 @@ public class FormCCDPLAY : Form
 	public void getPanelBackGroudImage(FormAnalysis fAnalysis)
 	{
 		image = new Bitmap(ccdWalWidth, ccdWalHeight);
-		byte[] array;
+		byte[] imageBytes;
 		if (openMode == 5)
 		{
 			// In mode 5 the buffer length comes from ccdType.length, and the same length is passed
 			// to the native call.
-			array = new byte[(int)fAnalysis.dg.ccdType.length];
-			LanlaBex.GetSATplusCCDOverLayImg(fAnalysis.formIndex, array);
-			LanlaBex.MelviRix_SetBufferPicFile(formIndex, array, ccdWalWidth, ccdWalHeight, (int)fAnalysis.dg.ccdType.length);
+			imageBytes = new byte[(int)fAnalysis.dg.ccdType.length];
+			LanlaBex.GetSATplusCCDOverLayImg(fAnalysis.formIndex, imageBytes);
+			LanlaBex.MelviRix_SetBufferPicFile(formIndex, imageBytes, ccdWalWidth, ccdWalHeight, (int)fAnalysis.dg.ccdType.length);
 		}
 		else
 		{
-			array = new byte[ccdWalWidth * ccdWalHeight * 3];
-			LanlaBex.MELVIRIX_GetImgRGB24Data(formIndex, array, ccdWalWidth * ccdWalHeight * 3);
+			imageBytes = new byte[ccdWalWidth * ccdWalHeight * 3];
+			LanlaBex.MELVIRIX_GetImgRGB24Data(formIndex, imageBytes, ccdWalWidth * ccdWalHeight * 3);
 		}
 		Rectangle rect = new Rectangle(0, 0, image.Width, image.Height);
 		// The new Bitmap is 32bpp ARGB. Locking it as 24bpp gives a converted buffer, which GDI+
@@ -336,7 +336,7 @@ public class FormCCDPLAY : Form
 		// call above was asked for; each row goes to its stride-aligned place in the bitmap.
 		for (int y = 0; y < image.Height; y++)
 		{
-			Marshal.Copy(array, y * image.Width * 3, new IntPtr(scan.ToInt64() + (long)y * bitmapData.Stride), image.Width * 3);
+			Marshal.Copy(imageBytes, y * image.Width * 3, new IntPtr(scan.ToInt64() + (long)y * bitmapData.Stride), image.Width * 3);
 		}
 		image.UnlockBits(bitmapData);
 		UC_subWin.panel_subwin.BackgroundImage = image;
@@ -599,9 +599,9 @@ public class FormCCDPLAY : Form
 
 	public FormAnalysis openFusionFile(FormCCDPLAY fCCD, string fileName)
 	{
-		string[] array = new string[1];
-		array[0] = fileName;
-		fm.proFunction.openSatFiles(array, 0);
+		string[] fileNames = new string[1];
+		fileNames[0] = fileName;
+		fm.proFunction.openSatFiles(fileNames, 0);
 		// This relies on openSatFiles appending the newly opened form as the last entry of
 		// formsList.
 		FormAnalysis formAnalysis = fm.dfm.formsList[fm.dfm.formsList.Count - 1];
