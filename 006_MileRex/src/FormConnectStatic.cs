@@ -181,13 +181,13 @@ namespace MileRex
 				ListViewItem listViewItem = (ListViewItem)item.Clone();
 				// The part after '|' is the image's formSn. With no '|', IndexOf gives -1 and the
 				// whole Tag is used.
-				int num = listViewItem.Tag.ToString().IndexOf('|');
-				string text = listViewItem.Tag.ToString().Substring(num + 1, listViewItem.Tag.ToString().Length - num - 1).Trim();
-				MileRex.FormAnalysis formAnalysis = this.fm.proFunction.getFormAnalysis(text);
+				int pipeIndex = listViewItem.Tag.ToString().IndexOf('|');
+				string imageSn = listViewItem.Tag.ToString().Substring(pipeIndex + 1, listViewItem.Tag.ToString().Length - pipeIndex - 1).Trim();
+				MileRex.FormAnalysis formAnalysis = this.fm.proFunction.getFormAnalysis(imageSn);
 				if (formAnalysis != null)
 				{
 					uint formIndex = formAnalysis.formIndex;
-					string text2 = formIndex.ToString();
+					string formIndexText = formIndex.ToString();
 					// Rebuilds the "IR<n>" prefix from the image's current formIndex. For example,
 					// "IR3_Area1 - MaxTemp" with formIndex 5 becomes "IR5_Area1 - MaxTemp".
 					// Without '_', as in "IR3 - MaxTemp", the cut starts at the space before '-'.
@@ -199,7 +199,7 @@ namespace MileRex
 					{
 						listViewItem.Text = listViewItem.Text.Substring(listViewItem.Text.IndexOf('-') - 1);
 					}
-					listViewItem.Text = listViewItem.Text.Insert(0, "IR" + text2);
+					listViewItem.Text = listViewItem.Text.Insert(0, "IR" + formIndexText);
 				}
 				this.listView_chartTrend_List.Items.Add(listViewItem);
 			}
@@ -239,8 +239,7 @@ namespace MileRex
 		{
 			treeViewControl.Nodes.Clear();
 			treeViewControl.ImageList = this.imageList_tree;
-			string text = topNodeStr;
-			TreeNode treeNode = new TreeNode(text, 0, 0);
+			TreeNode treeNode = new TreeNode(topNodeStr, 0, 0);
 			// The "..." child makes the node expandable. BeforeExpand swaps it for real children
 			// on the first expansion, and the Expand call below triggers that at once.
 			treeNode.Nodes.Add("...");
@@ -267,7 +266,7 @@ namespace MileRex
 
 		private void treeView_channel_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			string text = "";
+			string parentText = "";
 			// Selecting the root stores "IR_ALL" so button_addIR adds every image. An image node
 			// resets the chart choice and holds its FormAnalysis in Tag.
 			if (((System.Windows.Forms.TreeView)sender).SelectedNode.Text == "IR_ALL")
@@ -283,12 +282,12 @@ namespace MileRex
 				this.fAnalysis_select = (FormAnalysis)((System.Windows.Forms.TreeView)sender).SelectedNode.Tag;
 				return;
 			}
-			text = ((System.Windows.Forms.TreeView)sender).SelectedNode.Parent.Text;
+			parentText = ((System.Windows.Forms.TreeView)sender).SelectedNode.Parent.Text;
 			this.chart = ((System.Windows.Forms.TreeView)sender).SelectedNode.Text;
-			this.IrItemText = text + "_" + this.chart;
+			this.IrItemText = parentText + "_" + this.chart;
 			if (this.chart.Contains("Temp"))
 			{
-				this.IrItemText = text + " - " + this.chart;
+				this.IrItemText = parentText + " - " + this.chart;
 			}
 			this.chartInfoSn = ((System.Windows.Forms.TreeView)sender).SelectedNode.Tag.ToString();
 		}
@@ -309,7 +308,7 @@ namespace MileRex
 
 		private void treeView_IR_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			string text = "";
+			string parentText = "";
 			// Selecting the top node resets chartInfoSn to "-1" and chart to empty, which
 			// button_add rejects.
 			if (((System.Windows.Forms.TreeView)sender).SelectedNode == ((System.Windows.Forms.TreeView)sender).TopNode)
@@ -319,14 +318,14 @@ namespace MileRex
 				this.chart = "";
 				return;
 			}
-			text = ((System.Windows.Forms.TreeView)sender).SelectedNode.Parent.Text;
+			parentText = ((System.Windows.Forms.TreeView)sender).SelectedNode.Parent.Text;
 			this.chart = ((System.Windows.Forms.TreeView)sender).SelectedNode.Text;
-			this.chartItemText = text + "_" + this.chart;
+			this.chartItemText = parentText + "_" + this.chart;
 			// Names containing "Temp" are joined with " - " instead of "_", as in "IR3 - MaxTemp"
 			// versus "IR3_Area1".
 			if (this.chart.Contains("Temp"))
 			{
-				this.chartItemText = text + " - " + this.chart;
+				this.chartItemText = parentText + " - " + this.chart;
 			}
 			this.chartInfoSn = ((System.Windows.Forms.TreeView)sender).SelectedNode.Tag.ToString();
 			string chart_id = this.fAnalysis_T.dg.chartInfoDic[this.chartInfoSn].chart_id.ToString();
@@ -334,16 +333,16 @@ namespace MileRex
 
 		public void addIRNodeSubs(System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
-			List<FormAnalysis> list = new List<FormAnalysis>();
+			List<FormAnalysis> formList = new List<FormAnalysis>();
 			if (this.fm.IsReport)
 			{
-				list = this.fm.fReport.reportPanel.list_FormAnalysisList;
+				formList = this.fm.fReport.reportPanel.list_FormAnalysisList;
 			}
 			else
 			{
-				list = this.fm.dfm.formsList;
+				formList = this.fm.dfm.formsList;
 			}
-			foreach (FormAnalysis current in list)
+			foreach (FormAnalysis current in formList)
 			{
 				// An image is listed only if its m_adCount is at most 1, it carries no redo/undo
 				// delete flag, its playMode is not 6 and it is not overlaid. Outside report mode
@@ -351,8 +350,8 @@ namespace MileRex
 				if (current.ca.m_adCount <= 1 && !current.redoUndoDeleteFlag && current.dcl.playMode != 6u && (this.fm.IsReport || !this.fm.proFunction.FormAnalysisIsInReportForm(current)) && !this.fm.aFunction.checkOverLayState(current))
 				{
 					uint formIndex = current.formIndex;
-					string text = "IR" + formIndex.ToString();
-					System.Windows.Forms.TreeNode treeNode = new TreeNode(text, 0, 0);
+					string nodeText = "IR" + formIndex.ToString();
+					System.Windows.Forms.TreeNode treeNode = new TreeNode(nodeText, 0, 0);
 					treeNode.Tag = current;
 					e.Node.Nodes.Add(treeNode);
 				}
@@ -378,8 +377,8 @@ namespace MileRex
 
 		public void addNodeSub(MileRex.Data.ChartInfo chartInfo, System.Windows.Forms.TreeNode secondNode)
 		{
-			string text = chartInfo.chart_name + chartInfo.chart_no.ToString();
-			System.Windows.Forms.TreeNode treeNode = new TreeNode(text, 1, 1);
+			string nodeText = chartInfo.chart_name + chartInfo.chart_no.ToString();
+			System.Windows.Forms.TreeNode treeNode = new TreeNode(nodeText, 1, 1);
 			treeNode.Tag = chartInfo.sn;
 			secondNode.Nodes.Add(treeNode);
 		}
@@ -393,18 +392,18 @@ namespace MileRex
 
 		private void listView_IR_list_Click(object sender, System.EventArgs e)
 		{
-			string text = ((System.Windows.Forms.ListView)sender).FocusedItem.Text;
+			string rootText = ((System.Windows.Forms.ListView)sender).FocusedItem.Text;
 			if (((System.Windows.Forms.ListView)sender).FocusedItem.Checked)
 			{
 				((System.Windows.Forms.ListView)sender).FocusedItem.Checked = false;
-				text = "";
+				rootText = "";
 			}
 			// The clicked image becomes the reference: its formSn tags new lines and its areas
 			// fill treeView_IR. Clicking a checked item unchecks it and leaves the root node's
 			// text empty.
 			this.fAnalysis_T = (MileRex.FormAnalysis)((System.Windows.Forms.ListView)sender).FocusedItem.Tag;
 			this.formSn = this.fAnalysis_T.formSn;
-			this.treeViewInit(text, this.treeView_IR);
+			this.treeViewInit(rootText, this.treeView_IR);
 			this.treeView_IR.TopNode.Expand();
 		}
 
@@ -492,7 +491,7 @@ namespace MileRex
 					return;
 				}
 			}
-			ListViewItem listViewItem2 = this.createListViewItem(chartItemText);
+			ListViewItem newItem = this.createListViewItem(chartItemText);
 			// Point mode always uses red and leaves the pool untouched. Other modes take the head
 			// of the pool.
 			Color color = System.Drawing.Color.Red;
@@ -501,18 +500,18 @@ namespace MileRex
 				color = this.initLineColor[0];
 				this.deleteColorItem(color);
 			}
-			listViewItem2.ForeColor = color;
+			newItem.ForeColor = color;
 			// The Tag layout is "chartInfoSn|ARGB" followed by the mark "10", which getChartMark
 			// reads as the last two characters. For example, sn "4" with Red gives "4|-6553610":
 			// getChartMark returns "10" and getChartInforNo returns "4".
-			listViewItem2.Tag = string.Concat(new object[]
+			newItem.Tag = string.Concat(new object[]
 			{
 				this.chartInfoSn,
 				"|",
 				color.ToArgb(),
 				"10"
 			});
-			this.listView_data.Items.Add(listViewItem2);
+			this.listView_data.Items.Add(newItem);
 		}
 
 		public void addIRItem(string chartItemText)
@@ -528,9 +527,9 @@ namespace MileRex
 					return;
 				}
 			}
-			ListViewItem listViewItem2 = this.createListViewItem(chartItemText);
-			listViewItem2.Tag = this.fAnalysis_select;
-			this.listView_IR_list.Items.Add(listViewItem2);
+			ListViewItem newItem = this.createListViewItem(chartItemText);
+			newItem.Tag = this.fAnalysis_select;
+			this.listView_IR_list.Items.Add(newItem);
 			// Cleared after use, so the next add needs a freshly selected image. A null selection
 			// adds nothing.
 			this.fAnalysis_select = null;
@@ -578,20 +577,20 @@ namespace MileRex
 				MileRex.FormAnalysis item = (MileRex.FormAnalysis)irItem.Tag;
 				this.fTrend.userControl_panel_trendHelp.list_fAnalysis_select.Add(item);
 			}
-			int num = 0;
-			string text = "-1";
+			int lineIndex = 0;
+			string chartSn = "-1";
 			this.fTrend.drawTools.SetStretched();
 			foreach (System.Windows.Forms.ListViewItem current in this.listView_chartTrend_List.Items)
 			{
 				this.fTrend.userControl_panel_trendHelp.saveListViewItem(current);
-				// num is the line's position in the list. A return of "-1" means no chart sn, and
+				// lineIndex is the line's position in the list. A return of "-1" means no chart sn, and
 				// list_ChartSn keeps each sn only once.
-				text = this.fTrend.userControl_panel_trendHelp.getStaticImageData(this.fAnalysis_T, current, num, false);
-				if (text != "-1" && !this.fTrend.userControl_panel_trendHelp.list_ChartSn.Contains(text))
+				chartSn = this.fTrend.userControl_panel_trendHelp.getStaticImageData(this.fAnalysis_T, current, lineIndex, false);
+				if (chartSn != "-1" && !this.fTrend.userControl_panel_trendHelp.list_ChartSn.Contains(chartSn))
 				{
-					this.fTrend.userControl_panel_trendHelp.list_ChartSn.Add(text);
+					this.fTrend.userControl_panel_trendHelp.list_ChartSn.Add(chartSn);
 				}
-				num++;
+				lineIndex++;
 			}
 			this.fTrend.userControl_panel_trendHelp.LineDefaultColor.Clear();
 			// The help panel takes over the remaining pool, so the next dialog offers only colors
@@ -694,7 +693,7 @@ namespace MileRex
 		private void listView_data_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			int itemIndex = 0;
-			string text = "";
+			string chartMark = "";
 			System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)sender;
 			if (listView.GetItemAt(e.X, e.Y) == null)
 			{
@@ -709,7 +708,7 @@ namespace MileRex
 				// Only ForeColor changes. The ARGB in the Tag keeps the color set when the item
 				// was added.
 				this.listView_data.Items[itemIndex].ForeColor = colorDialog.Color;
-				text = this.getChartMark(this.listView_data.Items[itemIndex]);
+				chartMark = this.getChartMark(this.listView_data.Items[itemIndex]);
 			}
 		}
 
@@ -720,8 +719,8 @@ namespace MileRex
 
 		public string getChartInforNo(System.Windows.Forms.ListViewItem li)
 		{
-			int num = li.Tag.ToString().IndexOf('|');
-			return li.Tag.ToString().Substring(0, num);
+			int pipeIndex = li.Tag.ToString().IndexOf('|');
+			return li.Tag.ToString().Substring(0, pipeIndex);
 		}
 
 		private void treeView_IR_DrawNode(object sender, System.Windows.Forms.DrawTreeNodeEventArgs e)
@@ -742,8 +741,8 @@ namespace MileRex
 				this.selectItemText = listViewItem.Text;
 				if (this.listView_chartTrend_List.Items.Count > 0)
 				{
-					string text = this.listView_chartTrend_List.Items[0].Tag.ToString();
-					string[] array = text.Split(new char[]
+					string firstTag = this.listView_chartTrend_List.Items[0].Tag.ToString();
+					string[] tagParts = firstTag.Split(new char[]
 					{
 						'|'
 					});
@@ -751,7 +750,7 @@ namespace MileRex
 					// are all removed first, so the list only holds lines from one image. The loop
 					// runs from the end so RemoveAt does not shift indices still to visit, and
 					// each removal returns its color to the pool.
-					if (this.formSn != array[1])
+					if (this.formSn != tagParts[1])
 					{
 						for (int i = this.listView_chartTrend_List.Items.Count - 1; i >= 0; i--)
 						{
@@ -778,23 +777,23 @@ namespace MileRex
 				string chartItemText = this.chartItemText + " - " + this.selectItemText;
 				// A duplicate or a full list ends the whole loop with return, so later selected
 				// data types are not added.
-				foreach (System.Windows.Forms.ListViewItem listViewItem2 in this.listView_chartTrend_List.Items)
+				foreach (System.Windows.Forms.ListViewItem existingItem in this.listView_chartTrend_List.Items)
 				{
-					if (listViewItem2.Text == chartItemText)
+					if (existingItem.Text == chartItemText)
 					{
 						return;
 					}
 				}
-				ListViewItem listViewItem3 = this.createListViewItem(chartItemText);
+				ListViewItem newItem = this.createListViewItem(chartItemText);
 				// initLineColor must hold at least one color here. Taking the head and removing it
 				// after the add keeps each line's color distinct until the line is deleted.
 				Color color = this.initLineColor[0];
-				listViewItem3.ForeColor = color;
+				newItem.ForeColor = color;
 				// The Tag layout is "chartInfoSn|formSn". initState reads the part after '|' to
-				// find the image, and this method reads it back as array[1], so both sides must
+				// find the image, and this method reads it back as tagParts[1], so both sides must
 				// keep this layout.
-				listViewItem3.Tag = this.chartInfoSn + "|" + this.formSn;
-				this.listView_chartTrend_List.Items.Add(listViewItem3);
+				newItem.Tag = this.chartInfoSn + "|" + this.formSn;
+				this.listView_chartTrend_List.Items.Add(newItem);
 				this.deleteColorItem(color);
 			}
 		}
