@@ -716,8 +716,7 @@ namespace MileRex
             Color[] colorArray = new Color[0x100];
             for (int i = 0; i < 0x100; i++)
             {
-                int num2 = i;
-                colorArray[i] = Color.FromArgb(pal.red[num2], pal.green[num2], pal.blue[num2]);
+                colorArray[i] = Color.FromArgb(pal.red[i], pal.green[i], pal.blue[i]);
             }
             return colorArray;
         }
@@ -739,12 +738,12 @@ namespace MileRex
                 this.trackBar_brightness.Value = fAnalysis.dcl.AVG_Lx;
                 this.trackBar_contrast.Minimum = 0;
                 this.trackBar_contrast.Maximum = this.panel_scale.Width;
-                int num = (this.trackBar_contrast.Maximum * (this.tempMax_Lx - this.tempMin_Lx)) / this.panel_scale.Width;
-                if (num > this.trackBar_contrast.Maximum)
+                int contrastValue = (this.trackBar_contrast.Maximum * (this.tempMax_Lx - this.tempMin_Lx)) / this.panel_scale.Width;
+                if (contrastValue > this.trackBar_contrast.Maximum)
                 {
-                    num = this.trackBar_contrast.Maximum;
+                    contrastValue = this.trackBar_contrast.Maximum;
                 }
-                this.trackBar_contrast.Value = num;
+                this.trackBar_contrast.Value = contrastValue;
             }
             catch (Exception exception)
             {
@@ -772,8 +771,8 @@ namespace MileRex
                 this.panel_shading.Location = point;
                 // The shading spans from the left edge of the minimum mark to the right edge of
                 // the maximum mark.
-                int num = (this.label_tempMaxMark.Location.X - this.label_tempMinMark.Location.X) + this.label_tempMaxMark.Width;
-                this.panel_shading.Width = num;
+                int shadingWidth = (this.label_tempMaxMark.Location.X - this.label_tempMinMark.Location.X) + this.label_tempMaxMark.Width;
+                this.panel_shading.Width = shadingWidth;
             }
             catch (Exception exception)
             {
@@ -872,19 +871,19 @@ namespace MileRex
         {
             try
             {
-                int num3;
-                int num4;
-                int num5;
+                int maxBarLeft;
+                int midBarLeft;
+                int minBarLeft;
                 // The images are not repositioned while one is being dragged, so the drag is not
                 // overwritten.
                 if (!this.picMoveFlag)
                 {
-                    num3 = (maxLineX + this.panel_scale.Location.X) - (this.pictureBox_maxBar.Width / 2);
-                    num4 = (avgLineX + this.panel_scale.Location.X) - (this.pictureBox_midBar.Width / 2);
-                    num5 = (minLineX + this.panel_scale.Location.X) - (this.pictureBox_minBar.Width / 2);
-                    this.pictureBox_maxBar.Left = num3;
-                    this.pictureBox_midBar.Left = num4;
-                    this.pictureBox_minBar.Left = num5;
+                    maxBarLeft = (maxLineX + this.panel_scale.Location.X) - (this.pictureBox_maxBar.Width / 2);
+                    midBarLeft = (avgLineX + this.panel_scale.Location.X) - (this.pictureBox_midBar.Width / 2);
+                    minBarLeft = (minLineX + this.panel_scale.Location.X) - (this.pictureBox_minBar.Width / 2);
+                    this.pictureBox_maxBar.Left = maxBarLeft;
+                    this.pictureBox_midBar.Left = midBarLeft;
+                    this.pictureBox_minBar.Left = minBarLeft;
                 }
                 // The brightness bar is not rewritten while the mouse is held on it, because that
                 // would fight the user's drag.
@@ -903,17 +902,17 @@ namespace MileRex
                 // Contrast is the inverse of the span: Maximum minus (max - min). Example: Maximum
                 // 255, lines at 200 and 50 give 105. The value is clamped because the span can
                 // fall outside the bar's range.
-                int num = maxLineX - minLineX;
-                int num2 = this.trackBar_contrast.Maximum - num;
-                if (num2 > this.trackBar_contrast.Maximum)
+                int lineSpan = maxLineX - minLineX;
+                int contrastValue = this.trackBar_contrast.Maximum - lineSpan;
+                if (contrastValue > this.trackBar_contrast.Maximum)
                 {
-                    num2 = this.trackBar_contrast.Maximum;
+                    contrastValue = this.trackBar_contrast.Maximum;
                 }
-                if (num2 < this.trackBar_contrast.Minimum)
+                if (contrastValue < this.trackBar_contrast.Minimum)
                 {
-                    num2 = this.trackBar_contrast.Minimum;
+                    contrastValue = this.trackBar_contrast.Minimum;
                 }
-                this.trackBar_contrast.Value = num2;
+                this.trackBar_contrast.Value = contrastValue;
             }
             catch (Exception exception)
             {
@@ -1027,24 +1026,24 @@ namespace MileRex
         /// </summary>
         public float[] getRange()
         {
-            float[] numArray = new float[2];
+            float[] maxMin = new float[2];
             for (int i = 0; i < 0x100; i++)
             {
                 if (i == 0)
                 {
-                    numArray[0] = this.countBuf[0];
-                    numArray[1] = this.countBuf[0];
+                    maxMin[0] = this.countBuf[0];
+                    maxMin[1] = this.countBuf[0];
                 }
-                if (this.countBuf[i] > numArray[0])
+                if (this.countBuf[i] > maxMin[0])
                 {
-                    numArray[0] = this.countBuf[i];
+                    maxMin[0] = this.countBuf[i];
                 }
-                if (this.countBuf[i] < numArray[1])
+                if (this.countBuf[i] < maxMin[1])
                 {
-                    numArray[1] = this.countBuf[i];
+                    maxMin[1] = this.countBuf[i];
                 }
             }
-            return numArray;
+            return maxMin;
         }
 
         /// <summary>
@@ -1055,24 +1054,24 @@ namespace MileRex
         {
             try
             {
-                float[] numArray = new float[0x100];
+                float[] barHeights = new float[0x100];
                 for (int i = 0; i < 0x100; i++)
                 {
-                    numArray[i] = this.countBuf[i];
+                    barHeights[i] = this.countBuf[i];
                     if ((range[0] - range[1]) == 0f)
                     {
-                        numArray[i] = 0f;
+                        barHeights[i] = 0f;
                     }
                     if ((range[0] - range[1]) >= float.Epsilon)
                     {
-                        numArray[i] = ((numArray[i] - range[1]) / (range[0] - range[1])) * 140f;
+                        barHeights[i] = ((barHeights[i] - range[1]) / (range[0] - range[1])) * 140f;
                     }
                     else
                     {
-                        numArray[i] = 0f;
+                        barHeights[i] = 0f;
                     }
                 }
-                return numArray;
+                return barHeights;
             }
             catch (Exception exception)
             {
@@ -1087,24 +1086,24 @@ namespace MileRex
         /// </summary>
         public int[] getMaxMinADCount(int[] countBuf)
         {
-            int[] numArray = new int[2];
+            int[] minMax = new int[2];
             for (int i = 0; i < 0x100; i++)
             {
                 if (i == 0)
                 {
-                    numArray[0] = countBuf[0];
-                    numArray[1] = countBuf[1];
+                    minMax[0] = countBuf[0];
+                    minMax[1] = countBuf[1];
                 }
-                if (numArray[0] > countBuf[i])
+                if (minMax[0] > countBuf[i])
                 {
-                    numArray[0] = countBuf[i];
+                    minMax[0] = countBuf[i];
                 }
-                if (numArray[1] < countBuf[i])
+                if (minMax[1] < countBuf[i])
                 {
-                    numArray[1] = countBuf[i];
+                    minMax[1] = countBuf[i];
                 }
             }
-            return numArray;
+            return minMax;
         }
 
         private void numericUpDown_tempMax_ValueChanged(object sender, EventArgs e)
@@ -1133,11 +1132,11 @@ namespace MileRex
                     return;
                 }
                 this.maxValueChangeFlag = true;
-                float num = (float) this.numericUpDown_tempMax.Value;
-                float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, num, true);
+                float shownTemp = (float) this.numericUpDown_tempMax.Value;
+                float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, shownTemp, true);
                 this.moveLineType = 0;
-                int num3 = this.getLocation(temp);
-                this.moveLine(num3);
+                int lineX = this.getLocation(temp);
+                this.moveLine(lineX);
                 this.maxValueChangeFlag = false;
             }
         }
@@ -1159,11 +1158,11 @@ namespace MileRex
                 else
                 {
                     this.midValueChangeFlag = true;
-                    float num = (float) this.numericUpDown_tempMid.Value;
-                    float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, num, true);
+                    float shownTemp = (float) this.numericUpDown_tempMid.Value;
+                    float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, shownTemp, true);
                     this.moveLineType = 2;
-                    int num3 = this.getLocation(temp);
-                    this.moveLine(num3);
+                    int lineX = this.getLocation(temp);
+                    this.moveLine(lineX);
                     this.initTempRange[2] = temp;
                     this.midValueChangeFlag = false;
                     // Stored application-wide so that switching to manual mode later restores this
@@ -1198,11 +1197,11 @@ namespace MileRex
                     return;
                 }
                 this.minValueChangeFlag = true;
-                float num = (float) this.numericUpDown_tempMin.Value;
-                float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, num, true);
+                float shownTemp = (float) this.numericUpDown_tempMin.Value;
+                float temp = this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, shownTemp, true);
                 this.moveLineType = 1;
-                int num3 = this.getLocation(temp);
-                this.moveLine(num3);
+                int lineX = this.getLocation(temp);
+                this.moveLine(lineX);
                 this.minValueChangeFlag = false;
             }
         }
@@ -1213,9 +1212,9 @@ namespace MileRex
             // mode moves the lines.
             if (!this.radioButton_Auto.Checked && this.tBar_brightnessFlag)
             {
-                int num = this.trackBar_brightness.Value;
+                int brightness = this.trackBar_brightness.Value;
                 this.moveLineType = 2;
-                int x = num;
+                int x = brightness;
                 this.moveLine(x);
             }
         }
@@ -1229,24 +1228,24 @@ namespace MileRex
         /// </summary>
         private void trackBar_contrast_Scroll(object sender, EventArgs e)
         {
-            int num = this.trackBar_contrast.Value;
-            int num2 = this.tempMax_Lx - this.tempMin_Lx;
-            int num3 = this.trackBar_contrast.Maximum - num;
-            int num4 = num3 - num2;
-            if ((num3 - num2) > 0)
+            int contrastValue = this.trackBar_contrast.Value;
+            int currentSpan = this.tempMax_Lx - this.tempMin_Lx;
+            int targetSpan = this.trackBar_contrast.Maximum - contrastValue;
+            int spanChange = targetSpan - currentSpan;
+            if ((targetSpan - currentSpan) > 0)
             {
                 this.moveLineType = 1;
-                this.moveLine(this.tempMin_Lx - (num4 / 2));
+                this.moveLine(this.tempMin_Lx - (spanChange / 2));
                 this.moveLineType = 0;
-                this.moveLine(this.tempMin_Lx + num3);
+                this.moveLine(this.tempMin_Lx + targetSpan);
             }
             else
             {
-                num4 = Math.Abs(num4);
+                spanChange = Math.Abs(spanChange);
                 this.moveLineType = 1;
-                this.moveLine(this.tempMin_Lx + (num4 / 2));
+                this.moveLine(this.tempMin_Lx + (spanChange / 2));
                 this.moveLineType = 0;
-                this.moveLine(this.tempMin_Lx + num3);
+                this.moveLine(this.tempMin_Lx + targetSpan);
             }
         }
 
@@ -1257,7 +1256,7 @@ namespace MileRex
         public void DrawTrend()
         {
             float[] range = new float[2];
-            float[] numArray2 = new float[0x100];
+            float[] binRates = new float[0x100];
             LanlaBex.GetFrameAD256Count(this.fAnalysis.formIndex, this.countBuf, ref this.totalAD);
             range = this.getRange();
             this.m_trendChart.setYAxisRange(range[1], range[0]);
@@ -1265,8 +1264,8 @@ namespace MileRex
             this.m_trendChart.SetXYPara(0, this.panel_tempTrend.Width, this.panel_tempTrend.Height, this.panel_tempTrend.Height);
             int palleteIndex = this.fAnalysis.fm.aFunction.getPalleteIndex(this.fAnalysis);
             this.colorIndex = this.DrawHistroPallete(this.fAnalysis.dcl.dp.pallete[palleteIndex], this.indexColor, palleteIndex);
-            numArray2 = this.getMaxMinRate(range);
-            this.m_trendChart.DrawChartLine(this.colorIndex, 0x100, numArray2, 0x100);
+            binRates = this.getMaxMinRate(range);
+            this.m_trendChart.DrawChartLine(this.colorIndex, 0x100, binRates, 0x100);
         }
 
         public void Button_Save()
@@ -1515,9 +1514,9 @@ namespace MileRex
         /// </summary>
         public void moveW_avgLine(int X)
         {
-            int num = X - this.tempAVG_Lx;
-            this.tempMax_Lx += num;
-            this.tempMin_Lx += num;
+            int shift = X - this.tempAVG_Lx;
+            this.tempMax_Lx += shift;
+            this.tempMin_Lx += shift;
             this.tempAVG_Lx = X;
             if (this.tempMax_Lx > this.panel_scale.Width)
             {
@@ -1553,21 +1552,21 @@ namespace MileRex
         private int getLocation(float temp)
         {
             float factor = this.getFactor();
-            float num2 = temp - this.channelMinTemp;
-            float num3 = num2 * factor;
-            return Convert.ToInt32(Math.Round((double) num3));
+            float tempAboveMin = temp - this.channelMinTemp;
+            float pixel = tempAboveMin * factor;
+            return Convert.ToInt32(Math.Round((double) pixel));
         }
 
         private float getFactor()
         {
-            float num = this.channelMaxTemp - this.channelMinTemp;
+            float tempSpan = this.channelMaxTemp - this.channelMinTemp;
             // A span below 0.1 degrees is treated as 0.1, so equal channel limits do not divide by
             // zero.
-            if (num < 0.1)
+            if (tempSpan < 0.1)
             {
-                num = 0.1f;
+                tempSpan = 0.1f;
             }
-            return (((float) this.panel_scale.Width) / num);
+            return (((float) this.panel_scale.Width) / tempSpan);
         }
 
         /// <summary>
@@ -1576,20 +1575,20 @@ namespace MileRex
         /// </summary>
         private bool ValChangeValid()
         {
-            bool flag = true;
+            bool valid = true;
             if (this.radioButton_Auto.Checked || this.SwitchFlag)
             {
-                flag = false;
+                valid = false;
             }
             if (this.picMoveFlag)
             {
-                flag = false;
+                valid = false;
             }
             if (this.initFormFlag)
             {
-                flag = false;
+                valid = false;
             }
-            return flag;
+            return valid;
         }
     }
 }
