@@ -177,8 +177,8 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             float min = UC_Image_adjust.temp_DataImageAdjust.defineTemp[1];
             float avg = UC_Image_adjust.temp_DataImageAdjust.defineTemp[2];
 
-            float minRealTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];
-            float maxRealTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];
+            float maxRealTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];
+            float minRealTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];
             float avgRealTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[2];
 
             float brightness = UC_Image_adjust.temp_DataImageAdjust.trackRatio[0];
@@ -187,10 +187,10 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             bool flagAuto = (UC_Image_adjust.temp_DataImageAdjust.adjustMode == ImageAdjustMode.Auto);
             fm.convertTemp.GetLevelSpanTemp(UC_IR_SubWin.dcl.channel_Id, ref min, ref max);
             //读出定义温度和真实温度
-            bool flag1 = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.defineTemp);
+            bool defineTempUnset = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.defineTemp);
             // For unset defineTemp, the range starts from level/span widened by the image
             // extremes; otherwise the saved channel values are used.
-            if (flag1) {
+            if (defineTempUnset) {
                 temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { max, min, avg });
             } else {//使用之前保存的，而不是使用平台温度
                 temp_MaxMinTemp[0] = UC_IR_SubWin.dcl.IrSet_DataImageAdjust.defineTemp[0];
@@ -198,8 +198,8 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
                 temp_MaxMinTemp[2] = UC_IR_SubWin.dcl.IrSet_DataImageAdjust.defineTemp[2];
             }
             //如果实际温度设置，则转化显示温度
-            bool flag2 = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.temp_Lx);
-            if (flag2) {
+            bool lineTempUnset = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.temp_Lx);
+            if (lineTempUnset) {
                 temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { max, min, avg });
             }
             //如果是自动模式，直接使用平台最大温度即可
@@ -209,10 +209,10 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             }
 
             bool flagLoadManual = false;
-            float[] tempMaxMin1 = new float[3];
+            float[] loadedMaxMin = new float[3];
             // When temperatures are unset, brightness sits at mid-track and contrast at full
             // width.
-            if (flag1 || flag2) {
+            if (defineTempUnset || lineTempUnset) {
                 trackBar_brightness.Value = panel_track_Distribution.Width / 2;
                 trackBar_constrast.Value = trackBar_brightness.Maximum;
             } else {
@@ -223,11 +223,11 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
                 } else {
                     trackBar_brightness.Value = UC_Image_adjust.temp_DataImageAdjust.trackRatio[0];
                     trackBar_constrast.Value = UC_Image_adjust.temp_DataImageAdjust.trackRatio[1];
-                    tempMaxMin1 = new float[3];
+                    loadedMaxMin = new float[3];
                     float[] maxMin = getMaxMinTemp1(DataType.MaxTemp);
-                    tempMaxMin1[0] = maxMin[0];
+                    loadedMaxMin[0] = maxMin[0];
                     maxMin = getMaxMinTemp1(DataType.MinTemp);
-                    tempMaxMin1[1] = maxMin[1];
+                    loadedMaxMin[1] = maxMin[1];
                     flagLoadManual = true;
                 }
                 // A mid at -9999 or below is replaced by the mid read at the top of this method.
@@ -250,7 +250,7 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             // A loaded manual state labels the ends with the temperatures under the markers rather
             // than the full range.
             if (flagLoadManual) {
-                setAdjustMaxMinTemp(tempMaxMin1);
+                setAdjustMaxMinTemp(loadedMaxMin);
             } else {
                 setAdjustMaxMinTemp(temp_MaxMinTemp);
             }
@@ -270,16 +270,16 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
         }
         public float[] getTempLimit() {
             float[] fLevelSpanTemp = new float[3];
-            float[] fLevelSpanTemp1 = new float[3];
-            fLevelSpanTemp1 = fm.proFunction.GetISOPaletteMaxAndMinTemp(UC_IR_SubWin, new float[3]);
+            float[] currentSpanTemp = new float[3];
+            currentSpanTemp = fm.proFunction.GetISOPaletteMaxAndMinTemp(UC_IR_SubWin, new float[3]);
             if (UC_Image_adjust.temp_DataImageAdjust.adjustMode == ImageAdjustMode.Auto) {
-                return fLevelSpanTemp1;
+                return currentSpanTemp;
             }
             // In manual mode, the limit is opened to -9999..9999 before the palette range is read,
             // so the reading is not cut by the current limit.
             fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, -9999, 9999);
             fLevelSpanTemp = fm.proFunction.GetISOPaletteMaxAndMinTemp(UC_IR_SubWin, new float[3]);
-            fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, fLevelSpanTemp1[1], fLevelSpanTemp1[0]);
+            fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, currentSpanTemp[1], currentSpanTemp[0]);
             return fLevelSpanTemp;
         }
         public float[] getSpanMaxMinTemp(UserC_IR_SubWin UC_IR_subwin, float[] fLevelSpanTemp) {
@@ -339,25 +339,25 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
                 //获得之前值
                 float maxTemp = UC_Image_adjust.temp_DataImageAdjust.defineTemp[0];//手动的定义温度，高
                 float minTemp = UC_Image_adjust.temp_DataImageAdjust.defineTemp[1];//真实温度，低
-                float maxTemp1 = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];//高
-                float minTemp1 = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];//低
-                float avgTemp1 = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[2];
+                float lineMaxTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];//高
+                float lineMinTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];//低
+                float midTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[2];
                 float[] temp_Lx = new float[3];
                 if (maxTemp >= 9999 && minTemp <= -9999 ||
                     maxTemp >= 9999 && minTemp <= -273
-                    || maxTemp1 >= 9999 && minTemp1 <= -9999 ||
-                    maxTemp1 >= 9999 && minTemp1 <= -273) {
+                    || lineMaxTemp >= 9999 && lineMinTemp <= -9999 ||
+                    lineMaxTemp >= 9999 && lineMinTemp <= -273) {
                     // When either stored pair is at the unset values, the range is rebuilt from
                     // the level/span limits, and flagGetAutoTemp later re-bases the brightness and
                     // contrast baselines.
                     tempStyle = OperateStyle.None;
                     fm.convertTemp.GetLevelSpanTemp(UC_IR_SubWin.dcl.channel_Id, ref minTemp, ref maxTemp);
-                    avgTemp1 = (maxTemp - minTemp) / 2 + minTemp;
-                    temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { maxTemp, minTemp, avgTemp1 });
-                    bool flag3 = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.temp_Lx);
+                    midTemp = (maxTemp - minTemp) / 2 + minTemp;
+                    temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { maxTemp, minTemp, midTemp });
+                    bool tempLxUnset = checkDataIsDefaultData(UC_Image_adjust.temp_DataImageAdjust.temp_Lx);
                     // temp_Lx is only replaced by that rebuilt range when temp_Lx itself is at the
                     // unset values.
-                    temp_Lx = flag3 ? new float[] { maxTemp, minTemp, avgTemp1 } : UC_Image_adjust.temp_DataImageAdjust.temp_Lx;
+                    temp_Lx = tempLxUnset ? new float[] { maxTemp, minTemp, midTemp } : UC_Image_adjust.temp_DataImageAdjust.temp_Lx;
                     flagGetAutoTemp = true;
                 } else {
                     temp_Lx = new float[] { UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0], UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1], UC_Image_adjust.temp_DataImageAdjust.temp_Lx[2] };
@@ -402,18 +402,18 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
             fm.convertTemp.SetTempLimit(UC_IR_SubWin.dcl.channel_Id, 0, -9999, 9999);
             float maxTemp = UC_Image_adjust.temp_DataImageAdjust.defineTemp[0];
             float minTemp = UC_Image_adjust.temp_DataImageAdjust.defineTemp[1];
-            float maxTemp1 = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];
-            float minTemp1 = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];
-            float avgTemp1 = -9999;
+            float lineMaxTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[0];
+            float lineMinTemp = UC_Image_adjust.temp_DataImageAdjust.temp_Lx[1];
+            float midTemp = -9999;
             float[] temp_Lx = new float[3];
             tempStyle = OperateStyle.None;//清空
 
             fm.convertTemp.GetLevelSpanTemp(UC_IR_SubWin.dcl.channel_Id, ref minTemp, ref maxTemp);
             // The mid passed here has no effect, since getSpanMaxMinTemp always recomputes the mid
             // as the midpoint of its max and min.
-            temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { maxTemp, minTemp, avgTemp1 });
-            avgTemp1 = (maxTemp - minTemp) / 2 + minTemp;
-            temp_Lx = new float[] { maxTemp, minTemp, avgTemp1 };
+            temp_MaxMinTemp = getSpanMaxMinTemp(UC_IR_SubWin, new float[] { maxTemp, minTemp, midTemp });
+            midTemp = (maxTemp - minTemp) / 2 + minTemp;
+            temp_Lx = new float[] { maxTemp, minTemp, midTemp };
             // The markers must be placed before setLevelSpanState, which reads their spacing for
             // the contrast value.
             set3ArraowLocation(temp_Lx);
@@ -1337,8 +1337,8 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
                 case OperateStyle.Span:
                     // Narrowing the contrast is always allowed; only widening is checked against
                     // the track ends.
-                    bool flag = trackBar_constrast.Value >= tempSpan;
-                    if (!flag) {
+                    bool widening = trackBar_constrast.Value >= tempSpan;
+                    if (!widening) {
                         return true;
                     }
                     int[] ii = getMaxMinScrollBarLocation(trackBar_constrast);
@@ -1580,22 +1580,22 @@ namespace MileRex.UserControls.IrImageEdit.ImageAdjust {
         }
 
         public void drawTrend(bool flag) {
-            float temp1 = UC_Image_adjust.temp_DataImageAdjust.defineTemp[0];
-            float temp2 = UC_Image_adjust.temp_DataImageAdjust.defineTemp[1];
+            float defineMax = UC_Image_adjust.temp_DataImageAdjust.defineTemp[0];
+            float defineMin = UC_Image_adjust.temp_DataImageAdjust.defineTemp[1];
             // If defineTemp is still at the unset pair, the current full range is used instead.
-            if ((temp1 >= 9999 && temp2 <= -9999) || (temp1 >= 9999 && temp2 <= -274)) {
+            if ((defineMax >= 9999 && defineMin <= -9999) || (defineMax >= 9999 && defineMin <= -274)) {
                 drawTrend1(flag, temp_MaxMinTemp[0], temp_MaxMinTemp[1]);
             } else {
-                drawTrend1(flag, temp1, temp2);
+                drawTrend1(flag, defineMax, defineMin);
             }
         }
         public void drawTrend1(bool flagCheck, float maxTemp, float minTemp) {
             if (flagCheck) {
                 // With flagCheck set, the histogram is not redrawn when the new range lies
                 // strictly inside the current full range.
-                bool flag = minTemp > temp_MaxMinTemp[1];
-                bool flag1 = maxTemp < temp_MaxMinTemp[0];
-                if (flag && flag1) {
+                bool minInside = minTemp > temp_MaxMinTemp[1];
+                bool maxInside = maxTemp < temp_MaxMinTemp[0];
+                if (minInside && maxInside) {
                     return;
                 }
             }
