@@ -1050,15 +1050,15 @@ namespace MileRex.Business
             // The combo must already hold at least one item, or indexing Count-1 throws.
             ListItem listItem = (ListItem)comboBox.Items[comboBox.Items.Count - 1];
 
-            float num;
+            float zoomPercent;
             // At most one custom "new" zoom entry is kept at the end of the list. An old one is
             // replaced, and its label is rounded to one decimal.
             if (listItem._sn == "new")
             {
                 comboBox.Items.Remove(listItem);
-                num = fAnalysis.widthFactor * 100;
+                zoomPercent = fAnalysis.widthFactor * 100;
 
-                zoomFacotr = Math.Round(num, 1).ToString() + "%";
+                zoomFacotr = Math.Round(zoomPercent, 1).ToString() + "%";
 
             }
 
@@ -2123,8 +2123,7 @@ namespace MileRex.Business
             int i = 0;
             foreach (float data in CurveLineData)
             {
-                float a = (float)data;
-                convertedData[i] = fm.aFunction.convertTempData(fm.dfm.tempFormat, a, false);
+                convertedData[i] = fm.aFunction.convertTempData(fm.dfm.tempFormat, data, false);
                 i++;
             }
             return convertedData;
@@ -3064,9 +3063,7 @@ namespace MileRex.Business
 
         public Point getComparaPoint(Control controlSource)
         {
-            Point point = new Point();
-            point = controlSource.Location;
-            return point;
+            return controlSource.Location;
         }
 
         /// <summary>
@@ -3216,8 +3213,7 @@ namespace MileRex.Business
                 // still reaches FromHandle.
                 if (!hIcon.Equals(null))
                 {
-                    Icon icon = System.Drawing.Icon.FromHandle(hIcon);
-                    return icon;
+                    return System.Drawing.Icon.FromHandle(hIcon);
                 }
 
             }
