@@ -534,10 +534,10 @@ namespace MileRex.Business
 
         public void checkSystem()
         {
-            bool b = MileRex.WinShell.Utility.Distinguish64or32();
+            bool is64BitSystem = MileRex.WinShell.Utility.Distinguish64or32();
             // The Word template is deleted only when a supported Word is found. Any failure to
             // delete is ignored. The colour-depth check always runs afterwards.
-            if (GetOfficePath(b))
+            if (GetOfficePath(is64BitSystem))
             {
                 try
                 {
