@@ -256,7 +256,7 @@ namespace MileRex.Business
                     ObjChannelInfo = UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
                     FrameWork.FrameWork.GetChannelInfo(UC_IR_subwin.dcl.channel_Id, ref ObjChannelInfo);
                     UC_IR_subwin.dcl.get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)ObjChannelInfo;
-                    int iMachineType = (int)UC_IR_subwin.dcl.get_S_AD_From_IDE_S.machineType;
+                    int iMachineType = UC_IR_subwin.dcl.get_S_AD_From_IDE_S.machineType;
                     // Machine types 29 and 33 use a fixed 120x160 effective and original size with
                     // a 240x320 initial size; all other types keep whatever image size the channel
                     // already had.
