@@ -189,62 +189,62 @@ namespace MileRex.Business
             // Empty lines are dropped, so strs[0] is the first line that has text.
             string[] strs = dataDescription.descripton.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             bool flagShow = false;
-            string label1 = fm.languageFun.getResourceStr(DataResouce.Form, "L0373");
-            if (dataDescription.descripton.Contains(label1))
+            string fileNameLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0373");
+            if (dataDescription.descripton.Contains(fileNameLabel))
             {
                 dataDescription.flag_showFileName = true;
                 flagShow = true;
             }
-            string label2 = fm.languageFun.getResourceStr(DataResouce.Form, "L08301");
-            if (dataDescription.descripton.Contains(label2))
+            string maxTempLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L08301");
+            if (dataDescription.descripton.Contains(maxTempLabel))
             {
                 dataDescription.flag_showMaxTemp = true;
                 flagShow = true;
             }
-            string label3 = fm.languageFun.getResourceStr(DataResouce.Form, "L0259");
-            if (dataDescription.descripton.Contains(label3))
+            string avgTempLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0259");
+            if (dataDescription.descripton.Contains(avgTempLabel))
             {
                 dataDescription.flag_showAvegTemp = true;
                 flagShow = true;
             }
-            string label4 = fm.languageFun.getResourceStr(DataResouce.Form, "L0264");
-            if (dataDescription.descripton.Contains(label4))
+            string tempAdjustLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0264");
+            if (dataDescription.descripton.Contains(tempAdjustLabel))
             {
                 dataDescription.flag_showTempAdjust = true;
                 flagShow = true;
             }
-            string label5 = fm.languageFun.getResourceStr(DataResouce.Form, "L0942");
-            if (dataDescription.descripton.Contains(label5))
+            string areaLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0942");
+            if (dataDescription.descripton.Contains(areaLabel))
             {
                 dataDescription.flag_showArea = true;
                 flagShow = true;
             }
-            string label6 = fm.languageFun.getResourceStr(DataResouce.Form, "L1007");
-            if (dataDescription.descripton.Contains(label6))
+            string sensorTempLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L1007");
+            if (dataDescription.descripton.Contains(sensorTempLabel))
             {
                 dataDescription.flag_showSensorTemp = true;
                 flagShow = true;
             }
-            string label7 = fm.languageFun.getResourceStr(DataResouce.Form, "L08304");
-            if (dataDescription.descripton.Contains(label7))
+            string emissivityLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L08304");
+            if (dataDescription.descripton.Contains(emissivityLabel))
             {
                 dataDescription.flag_showEmissivty = true;
                 flagShow = true;
             }
-            string label8 = fm.languageFun.getResourceStr(DataResouce.Form, "L0247");
-            if (dataDescription.descripton.Contains(label8))
+            string distanceLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0247");
+            if (dataDescription.descripton.Contains(distanceLabel))
             {
                 dataDescription.flag_showDistance = true;
                 flagShow = true;
             }
-            string label9 = fm.languageFun.getResourceStr(DataResouce.Form, "L0263");
-            if (dataDescription.descripton.Contains(label9))
+            string humidityLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0263");
+            if (dataDescription.descripton.Contains(humidityLabel))
             {
                 dataDescription.flag_showHumidity = true;
                 flagShow = true;
             }
-            string label10 = fm.languageFun.getResourceStr(DataResouce.Form, "L0245");
-            if (dataDescription.descripton.Contains(label10))
+            string ambientTempLabel = fm.languageFun.getResourceStr(DataResouce.Form, "L0245");
+            if (dataDescription.descripton.Contains(ambientTempLabel))
             {
                 dataDescription.flag_showEven_Temp = true;
                 flagShow = true;
