@@ -476,12 +476,12 @@ namespace MileRex.Business
         {
             // Clears both ends of a temperature-difference pair. Both serial numbers must exist in
             // the dictionary, or the indexer throws.
-            ChartInfo tempChartInfo11 = UC_IR_subwin.dg.chartInfoDic[chartSn];
-            ChartInfo tempChartInfo12 = UC_IR_subwin.dg.chartInfoDic[tempChartInfo11.sn_TempDiff];
-            tempChartInfo11.dataImageLable.flag_showTempDiff = false;
-            tempChartInfo12.dataImageLable.flag_showTempDiff = false;
-            tempChartInfo11.sn_TempDiff = "";
-            tempChartInfo12.sn_TempDiff = "";
+            ChartInfo chartInfo = UC_IR_subwin.dg.chartInfoDic[chartSn];
+            ChartInfo pairedChartInfo = UC_IR_subwin.dg.chartInfoDic[chartInfo.sn_TempDiff];
+            chartInfo.dataImageLable.flag_showTempDiff = false;
+            pairedChartInfo.dataImageLable.flag_showTempDiff = false;
+            chartInfo.sn_TempDiff = "";
+            pairedChartInfo.sn_TempDiff = "";
         }
 
         /// <summary>
