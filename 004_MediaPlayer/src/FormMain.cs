@@ -348,25 +348,25 @@ namespace MediaPlayer
             // panel must exist before this call.
             bFlag = InterFaceChannals.CCDChannelSetup((uint)EnumData.CCDChannel.CCD4,
                 panel_subwin.Handle,
-                (uint)320,      // Display window width
-                (uint)240,      // Display window height
+                (uint)DataCommon.IMAGE_WIDTH,      // Display window width
+                (uint)DataCommon.IMAGE_HEIGHT,      // Display window height
                 false,
-                1.5f);
+                DataCommon.PLAYWINFACTOR);
             if (!bFlag)
             {
                 MessageBox.Show("CCD4 CCDChannelSetup failed");
                 return;
             }
 
-            bFlag = InterFaceChannals.SetCCDChannelMode((uint)EnumData.CCDChannel.CCD4, (uint)2);
+            bFlag = InterFaceChannals.SetCCDChannelMode((uint)EnumData.CCDChannel.CCD4, DataCommon.AD_FROM_IDE);
 
             bFlag = InterFaceChannals.CCDReadFromIDEInit((uint)EnumData.CCDChannel.CCD4, fileFullName);
 
             // Both channels run at 25 (see SetGetAdSpeed below), so they advance at the same rate.
-            bFlag = InterFaceChannals.SetCCDSpeed((uint)EnumData.CCDChannel.CCD4, 25);
+            bFlag = InterFaceChannals.SetCCDSpeed((uint)EnumData.CCDChannel.CCD4, DataCommon.PLAY_SPEED);
 
             InterFaceChannals.IsCCDChannalFaceDetect((uint)EnumData.CCDChannel.CCD4, true);
-            InterFaceChannals.SetCCDType((uint)EnumData.CCDChannel.CCD4, 1);
+            InterFaceChannals.SetCCDType((uint)EnumData.CCDChannel.CCD4, DataCommon.CCD_TYPE_YUV);
 
             irCreateFlag = InterFaceChannals.CreateIrChannel((uint)EnumData.IrChannel.IrBackup3);
             if (!irCreateFlag)
@@ -377,9 +377,9 @@ namespace MediaPlayer
 
             bFlag = InterFaceChannals.IrChannelSetup((uint)EnumData.IrChannel.IrBackup3,
                 panel_irsubwin.Handle,
-                (uint)320,      // Display window width
-                (uint)240,      // Display window height
-                1.5f
+                (uint)DataCommon.IMAGE_WIDTH,      // Display window width
+                (uint)DataCommon.IMAGE_HEIGHT,      // Display window height
+                DataCommon.PLAYWINFACTOR
                 );
             if (!bFlag)
             {
@@ -388,13 +388,13 @@ namespace MediaPlayer
             }
 
             bFlag = InterFaceChannals.SetIrChannelMode((uint)EnumData.IrChannel.IrBackup3,
-                (uint)2, (uint)1);
+                DataCommon.AD_FROM_IDE, (uint)1);
 
             bFlag = InterFaceChannals.IrReadFromIDEInit((uint)EnumData.IrChannel.IrBackup3, fileFullName);
 
-            bFlag = InterFaceChannals.SetBlackBorders((uint)EnumData.IrChannel.IrBackup3, 4, 0, 0, 11, 320, 240);
+            bFlag = InterFaceChannals.SetBlackBorders((uint)EnumData.IrChannel.IrBackup3, DataCommon.BlACKBORDERS_OFFSET_UPLINE, DataCommon.BlACKBORDERS_OFFSET_DOWNLINE, DataCommon.BlACKBORDERS_OFFSET_LEFTLINE, DataCommon.BlACKBORDERS_OFFSET_RIGHTLINE, DataCommon.IMAGE_WIDTH, DataCommon.IMAGE_HEIGHT);
 
-            bFlag = InterFaceChannals.SetGetAdSpeed((uint)EnumData.IrChannel.IrBackup3, 25);
+            bFlag = InterFaceChannals.SetGetAdSpeed((uint)EnumData.IrChannel.IrBackup3, DataCommon.PLAY_SPEED);
 
             InterFaceChannals.TemperatureInit((uint)EnumData.IrChannel.IrBackup3, 41.5f, 22.0f, 5.0f, 1.0f, 20.0f, 5.0f);
 
