@@ -636,17 +636,17 @@ namespace MediaPlayer
         /// </summary>
         private void pictureBox_repeatPlay_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool accepted = false;
             if (repeatFlag)
             {
                 repeatFlag = false;
-                flag = InterFaceChannals.IsIrPlayRepeat((uint)EnumData.IrChannel.IrBackup3, repeatFlag);
+                accepted = InterFaceChannals.IsIrPlayRepeat((uint)EnumData.IrChannel.IrBackup3, repeatFlag);
 
-                if (flag)
+                if (accepted)
                 {
-                    flag = InterFaceChannals.IsCCDPlayRepeat((uint)EnumData.CCDChannel.CCD4, repeatFlag);
+                    accepted = InterFaceChannals.IsCCDPlayRepeat((uint)EnumData.CCDChannel.CCD4, repeatFlag);
 
-                    if (flag == true)
+                    if (accepted == true)
                     {
                         this.scToolTip.SetToolTip(this.pictureBox_repeatPlay, "Turn repeat off");
                     }
@@ -659,13 +659,13 @@ namespace MediaPlayer
             else
             {
                 repeatFlag = true;
-                flag = InterFaceChannals.IsIrPlayRepeat((uint)EnumData.IrChannel.IrBackup3, repeatFlag);
+                accepted = InterFaceChannals.IsIrPlayRepeat((uint)EnumData.IrChannel.IrBackup3, repeatFlag);
 
-                if (flag)
+                if (accepted)
                 {
-                    flag = InterFaceChannals.IsCCDPlayRepeat((uint)EnumData.CCDChannel.CCD4, repeatFlag);
+                    accepted = InterFaceChannals.IsCCDPlayRepeat((uint)EnumData.CCDChannel.CCD4, repeatFlag);
 
-                    if (flag == true)
+                    if (accepted == true)
                     {
                         this.scToolTip.SetToolTip(this.pictureBox_repeatPlay, "Turn repeat on");
                     }
