@@ -19,26 +19,26 @@ namespace InstalVCEnvironment
         static void instal(string fileDic)
         {
             string curDic = "";
-            string tmpstr = "";
-            string tmpFileName;
+            string installerPath = "";
+            string componentPath;
            
             curDic = Application.StartupPath;
-            tmpFileName = curDic + "\\CSOpenGLC.dll";
-            Console.WriteLine(tmpFileName);
-            if (File.Exists(tmpFileName))
+            componentPath = curDic + "\\CSOpenGLC.dll";
+            Console.WriteLine(componentPath);
+            if (File.Exists(componentPath))
             {
                 // A result of -1 from the load check is the only case that launches the runtime
                 // installer.
-                if (GetSystemEnvironment(tmpFileName, true) == -1)
+                if (GetSystemEnvironment(componentPath, true) == -1)
                 {
 
                     try
                     {
-                        tmpstr = curDic + "\\vcredist_x86_2005 SP1.exe";
-                        if (File.Exists(tmpstr))
+                        installerPath = curDic + "\\vcredist_x86_2005 SP1.exe";
+                        if (File.Exists(installerPath))
                         {
                             // Starts the installer without waiting for it to exit.
-                            System.Diagnostics.Process.Start(new ProcessStartInfo(tmpstr));
+                            System.Diagnostics.Process.Start(new ProcessStartInfo(installerPath));
                         }
                     }
                     catch (Exception ex)
@@ -50,7 +50,7 @@ namespace InstalVCEnvironment
                 }
                 // Called whether or not the load check failed, so the component is released on
                 // both paths; this runs only when the component file exists.
-                GetSystemEnvironment(tmpFileName, false);
+                GetSystemEnvironment(componentPath, false);
             }
         }
     }
