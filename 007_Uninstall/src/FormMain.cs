@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using bl = System.String;
 
 /// <summary>
 /// Product variants. The value picks the backup step run before removal and the restore or cleanup
@@ -22,7 +21,7 @@ namespace Uninstall
 		#endregion //PUBLIC FIELDS
 
 		#region PRIVATE FIELDS
-		private bl productCode = "";
+		private string productCode = "";
 		#endregion //PRIVATE FIELDS
 
 		#region CONSTRUCTORS
