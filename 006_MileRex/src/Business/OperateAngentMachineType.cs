@@ -26,7 +26,7 @@ namespace MileRex.Business
         {
             EnumData enumData;
             enumData = new EnumData();
-            object obj = null;
+            object enumValue = null;
             System.Type enumType;
             string[] itemsName;
 
@@ -35,19 +35,19 @@ namespace MileRex.Business
             {
                 case MachineSource.IRFile:
                     {
-                        obj = getIrFileMachineTypeObject();
+                        enumValue = getIrFileMachineTypeObject();
                         break;
                     }
 
                 case MachineSource.RealTime:
                     {
-                        obj = getMachineTypeObject();
+                        enumValue = getMachineTypeObject();
                         break;
                     }
             }
 
-            // If the source matches no case, obj stays null and this line throws.
-            enumType = obj.GetType();
+            // If the source matches no case, enumValue stays null and this line throws.
+            enumType = enumValue.GetType();
             itemsName = System.Enum.GetNames(enumType);
             enumData.enumType = enumType;
             enumData.itemsName = itemsName;
@@ -64,7 +64,7 @@ namespace MileRex.Business
         {
             // The reseller's enum type decides which names are listed. The value returned only
             // carries the type and a default entry.
-            object obj = MachineType.DEVICETYPE_HY6800;
+            object machineType = MachineType.DEVICETYPE_HY6800;
             int machineCount = System.Enum.GetValues(typeof(MachineType)).Length;
             switch (fm.dfm.systemAgent)
             {
@@ -72,14 +72,14 @@ namespace MileRex.Business
                 case AGENT.NORLEDEX:
                 case AGENT.VALDENIX:
                     {
-                        obj = MachineType.DEVICETYPE_HY6800;
+                        machineType = MachineType.DEVICETYPE_HY6800;
                         break;
                     }
 
                 case AGENT.TALLAFEN:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_TALLAFEN)).Length;
-                        obj = AgentConfig.MachineType_TALLAFEN.TALLAFEN_TIX320;
+                        machineType = AgentConfig.MachineType_TALLAFEN.TALLAFEN_TIX320;
                         break;
                     }
 
@@ -87,20 +87,20 @@ namespace MileRex.Business
                 case AGENT.QUAVIRO:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_TALLAFEN)).Length;
-                        obj = AgentConfig.MachineType_TALLAFEN.TALLAFEN_TIX320;
+                        machineType = AgentConfig.MachineType_TALLAFEN.TALLAFEN_TIX320;
                         break;
                     }
                 case AGENT.GALVONIX:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_GALVONIX)).Length;
-                        obj = AgentConfig.MachineType_GALVONIX.GALVONIX_PORTATHERM320;
+                        machineType = AgentConfig.MachineType_GALVONIX.GALVONIX_PORTATHERM320;
                         break;
                     }
 
                 case AGENT.Quarezo:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_Quarezo)).Length;
-                        obj = AgentConfig.MachineType_Quarezo.Quarezo_TherView;
+                        machineType = AgentConfig.MachineType_Quarezo.Quarezo_TherView;
                         break;
                     }
 
@@ -108,7 +108,7 @@ namespace MileRex.Business
                 case AGENT.ZALSAFEN:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_ZALSAFEN)).Length;
-                        obj = AgentConfig.MachineType_ZALSAFEN.ZALSAFEN_Full_HD;
+                        machineType = AgentConfig.MachineType_ZALSAFEN.ZALSAFEN_Full_HD;
                         break;
                     }
 
@@ -116,27 +116,27 @@ namespace MileRex.Business
                 case AGENT.Garnonor:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_Garnonor)).Length;
-                        obj = AgentConfig.MachineType_Garnonor.Garnonor_RayEye;
+                        machineType = AgentConfig.MachineType_Garnonor.Garnonor_RayEye;
                         break;
                     }
 
                 case AGENT.TIR:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_TIR)).Length;
-                        obj = AgentConfig.MachineType_TIR.TIR_TI400;
+                        machineType = AgentConfig.MachineType_TIR.TIR_TI400;
                         break;
                     }
 
                 case AGENT.CA:
                     {
                         machineCount =System.Enum.GetValues(typeof(AgentConfig.MachineType_CA)).Length;
-                        obj = AgentConfig.MachineType_CA.CA_Obbera;
+                        machineType = AgentConfig.MachineType_CA.CA_Obbera;
                         break;
                     }
                 case AGENT.BRIRETEC:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.MachineType_BRIRETEC)).Length;
-                        obj = AgentConfig.MachineType_BRIRETEC.BRIRETEC_TIM_04;
+                        machineType = AgentConfig.MachineType_BRIRETEC.BRIRETEC_TIM_04;
                         break;
                     }
             }
@@ -145,9 +145,9 @@ namespace MileRex.Business
             // gets a type with no names.
             if (machineCount == 0)
             {
-                obj = MachineType.DEVICETYPE_HY6800;
+                machineType = MachineType.DEVICETYPE_HY6800;
             }
-            return obj;
+            return machineType;
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace MileRex.Business
         /// <returns>return object class(enum).</returns>
         public object getIrFileMachineTypeObject()
         {
-            object obj = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
+            object irFileType = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
             int machineCount = System.Enum.GetValues(typeof(ENUM_IRFILE_TYPE)).Length;
             switch (fm.dfm.systemAgent)
             {
@@ -164,77 +164,77 @@ namespace MileRex.Business
                 case AGENT.NORLEDEX:
                 case AGENT.VALDENIX:
                     {
-                        obj = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
+                        irFileType = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
                         break;
                     }
 
                 case AGENT.TALLAFEN:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_TALLAFEN)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_TALLAFEN.TALLAFEN_TIX320;
+                        irFileType = AgentConfig.IRFILE_TYPE_TALLAFEN.TALLAFEN_TIX320;
                         break;
                     }
 
                 case AGENT.QUAVIRO:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_TALLAFEN)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_TALLAFEN.TALLAFEN_TIX320;
+                        irFileType = AgentConfig.IRFILE_TYPE_TALLAFEN.TALLAFEN_TIX320;
                         break;
                     }
                 case AGENT.GALVONIX:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_GALVONIX)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_GALVONIX.GALVONIX_PORTATHERM320;
+                        irFileType = AgentConfig.IRFILE_TYPE_GALVONIX.GALVONIX_PORTATHERM320;
                         break;
                     }
 
                 case AGENT.Quarezo:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_Quarezo)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_Quarezo.Quarezo_TherView;
+                        irFileType = AgentConfig.IRFILE_TYPE_Quarezo.Quarezo_TherView;
                         break;
                     }
 
                 case AGENT.ZALSAFEN:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_ZALSAFEN)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_ZALSAFEN.ZALSAFEN_Full_HD;
+                        irFileType = AgentConfig.IRFILE_TYPE_ZALSAFEN.ZALSAFEN_Full_HD;
                         break;
                     }
 
                 case AGENT.Garnonor:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_Garnonor)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_Garnonor.Garnonor_RayEye;
+                        irFileType = AgentConfig.IRFILE_TYPE_Garnonor.Garnonor_RayEye;
                         break;
                     }
 
                 case AGENT.TIR:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_TIR)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_TIR.TIR_TI400;
+                        irFileType = AgentConfig.IRFILE_TYPE_TIR.TIR_TI400;
                         break;
                     }
 
                 case AGENT.CA:
                     {
                         machineCount =System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_CA)).Length;
-                        obj = AgentConfig.IRFILE_TYPE_CA.CA_Obbera;
+                        irFileType = AgentConfig.IRFILE_TYPE_CA.CA_Obbera;
                         break;
                     }
                 case AGENT.BRIRETEC:
                     {
                         machineCount = System.Enum.GetValues(typeof(AgentConfig.IRFILE_TYPE_BRIRETEC)).Length;
-                        obj =AgentConfig.IRFILE_TYPE_BRIRETEC.BRIRETEC_TIM_04;
+                        irFileType =AgentConfig.IRFILE_TYPE_BRIRETEC.BRIRETEC_TIM_04;
                         break;
                     }
             }
             // An empty reseller enum falls back to the generic IR file type.
             if (machineCount == 0)
             {
-                obj = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
+                irFileType = ENUM_IRFILE_TYPE.IRTYPE_UNKNOWN;
             }
-            return obj;
+            return irFileType;
         }
 
         /// <summary>
