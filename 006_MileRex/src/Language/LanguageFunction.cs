@@ -379,9 +379,9 @@ namespace MileRex.Language
                 {
                     flagList = true;
                 }
-                foreach (object obj2 in combo.Items)
+                foreach (object comboItem in combo.Items)
                 {
-                    list_valeue.Add(obj2);
+                    list_valeue.Add(comboItem);
                 }
 
                 string controlKey = splitStringKey(combo.Name);
@@ -558,12 +558,12 @@ namespace MileRex.Language
             MenuStrip menuStrip = obje as MenuStrip;
             if (menuStrip != null)
             {
-                foreach (object obj in menuStrip.Items)
+                foreach (object stripItem in menuStrip.Items)
                 {
-                    if (obj is ToolStripMenuItem)
+                    if (stripItem is ToolStripMenuItem)
                     {
-                        setControlText(obj as ToolStripMenuItem);
-                        ToolStripMenuItem menuItem = (ToolStripMenuItem)obj;
+                        setControlText(stripItem as ToolStripMenuItem);
+                        ToolStripMenuItem menuItem = (ToolStripMenuItem)stripItem;
                         toolstripitem(menuItem);
                     }
                 }
