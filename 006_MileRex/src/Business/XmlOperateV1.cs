@@ -36,9 +36,9 @@ namespace MileRex.Business
 
         private bool irtFilesFolderCheck(string file)
         {
-            string text1 = Path.GetDirectoryName(file);
+            string directoryName = Path.GetDirectoryName(file);
             this.irtFlderName = Path.GetFileNameWithoutExtension(file) + "_IRT";
-            this.IrtRelFolderPath = text1 + @"\" + this.irtFlderName;
+            this.IrtRelFolderPath = directoryName + @"\" + this.irtFlderName;
             return Directory.Exists(this.IrtRelFolderPath);
         }
 
@@ -98,12 +98,12 @@ namespace MileRex.Business
             // The file is loaded a second time here, so this runs only after the marker check
             // above has passed.
             this.loadV1_XMLFile(tempFileName);
-            int i = list_templatePageData.Count;
+            int pageCount = list_templatePageData.Count;
 
             // The page array is rebuilt from the list in page order, so page j of the config is
             // the j-th panel in the file.
-            this.temp_dfmConfig.templatePageData = new TemplatePageData[i];
-            for (int j = 0; j < i; j++)
+            this.temp_dfmConfig.templatePageData = new TemplatePageData[pageCount];
+            for (int j = 0; j < pageCount; j++)
             {
                 this.temp_dfmConfig.templatePageData[j] = this.list_templatePageData[j];
             }
@@ -122,7 +122,7 @@ namespace MileRex.Business
         {
             FileStream fileStream;
             BinaryReader reader;
-            FileStream stream2;
+            FileStream irtXmlStream;
             BinaryWriter writer;
             string irtXmlFile = this.fm.fileIoOperate.checkTempDir() + Path.GetFileName(irtFile);
             // The copy is written to the temp folder under the same file name; any earlier copy is
@@ -137,8 +137,8 @@ namespace MileRex.Business
                 fileStream = new FileStream(irtFile, FileMode.Open, System.IO.FileAccess.Read);
                 reader = new BinaryReader(fileStream);
 
-                stream2 = new FileStream(irtXmlFile, FileMode.OpenOrCreate, System.IO.FileAccess.Write);
-                writer = new BinaryWriter(stream2);
+                irtXmlStream = new FileStream(irtXmlFile, FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                writer = new BinaryWriter(irtXmlStream);
                 long len = fileStream.Length;
                 // The first two characters are skipped; the Int32 after them holds the offset
                 // where the payload starts.
@@ -151,15 +151,15 @@ namespace MileRex.Business
                 // The payload is copied in 1024-byte blocks; the last block writes only the count
                 // actually read.
                 byte[] sMax = new byte[1024];
-                long num3 = 0L;
+                long bytesCopied = 0L;
                 try
                 {
-                    while (num3 <= ((len - headNum) + 1L))
+                    while (bytesCopied <= ((len - headNum) + 1L))
                     {
                         try
                         {
                             int i = reader.Read(sMax, 0, sMax.Length);
-                            num3 += i;
+                            bytesCopied += i;
                             writer.BaseStream.Write(sMax, 0, i);
                         }
                         catch
@@ -178,7 +178,7 @@ namespace MileRex.Business
                     reader.Close();
                     fileStream.Dispose();
                     writer.Close();
-                    stream2.Dispose();
+                    irtXmlStream.Dispose();
                 }
             }
             catch
@@ -276,9 +276,9 @@ namespace MileRex.Business
                                 formData.channelMode = ChannelMode.S_AD_From_IDE_S;
 
                                 formData.imageSize.size_real = new Size(iWidth, iHeight);
-                                foreach (XmlNode xmlnode5 in childNode.ChildNodes)
+                                foreach (XmlNode satItemNode in childNode.ChildNodes)
                                 {
-                                    XmlElement graphInfo = (XmlElement)xmlnode5;
+                                    XmlElement graphInfo = (XmlElement)satItemNode;
                                     switch (graphInfo.Name)
                                     {
                                         case "Graph":
@@ -286,10 +286,10 @@ namespace MileRex.Business
                                                 ChartInfo chartInfo = new ChartInfo();
                                                 chartInfo.formSn = formData.formSn;
                                                 chartInfo.sn = graphInfo.GetAttribute("SN");
-                                                foreach (XmlNode xmlnode6 in graphInfo.ChildNodes)
+                                                foreach (XmlNode graphItemNode in graphInfo.ChildNodes)
                                                 {
-                                                    XmlElement childGraphInfo = (XmlElement)xmlnode6;
-                                                    switch (xmlnode6.Name)
+                                                    XmlElement childGraphInfo = (XmlElement)graphItemNode;
+                                                    switch (graphItemNode.Name)
                                                     {
                                                         case "ID":
                                                             {
@@ -400,7 +400,7 @@ namespace MileRex.Business
                                             }
                                             break;
                                         case "Channel":
-                                            foreach (XmlNode channelNode in xmlnode5.ChildNodes)
+                                            foreach (XmlNode channelNode in satItemNode.ChildNodes)
                                             {
                                                 switch (channelNode.Name)
                                                 {
@@ -434,8 +434,8 @@ namespace MileRex.Business
                                                     case "initManualFlag":
                                                         // true selects manual image adjustment, false
                                                         // automatic.
-                                                        bool flag2 = Convert.ToBoolean(channelNode.InnerText);
-                                                        if (flag2)
+                                                        bool isManualAdjust = Convert.ToBoolean(channelNode.InnerText);
+                                                        if (isManualAdjust)
                                                         {
                                                             formData.IrSet_DataImageAdjust.adjustMode = ImageAdjustMode.Manual;
                                                         }
@@ -460,12 +460,12 @@ namespace MileRex.Business
                                 foreach (XmlNode childNode2 in childNode.ChildNodes)
                                 {
                                     XmlElement ccdElement = (XmlElement)childNode2;
-                                    bool flag = false;
+                                    bool isMatched = false;
                                     if (ccdElement.GetAttributeNode("macthflag") != null)
                                     {
-                                        flag = Convert.ToBoolean(ccdElement.GetAttribute("macthflag"));
+                                        isMatched = Convert.ToBoolean(ccdElement.GetAttribute("macthflag"));
                                     }
-                                    if (!flag)
+                                    if (!isMatched)
                                     {
                                         ccdData = new DataVisualChannel();
 
@@ -473,9 +473,9 @@ namespace MileRex.Business
                                         ccdData.filefullPath_CCD = ccdElement.GetAttribute("fileFullName");
                                         ccdData.location = this.stringToPoint(ccdElement.GetAttribute("location"));
 
-                                        int width0 = Convert.ToInt32(ccdElement.GetAttribute("fCCDPlayWidth"));
-                                        int height0 = Convert.ToInt32(ccdElement.GetAttribute("fCCDPlayHeight"));
-                                        ccdData.imageSize.size_real = new Size(width0, height0);
+                                        int ccdWidth = Convert.ToInt32(ccdElement.GetAttribute("fCCDPlayWidth"));
+                                        int ccdHeight = Convert.ToInt32(ccdElement.GetAttribute("fCCDPlayHeight"));
+                                        ccdData.imageSize.size_real = new Size(ccdWidth, ccdHeight);
 
                                         ccdData.channelMode = ChannelMode.S_CCD_From_IDE;
 
@@ -494,8 +494,8 @@ namespace MileRex.Business
                                     // Only entries with m_ChannelFlag equal to 1 become trend
                                     // charts; any other value is skipped, and a missing attribute
                                     // throws from Convert.ToInt32.
-                                    int flag = Convert.ToInt32(trendData.GetAttribute("m_ChannelFlag"));
-                                    if (flag == 1)
+                                    int channelFlag = Convert.ToInt32(trendData.GetAttribute("m_ChannelFlag"));
+                                    if (channelFlag == 1)
                                     {
                                         trend = new DataFormTrend();
                                         // Each trend gets a new GUID key, so its analysis list
@@ -516,9 +516,9 @@ namespace MileRex.Business
                                         }
 
                                         trend.location = this.stringToPoint(trendData.GetAttribute("location"));
-                                        int width1 = Convert.ToInt32(trendData.GetAttribute("Width"));
-                                        int height1 = Convert.ToInt32(trendData.GetAttribute("Height"));
-                                        trend.size = new Size(width1, height1);
+                                        int trendWidth = Convert.ToInt32(trendData.GetAttribute("Width"));
+                                        int trendHeight = Convert.ToInt32(trendData.GetAttribute("Height"));
+                                        trend.size = new Size(trendWidth, trendHeight);
                                         this.temp_templatePageData.dic_templateTrendData.Add(trend.formSn, trend.CopyData());
                                     }
                                 }
@@ -532,15 +532,15 @@ namespace MileRex.Business
                                 {
                                     XmlElement xeGrid = (XmlElement)xnGrid;
                                     dataGridView = new DataTemplateGridView();
-                                    int width1 = Convert.ToInt32(xeGrid.GetAttribute("Width"));
-                                    int height1 = Convert.ToInt32(xeGrid.GetAttribute("Height"));
-                                    dataGridView.gridViewConfig.size = new Size(width1, height1);
+                                    int gridWidth = Convert.ToInt32(xeGrid.GetAttribute("Width"));
+                                    int gridHeight = Convert.ToInt32(xeGrid.GetAttribute("Height"));
+                                    dataGridView.gridViewConfig.size = new Size(gridWidth, gridHeight);
                                     dataGridView.gridViewConfig.columnCount = Convert.ToInt32(xeGrid.GetAttribute("ColCount"));
                                     dataGridView.gridViewConfig.rowCount = Convert.ToInt32(xeGrid.GetAttribute("RCount"));
                                     // Row height is the table height shared equally over the rows,
                                     // rounded: Height 200 with RCount 8 gives 25. An RCount of 0
                                     // makes the division infinite and Convert.ToInt32 throws.
-                                    dataGridView.gridViewConfig.rowHeight = Convert.ToInt32(height1 / ((float)dataGridView.gridViewConfig.rowCount));
+                                    dataGridView.gridViewConfig.rowHeight = Convert.ToInt32(gridHeight / ((float)dataGridView.gridViewConfig.rowCount));
                                     // Only one column group is created; all cell data below is
                                     // written into group 0.
                                     dataGridView.gridViewConfig.colunmGroup = new ColunmGroup[1];
@@ -624,9 +624,9 @@ namespace MileRex.Business
                                 {
                                     XmlElement xeRTB = xnRTB as XmlElement;
                                     richTextData = new DataRichTextBoxConfig();
-                                    int width1 = Convert.ToInt32(xeRTB.GetAttribute("Width"));
-                                    int height1 = Convert.ToInt32(xeRTB.GetAttribute("Height"));
-                                    richTextData.size = new Size(width1, height1);
+                                    int boxWidth = Convert.ToInt32(xeRTB.GetAttribute("Width"));
+                                    int boxHeight = Convert.ToInt32(xeRTB.GetAttribute("Height"));
+                                    richTextData.size = new Size(boxWidth, boxHeight);
                                     richTextData.location = this.stringToPoint(xeRTB.GetAttribute("location"));
                                     richTextData.rtf = xeRTB.GetAttribute("text");
                                     richTextData.sn = Guid.NewGuid().ToString();
