@@ -30,10 +30,10 @@ namespace MileRex.DataAccess
                 using (Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     IFormatter formatter = new BinaryFormatter();
-                    object obj = formatter.Deserialize(stream);
-                    if (obj is T)
+                    object storedValue = formatter.Deserialize(stream);
+                    if (storedValue is T)
                     {
-                        return (T)obj;
+                        return (T)storedValue;
                     }
                 }
             }
