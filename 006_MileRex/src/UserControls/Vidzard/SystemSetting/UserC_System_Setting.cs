@@ -731,7 +731,7 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			// Computed before any unit or language setter below runs, so it still compares against
 			// the length unit in effect when ApplyData began. It is true when the length unit is
 			// unchanged.
-			bool flag = this.tempSettingStruct.lengthStandard == this.fm.dfm.lengthStandard;
+			bool lengthUnchanged = this.tempSettingStruct.lengthStandard == this.fm.dfm.lengthStandard;
 			// Unit conversion and language reset run only when at least one of temperature, length
 			// or language differs from the current values.
 			if (this.tempSettingStruct.standard != this.fm.dfm.tempStandard || this.tempSettingStruct.lengthStandard != this.fm.dfm.lengthStandard || this.tempSettingStruct.lang != this.fm.dfm.systempLanguage)
@@ -753,7 +753,7 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 				}
 				if (this.tempSettingStruct.lang != this.fm.dfm.systempLanguage)
 				{
-					this.fm.languageFun.resetLanguage(this.tempSettingStruct.langIndex, flag);
+					this.fm.languageFun.resetLanguage(this.tempSettingStruct.langIndex, lengthUnchanged);
 					Settings.Default.Language = this.tempSettingStruct.langIndex;
 					this.fm.languageFun.SetLaguageChange();
 					this.fm.aFunction.setVizardFormMainText();
@@ -803,17 +803,17 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 						try
 						{
 							FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-							byte[] array = new byte[fileStream.Length];
-							fileStream.Read(array, 0, (int)fileStream.Length);
+							byte[] logoBytes = new byte[fileStream.Length];
+							fileStream.Read(logoBytes, 0, (int)fileStream.Length);
 							fileStream.Dispose();
 							fileStream.Close();
 							// The file bytes are read first and the bitmap is built on a
 							// MemoryStream. This way the logo file is not held open by the Bitmap,
 							// which needs its source stream for its whole lifetime.
-							MemoryStream stream = new MemoryStream(array);
-							Bitmap bitmap = new Bitmap(stream);
-							this.pictureBox_Logo_Wizard.BackgroundImage = bitmap;
-							this.dataWizardReport.bmp_logo = bitmap;
+							MemoryStream stream = new MemoryStream(logoBytes);
+							Bitmap logoBitmap = new Bitmap(stream);
+							this.pictureBox_Logo_Wizard.BackgroundImage = logoBitmap;
+							this.dataWizardReport.bmp_logo = logoBitmap;
 						}
 						catch (Exception ex)
 						{
@@ -826,22 +826,22 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			{
 				if (!string.IsNullOrEmpty(this.tempSettingStruct.strLogoPath))
 				{
-					ChannelMode fileChannelType2 = (ChannelMode)FrameWork.FrameWork.GetFileChannelType(this.tempSettingStruct.strLogoPath);
-					if (fileChannelType2 != ChannelMode.S_CCD_From_IDE)
+					ChannelMode fileChannelType = (ChannelMode)FrameWork.FrameWork.GetFileChannelType(this.tempSettingStruct.strLogoPath);
+					if (fileChannelType != ChannelMode.S_CCD_From_IDE)
 					{
 						return;
 					}
 					try
 					{
-						FileStream fileStream2 = new FileStream(this.tempSettingStruct.strLogoPath, FileMode.Open, FileAccess.Read);
-						byte[] array2 = new byte[fileStream2.Length];
-						fileStream2.Read(array2, 0, (int)fileStream2.Length);
-						fileStream2.Dispose();
-						fileStream2.Close();
-						MemoryStream stream2 = new MemoryStream(array2);
-						Bitmap bitmap2 = new Bitmap(stream2);
-						this.pictureBox_Logo_Wizard.BackgroundImage = bitmap2;
-						this.dataWizardReport.bmp_logo = bitmap2;
+						FileStream fileStream = new FileStream(this.tempSettingStruct.strLogoPath, FileMode.Open, FileAccess.Read);
+						byte[] logoBytes = new byte[fileStream.Length];
+						fileStream.Read(logoBytes, 0, (int)fileStream.Length);
+						fileStream.Dispose();
+						fileStream.Close();
+						MemoryStream stream = new MemoryStream(logoBytes);
+						Bitmap logoBitmap = new Bitmap(stream);
+						this.pictureBox_Logo_Wizard.BackgroundImage = logoBitmap;
+						this.dataWizardReport.bmp_logo = logoBitmap;
 					}
 					catch
 					{
@@ -904,32 +904,32 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 
 		public static string getDefaultFolder(FormMain fm)
 		{
-			string text = null;
-			// text starts as null, so the folder depends only on the agent mode and the language.
+			string folder = null;
+			// folder starts as null, so the folder depends only on the agent mode and the language.
 			// Only the SAT agent with CHN or CHT gets a language-specific folder.
-			if (string.IsNullOrEmpty(text) && fm.dfm.systemAgent == AGENT.SAT)
+			if (string.IsNullOrEmpty(folder) && fm.dfm.systemAgent == AGENT.SAT)
 			{
 				switch (fm.dfm.systempLanguage)
 				{
 				case DataCommon.LANGUAGE.CHN:
-					text = fm.dfm.filePathSystem.systemIRFileCHN;
+					folder = fm.dfm.filePathSystem.systemIRFileCHN;
 					break;
 				case DataCommon.LANGUAGE.CHT:
-					text = fm.dfm.filePathSystem.systemIRFileCHT;
+					folder = fm.dfm.filePathSystem.systemIRFileCHT;
 					break;
 				default:
-					text = fm.dfm.filePathSystem.systemIRFile;
+					folder = fm.dfm.filePathSystem.systemIRFile;
 					break;
 				}
 			}
 			else
 			{
-				if (string.IsNullOrEmpty(text) && fm.dfm.systemAgent != AGENT.SAT)
+				if (string.IsNullOrEmpty(folder) && fm.dfm.systemAgent != AGENT.SAT)
 				{
-					text = fm.dfm.filePathSystem.systemIRFile;
+					folder = fm.dfm.filePathSystem.systemIRFile;
 				}
 			}
-			return text;
+			return folder;
 		}
 
 		private void InitReportTemplateView(string sSelectedPath, string sSelectFile)
@@ -953,25 +953,24 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			this.listView_ImageTemplateList.Clear();
 			imageList.ImageSize = new Size(48, 48);
 			this.listView_ImageTemplateList.LargeImageList = imageList;
-			// num only advances when an image is added, so each item's image index matches its
+			// imageIndex only advances when an image is added, so each item's image index matches its
 			// position in imageList. For example, if a.irtx has no image, b.irtx gets index 0.
-			int num = 0;
-			string[] array = files;
-			for (int i = 0; i < array.Length; i++)
+			int imageIndex = 0;
+			for (int i = 0; i < files.Length; i++)
 			{
-				string text = array[i];
+				string filePath = files[i];
 				// The extension test is case-sensitive, so ".IRTX" is skipped. The file must also
 				// pass isV3Template.
-				if (Path.GetExtension(text).IndexOf(".irtx") != -1 && this.fm.operateXml.isV3Template(text))
+				if (Path.GetExtension(filePath).IndexOf(".irtx") != -1 && this.fm.operateXml.isV3Template(filePath))
 				{
-					Bitmap templateV3Image = this.fm.operateXml.getTemplateV3Image(text);
+					Bitmap templateV3Image = this.fm.operateXml.getTemplateV3Image(filePath);
 					if (templateV3Image != null)
 					{
 						imageList.Images.Add(templateV3Image);
-						ListViewItem listViewItem = new ListViewItem(Path.GetFileName(text), num);
-						listViewItem.Tag = text;
+						ListViewItem listViewItem = new ListViewItem(Path.GetFileName(filePath), imageIndex);
+						listViewItem.Tag = filePath;
 						this.listView_ImageTemplateList.Items.Add(listViewItem);
-						num++;
+						imageIndex++;
 					}
 				}
 			}
@@ -984,16 +983,16 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 				{
 					this.oldSelectedTemplateItem.BackColor = Color.Transparent;
 				}
-				foreach (ListViewItem listViewItem2 in this.listView_ImageTemplateList.Items)
+				foreach (ListViewItem templateItem in this.listView_ImageTemplateList.Items)
 				{
 					// The match is exact and case-sensitive. Every matching item is highlighted,
 					// and oldSelectedTemplateItem holds the last one.
-					if (string.Compare(listViewItem2.Tag.ToString(), sSelectFile) == 0)
+					if (string.Compare(templateItem.Tag.ToString(), sSelectFile) == 0)
 					{
-						listViewItem2.Selected = true;
-						listViewItem2.Focused = true;
-						listViewItem2.BackColor = Color.Red;
-						this.oldSelectedTemplateItem = listViewItem2;
+						templateItem.Selected = true;
+						templateItem.Focused = true;
+						templateItem.BackColor = Color.Red;
+						this.oldSelectedTemplateItem = templateItem;
 					}
 				}
 			}
@@ -1012,9 +1011,8 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 
 		private void operateVizardFun_ChangeTemplate(string templatePath)
 		{
-			string text = templatePath;
 			Bitmap backgroundImage = null;
-			if (Path.GetExtension(text).Length == 0)
+			if (Path.GetExtension(templatePath).Length == 0)
 			{
 				// This return is outside the try block, so pic1 keeps its previous image. Returns
 				// inside the try block still run the finally block at 1011.
@@ -1022,26 +1020,26 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 			}
 			try
 			{
-				if (this.fm.operateXml.isV3Template(text))
+				if (this.fm.operateXml.isV3Template(templatePath))
 				{
-					backgroundImage = this.fm.operateXml.getTemplateV3Image(text);
+					backgroundImage = this.fm.operateXml.getTemplateV3Image(templatePath);
 				}
 				else
 				{
 					FileStream oldFileStream = null;
-					int length = Path.GetExtension(text).Length;
+					int length = Path.GetExtension(templatePath).Length;
 					if (length == 0)
 					{
 						return;
 					}
-					bool flag = this.fm.operateTree.checkTemplateFile(text);
+					bool isTemplateFile = this.fm.operateTree.checkTemplateFile(templatePath);
 					// When checkTemplateFile is false, backgroundImage stays null and the finally
 					// block clears pic1.
-					if (flag)
+					if (isTemplateFile)
 					{
 						try
 						{
-							oldFileStream = new FileStream(text, FileMode.Open, FileAccess.ReadWrite);
+							oldFileStream = new FileStream(templatePath, FileMode.Open, FileAccess.ReadWrite);
 							backgroundImage = (Bitmap)Image.FromStream(oldFileStream);
 							// Both finally blocks still run after this return: the stream is
 							// closed, then pic1 receives the image. On failure, pic1 receives the
@@ -1065,9 +1063,9 @@ namespace MileRex.UserControls.Vidzard.SystemSetting
 					}
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox.Show(ex2.ToString());
+				MessageBox.Show(ex.ToString());
 			}
 			finally
 			{
