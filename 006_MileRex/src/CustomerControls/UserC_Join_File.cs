@@ -63,28 +63,28 @@ namespace MileRex.CustomerControls
 		/// </summary>
 		private void button_op_fileJoin_fileAdd_Click(object sender, EventArgs e)
 		{
-			string text;
-			string text2;
-			string text3;
+			string itemName;
+			string filePath;
+			string fileName;
 			foreach (ListViewItem listViewItem in this.fFile.listView_work_fileShow.Items)
 			{
 				if (listViewItem.Checked)
 				{
-					text = listViewItem.Text;
-					text2 = this.fm.dfm.filePath + "\\" + text;
-					text2 = this.fileExplorer.FormatPath(text2, true);
-					text3 = Path.GetFileName(text2);
+					itemName = listViewItem.Text;
+					filePath = this.fm.dfm.filePath + "\\" + itemName;
+					filePath = this.fileExplorer.FormatPath(filePath, true);
+					fileName = Path.GetFileName(filePath);
 					// ".sat" is added unless the name is longer than four characters and ends in
 					// ".sat" in any case. So "a.SAT" is kept and "a" becomes "a.sat".
-					if (text3.Length <= 4 || text3.Substring(text3.Length - 4, 4).ToLower().ToString() != ".sat")
+					if (fileName.Length <= 4 || fileName.Substring(fileName.Length - 4, 4).ToLower().ToString() != ".sat")
 					{
-						text2 += ".sat";
+						filePath += ".sat";
 					}
 					// Duplicates are matched by exact string, so paths that differ only in letter
 					// case count as different.
-					if (!this.listBox_op_fileJoin_filePath.Items.Contains(text2))
+					if (!this.listBox_op_fileJoin_filePath.Items.Contains(filePath))
 					{
-						this.listBox_op_fileJoin_filePath.Items.Add(text2);
+						this.listBox_op_fileJoin_filePath.Items.Add(filePath);
 					}
 				}
 			}
@@ -129,12 +129,12 @@ namespace MileRex.CustomerControls
 				return;
 			}
 			int count = this.listBox_op_fileJoin_filePath.Items.Count;
-			string[] array = new string[count];
+			string[] filePaths = new string[count];
 			// Each listed file is merged into the same target, in list order.
 			for (int i = 0; i < count; i++)
 			{
-				array[i] = this.listBox_op_fileJoin_filePath.Items[i].ToString();
-				LanlaBex.MergeFile(array[i], this.textBox_op_fileJoin_savePath.Text.Trim());
+				filePaths[i] = this.listBox_op_fileJoin_filePath.Items[i].ToString();
+				LanlaBex.MergeFile(filePaths[i], this.textBox_op_fileJoin_savePath.Text.Trim());
 			}
 			// With an empty list no merge runs and no message is shown.
 			if (0 < count)
