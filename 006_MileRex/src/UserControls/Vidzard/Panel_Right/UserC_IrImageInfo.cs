@@ -241,9 +241,9 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             // Distance is stored in a base length and converted for display here (flag false).
             // SaveFormData converts it back with flag true, so both calls must use the same
             // lengthStandard.
-            numericUpDown_distance.Value = (decimal)(float)fm.convertTemp.convertLengthByUnit(temp_DataTempParameter.tempParameterStruct.distance, fm.dfm.lengthStandard, false);
+            numericUpDown_distance.Value = (decimal)fm.convertTemp.convertLengthByUnit(temp_DataTempParameter.tempParameterStruct.distance, fm.dfm.lengthStandard, false);
             numericUpDown_distance.LengthType = fm.dfm.lengthStandard;
-            userC_GridView_emissivity.numericUpDown_Temp_Emissivty.Value = (decimal)(float)temp_DataTempParameter.tempParameterStruct.emissivity;
+            userC_GridView_emissivity.numericUpDown_Temp_Emissivty.Value = (decimal)temp_DataTempParameter.tempParameterStruct.emissivity;
             // Stored temperatures are converted from the standard saved with the parameters.
             // SaveFormData records the current tempStandard next to the raw entered values, so the
             // two must stay paired.
@@ -251,7 +251,7 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             numericUpDown_evn_temp.ValueType = fm.dfm.tempStandard;
             // Humidity is stored as a fraction and shown as a percentage, e.g. 0.65 becomes 65.
             // SaveFormData divides by 100 to reverse this.
-            numericUpDown_humidity.Value = 100 * (decimal)(float)temp_DataTempParameter.tempParameterStruct.humidity;
+            numericUpDown_humidity.Value = 100 * (decimal)temp_DataTempParameter.tempParameterStruct.humidity;
             numericUpDown_temp_adjust.Value = fm.convertTemp.convertParameterTempDataToDecimal(temp_DataTempParameter.tempParameterStruct.temp_adjust, temp_DataTempParameter.tempParameterStruct.tempStander);
             numericUpDown_temp_adjust.ValueType = fm.dfm.tempStandard;
             com_UpDown_reflectionTemp.Value = fm.convertTemp.convertParameterTempDataToDecimal(temp_DataTempParameter.tempParameterStruct.reflectionTemp, temp_DataTempParameter.tempParameterStruct.tempStander);
@@ -378,11 +378,11 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
                 if (cInfo == null)
                 {
                     FrameWork.FrameWork.GetTempStatistics(UC_IR_subwin.dcl.channel_Id, 0, ref data[1], ref data[0], ref data[2]);
-                    foreach (ChartInfo cInfo1 in UC_IR_subwin.dg.chartInfoDic.Values)
+                    foreach (ChartInfo candidateChart in UC_IR_subwin.dg.chartInfoDic.Values)
                     {
-                        if (cInfo1.chartParam.LayerId == 0 && cInfo1.chart_id == Graphic.Description)
+                        if (candidateChart.chartParam.LayerId == 0 && candidateChart.chart_id == Graphic.Description)
                         {
-                            sDescription = cInfo1.dataDescription.descripton;
+                            sDescription = candidateChart.dataDescription.descripton;
                             break;
                         }
                     }
@@ -398,11 +398,11 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
                     }
 
                     FrameWork.FrameWork.GetTempStatistics(UC_IR_subwin.dcl.channel_Id, cInfo.chartParam.LayerId, ref data[1], ref data[0], ref data[2]);
-                    foreach (ChartInfo cInfo1 in UC_IR_subwin.dg.chartInfoDic.Values)
+                    foreach (ChartInfo candidateChart in UC_IR_subwin.dg.chartInfoDic.Values)
                     {
-                        if (cInfo1.chartParam.LayerId == cInfo.chartParam.LayerId && cInfo1.chart_id == Graphic.Description)
+                        if (candidateChart.chartParam.LayerId == cInfo.chartParam.LayerId && candidateChart.chart_id == Graphic.Description)
                         {
-                            sDescription = cInfo1.dataDescription.descripton;
+                            sDescription = candidateChart.dataDescription.descripton;
                             break;
                         }
                     }
@@ -563,16 +563,16 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
             {
                 // Removal also matches by LayerId and stops at the first hit. Iteration ends right
                 // after the collection changes.
-                foreach (ObjectItem view1 in comboBox_charts_Wizard.Items)
+                foreach (ObjectItem chartItem in comboBox_charts_Wizard.Items)
                 {
-                    if (view1 != null)
+                    if (chartItem != null)
                     {
-                        ChartInfo oChartInfo = view1.obj as ChartInfo;
+                        ChartInfo oChartInfo = chartItem.obj as ChartInfo;
                         if (oChartInfo != null)
                         {
                             if (oChartInfo != null && oChartInfo.chartParam.LayerId == chartInfo.chartParam.LayerId)
                             {
-                                comboBox_charts_Wizard.Items.Remove(view1);
+                                comboBox_charts_Wizard.Items.Remove(chartItem);
                                 break;
                             }
                         }
@@ -588,12 +588,12 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
         /// <returns></returns>
         public bool checkChartExsit(ChartInfo chartInfo)
         {
-            foreach (ObjectItem view1 in comboBox_charts_Wizard.Items)
+            foreach (ObjectItem chartItem in comboBox_charts_Wizard.Items)
             {
-                if (view1 != null)
+                if (chartItem != null)
                 {
                     // The whole-image item has no ChartInfo and never matches.
-                    ChartInfo oChartInfo = view1.obj as ChartInfo;
+                    ChartInfo oChartInfo = chartItem.obj as ChartInfo;
                     if (oChartInfo != null && oChartInfo.chartParam.LayerId == chartInfo.chartParam.LayerId)
                     {
                         return true;
@@ -688,15 +688,15 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
         private void SaveFormData(DataTempParameter temp_DataTempParameter)
         {
             flag = false;
-            temp_DataTempParameter.tempParameterStruct.emissivity = (float)(float)userC_GridView_emissivity.numericUpDown_Temp_Emissivty.Value;
-            temp_DataTempParameter.tempParameterStruct.humidity = (float)(float)numericUpDown_humidity.Value / 100;
-            temp_DataTempParameter.tempParameterStruct.evn_temp = (float)(float)numericUpDown_evn_temp.Value;
-            temp_DataTempParameter.tempParameterStruct.distance = fm.convertTemp.convertLengthByUnit((float)(float)numericUpDown_distance.Value, fm.dfm.lengthStandard, true);
-            temp_DataTempParameter.tempParameterStruct.temp_adjust = (float)(float)numericUpDown_temp_adjust.Value;
+            temp_DataTempParameter.tempParameterStruct.emissivity = (float)userC_GridView_emissivity.numericUpDown_Temp_Emissivty.Value;
+            temp_DataTempParameter.tempParameterStruct.humidity = (float)numericUpDown_humidity.Value / 100;
+            temp_DataTempParameter.tempParameterStruct.evn_temp = (float)numericUpDown_evn_temp.Value;
+            temp_DataTempParameter.tempParameterStruct.distance = fm.convertTemp.convertLengthByUnit((float)numericUpDown_distance.Value, fm.dfm.lengthStandard, true);
+            temp_DataTempParameter.tempParameterStruct.temp_adjust = (float)numericUpDown_temp_adjust.Value;
             // The entered temperatures are saved unconverted, so this records the unit they were
             // typed in. initFormData relies on it to show them correctly after a unit change.
             temp_DataTempParameter.tempParameterStruct.tempStander = fm.dfm.tempStandard;
-            temp_DataTempParameter.tempParameterStruct.reflectionTemp = (float)(float)com_UpDown_reflectionTemp.Value;
+            temp_DataTempParameter.tempParameterStruct.reflectionTemp = (float)com_UpDown_reflectionTemp.Value;
             saveTempParameter(temp_DataTempParameter);
 
             //回调温度解算参数
@@ -781,9 +781,9 @@ namespace MileRex.UserControls.Vidzard.Panel_Right
 
         public bool checkItemExist(ChartInfo chartInfo)
         {
-            foreach (ObjectItem view1 in comboBox_charts_Wizard.Items)
+            foreach (ObjectItem chartItem in comboBox_charts_Wizard.Items)
             {
-                ChartInfo oChartInfo = view1.obj as ChartInfo;
+                ChartInfo oChartInfo = chartItem.obj as ChartInfo;
                 if (oChartInfo != null && oChartInfo.chartParam.LayerId == chartInfo.chartParam.LayerId)
                 {
                     return true;
