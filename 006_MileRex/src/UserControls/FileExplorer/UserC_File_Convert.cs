@@ -262,9 +262,9 @@ namespace MileRex.UserControls.FileExplorer
             FileType selectType = (FileType)((EnumItem)this.comboBox_convertType.SelectedItem).obj;
             MileRex.ChannelMode mode;
             int iFrameCount;
-            foreach (string f in files)
+            foreach (string file in files)
             {
-                mode = (MileRex.ChannelMode)MileRex.FrameWork.FrameWork.GetFileChannelType(f);
+                mode = (MileRex.ChannelMode)MileRex.FrameWork.FrameWork.GetFileChannelType(file);
 
                 switch (openFileFilter)
                 {
@@ -278,7 +278,7 @@ namespace MileRex.UserControls.FileExplorer
                         // image file falls through to the Add below.
                         break;
                     case OpenFileFilter.SAR_SAZ:
-                        iFrameCount = MileRex.FrameWork.FrameWork.GetFileFrameCount(f);
+                        iFrameCount = MileRex.FrameWork.FrameWork.GetFileFrameCount(file);
                         // Single-frame sequences are dropped even when their mode matches. A
                         // folder holding only one-frame files therefore yields an empty list and
                         // the warning in Apply.
@@ -288,7 +288,7 @@ namespace MileRex.UserControls.FileExplorer
                                 || mode ==MileRex.ChannelMode.S_AD_From_IDE_D
                                 || mode == MileRex.ChannelMode.S_AD_From_IDE_H264_Video)
                             {
-                                newFiles.Add(f);
+                                newFiles.Add(file);
                             }
                         }
                         // SAR files are added only inside the test above. The continue skips the
@@ -298,7 +298,7 @@ namespace MileRex.UserControls.FileExplorer
                         // A filter outside the listed cases drops every file.
                         continue;
                 }
-                newFiles.Add(f);
+                newFiles.Add(file);
                 
             }
 
@@ -550,10 +550,10 @@ namespace MileRex.UserControls.FileExplorer
         {
             try
             {
-                FormSchedule f = new FormSchedule(fm);
-                f.SetConvertData(files, savePath, fileType);
+                FormSchedule scheduleForm = new FormSchedule(fm);
+                scheduleForm.SetConvertData(files, savePath, fileType);
                 // ShowDialog blocks, so the OK handler resumes only after this dialog closes.
-                f.ShowDialog();
+                scheduleForm.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -564,14 +564,14 @@ namespace MileRex.UserControls.FileExplorer
 
         public FilePath resolvePath(string filefullName)
         {
-            FilePath f = new FilePath();
+            FilePath filePath = new FilePath();
             // For "C:\a\b.sat" this gives name "b.sat", nameWithoutExtention "b", extention ".sat"
             // and dirctroyName "C:\a".
-            f.name = Path.GetFileName(filefullName);
-            f.nameWithoutExtention = Path.GetFileNameWithoutExtension(filefullName);
-            f.extention = Path.GetExtension(filefullName);
-            f.dirctroyName = Path.GetDirectoryName(filefullName);
-            return f;
+            filePath.name = Path.GetFileName(filefullName);
+            filePath.nameWithoutExtention = Path.GetFileNameWithoutExtension(filefullName);
+            filePath.extention = Path.GetExtension(filefullName);
+            filePath.dirctroyName = Path.GetDirectoryName(filefullName);
+            return filePath;
         }
 
         private void radioButton_folderConvert_L01011_CheckedChanged(object sender, EventArgs e)
