@@ -145,9 +145,9 @@ namespace MileRex.Report.ReportFunction
             }
             else
             {
-                int flag = templateConfig.irCount == 0 ? 0 : templateParam.files.Length % templateConfig.irCount;
+                int remainder = templateConfig.irCount == 0 ? 0 : templateParam.files.Length % templateConfig.irCount;
 
-                templatePageCount = templateConfig.irCount == 0 ? 1 : Convert.ToInt32(templateParam.files.Length * 1.0f / templateConfig.irCount + (flag == 0 ? 0 : factor));
+                templatePageCount = templateConfig.irCount == 0 ? 1 : Convert.ToInt32(templateParam.files.Length * 1.0f / templateConfig.irCount + (remainder == 0 ? 0 : factor));
                 if (templatePageCount == 0)
                 {
                     templatePageCount = 1;
@@ -287,8 +287,8 @@ namespace MileRex.Report.ReportFunction
                             continue;
                         }
                         //创建页面
-                        bool flag = this.creatPage(UC_template1, flag_creatTemplate);
-                        if (!flag)
+                        bool pageCreated = this.creatPage(UC_template1, flag_creatTemplate);
+                        if (!pageCreated)
                             return;
                         index++;
                         flag_creatTemplate = false;
@@ -389,8 +389,8 @@ namespace MileRex.Report.ReportFunction
                     {
 
                         //创建页面
-                        bool flag = this.creatPage(UC_template1, flag_creatTemplate);
-                        if (!flag)
+                        bool pageCreated = this.creatPage(UC_template1, flag_creatTemplate);
+                        if (!pageCreated)
                             return;
                         flag_creatTemplate = false;
                         this.openIrFile(templatePageData, templateParam);
@@ -473,8 +473,8 @@ namespace MileRex.Report.ReportFunction
                     {
                         return -1;
                     }
-                    int flag = templateParam.files.Length % panelCount;
-                    return Convert.ToInt32(templateParam.files.Length * 1.0f / panelCount + (flag == 0 ? 0 : factor));
+                    int remainder = templateParam.files.Length % panelCount;
+                    return Convert.ToInt32(templateParam.files.Length * 1.0f / panelCount + (remainder == 0 ? 0 : factor));
                 }
                 return -1;
             }
@@ -484,7 +484,7 @@ namespace MileRex.Report.ReportFunction
                 XmlTextReader reader = null;
                 int[] tempAtt = new int[3];
                 string tempPath = "";
-                int num = 0;
+                int circleCount = 0;
                 try
                 {
                     tempPath = fm.operateXml.decomposeFile2Template(templateParam.templatePath);
@@ -538,13 +538,13 @@ namespace MileRex.Report.ReportFunction
                         }
                     }
                     #endregion
-                    num = tempAtt[2];
+                    circleCount = tempAtt[2];
                 }
                 catch (Exception ex)
                 {
                     FileIOOperate.WriteLog(ex.ToString(), "");
                     MessageBox.Show(ex.ToString());
-                    num = -1;
+                    circleCount = -1;
                 }
                 finally
                 {
@@ -562,7 +562,7 @@ namespace MileRex.Report.ReportFunction
                         File.Delete(tempPath);
                     }
                 }
-                return num;
+                return circleCount;
             }
         }
 
@@ -991,15 +991,15 @@ namespace MileRex.Report.ReportFunction
         public void openFormTrend(TemplatePageData templatePageData, OpenTemplateParam templateParam)
         {
             DataFormTrend datafTrend = null;
-            foreach (DataFormTrend datafTrend1 in templatePageData.dic_templateTrendData.Values)
+            foreach (DataFormTrend sourceTrend in templatePageData.dic_templateTrendData.Values)
             {
                 if (templateParam.reportDataAssignStyle == ReportDataAssignStyle.FileData)
                 {
-                    datafTrend = this.resetFormTendData(datafTrend1);
+                    datafTrend = this.resetFormTendData(sourceTrend);
                 }
                 else
                 {
-                    datafTrend = datafTrend1;
+                    datafTrend = sourceTrend;
                 }
 
                 //创建曲线
@@ -1012,10 +1012,10 @@ namespace MileRex.Report.ReportFunction
         /// </summary> 
         public void openFormTrend(TemplatePageData templatePageData)
         {
-            foreach (DataFormTrend datafTrend1 in templatePageData.dic_templateTrendData.Values)
+            foreach (DataFormTrend sourceTrend in templatePageData.dic_templateTrendData.Values)
             {
                 //创建曲线
-                this.openFormTrend(datafTrend1);
+                this.openFormTrend(sourceTrend);
             }
         }
         public void openFormTrend(DataFormTrend datafTrend)
@@ -1475,13 +1475,13 @@ namespace MileRex.Report.ReportFunction
             DataAssign save_dataAssign = fm.dfm.m_dataAssign;
             fm.dfm.m_dataAssign = DataAssign.New;
 
-            object obj = fm.openInterfaceFun.openSystemChannelFile(filefullPath_CCD, ChannelMode.From_New);
+            object openedForm = fm.openInterfaceFun.openSystemChannelFile(filefullPath_CCD, ChannelMode.From_New);
             //修改数据
             this.setReportImageLocation(fAnalysis);
             fm.dfm.m_dataAssign = save_dataAssign;
-            if (obj == null) return null;
+            if (openedForm == null) return null;
 
-            dcl.dclConfig.fVisualImage = obj as FormVisualImage;
+            dcl.dclConfig.fVisualImage = openedForm as FormVisualImage;
 
             DataVisualChannel dvcl = fm.dfm.curObject.fVisualImage.UC_C_subwin.UC_CCD_subwin.dvcl;
             dvcl.formSn_IR = dcl.formSn + dcl.filePath.nameWithoutExtention;
