@@ -504,8 +504,8 @@ namespace MileRex.Report.ReportFunction
                 // not included.
                 if (ctrl.GetType().ToString() == "MileRex.UserControls.UserC_Drag_Drop_Object")
                 {
-                    UserC_Drag_Drop_Object obj = ctrl as UserC_Drag_Drop_Object;
-                    if (obj._childControlType == ChildControlType.TextBox)
+                    UserC_Drag_Drop_Object dragDropObject = ctrl as UserC_Drag_Drop_Object;
+                    if (dragDropObject._childControlType == ChildControlType.TextBox)
                     {
                         // The text area is the control's bounds shrunk by its margin on every
                         // side, so a 10 px margin takes 20 px from both width and height.
@@ -513,7 +513,7 @@ namespace MileRex.Report.ReportFunction
                         // A text box object with no child control is skipped.
                         if (ctrl.Controls.Count > 0)
                         {
-                            ExRichTextBox textBox = obj.childControl as ExRichTextBox;
+                            ExRichTextBox textBox = dragDropObject.childControl as ExRichTextBox;
                             RECT printfRect, pageRect;
                             // EM_FORMATRANGE measures its rectangles in twips, and the screen is
                             // taken as 96 pixels per inch, so 1440 / 96 = 14.4 twips per pixel.
@@ -577,13 +577,13 @@ namespace MileRex.Report.ReportFunction
             {
                 if (ctrl.GetType().ToString() == "MileRex.UserControls.UserC_Drag_Drop_Object")
                 {
-                    UserC_Drag_Drop_Object obj = ctrl as UserC_Drag_Drop_Object;
-                    if (obj._childControlType == ChildControlType.TextBox)
+                    UserC_Drag_Drop_Object dragDropObject = ctrl as UserC_Drag_Drop_Object;
+                    if (dragDropObject._childControlType == ChildControlType.TextBox)
                     {
                         Rectangle textRectangle = new Rectangle(ctrl.Location.X + ctrl.Margin.Size.Width, ctrl.Location.Y + ctrl.Margin.Size.Height, ctrl.Size.Width - 2 * ctrl.Margin.Size.Width, ctrl.Size.Height - 2 * ctrl.Margin.Size.Height);
                         if (ctrl.Controls.Count > 0)
                         {
-                            ExRichTextBox textBox = obj.childControl as ExRichTextBox;
+                            ExRichTextBox textBox = dragDropObject.childControl as ExRichTextBox;
                             // This prints the control's entire text through its own Print method
                             // onto the page's graphics.
                             textBox.Print(0, textBox.Text.Length, e);
