@@ -55,8 +55,8 @@ namespace MileRex.Business
         {
             // Only the first resolved address is used, so on a host with several adapters or an
             // IPv6 entry first, the scanned prefix may not be the intended subnet.
-            IPHostEntry MyIP = Dns.Resolve(Dns.GetHostName());
-            IPAddress ipaddress = MyIP.AddressList[0];
+            IPHostEntry hostEntry = Dns.Resolve(Dns.GetHostName());
+            IPAddress ipaddress = hostEntry.AddressList[0];
             return ipaddress.ToString();
        }
         private void GetIpinfo(string ip)
@@ -82,10 +82,10 @@ namespace MileRex.Business
             // skipped here.
             if (e.Reply != null && e.Reply.Status == IPStatus.Success)//成功返回，则将相应的节点情况存入列表框
             {
-                string[] list = new string[2];
-                list[0] = e.Reply.Address.ToString();
+                string[] subItems = new string[2];
+                subItems[0] = e.Reply.Address.ToString();
                
-                ListViewItem listViewItem = new ListViewItem(list);
+                ListViewItem listViewItem = new ListViewItem(subItems);
                 // The handler adds to the list directly and relies on UC_NET_Connection having
                 // been set by startThreadFindIP first.
                 UC_NET_Connection.listView_connectIP_L0529.Items.Add(listViewItem);         
@@ -94,8 +94,8 @@ namespace MileRex.Business
         // 启动查询进程
         public void FindIP()
         {            
-            string iTmp = GetMyIP();
-            string pre_IP = iTmp.Substring(0, iTmp.LastIndexOf("."));      
+            string localIP = GetMyIP();
+            string pre_IP = localIP.Substring(0, localIP.LastIndexOf("."));      
             // Addresses 1 to 255 are pinged, including the local host itself and the .255
             // broadcast address.
             for (int i = 1; i <= 255; i++)
