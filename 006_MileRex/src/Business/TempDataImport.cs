@@ -85,9 +85,9 @@ namespace MileRex.Business
             DateTime time = DateTime.Now;
             time.ToShortDateString();
             this.InitTxt(this.fm.dfm.importFilePath);
-            int num = 0;
-            string name = "temptange";
-            string str2 = "unit";
+            int imageCount = 0;
+            string rangeKey = "temptange";
+            string unitKey = "unit";
             foreach (FormAnalysis analysis in this.fm.dfm.dataImportList)
             {
                 // Only text exports get the name and range header; CSV exports hold just the
@@ -95,12 +95,12 @@ namespace MileRex.Business
                 if (strExtension == ".TXT")
                 {
                     this.swWrite.WriteLine(analysis.dcl.fileFullName);
-                    this.swWrite.WriteLine(this.fm.ds.sysytemsurpluslang(name, this.fm.dfm.systemLanguage) + ":" + this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, analysis.dcl.importMaxTemp, false) + " -- " + this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, analysis.dcl.importMinTemp, false) + "     " + this.fm.ds.sysytemsurpluslang(str2, this.fm.dfm.systemLanguage) + ":" + this.fm.aFunction.showUnit(this.fm.dfm.tempFormat));
+                    this.swWrite.WriteLine(this.fm.ds.sysytemsurpluslang(rangeKey, this.fm.dfm.systemLanguage) + ":" + this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, analysis.dcl.importMaxTemp, false) + " -- " + this.fm.aFunction.convertTempData(this.fm.dfm.tempFormat, analysis.dcl.importMinTemp, false) + "     " + this.fm.ds.sysytemsurpluslang(unitKey, this.fm.dfm.systemLanguage) + ":" + this.fm.aFunction.showUnit(this.fm.dfm.tempFormat));
                 }
-                int num2 = 0;
+                int readingCount = 0;
                 for (int i = 0; i < analysis.dcl.importData.Length; i++)
                 {
-                    num2++;
+                    readingCount++;
                     // Readings at or below -9999 are written as empty cells, so the row keeps its
                     // column count while the value stays blank.
                     if (analysis.dcl.importData[i] <= -9999f)
@@ -113,7 +113,7 @@ namespace MileRex.Business
                     }
                     // A line break replaces the separator after every imageWidth readings, so each
                     // file row is one image row; other cells get the list separator.
-                    if (((num2 % analysis.dcl.imageWidth) == 0) && (i != 0))
+                    if (((readingCount % analysis.dcl.imageWidth) == 0) && (i != 0))
                     {
                         this.swWrite.WriteLine();
                     }
@@ -126,9 +126,9 @@ namespace MileRex.Business
                         this.swWrite.Write(";");
                     }
                 }
-                // num counts images and is reported in the closing message; an empty export list
+                // imageCount counts images and is reported in the closing message; an empty export list
                 // still writes nothing and reports zero.
-                num++;
+                imageCount++;
                 // Two line breaks leave a blank line between one image's block and the next.
                 this.swWrite.WriteLine();
                 this.swWrite.WriteLine();
@@ -138,30 +138,30 @@ namespace MileRex.Business
             this.swWrite.Flush();
             this.swWrite.Close();
             this.swWrite.Dispose();
-            string str3 = "export";
-            string str4 = "tempdata";
-            string str5 = "info";
-            MessageBox.Show(this.ds.MessageLanguage(str3, this.fm.dfm.systemLanguage) + " " + num.ToString() + " " + this.ds.MessageLanguage(str4, this.fm.dfm.systemLanguage), this.ds.MessageLanguage(str5, this.fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            string exportKey = "export";
+            string tempDataKey = "tempdata";
+            string infoKey = "info";
+            MessageBox.Show(this.ds.MessageLanguage(exportKey, this.fm.dfm.systemLanguage) + " " + imageCount.ToString() + " " + this.ds.MessageLanguage(tempDataKey, this.fm.dfm.systemLanguage), this.ds.MessageLanguage(infoKey, this.fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         public void write2File()
         {
-            int num = 0;
+            int index = 0;
             // Walks a fixed 240 by 320 grid from the last row up; index ((i - 1) * 320) + (j - 1)
             // must stay within importData.
             for (int i = 240; i > 0; i--)
             {
                 for (int j = 1; j <= 320; j++)
                 {
-                    num = ((i - 1) * 320) + (j - 1);
-                    if (this.fAnalysis.dcl.importData[num] < -9999f)
+                    index = ((i - 1) * 320) + (j - 1);
+                    if (this.fAnalysis.dcl.importData[index] < -9999f)
                     {
                         this.swWrite.Write("");
                         this.swWrite.Write(!this.fm.aFunction.checkAsComma() ? "," : ";");
                     }
                     else
                     {
-                        this.swWrite.Write(this.fm.proFunction.getTempDataStr(this.fm.dfm.tempFormat, this.fAnalysis.dcl.importData[num], false, 2));
+                        this.swWrite.Write(this.fm.proFunction.getTempDataStr(this.fm.dfm.tempFormat, this.fAnalysis.dcl.importData[index], false, 2));
                         if (!this.fm.aFunction.checkAsComma())
                         {
                             this.swWrite.Write(",");
@@ -182,9 +182,9 @@ namespace MileRex.Business
             // TopMost is cleared so the message box that follows is not hidden behind the progress
             // form.
             this.fBar.TopMost = false;
-            string str2 = "info";
-            string str3 = "exportsuc";
-            MessageBox.Show(this.ds.MessageLanguage(str3, this.fm.dfm.systemLanguage), this.ds.MessageLanguage(str2, this.fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            string infoKey = "info";
+            string exportSucKey = "exportsuc";
+            MessageBox.Show(this.ds.MessageLanguage(exportSucKey, this.fm.dfm.systemLanguage), this.ds.MessageLanguage(infoKey, this.fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 }
