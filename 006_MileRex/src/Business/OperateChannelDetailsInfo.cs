@@ -321,12 +321,12 @@ namespace MileRex.Business
             string itemIndexPoint = "";
             // The first call, with a null buffer and length 0, returns the spot count. The second
             // call fills a buffer of that size.
-            int num = FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, null, 0);
-            if (num > 0)
+            int spotCount = FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, null, 0);
+            if (spotCount > 0)
             {
-                dcl.spotPointInfo = new SpecificPoint[num];
-                FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, dcl.spotPointInfo, num);
-                for (int i = 0; i < num; i++)
+                dcl.spotPointInfo = new SpecificPoint[spotCount];
+                FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, dcl.spotPointInfo, spotCount);
+                for (int i = 0; i < spotCount; i++)
                 {
                     // Stops adding spot rows as soon as spot labels are turned off, so none are
                     // shown.
@@ -348,11 +348,11 @@ namespace MileRex.Business
 
         public void SpotInfoLabel(ListViewGroup groupTempParameter)
         {
-            int num = FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, null, 0);
-            if (num > 0)
+            int spotCount = FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, null, 0);
+            if (spotCount > 0)
             {
-                dcl.spotPointInfo = new SpecificPoint[num];
-                FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, dcl.spotPointInfo, num);
+                dcl.spotPointInfo = new SpecificPoint[spotCount];
+                FrameWork.FrameWork.GetIRSpotPoint(dcl.fileFullName, dcl.spotPointInfo, spotCount);
             }
         }
 
@@ -469,11 +469,11 @@ namespace MileRex.Business
                         {
                             // Converts the six fractional digits of the "f6" string into the
                             // minutes and seconds fields.
-                            string wb1 = (long.Parse(latitudeArr[1]) * 60 / 1000000).ToString();
-                            string wb2 = ((long.Parse(latitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
-                            string jw1 = (long.Parse(longtitudeArr[1]) * 60 / 1000000).ToString();
-                            string jw2 = ((long.Parse(longtitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
-                            string sGPSTemp = string.Format("({0}°{1}'{2}'', {3}°{4}'{5}'')", latitudeArr[0].ToString(), wb1, wb2, longtitudeArr[0].ToString(), jw1, jw2);
+                            string latitudeMinutes = (long.Parse(latitudeArr[1]) * 60 / 1000000).ToString();
+                            string latitudeSeconds = ((long.Parse(latitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
+                            string longitudeMinutes = (long.Parse(longtitudeArr[1]) * 60 / 1000000).ToString();
+                            string longitudeSeconds = ((long.Parse(longtitudeArr[1]) * 3600 % 60000000) / 1000000.0).ToString("f2");
+                            string sGPSTemp = string.Format("({0}°{1}'{2}'', {3}°{4}'{5}'')", latitudeArr[0].ToString(), latitudeMinutes, latitudeSeconds, longtitudeArr[0].ToString(), longitudeMinutes, longitudeSeconds);
                             creatListViewItem(resourceForm.GetString("L20070"), sGPSTemp, groupFile, "GPS");//GPS
                         }
                     }
@@ -536,43 +536,43 @@ namespace MileRex.Business
             ListViewGroup groupRecording = new ListViewGroup("Recording");
             groupRecording.Header = fm.languageFun.resourceForm.GetString("L0553");
             groupRecording.Name = "Recording";
-            string[] str = new string[2];
-            str[0] = fm.languageFun.resourceCode.GetString("C012");
+            string[] rowTexts = new string[2];
+            rowTexts[0] = fm.languageFun.resourceCode.GetString("C012");
             switch(dcl.IrSet_DataRecording.recordStyle)
             {
                 case RecordStyle.FixTemperature:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0426");
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0426");
                     break;
                 case RecordStyle.FixTime:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0424");
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0424");
                     break;
                 case RecordStyle.Space:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0425");                    
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0425");                    
                     break;
                 case RecordStyle.Toil:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0429");
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0429");
                     break;
                 case RecordStyle.UnFixTime:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0253");
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0253");
                     break;
                 case RecordStyle.UnSpace:
-                    str[1] = fm.languageFun.resourceForm.GetString("L0428");
+                    rowTexts[1] = fm.languageFun.resourceForm.GetString("L0428");
                     break;
                 default:
-                    str[1] = " ";
+                    rowTexts[1] = " ";
                     break;
             }
-            // ListViewItem takes its text from the array at construction time. That is why str can
-            // be reused for item2 and item3.
-            ListViewItem item1 = new ListViewItem(str, groupRecording);
+            // ListViewItem takes its text from the array at construction time. That is why rowTexts
+            // can be reused for item2 and item3.
+            ListViewItem item1 = new ListViewItem(rowTexts, groupRecording);
             item1.Name = "recordingType";
-            str[0] = fm.languageFun.resourceCode.GetString("C016");
-            str[1] = fm.languageFun.resourceCode.GetString("C013");
-            ListViewItem item2 = new ListViewItem(str, groupRecording);
+            rowTexts[0] = fm.languageFun.resourceCode.GetString("C016");
+            rowTexts[1] = fm.languageFun.resourceCode.GetString("C013");
+            ListViewItem item2 = new ListViewItem(rowTexts, groupRecording);
             item2.Name = "Recording_Flag";
-            str[0] = fm.languageFun.resourceCode.GetString("C011");
-            str[1] = "0%";
-            ListViewItem item3 = new ListViewItem(str, groupRecording);
+            rowTexts[0] = fm.languageFun.resourceCode.GetString("C011");
+            rowTexts[1] = "0%";
+            ListViewItem item3 = new ListViewItem(rowTexts, groupRecording);
             item3.Name = "progress";
             listView_Details.Items.Add(item1);
             listView_Details.Items.Add(item2);
@@ -649,7 +649,7 @@ namespace MileRex.Business
 
         public void deleteDataRecording()
         {
-            bool flag = false;
+            bool recordingFound = false;
             // This removes items while iterating over the same collection. The listview group is
             // removed only when at least one recording item was found.
             foreach (ListViewItem item in listView_Details.Items)
@@ -657,10 +657,10 @@ namespace MileRex.Business
                 if (item.Group.Name == "Recording")
                 {
                     listView_Details.Items.Remove(item);
-                    flag = true;
+                    recordingFound = true;
                 }
             }
-            if (flag == true)
+            if (recordingFound == true)
             {
                 listView_Details.Groups.Remove(listView_Details.Groups["Recording"]);
             }
