@@ -817,7 +817,7 @@ namespace MileRex.Business
                     {
                         // localStep is the number of 20px steps on the axis. For example, 200px
                         // gives 10 steps, so labels run from min to max in tenths.
-                        value = (int)((float)m_Temperatures[1] + (float)count * ((float)m_Temperatures[0] - (float)m_Temperatures[1]) / localStep);
+                        value = (int)(m_Temperatures[1] + (float)count * (m_Temperatures[0] - m_Temperatures[1]) / localStep);
                     }
                     if ((count > 0) && (count % 2 == 0))
                     {
@@ -1297,40 +1297,40 @@ namespace MileRex.Business
             }
 
             double powerNum = Math.Pow(10, n);
-            int num = 0;
-            int nu = size;
+            int largerCount = 0;
+            int smallerCount = size;
 
             for (int i = 0; i < size; i++)
             {
                 if (Math.Abs(temperatures[i]) >= powerNum)
                 {
-                    num++;
-                    nu--;
+                    largerCount++;
+                    smallerCount--;
                 }
             }
 
-            if (num > 0)//>0 means there are temperature bigger than 10
+            if (largerCount > 0)//>0 means there are temperature bigger than 10
             {
-                m_list.Add(num);//num is the number of the temperatures bigger than 10
+                m_list.Add(largerCount);//largerCount is the number of the temperatures bigger than 10
                 m_list2.Add(powerNum);
                 float[] tempMore;
                 if (mode == 1)
                 {
-                    tempMore = new float[num];
+                    tempMore = new float[largerCount];
                 }
                 else
                 {
                     tempMore = temperatures;
                 }
 
-                num = 0;
+                largerCount = 0;
                 for (int i = 0; i < size; i++)
                 {
                     if (Math.Abs(temperatures[i]) >= powerNum)
                     {
                         if (mode == 1)
                         {
-                            tempMore[num++] = temperatures[i] % ((float)powerNum);
+                            tempMore[largerCount++] = temperatures[i] % ((float)powerNum);
                         }
                         else
                         {
@@ -1340,7 +1340,7 @@ namespace MileRex.Business
                 }
                 if (mode == 1)
                 {
-                    parse(n - 1, tempMore, num, 0);
+                    parse(n - 1, tempMore, largerCount, 0);
                 }
                 else
                 {
@@ -1348,20 +1348,20 @@ namespace MileRex.Business
                 }
             }
 
-            if (nu > 0 && mode == 1)//nu>0 means there are temperatures smaller than 10
+            if (smallerCount > 0 && mode == 1)//smallerCount>0 means there are temperatures smaller than 10
             {
-                float[] tempLess = new float[nu];
+                float[] tempLess = new float[smallerCount];
 
-                nu = 0;
+                smallerCount = 0;
                 for (int i = 0; i < size; i++)
                 {
                     if (Math.Abs(temperatures[i]) < powerNum)
                     {
-                        tempLess[nu++] = temperatures[i];
+                        tempLess[smallerCount++] = temperatures[i];
                     }
                 }
 
-                parse(n - 1, tempLess, nu, 1);
+                parse(n - 1, tempLess, smallerCount, 1);
             }
         }
 
@@ -2130,13 +2130,13 @@ namespace MileRex.Business
             {
                 if (FormMain.fmSta.fAnalysis == null) return;
 
-                string str;
+                string separator;
                 if (FormMain.fmSta.fAnalysis.aFunction.checkAsComma())
-                    str = ";";
+                    separator = ";";
                 else
-                    str = ",";
+                    separator = ",";
 
-                m_sw[ID].WriteLine((++m_CurveInfos[ID].m_currentLine).ToString() + str + words);
+                m_sw[ID].WriteLine((++m_CurveInfos[ID].m_currentLine).ToString() + separator + words);
                 m_sw[ID].Flush();
             }
         }
@@ -2147,12 +2147,12 @@ namespace MileRex.Business
             {
                 if (FormMain.fmSta.fAnalysis == null) return;
 
-                string str;
+                string separator;
                 if (FormMain.fmSta.fAnalysis.aFunction.checkAsComma())
-                    str = ";";
+                    separator = ";";
                 else
-                    str = ",";
-                m_sw[ID].WriteLine((++m_CurveInfos[ID].m_currentLine).ToString() + str + time + str + words);
+                    separator = ",";
+                m_sw[ID].WriteLine((++m_CurveInfos[ID].m_currentLine).ToString() + separator + time + separator + words);
 
             
                 m_sw[ID].Flush();
