@@ -1313,12 +1313,12 @@ namespace MileRex.Business
                                 Properties.Settings.Default.Save();
                                 // The file starts with a timestamp line followed by the recorded
                                 // rows.
-                                string str = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r\n";
-                                str += strData;
+                                string fileText = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r\n";
+                                fileText += strData;
                                 StreamWriter sw = sw = new StreamWriter(sfd.FileName);
                                 // The whole content is placed in NewLine, and WriteLine with no
                                 // argument then writes exactly that text.
-                                sw.NewLine = str;
+                                sw.NewLine = fileText;
                                 sw.WriteLine();
                                 sw.Flush();
                                 sw.Dispose();
@@ -1411,18 +1411,18 @@ namespace MileRex.Business
                     break;
                 case TrendType.TrendLine:
                     li = dataTrend.dic_channelChart[formSn];
-                    bool flag = false;
+                    bool found = false;
                     // For trend lines a substring match is used, because stored sns carry a
                     // "|MaxTemp" or "|MinTemp" suffix.
-                    foreach (string languageStr in li)
+                    foreach (string storedSn in li)
                     {
-                        if (languageStr.Contains(chartSn))
+                        if (storedSn.Contains(chartSn))
                         {
-                            flag = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!found)
                     {
                         return;
                     }
@@ -1548,11 +1548,11 @@ namespace MileRex.Business
         public string GetYPercentString()
         {
             string strY = "";
-            Chart Chart = UC_Panel_trend.chart_Analysis_L0475;
+            Chart chart = UC_Panel_trend.chart_Analysis_L0475;
             ChartFunction chartFun = new ChartFunction(UC_Panel_trend.fm);
             float tempVernier = UC_Panel_trend.data_TrendSet.chart_set.tempVernier;
             bool flag_showRate = UC_Panel_trend.data_TrendSet.chart_set.flag_showMoreThanRate;
-            float persentTurneg = chartFun.GetseriesSpecifyTempPercent(Chart, tempVernier);
+            float persentTurneg = chartFun.GetseriesSpecifyTempPercent(chart, tempVernier);
             if (UC_Panel_trend.data_TrendSet.chart_set.flag_vernierY)
             {
                 // Depending on the show-rate flag, the text shows either the share above the
