@@ -650,10 +650,8 @@ namespace MileRex
 		/// </summary>
 		public string advancedRecord()
 		{
-			string result = "";
 			InitRecord(dcl.record_span);
-			result = getRate();
-			return result;
+			return getRate();
 		}
 
 		/// <summary>
@@ -663,7 +661,7 @@ namespace MileRex
 		/// </summary>
 		public string getRate()
 		{
-			double num = 0.0;
+			double ratio = 0.0;
 			int record_max_time = 0;
 			if (dcl.recordFileType == 2)
 			{
@@ -680,7 +678,7 @@ namespace MileRex
 			}
 			if (0 != progressBar_record.Maximum)
 			{
-				num = Convert.ToDouble(progressBar_record.Value) / Convert.ToDouble(progressBar_record.Maximum);
+				ratio = Convert.ToDouble(progressBar_record.Value) / Convert.ToDouble(progressBar_record.Maximum);
 			}
 			// At the end, non-AVI files wait in setProgressbar until the written count catches up
 			// with the buffered count. Meanwhile the stop button is disabled and "100%" is
@@ -697,7 +695,7 @@ namespace MileRex
 			}
 			// The ratio is rounded to two decimals before scaling. Example: Value 375 of Maximum
 			// 1500 gives 0.25, shown as "25%".
-			return (Math.Round(num, 2) * 100.0).ToString() + "%";
+			return (Math.Round(ratio, 2) * 100.0).ToString() + "%";
 		}
 
 		/// <summary>
@@ -750,8 +748,8 @@ namespace MileRex
 			waiteState();
 			progressBar_record.Value = progressBar_record.Maximum;
 			string key = "recordcomplete";
-			string key2 = "info";
-			MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			string captionKey = "info";
+			MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(captionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			progressBar_record.Visible = false;
 			tSBtn_shortCut_record_recording.Enabled = true;
 			tSBtn_shortCut_record_stop.Enabled = false;
@@ -1232,10 +1230,10 @@ namespace MileRex
 			if (1 == dcl.playMode || 3 == dcl.playMode || 4 == dcl.playMode)
 			{
 				connectFlag = LanlaBex.IsNetIrReady(formIndex);
-				string text = "0%";
+				string rateText = "0%";
 				if (dcl.isRecording)
 				{
-					text = getRate();
+					rateText = getRate();
 				}
 				if (dcl.formActived)
 				{
@@ -1249,7 +1247,7 @@ namespace MileRex
 					fm.textBox_maxTemp.Text = Math.Round(channelMaxTemp, 2).ToString();
 					fm.textBox_minTemp.Text = Math.Round(channelMinTemp, 2).ToString();
 					fm.textBox_averTemp.Text = Math.Round(channelAveTemp, 2).ToString();
-					fm.textBox_complete.Text = text;
+					fm.textBox_complete.Text = rateText;
 				}
 			}
 		}
@@ -1361,8 +1359,8 @@ namespace MileRex
 			if (dcl.playMode == 3 && !connectFlag)
 			{
 				string key = "waitfornetwork";
-				string key2 = "warning";
-				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string captionKey = "warning";
+				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(captionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			if (!checkRecordState())
@@ -1376,7 +1374,7 @@ namespace MileRex
 			}
 			if (!dcl.isRecording)
 			{
-				string text = dcl.ad_path;
+				string recordDir = dcl.ad_path;
 				currentTime = DateTime.Now;
 				LanlaBex.IrClearRecordNum(formIndex);
 				recTimeStart = DateTime.Now.ToLongTimeString();
@@ -1384,13 +1382,13 @@ namespace MileRex
 				string fileExtension = getFileExtension();
 				// The file name is the local time as yyyyMMddHHmmss (14 digits) plus .avi or .sar.
 				// Two starts within the same second produce the same name.
-				string value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(":", "").Replace("-", "")
+				string fileName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(":", "").Replace("-", "")
 					.Replace(" ", "") + fileExtension;
-				path = dcl.ad_path + "\\" + value;
+				path = dcl.ad_path + "\\" + fileName;
 				path = fm.aFunction.FormatPath(path, true);
 				// Only the directory's existence is checked. When it is missing a message is shown
 				// and isRecording stays false.
-				if (Directory.Exists(text))
+				if (Directory.Exists(recordDir))
 				{
 					dcl.isRecording = true;
 					// Raises the channel's acquisition speed when it is below the recording speed;
@@ -1469,12 +1467,12 @@ namespace MileRex
 		/// </summary>
 		public int getAlternationRecordTime()
 		{
-			int num = 0;
+			int totalCycles = 0;
 			foreach (DataRow row in dcl.recordTimeDT.Rows)
 			{
-				num += Convert.ToInt32(row["Cycle"].ToString());
+				totalCycles += Convert.ToInt32(row["Cycle"].ToString());
 			}
-			return num;
+			return totalCycles;
 		}
 
 		/// <summary>
@@ -1485,17 +1483,16 @@ namespace MileRex
 		/// </summary>
 		public int getAlternationRecordTime(FormAnalysis fAnalysis)
 		{
-			int num = 0;
-			int num2 = fAnalysis.dcl.record_max_time * 1000;
-			int num3 = fAnalysis.dcl.record_inv * 1000;
+			int maxTimeMs = fAnalysis.dcl.record_max_time * 1000;
+			int intervalMs = fAnalysis.dcl.record_inv * 1000;
 			// A zero interval is replaced by 1 so the division cannot throw. The interval count
 			// then equals record_max_time × 1000, e.g. 3600000 for 3600 s.
-			if (num3 == 0)
+			if (intervalMs == 0)
 			{
-				num3 = 1;
+				intervalMs = 1;
 			}
-			int num4 = num2 / num3;
-			return num + Convert.ToInt32(num4 * fAnalysis.dcl.record_span);
+			int intervalCount = maxTimeMs / intervalMs;
+			return Convert.ToInt32(intervalCount * fAnalysis.dcl.record_span);
 		}
 
 		public bool checkIDE()
@@ -1503,7 +1500,7 @@ namespace MileRex
 			bool result = true;
 			// Estimates 160 bytes per expected frame and compares that with the drive's free
 			// space. Example: 1500 frames need 240000 bytes.
-			long num = (long)(availabilityFrams * 160f);
+			long neededBytes = (long)(availabilityFrams * 160f);
 			// The first three characters are taken as the drive root, so ad_path must begin like
 			// "D:\". A shorter string throws here, outside the try.
 			string rootPathName = dcl.ad_path.Substring(0, 3);
@@ -1520,7 +1517,7 @@ namespace MileRex
 			}
 			// When DriveInfo fails, availableFreeSpace stays 0, so any non-zero estimate also
 			// shows the no-space message.
-			if (num > availableFreeSpace)
+			if (neededBytes > availableFreeSpace)
 			{
 				MessageBox.Show(ds.MessageLanguage(nospace, fm.dfm.systemLanguage), ds.MessageLanguage(info, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				result = false;
@@ -1998,27 +1995,27 @@ namespace MileRex
 		/// </summary>
 		public void setPlaySpeed(ToolStripTextBox tbSpeed)
 		{
-			string text = tbSpeed.Text.Trim();
-			if (!RegularFun.IsInteger(text))
+			string speedText = tbSpeed.Text.Trim();
+			if (!RegularFun.IsInteger(speedText))
 			{
 				string key = "incorrectformat";
-				string key2 = "warning";
-				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(key2, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string captionKey = "warning";
+				MessageBox.Show(ds.MessageLanguage(key, fm.dfm.systemLanguage), ds.MessageLanguage(captionKey, fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			aFunction.FormMainStatusBar(this);
-			int num = Convert.ToInt32(tbSpeed.Text);
-			if (num > 25)
+			int speed = Convert.ToInt32(tbSpeed.Text);
+			if (speed > 25)
 			{
-				num = 25;
-				tbSpeed.Text = num.ToString();
+				speed = 25;
+				tbSpeed.Text = speed.ToString();
 			}
-			else if (num < 1)
+			else if (speed < 1)
 			{
-				num = 1;
-				tbSpeed.Text = num.ToString();
+				speed = 1;
+				tbSpeed.Text = speed.ToString();
 			}
-			LanlaBex.SetGetAdSpeed(formIndex, num);
+			LanlaBex.SetGetAdSpeed(formIndex, speed);
 			fm.statusBar_clew.Panels[0].Text = tbSpeed.ToString() + ds.sysytemsurpluslang(framesecond, fm.dfm.systemLanguage);
 		}
 
