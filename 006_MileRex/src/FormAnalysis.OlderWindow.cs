@@ -964,32 +964,32 @@ namespace MileRex
 			{
 				return;
 			}
-			bool flag = false;
-			foreach (FormAnalysis formsList in fm.dfm.formsList)
+			bool irFormLeft = false;
+			foreach (FormAnalysis formAnalysis in fm.dfm.formsList)
 			{
-				if (!formsList.redoUndoDeleteFlag)
+				if (!formAnalysis.redoUndoDeleteFlag)
 				{
-					flag = true;
+					irFormLeft = true;
 					break;
 				}
 			}
-			fm.menuItem_file_saveIR.Enabled = flag;
-			bool flag2 = false;
+			fm.menuItem_file_saveIR.Enabled = irFormLeft;
+			bool ccdFormLeft = false;
 			foreach (FormCCDPLAY formCCD in fm.formCCDList)
 			{
 				if (!formCCD.redoUndoDeleteFlag)
 				{
-					flag2 = true;
+					ccdFormLeft = true;
 					break;
 				}
 			}
-			if (!flag && !flag2)
+			if (!irFormLeft && !ccdFormLeft)
 			{
 				fm.menuItem_op_closeAllForms.Enabled = false;
 				fm.tSBtn_S_operater_closeAllForms.Enabled = false;
 				fm.menuItem_file_saveIRW.Enabled = false;
 			}
-			if (!flag || !flag2)
+			if (!irFormLeft || !ccdFormLeft)
 			{
 				fm.menuItem_op_fusion.Enabled = false;
 				fm.tSBtn_S_operater_fusion.Enabled = false;
