@@ -2648,10 +2648,10 @@ namespace MileRex
 		/// </summary>
 		private void ToolStripMenuItem_addToMerge_Click(object sender, EventArgs e)
 		{
-			string text = dwg.getSelectedChartSn();
-			if (text != "-1")
+			string selectedChartSn = dwg.getSelectedChartSn();
+			if (selectedChartSn != "-1")
 			{
-				short chart_id = (short)dg.chartInfoDic[text].chart_id;
+				short chart_id = (short)dg.chartInfoDic[selectedChartSn].chart_id;
 				if (chart_id == 1 || chart_id == 2 || chart_id == 6)
 				{
 					return;
@@ -2663,25 +2663,25 @@ namespace MileRex
 			}
 			fm.chartMerge._fAnalysis = fm.fAnalysisMerge;
 			LanlaBex.Ir_MergeADDChann(fm.formIndexM, formIndex);
-			string text2;
-			if (text == "-1")
+			string mergeChartSn;
+			if (selectedChartSn == "-1")
 			{
 				if (fm.fAnalysisMerge.dcl.imageWidth < dcl.imageWidth || fm.fAnalysisMerge.dcl.imageHeight < dcl.imageHeight)
 				{
 					MessageBox.Show(fm.ds.MessageLanguage("modelDiff", fm.dfm.systemLanguage), fm.ds.MessageLanguage("info", fm.dfm.systemLanguage), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				text2 = fm.chartMerge.addWholeImage(this);
+				mergeChartSn = fm.chartMerge.addWholeImage(this);
 			}
 			else
 			{
-				text2 = fm.chartMerge.copyIRChartInfoToMergeChartInfo(dg.chartInfoDic[text]);
+				mergeChartSn = fm.chartMerge.copyIRChartInfoToMergeChartInfo(dg.chartInfoDic[selectedChartSn]);
 			}
-			Data.ChartInfo chartInfo = fm.fAnalysisMerge.dg.chartInfoDic[text2];
-			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
-			LanlaBex.SetGraphMapStrRegionTempFlag(formIndex, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2], text, false, false, false, false);
-			LanlaBex.Ir_MergeAddMergeGraph(fm.formIndexM, formIndex, text, text2, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[text2]);
-			fm.fAnalysisMerge.dwg.setRegion_Curve(text2);
+			Data.ChartInfo chartInfo = fm.fAnalysisMerge.dg.chartInfoDic[mergeChartSn];
+			ChartAnalysis.GetAnalysisParaTest(ref chartInfo, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[mergeChartSn]);
+			LanlaBex.SetGraphMapStrRegionTempFlag(formIndex, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[mergeChartSn], selectedChartSn, false, false, false, false);
+			LanlaBex.Ir_MergeAddMergeGraph(fm.formIndexM, formIndex, selectedChartSn, mergeChartSn, ref fm.fAnalysisMerge.chartPara.m_analyPara, fm.fAnalysisMerge.ca.chartByteDic[mergeChartSn]);
+			fm.fAnalysisMerge.dwg.setRegion_Curve(mergeChartSn);
 			fm.fAnalysisMerge.dwg.getPoints(fm.fAnalysisMerge.dg, false, false, "-1");
 			closeflag = false;
 			LanlaBex.NeedPaint(fm.formIndexM);
@@ -2886,10 +2886,10 @@ namespace MileRex
 
 		private void tSpMenuItem_Show3D_Click(object sender, EventArgs e)
 		{
-			string text = fm.aFunction.snapFormAnalysisPic(this);
-			using (FormTerrain formTerrain = new FormTerrain(fm, text))
+			string snapPath = fm.aFunction.snapFormAnalysisPic(this);
+			using (FormTerrain formTerrain = new FormTerrain(fm, snapPath))
 			{
-				formTerrain.loadFile(text, dcl.fileName);
+				formTerrain.loadFile(snapPath, dcl.fileName);
 				formTerrain.ShowDialog();
 			}
 		}
@@ -3046,16 +3046,16 @@ namespace MileRex
 			saveFileDialog.Filter = "(*.csv)|*.csv";
 			saveFileDialog.Title = "导出数据...";
 			saveFileDialog.ShowDialog();
-			string text = "";
+			string exportPath = "";
 			if (saveFileDialog.FileName.Length > 0)
 			{
-				text = saveFileDialog.FileName;
+				exportPath = saveFileDialog.FileName;
 			}
 			else
 			{
 				return;
 			}
-			LanlaBex.StartExport(formIndex, text);
+			LanlaBex.StartExport(formIndex, exportPath);
 			initStartRecord = !initStartRecord;
 		}
 
@@ -3104,13 +3104,13 @@ namespace MileRex
 
 		private void TSpMenuItem_distance_Click(object sender, EventArgs e)
 		{
-			string text = dwg.getSelectedChartSn();
-			if (text == "-1")
+			string selectedChartSn = dwg.getSelectedChartSn();
+			if (selectedChartSn == "-1")
 			{
 				MessageBox.Show(ds.MessageLanguage("selsectArea", dfm.systemLanguage));
 				return;
 			}
-			FormSetDistancePara formSetDistancePara = new FormSetDistancePara(this, text);
+			FormSetDistancePara formSetDistancePara = new FormSetDistancePara(this, selectedChartSn);
 			formSetDistancePara.ShowDialog();
 		}
 
