@@ -2798,28 +2798,28 @@ namespace MileRex
 			// rectangle exactly. The + binds tighter than the shifts. Example: width 319 gives
 			// (7656 + 31) >> 5 << 2 = 960 bytes per row (957 rounded up), and 960 × 240 rows =
 			// 230400 bytes.
-			int num = (width * 24 + 31 >> 5 << 2) * height;
+			int byteCount = (width * 24 + 31 >> 5 << 2) * height;
 			if (image == null)
 			{
 				// The bitmap is created on the first call and reused afterwards. CancelBackGround
 				// clears it, so the next call allocates it at the current panel size.
 				image = new Bitmap(panel_subwin.Width, height);
 			}
-			byte[] array = new byte[num];
-			if (image == null || array == null)
+			byte[] pixelData = new byte[byteCount];
+			if (image == null || pixelData == null)
 			{
 				image = null;
-				array = null;
+				pixelData = null;
 				return;
 			}
-			LanlaBex.GetBackGroundImageData(formIndex, array, num);
+			LanlaBex.GetBackGroundImageData(formIndex, pixelData, byteCount);
 			System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, panel_subwin.Width, height);
 			BitmapData bitmapData = image.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 			IntPtr scan = bitmapData.Scan0;
-			Marshal.Copy(array, 0, scan, num);
+			Marshal.Copy(pixelData, 0, scan, byteCount);
 			image.UnlockBits(bitmapData);
 			panel_subwin.BackgroundImage = image;
-			array = null;
+			pixelData = null;
 		}
 
 		public void CancelBackGround()
@@ -2836,26 +2836,26 @@ namespace MileRex
 			int height = panel_scale.Height;
 			// Same 4-byte-aligned row size as SetBackground, for the scale panel. Example: width
 			// 43 gives (1032 + 31) >> 5 << 2 = 132 bytes per row (129 rounded up).
-			int num = (width * 24 + 31 >> 5 << 2) * height;
+			int byteCount = (width * 24 + 31 >> 5 << 2) * height;
 			if (scaleImage == null)
 			{
 				scaleImage = new Bitmap(panel_scale.Width, height);
 			}
-			byte[] array = new byte[num];
-			if (scaleImage == null || array == null)
+			byte[] pixelData = new byte[byteCount];
+			if (scaleImage == null || pixelData == null)
 			{
 				scaleImage = null;
-				array = null;
+				pixelData = null;
 				return;
 			}
-			LanlaBex.GetScaleImgData(formIndex, array, (uint)num);
+			LanlaBex.GetScaleImgData(formIndex, pixelData, (uint)byteCount);
 			System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, panel_scale.Width, height);
 			BitmapData bitmapData = scaleImage.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 			IntPtr scan = bitmapData.Scan0;
-			Marshal.Copy(array, 0, scan, num);
+			Marshal.Copy(pixelData, 0, scan, byteCount);
 			scaleImage.UnlockBits(bitmapData);
 			panel_scale.BackgroundImage = scaleImage;
-			array = null;
+			pixelData = null;
 		}
 
 		/// <summary>
