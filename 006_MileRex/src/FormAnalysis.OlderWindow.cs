@@ -2492,11 +2492,11 @@ namespace MileRex
 		/// Brings an existing trend window forward instead of opening a duplicate for the same
 		/// chart, trend type and source window. Windows marked redoUndoDeleteFlag are ignored.
 		/// </summary>
-		private bool IsSnExistTrend(string str, short type)
+		private bool IsSnExistTrend(string sn, short type)
 		{
 			foreach (MileRex.Component.FormTrend formTrend in fm.dfm.formTrendList)
 			{
-				if (formTrend != null && !formTrend.redoUndoDeleteFlag && str == formTrend.chartSn && type == formTrend.m_delineationType && this == formTrend.fAnalysis)
+				if (formTrend != null && !formTrend.redoUndoDeleteFlag && sn == formTrend.chartSn && type == formTrend.m_delineationType && this == formTrend.fAnalysis)
 				{
 					formTrend.Activate();
 					return true;
