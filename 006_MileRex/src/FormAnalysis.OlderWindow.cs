@@ -2102,8 +2102,7 @@ namespace MileRex
 				tSpMenuItem_clearAll.Enabled = true;
 			}
 			string selectedChartSn = dwg.getSelectedChartSn();
-			bool flag = false;
-			tSpMenuItem_parameterOp.Visible = !flag;
+			tSpMenuItem_parameterOp.Visible = true;
 			switch (GetSelectChartMenuIndexTest())
 			{
 			case 0:
