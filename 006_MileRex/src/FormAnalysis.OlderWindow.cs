@@ -656,25 +656,25 @@ namespace MileRex
 
 		/// <summary>
 		/// Returns recording progress as text and finishes the recording once the frame count
-		/// reaches the bar's maximum. The local record_max_time here is a frame count from the
+		/// reaches the bar's maximum. The local frameCount here is a frame count from the
 		/// channel: the written count for AVI (type 2), the buffered count otherwise.
 		/// </summary>
 		public string getRate()
 		{
 			double ratio = 0.0;
-			int record_max_time = 0;
+			int frameCount = 0;
 			if (dcl.recordFileType == 2)
 			{
-				record_max_time = LanlaBex.GetIrRecordCount(formIndex);
+				frameCount = LanlaBex.GetIrRecordCount(formIndex);
 			}
 			else
 			{
-				record_max_time = LanlaBex.GetIrMemoryCount(formIndex);
+				frameCount = LanlaBex.GetIrMemoryCount(formIndex);
 			}
 			// A zero count leaves the bar at its previous value.
-			if (record_max_time != 0)
+			if (frameCount != 0)
 			{
-				progressBar_record.Value = record_max_time;
+				progressBar_record.Value = frameCount;
 			}
 			if (0 != progressBar_record.Maximum)
 			{
@@ -786,8 +786,8 @@ namespace MileRex
 			recHour = (int)((double)(dcl.record_max_time % 86400) / 3600.0);
 			recMinte = (int)((double)(dcl.record_max_time % 86400 % 3600) / 60.0);
 			recSecond = (int)((double)(dcl.record_max_time % 86400 % 3600 % 60) / 1.0);
-			DateTime dateTime = DateTime.Parse(recTimeStart);
-			DateTime result = endTime = dateTime.AddDays(recDay).AddHours(recHour).AddMinutes(recMinte)
+			DateTime startTime = DateTime.Parse(recTimeStart);
+			DateTime result = endTime = startTime.AddDays(recDay).AddHours(recHour).AddMinutes(recMinte)
 				.AddSeconds(recSecond);
 			return result;
 		}
