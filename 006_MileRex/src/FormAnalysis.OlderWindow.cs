@@ -2741,9 +2741,9 @@ namespace MileRex
 		{
 			if (!fm.IsReport && fm.dfm.curFAnalysis == this)
 			{
-				float fOut = 1f;
-				LanlaBex.IrGetTin(formIndex, ref fOut);
-				fOut = fm.aFunction.convertTempData(fm.dfm.tempFormat, fOut, bTemp: false);
+				float sensorTemp = 1f;
+				LanlaBex.IrGetTin(formIndex, ref sensorTemp);
+				sensorTemp = fm.aFunction.convertTempData(fm.dfm.tempFormat, sensorTemp, bTemp: false);
 				ushort pTransmittance = 0;
 				ushort pDistance = 1;
 				ushort humility = 2;
@@ -2752,10 +2752,10 @@ namespace MileRex
 				switch (fm.dfm.systemAgent)
 				{
 				case Data.AGENT.FRA:
-					fm.statusBar_clew.Panels[4].Text = "Capteur T : " + fOut.ToString(fm.cultureInfo);
+					fm.statusBar_clew.Panels[4].Text = "Capteur T : " + sensorTemp.ToString(fm.cultureInfo);
 					break;
 				default:
-					fm.statusBar_clew.Panels[4].Text = "Sensor T : " + fOut.ToString(fm.cultureInfo);
+					fm.statusBar_clew.Panels[4].Text = "Sensor T : " + sensorTemp.ToString(fm.cultureInfo);
 					break;
 				}
 			}
