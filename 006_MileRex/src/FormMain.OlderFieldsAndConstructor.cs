@@ -12,7 +12,6 @@ using System.Globalization;
 using MileRex.Language;
 using CSOpenGL;
 using MileRex.CustomerControls;
-using Exits = MileRex.Properties.Resources;
 using System.Runtime.ConstrainedExecution;
 using System.Security.Cryptography;
 
@@ -421,23 +420,23 @@ namespace MileRex
             splashScreen.Refresh();
 
             #region 初始化窗体上的相关按钮
-            tSpBtn_S_toolChart_point.Image = Exits.point;
-            tSpBtn_S_toolChart_line.Image = Exits.line;
-            tSpBtn_S_toolChart_vernier.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.vernier));
-            tSpBtn_S_toolChart_rectangle.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.rectangle));
-            tSpBtn_S_toolChart_circly.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.circle));
-            tSpBtn_S_toolChart_polygon.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.polyline));
-            tSpBtn_S_toolChart_curev.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.curve));
-            tSpBtn_S_file_openIR.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.open25));
-            tSpBtn_S_file_openImage.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.ccd));
-            tlSBtn_S_file_exit.Image = System.Drawing.Image.FromStream(new MemoryStream(Exits.exit));
-            tSBtn_S_operater_D_trend.Image = Image.FromStream(new MemoryStream(Exits.dtrend));
-            tSBtn_S_operater_report.Image = Exits.report;
-            tSpBtn_S_file_openIRW.Image = Image.FromStream(new MemoryStream(Exits.open40));
-            tSpBtn_S_file_saveIRW.Image = Image.FromStream(new MemoryStream(Exits.save40));
+            tSpBtn_S_toolChart_point.Image = Properties.Resources.point;
+            tSpBtn_S_toolChart_line.Image = Properties.Resources.line;
+            tSpBtn_S_toolChart_vernier.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.vernier));
+            tSpBtn_S_toolChart_rectangle.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.rectangle));
+            tSpBtn_S_toolChart_circly.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.circle));
+            tSpBtn_S_toolChart_polygon.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.polyline));
+            tSpBtn_S_toolChart_curev.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.curve));
+            tSpBtn_S_file_openIR.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.open25));
+            tSpBtn_S_file_openImage.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.ccd));
+            tlSBtn_S_file_exit.Image = System.Drawing.Image.FromStream(new MemoryStream(Properties.Resources.exit));
+            tSBtn_S_operater_D_trend.Image = Image.FromStream(new MemoryStream(Properties.Resources.dtrend));
+            tSBtn_S_operater_report.Image = Properties.Resources.report;
+            tSpBtn_S_file_openIRW.Image = Image.FromStream(new MemoryStream(Properties.Resources.open40));
+            tSpBtn_S_file_saveIRW.Image = Image.FromStream(new MemoryStream(Properties.Resources.save40));
 
-            tSBtn_S_operater_D_distributing.Image = Image.FromStream(new MemoryStream(Exits.D_distributing));
-            tusp.Image = Image.FromStream(new MemoryStream(Exits.FileDatasave));
+            tSBtn_S_operater_D_distributing.Image = Image.FromStream(new MemoryStream(Properties.Resources.D_distributing));
+            tusp.Image = Image.FromStream(new MemoryStream(Properties.Resources.FileDatasave));
 
             this.m_hLastFileDialogHandle=IntPtr.Zero;
             #endregion
