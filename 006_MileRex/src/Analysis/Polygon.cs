@@ -73,7 +73,7 @@ namespace MileRex.Analysis
                 int index;
                 int sn;
                 int width;
-                bool flag;
+                bool inPolygon;
                 Point point;
                 int yMin, yMax, xMin, xMax;
                 int i, j;
@@ -99,7 +99,7 @@ namespace MileRex.Analysis
                         }
                         index = 0;
                         sn = 0;
-                        flag = false;
+                        inPolygon = false;
                         point = new Point();
                         yMin = coorBound[1];
                         if (yMin < 0)
@@ -124,9 +124,9 @@ namespace MileRex.Analysis
                                 sn = j + i * imageWidth;
                                 point.X = j;
                                 point.Y = i;
-                                flag = AlgorithmPolygon.InPolygon(m_Point, ref point, pointNum);
+                                inPolygon = AlgorithmPolygon.InPolygon(m_Point, ref point, pointNum);
 
-                                if (flag == true)
+                                if (inPolygon == true)
                                 {
                                     validRegion[sn] = (byte)1;
                                     index++;
