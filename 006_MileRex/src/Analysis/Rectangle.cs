@@ -37,8 +37,7 @@ namespace MileRex.Analysis
         //端の点が被ることを防止（最端で横になる矩形ROIの描画が出来ないため）
         if (m_width >= 1)m_width = m_width + 1;
         if (m_height >= 1)m_height = m_height + 1;
-        int num = m_width * m_height;
-		return num;
+        return m_width * m_height;
 	
 	}
     }
