@@ -495,13 +495,13 @@ public partial class AnalysisFunction
     {
         ConfigOperation configOp = getConfigOp();
         configOp.open();
-        string text = configOp.configValueGet("MileRex/Comm/tempFormat");
+        string storedFormat = configOp.configValueGet("MileRex/Comm/tempFormat");
         configOp.save();
         // Only "f" or "c" overrides the current format; any other stored value keeps the default.
         // Only the Fahrenheit case changes the menu checks.
-        if ("f" == text || "c" == text)
+        if ("f" == storedFormat || "c" == storedFormat)
         {
-            fm.dfm.tempFormat = text;
+            fm.dfm.tempFormat = storedFormat;
         }
         if ("f" == fm.dfm.tempFormat)
         {
