@@ -14,7 +14,7 @@ namespace MileRex.Business
         //打开实时文件
         public override bool creatChannel()
         {
-            bool flag = true;
+            bool succeeded = true;
             ConnectParameter conParam = new ConnectParameter();
             // Network startup runs only when iSyncId is 1, i.e. on the first call; later calls
             // skip it because iSyncId is incremented below on every call.
@@ -73,15 +73,15 @@ namespace MileRex.Business
                 // set, but nothing else.
                 if (connectId <= 0)
                 {
-                    flag = false;
-                    UC_C_subwin.UC_IR_subwin.dcl.bFlag = flag;
+                    succeeded = false;
+                    UC_C_subwin.UC_IR_subwin.dcl.bFlag = succeeded;
                     FrameWork.FrameWork.CloseChannel(channId);
-                    return flag;
+                    return succeeded;
                 }
                 // A failed bind skips NetSetConnParam and takes its failure path below.
                 bool bound = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
                 //开始清空红外历史数据和更新信息
-                flag = FrameWork.FrameWork.NetRQDatabin((uint)connectId);
+                succeeded = FrameWork.FrameWork.NetRQDatabin((uint)connectId);
                 uint nDataFileMode = 0;
 
 
@@ -89,22 +89,22 @@ namespace MileRex.Business
                 // set.
                 FrameWork.FrameWork.NetGetConnParam((uint)connectId, ref nDataFileMode);
                 nDataFileMode |= (int)ConnectParamsFlag.external;
-                flag = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
-                if (!flag)
+                succeeded = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
+                if (!succeeded)
                 {
                     FrameWork.FrameWork.NetDisconnect(connectId);
                     // Binding to -1 detaches the channel from the connection before the channel is
                     // closed.
                     FrameWork.FrameWork.BindChannelToConn(channId, -1);                   
                     FrameWork.FrameWork.CloseChannel(channId);
-                    return flag;
+                    return succeeded;
                 }
 
                 ////设置初始化参数
-                if (flag)
+                if (succeeded)
                 {
                     // Runs only when the connection flags were set. This is always true here,
-                    // because a false flag returned earlier.
+                    // because a failure returned earlier.
                     FrameWork.FrameWork.SetTempParameter(channId, (int)Target.ir, UC_C_subwin.UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct);
                     object tmp_AD = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_NET;
                     FrameWork.FrameWork.GetChannelInfo(channId, ref tmp_AD);
@@ -114,12 +114,12 @@ namespace MileRex.Business
                 //--------------------connect IR-Server & Creat IR Channel  * END*---------------------------------
 
                 //--------------------同步统一------------
-                UC_C_subwin.UC_IR_subwin.dcl.bFlag = flag;
+                UC_C_subwin.UC_IR_subwin.dcl.bFlag = succeeded;
                 //创建实时频道失败的时候提示信息，反之清除！
                 string msg = null;
                 // Always false at this point, so msg stays null and the message from line 54 is
                 // cleared.
-                if (!flag)
+                if (!succeeded)
                 {
                     msg = fm.languageFun.GetFormText("L30194");
                 }
@@ -153,11 +153,11 @@ namespace MileRex.Business
                 // is.
                 if (connectId <= 0)
                 {
-                    flag = false;
-                    UC_C_subwin.UC_CCD_subwin.dvcl.bFlag = flag;
+                    succeeded = false;
+                    UC_C_subwin.UC_CCD_subwin.dvcl.bFlag = succeeded;
                     FrameWork.FrameWork.NetDisconnect(connectId);
                     FrameWork.FrameWork.CloseChannel(channId);
-                    return flag;
+                    return succeeded;
                 }
                 
                 bound = FrameWork.FrameWork.BindChannelToConn(channId, connectId);
@@ -166,15 +166,15 @@ namespace MileRex.Business
                 FrameWork.FrameWork.NetGetConnParam((uint)connectId, ref nDataFileMode);
                 // The CCD connection asks for jpg data where the IR connection asked for external.
                 nDataFileMode |= (int)ConnectParamsFlag.jpg;
-                flag = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
-                if (!flag)
+                succeeded = bound && FrameWork.FrameWork.NetSetConnParam((uint)connectId, nDataFileMode);
+                if (!succeeded)
                 {
                     FrameWork.FrameWork.NetDisconnect(connectId);
                     FrameWork.FrameWork.BindChannelToConn(channId, -1);                        
                     FrameWork.FrameWork.CloseChannel(channId);
-                    return flag;
+                    return succeeded;
                 }
-                UC_C_subwin.UC_CCD_subwin.dvcl.bFlag = flag;
+                UC_C_subwin.UC_CCD_subwin.dvcl.bFlag = succeeded;
                 //--------------------connect CCD-Server & Get ImageData  * END*---------------------------------
 
                 //--------------------Creat CCD Channel & Set initial Value***BEGIN***  ---------------------------------
@@ -182,7 +182,7 @@ namespace MileRex.Business
                 FrameWork.FrameWork.MediaSetSync(channId, fm.dfm.iSyncId);
                 //创建实时频道失败的时候提示信息，反之清除！
                 msg = null;
-                if (!flag)
+                if (!succeeded)
                 {
                     msg = fm.languageFun.GetFormText("L30194");
                 
@@ -194,8 +194,8 @@ namespace MileRex.Business
                 //--------------------Creat CCD Channel & Set initial Value* END * ---------------------------------
             }
             catch (Exception)
-            { flag = false; }
-            return flag;
+            { succeeded = false; }
+            return succeeded;
         }
 
         /// <summary>
