@@ -21,8 +21,8 @@ namespace MileRex.Business
             //是否有反射温度
             UC_C_subwin.UC_IR_subwin.dcl.flag_reflexTemp = FrameWork.FrameWork.IsHaveReflecttionTemp(UC_C_subwin.UC_IR_subwin.dcl.channel_Id);  
             //获取通道信息
-            object obj = (object)UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
-            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref obj);
+            object channelInfo = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
+            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref channelInfo);
             CHANN_SETTING_INFO saveFile_Chann_Setting_Info = new CHANN_SETTING_INFO();
             int retConvert = fm.convertTemp.GetChannelSetting(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref saveFile_Chann_Setting_Info);
             // Saved settings are not applied over a manual adjustment; when none can be read, IR
@@ -35,7 +35,7 @@ namespace MileRex.Business
             {
                 UC_C_subwin.UC_IR_subwin.dcl.IrSet_DataImageAdjust.adjustMode = ImageAdjustMode.Auto;
             }
-            UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)obj;
+            UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)channelInfo;
             UC_C_subwin.UC_IR_subwin.dcl.specificPoints = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S.specificPoints;
             //获取图像大小
             int originalWith = 320;
