@@ -19,8 +19,8 @@ namespace MileRex.Business
             //是否有反射温度
             UC_C_subwin.UC_IR_subwin.dcl.flag_reflexTemp = FrameWork.FrameWork.IsHaveReflecttionTemp(UC_C_subwin.UC_IR_subwin.dcl.channel_Id);
             //获取通道信息
-            object obj = (object)UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D;
-            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref obj);
+            object channelInfo = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D;
+            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref channelInfo);
             CHANN_SETTING_INFO saveFile_Chann_Setting_Info = new CHANN_SETTING_INFO();
             int retConvert = fm.convertTemp.GetChannelSetting(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref saveFile_Chann_Setting_Info);
             if (retConvert != -1 && (UC_C_subwin.UC_IR_subwin.dcl.IrSet_DataImageAdjust.adjustMode != ImageAdjustMode.Manual))
@@ -31,7 +31,7 @@ namespace MileRex.Business
             {
                 UC_C_subwin.UC_IR_subwin.dcl.IrSet_DataImageAdjust.adjustMode = ImageAdjustMode.Auto;
             }
-            UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D = (Get_S_AD_From_IDE_D)obj;
+            UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D = (Get_S_AD_From_IDE_D)channelInfo;
             string serialNo = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.serialNo;
             // An empty serial or one whose first three characters contain 350 gets the channel
             // rotated and info read again, and is then treated as the E40 model.
@@ -39,8 +39,8 @@ namespace MileRex.Business
             {
                 //翻转机型如下
                 FrameWork.FrameWork.RotateChannel(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, 1);
-                FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref obj);
-                Get_S_AD_From_IDE_D get_S_AD_From_IDE_D_temp = (Get_S_AD_From_IDE_D)obj;
+                FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref channelInfo);
+                Get_S_AD_From_IDE_D get_S_AD_From_IDE_D_temp = (Get_S_AD_From_IDE_D)channelInfo;
                 get_S_AD_From_IDE_D_temp.machineType = (int)Machine_Type.E40;
                 UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D = get_S_AD_From_IDE_D_temp;
             }
@@ -48,7 +48,7 @@ namespace MileRex.Business
             // rotation.
             if (!string.IsNullOrEmpty(serialNo) && ((serialNo.Length > 3 && serialNo.IndexOf("460", 0, 3) != -1)))//算法不一样
             {
-                Get_S_AD_From_IDE_D get_S_AD_From_IDE_D_temp = (Get_S_AD_From_IDE_D)obj;
+                Get_S_AD_From_IDE_D get_S_AD_From_IDE_D_temp = (Get_S_AD_From_IDE_D)channelInfo;
                 UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D = get_S_AD_From_IDE_D_temp;
             }
             UC_C_subwin.UC_IR_subwin.dcl.specificPoints = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_D.specificPoints;
