@@ -21,8 +21,8 @@ namespace MileRex.Business
             //是否有反射温度
             UC_C_subwin.UC_IR_subwin.dcl.flag_reflexTemp = FrameWork.FrameWork.IsHaveReflecttionTemp(UC_C_subwin.UC_IR_subwin.dcl.channel_Id);
             //获取通道信息
-            object obj = (object)UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
-            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref obj);
+            object channelInfo = UC_C_subwin.UC_IR_subwin.dcl.get_S_AD_From_IDE_S;
+            FrameWork.FrameWork.GetChannelInfo(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref channelInfo);
             CHANN_SETTING_INFO saveFile_Chann_Setting_Info = new CHANN_SETTING_INFO();
             int retConvert = fm.convertTemp.GetChannelSetting(UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref saveFile_Chann_Setting_Info);
             if (retConvert != -1 && (UC_C_subwin.UC_IR_subwin.dcl.IrSet_DataImageAdjust.adjustMode != ImageAdjustMode.Manual))
@@ -35,7 +35,7 @@ namespace MileRex.Business
             }
             // Unlike the single-file setup, this writes the size back into the channel info before
             // storing it.
-            Get_S_AD_From_IDE_S get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)obj;
+            Get_S_AD_From_IDE_S get_S_AD_From_IDE_S = (Get_S_AD_From_IDE_S)channelInfo;
             // Merge-CCD mode takes the size from the channel; merge-IR mode takes the infrared
             // file's standard size and sets the merge rectangle to cover it whole.
             switch (UC_C_subwin.UC_IR_subwin.dcl.channelMode)
