@@ -794,7 +794,7 @@ namespace MileRex.Business
         /// </summary>
         public bool HappenMergeInMD(List<dgvMergeData> argMD_List, DataGridView dgv, ref int iMergeRCount)
         {
-            bool flag = false;
+            bool mergeHappens = false;
             for (int i = 0; i < argMD_List.Count; i++)
             {
                 int tempMergeColCount = 0;
@@ -815,14 +815,14 @@ namespace MileRex.Business
                     }
                     if (tempMergeColCount == dgv.Columns.Count)
                     {
-                        flag = true;
+                        mergeHappens = true;
                         argMD_List.RemoveAt(argMD_List.Count - 1);
                         iMergeRCount = iRightRow - iLeftRow;
-                        return flag;
+                        return mergeHappens;
                     }
                 }
             }
-            return flag;
+            return mergeHappens;
         }
         //向word文档中插入抄表数据
         public void InsertTable(Com_ReportDataGridView gridView, FormProgress fProgress)
@@ -966,7 +966,7 @@ namespace MileRex.Business
 
                     int wsRow1 = wsRow;//用于被WORD的合并函数
                     int weRow1 = weRow;//用于被WORD的合并函数
-                    bool flag = false;
+                    bool coversAllColumns = false;
 
                     // Registers the start row in the dictionary with zero extra columns, so later
                     // lookups for this row find a key.
@@ -1005,7 +1005,7 @@ namespace MileRex.Business
                         // row count, so the row offset grows by the number of rows merged away.
                         if (tempMD.topCol == 0 && tempMD.bottomCol == gridView.Columns.Count - 1)
                         {
-                            flag = true;
+                            coversAllColumns = true;
                         }
                         else
                         {
@@ -1018,7 +1018,7 @@ namespace MileRex.Business
                             HappenMergeInMD(mDGV_List, gridView, ref iMergeRCount);
                             addRCount += iMergeRCount;//发生在ＭERGE下方的ＭＥＲＧＥ且把下方ＭＥＲＧＥ影响　将下延补偿
                         }
-                        if (flag)
+                        if (coversAllColumns)
                         {
                             addRCount += weRow - wsRow;//发生在ＭERGE下方的ＭＥＲＧＥ且把下方ＭＥＲＧＥ影响　将下延补偿
                         }
