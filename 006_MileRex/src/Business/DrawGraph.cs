@@ -4085,8 +4085,7 @@ namespace MileRex.Business
         /// </summary>
         public bool undoredoDeleteChart(string sn)
         {
-            bool flag = false;
-            flag = this.chartExistTrend(sn);
+            bool usedByTrend = this.chartExistTrend(sn);
             if (this.fm.IsReport && this.fm.reportView != null)
             {
                 UndoRedoManager.Start("delete chart : channelId " + Convert.ToString(fAnalysis.formIndex));
@@ -4112,12 +4111,12 @@ namespace MileRex.Business
                         }
                     }
                 }
-                if (!flag)
+                if (!usedByTrend)
                 {
                     UndoRedoManager.Commit();
                 }
             }
-            return flag;
+            return usedByTrend;
         }
 
         public void addChartInfoToUndoRedoChartList(FormAnalysis fAnalysis)
