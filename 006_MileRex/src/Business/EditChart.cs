@@ -115,8 +115,8 @@ namespace MileRex.Business
             legend.BackColor = Color.Transparent;
             // The legend starts with zeroed maximum and minimum values until real statistics
             // arrive.
-            string text = getLegendText(UC_Panel_trend.UC_C_trend.dataTrend.trendType, new float[3]);
-            series.LegendText = series.Name + " " + text;
+            string legendText = getLegendText(UC_Panel_trend.UC_C_trend.dataTrend.trendType, new float[3]);
+            series.LegendText = series.Name + " " + legendText;
             return null;
         }
 
