@@ -329,19 +329,19 @@ namespace MileRex.Business
         {
             // Prepends 0 to a value that starts with the separator in use: ".5" becomes "0.5", or
             // ",5" becomes "0,5" when checkAsComma is true. Callers must reject whitespace-only
-            // text first, since text[0] needs at least one character after Trim.
+            // text first, since trimmedText[0] needs at least one character after Trim.
             if (textbox.Text != "")
             {
-                string text = textbox.Text.Trim();
-                char text_060 = text[0];
+                string trimmedText = textbox.Text.Trim();
+                char firstChar = trimmedText[0];
                 if (((FormMain)fm).aFunction.checkAsComma())
                 {
-                    if (text_060 == ',')
+                    if (firstChar == ',')
                     {
                         textbox.Text = "0" + textbox.Text.Trim();
                     }
                 }
-                else if (text_060 == '.')
+                else if (firstChar == '.')
                 {
                     textbox.Text = "0" + textbox.Text.Trim();
                 }
@@ -563,8 +563,8 @@ namespace MileRex.Business
                 return 1;
             }
             string number = textbox.Text.Trim();
-            bool num = RegularFun.IsInteger(number);
-            if (num)
+            bool isInteger = RegularFun.IsInteger(number);
+            if (isInteger)
             {
                 int zero = getDataRange(textbox, msgzero, 1, 999999.0);
                 if (zero == 3)
