@@ -9,12 +9,12 @@ namespace MileRex.Business
     {
         public static void Write(Exception ex, object source)
         {
-            string text = ex == null ? "" : ex.ToString();
+            string message = ex == null ? "" : ex.ToString();
             if (source != null)
             {
-                text = source + ": " + text;
+                message = source + ": " + message;
             }
-            OperateLogFile.WriteLog2File(text, Log_Grade_Enum.Error_log);
+            OperateLogFile.WriteLog2File(message, Log_Grade_Enum.Error_log);
         }
     }
 }
