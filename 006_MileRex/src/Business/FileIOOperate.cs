@@ -377,7 +377,7 @@ namespace MileRex.Business
         /// </summary>
         public bool fileExsit(string fileName)
         {
-            bool flag = true;
+            bool pathFree = true;
             if (File.Exists(fileName))
             {
                 FileInfo delFile = new FileInfo(fileName);   //实例化文件对象   
@@ -389,11 +389,11 @@ namespace MileRex.Business
                 {
                     WriteLog(ex.ToString(), "");
                     MessageBox.Show(fm.languageFun.GetCodeText("M040"));
-                    flag = false;
+                    pathFree = false;
                 }
 
             }
-            return flag;
+            return pathFree;
         }
         static StreamWriter logStrWriter = null;
         private void InitTxt(string logpath)
