@@ -1038,8 +1038,7 @@ namespace MileRex.Business
                         if (fm.dfm.m_systemMode == SystemMode.IRTemper)
                         {
                             //ccd as independent file
-                            object obj = openSystemChannelFile(fileCCD, ChannelMode.From_New);
-                            FormVisualImage ccd = obj as FormVisualImage;
+                            FormVisualImage ccd = openSystemChannelFile(fileCCD, ChannelMode.From_New) as FormVisualImage;
                             if (ccd != null)
                             {
                                 ccd.UC_C_subwin.UC_CCD_subwin.dvcl.flag_RelatingFile = true;
