@@ -1098,7 +1098,7 @@ namespace MileRex.Business
         public void addItemToListView(ListView li, FormAnalysis fAnalysis, TriStateTreeNode node)
         {
             ChartInfo chartInfo = null;
-            string text = "";
+            string itemText = "";
             string chartSn = node.chartSn;
             switch (fTrend.UC_C_trend.dataTrend.trendType)
             {
@@ -1108,26 +1108,26 @@ namespace MileRex.Business
                         return;
                     }
                     chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[chartSn];
-                    text = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
-                    addListViewItem(li, text, chartSn, fAnalysis);
+                    itemText = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
+                    addListViewItem(li, itemText, chartSn, fAnalysis);
                     break;
                 case TrendType.Histogram:
 
                     if (chartSn == fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.formSn)
                     {
-                        text = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id;
+                        itemText = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id;
                     }
                     else
                     {
                         chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[chartSn];
-                        text = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
+                        itemText = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
                     }
-                    addListViewItem(li, text, chartSn, fAnalysis);
+                    addListViewItem(li, itemText, chartSn, fAnalysis);
                     break;
                 case TrendType.Distribution3D:
                     if (chartSn == fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.formSn)
                     {
-                        text = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - "
+                        itemText = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - "
                             + fm.languageFun.GetCodeText("IRimange");
                     }
                     else
@@ -1137,9 +1137,9 @@ namespace MileRex.Business
                             return;
                         }
                         chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[chartSn];
-                        text = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
+                        itemText = "IR" + chartInfo.channel_id + " - " + chartInfo.chartParam.LayerName;
                     }
-                    addListViewItem(li, text, chartSn, fAnalysis);
+                    addListViewItem(li, itemText, chartSn, fAnalysis);
                     break;
                 case TrendType.TrendLine:
                 case TrendType.ScatterPlot3D:
@@ -1159,13 +1159,13 @@ namespace MileRex.Business
                                 switch (dataType)
                                 {
                                     case DataType.MaxTemp:
-                                        text = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - " + chartTag;
-                                        addListViewItem(li, text, node.chartSn, fAnalysis);
+                                        itemText = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - " + chartTag;
+                                        addListViewItem(li, itemText, node.chartSn, fAnalysis);
                                         break;
                                     case DataType.MinTemp:
                                         {
-                                            text = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - " + chartTag;
-                                            addListViewItem(li, text, node.chartSn, fAnalysis);
+                                            itemText = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id + " - " + chartTag;
+                                            addListViewItem(li, itemText, node.chartSn, fAnalysis);
                                             break;
                                         }
                                 }
@@ -1183,12 +1183,12 @@ namespace MileRex.Business
                     switch (type)
                     {
                         case DataType.MaxTemp:
-                            text = "IR" + chartInfo.channel_id + "_" + chartInfo.chartParam.LayerName + " - " + chartTag;
-                            addListViewItem(li, text, node.chartSn, fAnalysis);
+                            itemText = "IR" + chartInfo.channel_id + "_" + chartInfo.chartParam.LayerName + " - " + chartTag;
+                            addListViewItem(li, itemText, node.chartSn, fAnalysis);
                             break;
                         case DataType.MinTemp:
-                            text = "IR" + chartInfo.channel_id + "_" + chartInfo.chartParam.LayerName + " - " + chartTag;
-                            addListViewItem(li, text, node.chartSn, fAnalysis);
+                            itemText = "IR" + chartInfo.channel_id + "_" + chartInfo.chartParam.LayerName + " - " + chartTag;
+                            addListViewItem(li, itemText, node.chartSn, fAnalysis);
                             break;
                         default:
                             break;
@@ -1431,7 +1431,7 @@ namespace MileRex.Business
                     break;
             }
             string tag = "";
-            string text = "";
+            string seriesName = "";
             string[] tags;
             int index;
             ChartInfo chartInfo = null;
@@ -1463,30 +1463,30 @@ namespace MileRex.Business
                     continue;
                 }
                 chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[chartSn];
-                text = Series.Name;
+                seriesName = Series.Name;
                 switch (dataTrend.trendType)
                 {
                     case TrendType.Histogram:
                     case TrendType.Distribution:
-                        index = text.LastIndexOf('-');
+                        index = seriesName.LastIndexOf('-');
                         if (index >= 0)
                         {
                             // Everything after the last '-' (or for trend lines, the last '_') is
                             // replaced by the new layer name. The legend text is then updated to
                             // use the new name.
-                            text = text.Substring(0, index).Trim() + " - " + chartInfo.chartParam.LayerName;
+                            seriesName = seriesName.Substring(0, index).Trim() + " - " + chartInfo.chartParam.LayerName;
                         }
                         break;
                     case TrendType.TrendLine:
-                        index = text.LastIndexOf('_');
+                        index = seriesName.LastIndexOf('_');
                         if (index >= 0 && tags.Length >= 3)
                         {
-                            text = text.Substring(0, index).Trim() + " _ " + chartInfo.chartParam.LayerName + " - " + tags[2];
+                            seriesName = seriesName.Substring(0, index).Trim() + " _ " + chartInfo.chartParam.LayerName + " - " + tags[2];
                         }
                         break;
                 }
-                Series.LegendText = Series.LegendText.Replace(Series.Name, text);
-                Series.Name = text;
+                Series.LegendText = Series.LegendText.Replace(Series.Name, seriesName);
+                Series.Name = seriesName;
             }
         }
 
