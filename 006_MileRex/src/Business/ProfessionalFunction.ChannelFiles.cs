@@ -365,11 +365,10 @@ namespace MileRex.Business
             {
                 return false;
             }
-            bool flag = true;
             // GetFileMachineType is called on the current file as well, so the view must already
             // hold a file name; an empty current name goes straight to the native call.
-            flag = FrameWork.FrameWork.GetFileMachineType(fileName) == FrameWork.FrameWork.GetFileMachineType(UC_IR_subwin.dcl.fileFullName);
-            if (!flag)
+            bool sameMachineType = FrameWork.FrameWork.GetFileMachineType(fileName) == FrameWork.FrameWork.GetFileMachineType(UC_IR_subwin.dcl.fileFullName);
+            if (!sameMachineType)
             {
                 MessageBox.Show(fm.languageFun.GetCodeText("M008"));
                 return false;
@@ -646,17 +645,17 @@ namespace MileRex.Business
         }
         public bool checkReadFileChart(UserC_IR_SubWin UC_IR_SubWin)
         {
-            bool flag = true;
+            bool readsFileChart = true;
             // Copied data reads file shapes only while a template or batch report is being opened.
             if (fm.dfm.m_dataAssign == DataAssign.From_Copy)
             {
-                flag = false;
+                readsFileChart = false;
                 if (fm.openTemplateFile.flag_openTemplate || fm.openTemplateFile.flag_bachReport)
                 {
-                    flag = true;
+                    readsFileChart = true;
                 }
             }
-            return flag;
+            return readsFileChart;
         }
 
 
