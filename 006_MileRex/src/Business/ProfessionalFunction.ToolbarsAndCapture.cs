@@ -226,11 +226,11 @@ namespace MileRex.Business
         /// <returns></returns>
         public Bitmap getPanelImage(Com_ReportPanel com_reportPanel, Graphics gp, string fileName)
         {
-            // If no panel is given, flag stays true and the main form is captured instead.
-            bool flag = true;
+            // If no panel is given, wasEnabled stays true and the main form is captured instead.
+            bool wasEnabled = true;
             if (com_reportPanel != null)
             {
-                flag = com_reportPanel.Enabled;
+                wasEnabled = com_reportPanel.Enabled;
                 // The panel is enabled for the capture and the merge, and its earlier state is put
                 // back after combinImage.
                 com_reportPanel.Enabled = true;
@@ -270,7 +270,7 @@ namespace MileRex.Business
             {
 
                 fm.exportReport.combinImage(com_reportPanel, gp);
-                com_reportPanel.Enabled = flag;
+                com_reportPanel.Enabled = wasEnabled;
             }
             if (com_reportPanel == null)
             {
