@@ -400,8 +400,8 @@ namespace MileRex.Business
 			{
 				foreach(DataRow dataRow in this.dcl.IrSet_DataRecording.dataTable.Rows)
 				{
-					object obj = dataRow[DataRecording.EndTemprature];
-					if(obj != DBNull.Value)
+					object endTemperature = dataRow[DataRecording.EndTemprature];
+					if(endTemperature != DBNull.Value)
 					{
 						result.fOverTemp = Convert.ToSingle(dataRow[DataRecording.EndTemprature]);
 						result.bEnable = true;
