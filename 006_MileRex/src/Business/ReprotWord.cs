@@ -41,7 +41,7 @@ namespace MileRex.Business
         /// True until the first analysis section is written; once false, each later section starts
         /// with a page break so sections never share a page.
         /// </summary>
-        bool flag;
+        bool firstSection;
         string chartSn;           //图形名称
         FormAnalysis fAnalysis;
         ChartInfo chartInfo;
@@ -123,7 +123,7 @@ namespace MileRex.Business
             this.fm = fm;
             this.ds = fm.ds; 
             oWord=new Microsoft.Office.Interop.Word.ApplicationClass ();
-            flag = true;
+            firstSection = true;
             dfm = fm.dfm;
         }
 
@@ -166,11 +166,11 @@ namespace MileRex.Business
             if (dcl.reportInit)
             {
                 dcl.reportInit = false;
-                if (!flag)
+                if (!firstSection)
                 {
                     PageBreak(0);
                 }
-                flag = false;
+                firstSection = false;
                 InsertPragraph(fAnalysis);
                 InsertTable();
                 
@@ -315,12 +315,12 @@ namespace MileRex.Business
                 oWord.Selection.ParagraphFormat.LineSpacing = 15f;
             if (state == 0)
             {
-                if (!flag)
+                if (!firstSection)
                 {
                     PageBreak(i);
                 }
 
-                flag = false;
+                firstSection = false;
                 InsertPragraph(fAnalysis);
                 InsertIsothermTable(fIsothrem);
 
@@ -746,8 +746,7 @@ namespace MileRex.Business
 
         public bool isTempListEmpty(DataChannel dcl)
         {
-            bool flag = true;
-            return flag;
+            return true;
         }
 
         /// <summary>
