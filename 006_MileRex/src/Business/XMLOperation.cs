@@ -1154,8 +1154,8 @@ namespace MileRex.Business
                     fs.Seek(-flagSize, SeekOrigin.End);
                     fs.Read(bytes, 0, flagSize);
                 }
-                object flag = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(new MemoryStream(bytes));
-                return flag is FILE_END_FLAG && ((FILE_END_FLAG)flag).dwEndFlag == (int)operateFile.IRT_END_FLAG;
+                object lastBlock = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(new MemoryStream(bytes));
+                return lastBlock is FILE_END_FLAG && ((FILE_END_FLAG)lastBlock).dwEndFlag == (int)operateFile.IRT_END_FLAG;
             }
             catch (Exception)
             {
