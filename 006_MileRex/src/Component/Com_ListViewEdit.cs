@@ -191,7 +191,7 @@ namespace MileRex.Component
             if (string.IsNullOrEmpty(text))
                 return false;
 
-            bool flag = false;
+            bool valid = false;
 
             string tag = li.Tag.ToString();
 
@@ -227,16 +227,16 @@ namespace MileRex.Component
                         case 4://效率
                             if ((number < 1.0) && (number > 0))
                             {
-                                flag = true;
+                                valid = true;
 
                             }
                             break;
                         case 5://FOV
-                            flag = true;
+                            valid = true;
                             text = text + M; 
                             break;
                         case 6://NETD
-                            flag = true;
+                            valid = true;
                             text = text +TEMP;
                             break;
                         // Power must lie strictly between 0 and 100 and gets a "%" suffix. For
@@ -244,7 +244,7 @@ namespace MileRex.Component
                         case 7://功率
                             if ((number > 0) && (number < 100))
                             {
-                                flag = true;
+                                valid = true;
                                 text = text + "%";
                             }
                             break;
@@ -253,7 +253,7 @@ namespace MileRex.Component
                     // The text box is overwritten even when the check fails; the Leave handler
                     // then restores the previous value.
                     m_tb.Text = text;
-                    return flag;
+                    return valid;
                 }
             }
         }
