@@ -767,8 +767,7 @@ namespace MileRex.Component
             {
                 return;
             }
-            short flag = (short)m_ChartFlag;
-            if (flag == 1)
+            if (m_ChartFlag == 1)
             {
                 MileRex.FrameWork.LanlaBex.SetMessageSpeed(fAnalysis.formIndex, this.Handle, 150);
             }
@@ -782,8 +781,7 @@ namespace MileRex.Component
         /// </summary>
         protected override void WndProc(ref Message Msg)
         {
-            int flag1 = this.m_ChartFlag;
-            if (flag1 == 0)
+            if (this.m_ChartFlag == 0)
             {
                 switch (this.m_ChannelFlag)
                 {
