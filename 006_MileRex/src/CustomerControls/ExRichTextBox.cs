@@ -118,8 +118,8 @@ namespace MileRex.CustomerControls
         /// </summary>
         private int numberPrefixLength(int line)
         {
-            string text = line < Lines.Length ? Lines[line] : "";
-            Match m = Regex.Match(text, @"^(\([0-9A-Za-z]+\)|[0-9A-Za-z]+[.)]|[0-9]+) ");
+            string lineText = line < Lines.Length ? Lines[line] : "";
+            Match m = Regex.Match(lineText, @"^(\([0-9A-Za-z]+\)|[0-9A-Za-z]+[.)]|[0-9]+) ");
             return m.Success ? m.Length : 0;
         }
 
