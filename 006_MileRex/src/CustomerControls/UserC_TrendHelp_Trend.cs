@@ -206,11 +206,10 @@ namespace MileRex.CustomerControls
         private void textBox_showDataInv_Validating(object sender, CancelEventArgs e)
         {
             string str = "enterData";
-            string str1 = "incorrectformat";
-            string str10 = fm.ds.sysytemsurpluslang(str, fm.dfm.systemLanguage);
-            string str11 = fm.ds.sysytemsurpluslang(str1, fm.dfm.systemLanguage);
+            string nullMessage = fm.ds.sysytemsurpluslang(str, fm.dfm.systemLanguage);
+            string formatMessage = fm.ds.sysytemsurpluslang("incorrectformat", fm.dfm.systemLanguage);
             // Kept for button_save_Click, which runs after validation.
-            this.returnshowDataInv = fm.epv.validatingInt(textBox_showDataInv, str10, str11, str11);
+            this.returnshowDataInv = fm.epv.validatingInt(textBox_showDataInv, nullMessage, formatMessage, formatMessage);
         }
         public void upDataImage(Boolean deleteFlag, FormAnalysis fAnalysis, string chartSn)
         {
