@@ -817,8 +817,7 @@ namespace MileRex.CustomerControls
         /// </summary>
         public String setDataTimePickerText(int timeScale)
         {
-            int flag = timeScale;
-            switch (flag)
+            switch (timeScale)
             {
                 case 2:
                     // For example, 11:22:33 becomes 11:22:00 for minutes and 11:00:00 for hours.
