@@ -111,8 +111,8 @@ namespace MileRex.DataAccess
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@key", key);
                 cmd.Parameters.AddWithValue("@language", language);
-                object text = cmd.ExecuteScalar();
-                return text == null || text is DBNull ? key : text.ToString();
+                object value = cmd.ExecuteScalar();
+                return value == null || value is DBNull ? key : value.ToString();
             }
             finally
             {
