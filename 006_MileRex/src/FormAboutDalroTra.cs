@@ -62,8 +62,8 @@ namespace MileRex
             {
                 return "iexplore.exe";
             }
-            string obj = software.GetValue("").ToString();
-            string[] arr = obj.Split('"');
+            string command = software.GetValue("").ToString();
+            string[] arr = command.Split('"');
             foreach (string s in arr) {
                 string lowerS = s.ToString().ToLower();
                 string pathName = ".exe";
