@@ -852,9 +852,8 @@ namespace MileRex
         {
             try
             {
-                float num = ((float) (this.channelMaxTemp - this.channelMinTemp)) / ((float) this.panel_scale.Width);
-                num = (float) Math.Round(Convert.ToDouble((float) ((num * X) + this.channelMinTemp)), 2);
-                return num;
+                float tempPerPixel = ((float) (this.channelMaxTemp - this.channelMinTemp)) / ((float) this.panel_scale.Width);
+                return (float) Math.Round(Convert.ToDouble((float) ((tempPerPixel * X) + this.channelMinTemp)), 2);
             }
             catch (Exception exception)
             {
