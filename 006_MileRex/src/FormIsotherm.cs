@@ -1838,7 +1838,7 @@ namespace MileRex
         /// </summary>
         public bool checkMoveFlag(int pictureBoxIndex, MouseEventArgs e, int lastY)
         {
-            bool flag = true;
+            bool canMove = true;
             if (checkGroupBox_isother1.Checked == true && checkGroupBox_isother2.Checked == true)
             {
                 // Band 1 is the upper, hotter band. Once both bands are on and band 1's minimum
@@ -1847,35 +1847,35 @@ namespace MileRex
                 // overlap.
                 if (initMin_isotherm1 < initMax_isotherm2)
                 {
-                    flag = false;
+                    canMove = false;
                 }
                 switch (pictureBoxIndex)
                 {
                     case 1:
                         // Screen Y grows downward, so e.Y > lastY is a downward drag.
-                        if (e.Y > lastY && !flag)
+                        if (e.Y > lastY && !canMove)
                         {
-                            flag = false;
+                            canMove = false;
                         }
                         else
                         {
-                            flag = true;
+                            canMove = true;
                         }
                         break;
                     case 2:
-                        if (e.Y < lastY && !flag)
+                        if (e.Y < lastY && !canMove)
                         {
-                            flag = false;
+                            canMove = false;
                         }
                         else
                         {
-                            flag = true;
+                            canMove = true;
                         }
                         break;
 
                 }
             }
-            return flag;
+            return canMove;
         }
         /// <summary>
         /// 鼠标松开放下所有图块
