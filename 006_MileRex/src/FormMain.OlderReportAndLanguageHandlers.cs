@@ -31,18 +31,18 @@ namespace MileRex
                     analysisDataShow.listView_Point.Items.Clear();
                     analysisDataShow.listView_Line.Items.Clear();
                     analysisDataShow.listView_Area.Items.Clear();
-                    int num = 0;
+                    int formsAdded = 0;
                     foreach (FormAnalysis formAnalysis in dfm.formsList)
                     {
                         // The IR chart count is reset before each form is added.
                         this.aFunction.chartCountIR = 0;
                         this.aFunction.addListView_Chart_ItemsTest(false, 0, formAnalysis, "", -1);
                         this.aFunction.addChartInfoDataToListViewTest(formAnalysis);
-                        num++;
+                        formsAdded++;
                         // Item colours are cleared once, after the last form.
-                        if (num == dfm.formsList.Count)
+                        if (formsAdded == dfm.formsList.Count)
                         {
-                            this.aFunction.clearAllListViewItemColorTest(num);
+                            this.aFunction.clearAllListViewItemColorTest(formsAdded);
                         }
                     }
                 }
@@ -55,16 +55,16 @@ namespace MileRex
                     analysisDataShow.listView_Point.Items.Clear();
                     analysisDataShow.listView_Line.Items.Clear();
                     analysisDataShow.listView_Area.Items.Clear();
-                    int num2 = 0;
+                    int formsAdded = 0;
                     foreach (FormAnalysis formAnalysis2 in dfm.formsList)
                     {
                         this.aFunction.chartCountIR = 0;
                         this.aFunction.addListView_Chart_ItemsTest(false, 0, formAnalysis2, "-1", -1);
                         this.aFunction.addChartInfoDataToListViewTest(formAnalysis2);
-                        num2++;
-                        if (num2 == dfm.formsList.Count)
+                        formsAdded++;
+                        if (formsAdded == dfm.formsList.Count)
                         {
-                            this.aFunction.clearAllListViewItemColorTest(num2);
+                            this.aFunction.clearAllListViewItemColorTest(formsAdded);
                         }
                     }
                 }
