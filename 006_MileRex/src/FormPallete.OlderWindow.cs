@@ -98,7 +98,7 @@ namespace MileRex {
         private void dataBindComBox() {
             try {
                 fm.aFunction.dataBindComBox(fAnalysis, comboBox_areaName, true);
-                bool flag = false;
+                bool found = false;
                 for (int index = 0; index < comboBox_areaName.Items.Count; index++) {
                     ListItem li = (ListItem)comboBox_areaName.Items[index];
                     // Preselect the entry whose sn matches the requested chart. With no match the
@@ -106,11 +106,11 @@ namespace MileRex {
                     // catch below reports.
                     if (this.chartSn == li._sn) {
                         comboBox_areaName.SelectedIndex = index;
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag) {
+                if (!found) {
                     comboBox_areaName.SelectedIndex = 0;
                 }
             } catch (Exception e) {
