@@ -241,17 +241,17 @@ namespace MileRex
 			{
 				lengthStandard = LengthStandard.Meter;
 			}
-			bool flag = false;
-			bool flag2 = false;
+			bool tempStandardChanged = false;
+			bool lengthStandardChanged = false;
 			if (this.fm.dfm.tempStandard != temperatureStandard)
 			{
-				flag = true;
+				tempStandardChanged = true;
 			}
 			if (this.fm.dfm.lengthStandard != lengthStandard)
 			{
-				flag2 = true;
+				lengthStandardChanged = true;
 			}
-			if (flag || flag2)
+			if (tempStandardChanged || lengthStandardChanged)
 			{
 				// Read before the new standards are applied, so the conversion gets the previous
 				// unit as its source.
@@ -262,7 +262,7 @@ namespace MileRex
 			}
 			// When only the length unit changed, no temperature conversion runs, so the analysis
 			// lists are refreshed here instead, and only in Normal mode.
-			if (!flag && flag2 && this.fm.dfm.m_appMode == ApplicationMode.Normal)
+			if (!tempStandardChanged && lengthStandardChanged && this.fm.dfm.m_appMode == ApplicationMode.Normal)
 			{
 				foreach (FormAnalysis list_fAnalysis in this.fm.dfm.manageObjList.list_fAnalysis)
 				{
