@@ -29,9 +29,9 @@ namespace MileRex.Terrain
         //! \return The normalized version of this vector.
         public Vec3f normalize()
         {
-            // A zero-length vector makes num 0, so the components come out NaN.
-            float num = (float)Math.Sqrt((double)(v[0] * v[0] + v[1] * v[1] + v[2] * v[2]));
-            return new Vec3f(v[0] / num, v[1] / num, v[2] / num);
+            // A zero-length vector makes length 0, so the components come out NaN.
+            float length = (float)Math.Sqrt((double)(v[0] * v[0] + v[1] * v[1] + v[2] * v[2]));
+            return new Vec3f(v[0] / length, v[1] / length, v[2] / length);
         }
 
         //! Calculates the cross Product between two vectors.
