@@ -469,7 +469,7 @@ namespace MileRex.Report.Component
         /// </summary>
         private void dataGridView_CellStateChanged(object sender, DataGridViewCellStateChangedEventArgs e)
         {
-            bool flag = false;
+            bool hasSelection = false;
             //当选择未发生改变时，sender和e的值都会为空
             if (this.SelectedCells.Count > 0)
             {
@@ -481,33 +481,33 @@ namespace MileRex.Report.Component
                 {
                     this.lastSelectCellsList.Add(dg);
                 }
-                flag = true;
+                hasSelection = true;
             }
 
             //点击空白处是焦点不会转移
             this.Focus();
             Console.WriteLine("dataGridView_CellStateChanged=>" + this.lastSelectCellsList.Count.ToString());
             // The formatting buttons are enabled only while cells are selected.
-            this.fm.tSpBtn_font_bold_L02721.Enabled = flag;
-            this.fm.tSpBtn_font_italic_L0168.Enabled = flag;
-            this.fm.tSpBtn_font_underline_L0169.Enabled = flag;
-            this.fm.tSpBtn_Font_Color_L0190.Enabled = flag;
-            this.fm.tSpBtn_font_lift_L0170.Enabled = flag;
-            this.fm.tSpBtn_font_center_L0171.Enabled = flag;
-            this.fm.tSpBtn_font_right_L0172.Enabled = flag;
+            this.fm.tSpBtn_font_bold_L02721.Enabled = hasSelection;
+            this.fm.tSpBtn_font_italic_L0168.Enabled = hasSelection;
+            this.fm.tSpBtn_font_underline_L0169.Enabled = hasSelection;
+            this.fm.tSpBtn_Font_Color_L0190.Enabled = hasSelection;
+            this.fm.tSpBtn_font_lift_L0170.Enabled = hasSelection;
+            this.fm.tSpBtn_font_center_L0171.Enabled = hasSelection;
+            this.fm.tSpBtn_font_right_L0172.Enabled = hasSelection;
 
         }
 
         private void ExRichTextBox_SelectionChanged(object sender, System.EventArgs e)
         {
-            bool flag = (this.SelectedCells.Count > 0 ? true : false);
-            this.fm.tSpBtn_font_bold_L02721.Enabled = flag;
-            this.fm.tSpBtn_font_italic_L0168.Enabled = flag;
-            this.fm.tSpBtn_font_underline_L0169.Enabled = flag;
-            this.fm.tSpBtn_Font_Color_L0190.Enabled = flag;
-            this.fm.tSpBtn_font_lift_L0170.Enabled = flag;
-            this.fm.tSpBtn_font_center_L0171.Enabled = flag;
-            this.fm.tSpBtn_font_right_L0172.Enabled = flag;
+            bool hasSelection = this.SelectedCells.Count > 0;
+            this.fm.tSpBtn_font_bold_L02721.Enabled = hasSelection;
+            this.fm.tSpBtn_font_italic_L0168.Enabled = hasSelection;
+            this.fm.tSpBtn_font_underline_L0169.Enabled = hasSelection;
+            this.fm.tSpBtn_Font_Color_L0190.Enabled = hasSelection;
+            this.fm.tSpBtn_font_lift_L0170.Enabled = hasSelection;
+            this.fm.tSpBtn_font_center_L0171.Enabled = hasSelection;
+            this.fm.tSpBtn_font_right_L0172.Enabled = hasSelection;
         }
 
         /// <summary>
@@ -1209,8 +1209,8 @@ namespace MileRex.Report.Component
                     removeBlockList.Add(t);
                 }
             }
-            int flag = isCanMerage(this, compareList, argDgvMD);
-            if (flag == 2)
+            int mergeResult = isCanMerage(this, compareList, argDgvMD);
+            if (mergeResult == 2)
             {
                 argDgvMD.ClearSelectCellValue(this);
                 this.dgvMD_list.Add(argDgvMD);
@@ -1525,8 +1525,8 @@ namespace MileRex.Report.Component
                 tSpMenuItem_fixedData_L0937.Visible = false;
                 if (rightMouseClickCell != null)
                 {
-                    bool flag = findColumnIndexHasMerge(rightMouseClickCell.ColumnIndex);
-                    if (flag)
+                    bool hasMerge = findColumnIndexHasMerge(rightMouseClickCell.ColumnIndex);
+                    if (hasMerge)
                     {
 
                         tSpMenuItem_deleteCurentCol_L1039.Visible = false;
@@ -1535,8 +1535,8 @@ namespace MileRex.Report.Component
                     }
                     // Row and column edits are hidden on rows and columns inside a merge block
                     // because the index shifting moves whole blocks only.
-                    flag = findRowIndexHasMerge(rightMouseClickCell.RowIndex);
-                    if (flag)
+                    hasMerge = findRowIndexHasMerge(rightMouseClickCell.RowIndex);
+                    if (hasMerge)
                     {
                         tSpMenuItem_deleteCurentRow_L0935.Visible = false;
                         tSpMenuItem_insertRowAfter_L0932.Visible = false;
@@ -1562,8 +1562,8 @@ namespace MileRex.Report.Component
 
             // This builds a throwaway block only to learn whether the current selection can be
             // merged. The merge item is shown only when the answer is 2 and the grid is not Fixed.
-            int flag1 = isCanMerage(this, compareList, argDgvMD);
-            if (flag1 == 2 && dataGridView.gridViewType != GridViewType.Fixed)
+            int mergeResult = isCanMerage(this, compareList, argDgvMD);
+            if (mergeResult == 2 && dataGridView.gridViewType != GridViewType.Fixed)
             {
                 tSpMenuItem_mergeCellUnit_L20085.Visible = true;
             }
@@ -1688,8 +1688,8 @@ namespace MileRex.Report.Component
         public int getGroupColumnIndex(int index)
         {
             // Columns pair up as title and value: 0↔1, 2↔3. Example: 3 maps to 2 and 4 maps to 5.
-            int flag = index % 2;
-            if (flag == 1)
+            int remainder = index % 2;
+            if (remainder == 1)
             {
                 return index - 1;
             }
