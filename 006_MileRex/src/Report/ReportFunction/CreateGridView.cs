@@ -926,7 +926,7 @@ namespace MileRex.Report.ReportFunction
         }
         public void resetValue(Component.Com_ReportDataGridView dgv, DataGridViewCell cell)
         {
-            string flag = null;
+            string chartSn = null;
             string tag = null;
             string paramName = null;
             ChartInfo chartInfo;
@@ -950,7 +950,7 @@ namespace MileRex.Report.ReportFunction
             // parts are left as they are.
             sn = splitArray[1].Trim().ToString();
             fAnalysis = fm.aFunction.getfAnalysisBySn(sn,SystemMode.Report);
-            flag = splitArray[2].Trim().ToString();
+            chartSn = splitArray[2].Trim();
             paramName = splitArray[3];
             
             if (fAnalysis == null)
@@ -966,7 +966,7 @@ namespace MileRex.Report.ReportFunction
             }
             // "-1" is the same row marker insertImageDataToTabel writes, so image rows are routed
             // to getIRImageData and chart rows to getChartData.
-            if ("-1" == flag)//基本配置信息
+            if ("-1" == chartSn)//基本配置信息
             {
                 cell.Value = uc_temp.createGridView.getIRImageData(paramName, fAnalysis);
             }
@@ -974,12 +974,12 @@ namespace MileRex.Report.ReportFunction
             {
                 // If the chart sn no longer exists in the window, for example because the chart
                 // was deleted, the cell is blanked rather than left with a stale value.
-                if (!fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.ContainsKey(flag))
+                if (!fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic.ContainsKey(chartSn))
                 {
                     cell.Value = "";
                     return;
                 }
-                chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[flag];
+                chartInfo = fAnalysis.UC_C_subwin.UC_IR_subwin.dg.chartInfoDic[chartSn];
                 cell.Value = uc_temp.createGridView.getChartData(fAnalysis, chartInfo, paramName); ;
             } 
         }
