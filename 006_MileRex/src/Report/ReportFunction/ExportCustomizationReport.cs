@@ -500,17 +500,17 @@ namespace MileRex.Report.ReportFunction
             int columnIndex = 0;
             int cellrowIndex = cell.RowIndex;
             int cellcolumnIndex = cell.ColumnIndex;
-            string text = "";
+            string rowText = "";
             System.Drawing.Font gridViewFont = null; 
             foreach (DataGridViewRow r in gridView.Rows)
             {
-                text = "";
+                rowText = "";
                 foreach (DataGridViewColumn c in gridView.Columns)
                 {
                     if (gridView[columnIndex, rowindex].Value != null)
                     {
                         
-                        text += gridView[columnIndex, rowindex].Value.ToString();
+                        rowText += gridView[columnIndex, rowindex].Value.ToString();
 
                         if (gridView.dataGridView.gridViewConfig.tag == CustomizationType.Judgement)
                         {
@@ -537,7 +537,7 @@ namespace MileRex.Report.ReportFunction
                 }
                 // cellcolumnIndex has not moved inside the column loop, so this cell is the one
                 // the row started on.
-                table.Cell(cellrowIndex, cellcolumnIndex).Range.Text = text;
+                table.Cell(cellrowIndex, cellcolumnIndex).Range.Text = rowText;
 
                 table.Cell(cellrowIndex, cellcolumnIndex).Range.Font.Size = gridViewFont.Size;
 
