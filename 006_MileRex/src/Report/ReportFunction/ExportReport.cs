@@ -1116,14 +1116,14 @@ namespace MileRex.Report.ReportFunction
         public MileRex.Data.DataWizardReport initWizardData(string irFileName)
         {
             flag_WizardReport = true;
-            bool flag = fm.initVizardFun.flagCopyData;
+            bool flagCopyData_Old = fm.initVizardFun.flagCopyData;
             // flagCopyData is forced on while the report data is built and then restored to its
             // earlier value.
             fm.initVizardFun.flagCopyData = true;
             DataWizardReport reportWizard1 = new DataWizardReport();
             fm.operateVizardFun.initWizardReportData(reportWizard1);
             saveImage(reportWizard1);
-            fm.initVizardFun.flagCopyData = flag;
+            fm.initVizardFun.flagCopyData = flagCopyData_Old;
             return reportWizard1;
         }
 
