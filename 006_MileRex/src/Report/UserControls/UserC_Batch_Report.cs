@@ -349,8 +349,8 @@ namespace MileRex.Report.UserControls
                 MessageBox.Show(fm.languageFun.GetCodeText("C036"));
                 return false;
             }
-            bool flag = fm.fileIoOperate.fileExsit(fileFullPath);
-            if (!flag)
+            bool pathFree = fm.fileIoOperate.fileExsit(fileFullPath);
+            if (!pathFree)
             {
                 return false;
             }
