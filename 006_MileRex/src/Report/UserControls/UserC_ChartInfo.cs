@@ -257,7 +257,7 @@ namespace MileRex.Report.UserControls
         private void initChecked(Graphic chartGp)
         {
             // The stored select-all flag, when true, overrides the per-key selection.
-            bool flag = false;
+            bool selectAll = false;
 
             // Each per-shape entry must be a Hashtable or null. Null leaves every item unchecked
             // unless select-all is set.
@@ -266,11 +266,11 @@ namespace MileRex.Report.UserControls
             {
                 if (temp_dataGridView.dic_itemSelectflag.ContainsKey(chartGp))
                 {
-                    flag = temp_dataGridView.dic_itemSelectflag[chartGp];  //{140e9e3d4ebc2303}增加全选和退出的选项
+                    selectAll = temp_dataGridView.dic_itemSelectflag[chartGp];  //{140e9e3d4ebc2303}增加全选和退出的选项
                 }
                 foreach (ListViewItem item in listView_resultDisplay.Items)
                 {
-                    if (flag)
+                    if (selectAll)
                     {
                         item.Checked = true;
                     }
