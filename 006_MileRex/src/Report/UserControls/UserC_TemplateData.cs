@@ -154,8 +154,8 @@ namespace MileRex.Report.UserControls
         private TriStateTreeNode addNodes(ChartInfo chartInfo)
         {
             string chartDisplay = this.fm.aFunction.getChartDisplay(chartInfo.chart_id);
-            string text = chartInfo.chartParam.LayerName;
-            TriStateTreeNode child = new TriStateTreeNode(text, 2, 2) {
+            string layerName = chartInfo.chartParam.LayerName;
+            TriStateTreeNode child = new TriStateTreeNode(layerName, 2, 2) {
                 Name = chartDisplay,
                 chartSn = chartInfo.sn,
                 flag_RefletTemp = chartInfo.flag_reflectTemp
@@ -377,7 +377,7 @@ namespace MileRex.Report.UserControls
         private void initComboBox_irObj()
         {
             this.comboBox_IRObj.Items.Clear();
-            bool flag = false;
+            bool curObjectSelected = false;
             UserC_Container_SubWin curObject = this.fm.dfm.curObject.UC_Drag_Drop_obj.childControl as UserC_Container_SubWin;
             foreach (FormAnalysis analysis in this.dgv.com_reportPanel.dataTemplatePage.manageObjList.list_fAnalysis)
             {
@@ -402,7 +402,7 @@ namespace MileRex.Report.UserControls
                     if ((curObject != null) && (analysis.UC_C_subwin == curObject))
                     {
                         this.comboBox_IRObj.SelectedItem = item;
-                        flag = true;
+                        curObjectSelected = true;
                     }
                 }
             }
@@ -410,7 +410,7 @@ namespace MileRex.Report.UserControls
             {
                 // Falls back to the first item only when the current sub-window matched no listed
                 // source.
-                if (!flag)
+                if (!curObjectSelected)
                 {
                     this.comboBox_IRObj.SelectedIndex = 0;
                 }
@@ -454,22 +454,22 @@ namespace MileRex.Report.UserControls
             if (((this.UC_template != null) && (fAnalysis != null)) && (fAnalysis.UC_C_subwin.UC_IR_subwin != null))
             {
                 UserC_IR_SubWin uC_IR_subwin = null;
-                string text;
+                string rootText;
                 this.com_treeView_irSource.Nodes.Clear();
                 this.com_treeView_irSource.ImageList = this.imageList2;
                 if (fAnalysis != null)
                 {
                     uC_IR_subwin = fAnalysis.UC_C_subwin.UC_IR_subwin;
-                    text = "IR_" + uC_IR_subwin.dcl.channel_Id.ToString() + " source";
+                    rootText = "IR_" + uC_IR_subwin.dcl.channel_Id.ToString() + " source";
                     // Registers the source with the grid before addNodes reads dic_channelChart
                     // for this formSn.
                     this.dgv.addChartlist(fAnalysis.formSn, this.temp_dataGridView);
                 }
                 else
                 {
-                    text = "Null source";
+                    rootText = "Null source";
                 }
-                TriStateTreeNode rootNode = new TriStateTreeNode(text) {
+                TriStateTreeNode rootNode = new TriStateTreeNode(rootText) {
                     flag_RefletTemp = uC_IR_subwin.dcl.flag_reflexTemp
                 };
                 this.addfolderNodes(rootNode);
