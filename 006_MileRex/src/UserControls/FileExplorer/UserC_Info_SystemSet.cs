@@ -173,12 +173,12 @@ namespace MileRex.UserControls.FileExplorer
                     {
                         disDegreeIndex = 0;
                     }
-                    string str1 = fm.languageFun.GetCodeText(fm.dfm.list_Palette[disDegreeIndex].fileName);
-                    if (str1 == "")
+                    string paletteName = fm.languageFun.GetCodeText(fm.dfm.list_Palette[disDegreeIndex].fileName);
+                    if (paletteName == "")
                     {
-                        str1 = fm.dfm.list_Palette[disDegreeIndex].fileName;
+                        paletteName = fm.dfm.list_Palette[disDegreeIndex].fileName;
                     }
-                    AddItem(fm.languageFun.resourceForm.GetString("L01992"), str1, GroupImage);//非区域调色板
+                    AddItem(fm.languageFun.resourceForm.GetString("L01992"), paletteName, GroupImage);//非区域调色板
                     break;
             }
         }
