@@ -247,8 +247,8 @@ namespace MileRex.UserControls.IrImageEdit
                         // refilled.
                         float[] a = { 0f, 0f, 0f };
                         a = fm.proFunction.GetISOPaletteMaxAndMinTemp(UC_IR_subwin, a);
-                        bool flag = fm.proFunction.checkTempLimit(a);
-                        if (flag)
+                        bool outOfLimit = fm.proFunction.checkTempLimit(a);
+                        if (outOfLimit)
                         {
                             UC_IR_subwin.dcl.IrSet_DataTempParameter = temp_lastTempParameter.CopyTo();
                             this.temp_DataTempParameter = temp_lastTempParameter.CopyTo();
