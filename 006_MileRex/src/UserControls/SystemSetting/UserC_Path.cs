@@ -202,8 +202,8 @@ namespace MileRex.UserControls.SystemSetting
         {
             // Any non-zero total rejects the page. Nothing is saved, and -1 is returned. On
             // success it returns 0.
-            int num = this.com_TextBox_Diff_Path_L0895.ValidatingResult + this.com_TextBox_Fuse_Path_L0895.ValidatingResult + this.com_TextBox_Snape_path_L0895.ValidatingResult + this.com_TextBox_Splice_Path_L0895.ValidatingResult;
-            if (num != 0)
+            int validatingSum = this.com_TextBox_Diff_Path_L0895.ValidatingResult + this.com_TextBox_Fuse_Path_L0895.ValidatingResult + this.com_TextBox_Snape_path_L0895.ValidatingResult + this.com_TextBox_Splice_Path_L0895.ValidatingResult;
+            if (validatingSum != 0)
             {
                 return -1;
             }
