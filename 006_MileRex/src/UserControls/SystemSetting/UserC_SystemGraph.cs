@@ -316,8 +316,8 @@ namespace MileRex.UserControls.SystemSetting
         {
             // The default-type option is meaningful only while at least one of distribution, trend
             // or tendency is ticked.
-            bool flag = checkBox_Graph_ShowDistribution_L0240.Checked || checkBox_Graph_showTendency_L0242.Checked || checkBox_Graph_showTrend_L0241.Checked;
-            if (flag)
+            bool anyTypeChecked = checkBox_Graph_ShowDistribution_L0240.Checked || checkBox_Graph_showTendency_L0242.Checked || checkBox_Graph_showTrend_L0241.Checked;
+            if (anyTypeChecked)
             {
                 this.checkBox_showInDefaultTrend_L1090.Enabled = true;
             }
