@@ -137,18 +137,18 @@ namespace MileRex.UserControls.SystemSetting
 
         public bool checkApply()
         {
-            bool flag = false;
+            bool anyItemChecked = false;
             foreach (ListViewItem item in userC_Isothermal.com_listViewEditItem.Items)
             {
                 if (item.Checked)
                 {
-                    flag = true;
+                    anyItemChecked = true;
                     break;
                 }
             }
 
             // An empty list gives false.
-            return flag && checkBox_applyFlag_L1084.Checked;
+            return anyItemChecked && checkBox_applyFlag_L1084.Checked;
 
         }
 
