@@ -216,9 +216,9 @@ namespace MileRex.UserControls.SystemSetting
 		{
 			// A nonzero validation result on the log path returns -1 before anything is written,
 			// so no setting on this page changes.
-			int num = this.com_TextBox_SystemLog_path_L0895.ValidatingResult;
+			int validatingResult = this.com_TextBox_SystemLog_path_L0895.ValidatingResult;
 			int result;
-			if (num != 0)
+			if (validatingResult != 0)
 			{
 				result = -1;
 			}
