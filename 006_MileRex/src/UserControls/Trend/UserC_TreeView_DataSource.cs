@@ -427,7 +427,7 @@ namespace MileRex.UserControls.Trend
         private TriStateTreeNode addNodes(ChartInfo chartInfo)
         {
             string name = fm.aFunction.getChartDisplay(chartInfo.chart_id);
-            string text = chartInfo.chartParam.LayerName;
+            string layerName = chartInfo.chartParam.LayerName;
 
             TriStateTreeNode treeNode = null;
 
@@ -437,11 +437,11 @@ namespace MileRex.UserControls.Trend
                 UC_C_connect.fTrend.UC_C_trend.dataTrend.trendType == TrendType.ScatterPlot3D
                 )
             {
-                treeNode = new TriStateTreeNode(text, 0, 1);
+                treeNode = new TriStateTreeNode(layerName, 0, 1);
             }
             else
             {
-                treeNode = new TriStateTreeNode(text, 2, 2);
+                treeNode = new TriStateTreeNode(layerName, 2, 2);
             }
 
             treeNode.Name = name;
@@ -536,10 +536,9 @@ namespace MileRex.UserControls.Trend
 
              string name = "IR" + fAnalysis.UC_C_subwin.UC_IR_subwin.dcl.channel_Id.ToString() ;
              string typeName = System.Enum.GetName(typeof(DataType), dataType);
-             string text = typeName;
 
             TriStateTreeNode treeNode
-                            = new TriStateTreeNode(text, 2, 2);
+                            = new TriStateTreeNode(typeName, 2, 2);
               treeNode.Name = name;
 
               if (UC_C_connect.fTrend.UC_C_trend.dataTrend.trendType == TrendType.ScatterPlot3D)
