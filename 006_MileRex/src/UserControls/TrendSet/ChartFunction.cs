@@ -36,13 +36,13 @@ namespace MileRex.UserControls.TrendSet
                 return false;        
             }
 
-            int num = name.IndexOf('-');
-            if (num <= 0)
+            int dashIndex = name.IndexOf('-');
+            if (dashIndex <= 0)
             {
                 return false;
             }
 
-            string strChar = name.Substring(num);
+            string strChar = name.Substring(dashIndex);
             if (strChar == null || strChar.Length <= 0)
             {
                 return false;
@@ -149,7 +149,7 @@ namespace MileRex.UserControls.TrendSet
         {
             float percent = 0;
 
-            int num = 0;
+            int aboveCount = 0;
             int total = 0;
             if (chartSet.Series[0].Points.Count <= 0)
             {
@@ -176,7 +176,7 @@ namespace MileRex.UserControls.TrendSet
                         // 100 = 75.
                         if (fCheckTemp<temp)
                         {
-                            num++;
+                            aboveCount++;
                         }
                     }
                     else
@@ -187,7 +187,7 @@ namespace MileRex.UserControls.TrendSet
                 }
                 break;
             }
-            percent = (float)num / (float)total * 100;
+            percent = (float)aboveCount / total * 100;
             return percent;
         }
 
