@@ -135,19 +135,19 @@ namespace MileRex.UserControls.TrendSet
 
         private void checkGroupBox_vernierYflag_L1052_CheckedChanged(object sender, EventArgs e)
         {
-            double num;
+            double cursorYPosition;
             if (this.checkGroupBox_vernierYflag_L1052.Checked)
             {
-                num = this.tempVernier;
+                cursorYPosition = this.tempVernier;
             }
             else
             {
                 // Parks the Y cursor 5 below the lowest allowed marker value, under anything
                 // tempVernier can take: with the default limit, -10004.
-                num = this.VernierMinTemp - 5f;
+                cursorYPosition = this.VernierMinTemp - 5f;
             }
             this.UC_ChartSet.chart_test.ChartAreas[0].CursorY.IsUserEnabled = this.checkGroupBox_vernierYflag_L1052.Checked;
-            this.UC_ChartSet.chart_test.ChartAreas[0].CursorY.Position = Convert.ToDouble(num);
+            this.UC_ChartSet.chart_test.ChartAreas[0].CursorY.Position = cursorYPosition;
             this.ShowVernierInfo(true);
         }
 
