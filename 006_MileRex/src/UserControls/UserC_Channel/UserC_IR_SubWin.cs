@@ -1194,11 +1194,11 @@ namespace MileRex.UserControls.UserC_Channel
                 case ChannelMode.S_AD_From_IDE_D:
                 case ChannelMode.D_From_IDE_D:
                     string str = fm.languageFun.GetCodeText("SARFile");
-                    string str1 = fm.itemSystem.getFileFilter(OpenFileFilter.SAR_SAZ);
+                    string sarFilter = fm.itemSystem.getFileFilter(OpenFileFilter.SAR_SAZ);
                     // Drops the first and last character of the filter string, and uses the rest
                     // as both the description and the pattern.
-                    str1 = str1.Substring(1, str1.Length - 2);
-                    fileDialog.Filter = str1 + "|" + str1;
+                    sarFilter = sarFilter.Substring(1, sarFilter.Length - 2);
+                    fileDialog.Filter = sarFilter + "|" + sarFilter;
                     break;
                 // Network and USB channels leave the filter empty, so the dialog lists all files.
                 case ChannelMode.S_AD_From_NET:
