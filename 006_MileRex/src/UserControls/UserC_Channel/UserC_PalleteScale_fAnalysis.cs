@@ -180,17 +180,17 @@ namespace MileRex.UserControls.UserC_Channel
 
 		public void setText()
 		{
-			string text = fm.aFunction.setText(UC_C_subwin);
+			string title = fm.aFunction.setText(UC_C_subwin);
 			// Texts over 14 characters are split after the 13th and the label is moved up 16 px
 			// for the second line; a 20-character text becomes 13 characters, a newline, then 7.
-			if (text.Length > 14)
+			if (title.Length > 14)
 			{
 				label_unit.Location = new System.Drawing.Point(label_unit.Location.X, label_unit.Location.Y - 16);
-				label_unit.Text = text.Substring(0, 13) + "\n" + text.Substring(13);
+				label_unit.Text = title.Substring(0, 13) + "\n" + title.Substring(13);
 			}
 			else
 			{
-				label_unit.Text = text;
+				label_unit.Text = title;
 			}
 		}
 
