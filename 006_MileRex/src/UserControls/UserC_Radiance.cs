@@ -390,16 +390,16 @@ namespace MileRex.UserControls
 
                 // A row whose cells are all null or empty is left alone, so leaving an untouched
                 // row does not switch its link to "save".
-                bool flag = false;
+                bool hasValue = false;
                 for (int i = 0; i < dgv_showEmissivity_L0587.Columns.Count; i++)
                 {
                     if (dgv_showEmissivity_L0587[i, p.Y].Value != null && dgv_showEmissivity_L0587[i, p.Y].Value.ToString() != "")
                     {
-                        flag = true;
+                        hasValue = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!hasValue)
                 {
                     return;
                 }
