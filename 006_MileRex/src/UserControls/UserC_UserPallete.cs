@@ -143,20 +143,20 @@ namespace MileRex.UserControls
         {
             DoubleBufferListView listView = ListView_paletteData_L0615;
             int tempWidth = 0;
-            bool flag = true;
+            bool notLinkColumn = true;
             for (int i = 0; i < listView.Columns.Count; i++)
             {
 
-                flag = true;
+                notLinkColumn = true;
                 foreach (int item in linkColIndex)
                 {
                     if (i == item)
                     {
-                        flag = false;
+                        notLinkColumn = false;
                         break;
                     }
                 }
-                if (flag)
+                if (notLinkColumn)
                 {
                     tempWidth += listView.Columns[i].Width;
                 }
