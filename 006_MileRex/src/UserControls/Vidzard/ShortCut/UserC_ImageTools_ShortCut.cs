@@ -86,19 +86,19 @@ namespace MileRex.UserControls.Vidzard.ShortCut
               return false;
           }
           DataChannel dcl = this.fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin.dcl;
-          bool flag = false;
+          bool isFusing = false;
           switch (dcl.channelMode)
           {
               case ChannelMode.S_AD_MergeIR_From_IDE_S:
               case ChannelMode.S_AD_MergeCCD_From_IDE_S:
                   if (dcl.flagFusing)
                   {
-                      flag = true;
+                      isFusing = true;
                       MessageBox.Show(this.fm.languageFun.GetCodeText("M071"));
                   }
                   break;
           }
-          return flag;
+          return isFusing;
       }
 
       public void dataAssign()
