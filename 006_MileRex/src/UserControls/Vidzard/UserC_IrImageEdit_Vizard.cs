@@ -322,14 +322,14 @@ namespace MileRex.UserControls.Vidzard
             checkBox_Reverse_wizard_L0189.Checked = dcl.IrSet_DataPalette.flag_Reverse;
             colorComboBox_pallete_wizard.SelectedIndex = dcl.IrSet_DataPalette.paletteType.index;
             //初始化亮度/对比度/分布情况/等温线
-            bool flag = true;
+            bool enableControls = true;
             // In fuse mode, the level and span group, the palette group and the isotherm controls
             // are disabled.
             if (fm.UC_Vizard.flag_fuse)
             {
-                flag = false;
+                enableControls = false;
             }
-            initEnableState(flag);
+            initEnableState(enableControls);
             initFormData();
 
             initIsothermSetState();
