@@ -205,8 +205,7 @@ namespace MileRex.CustomerControls
 
         private void textBox_showDataInv_Validating(object sender, CancelEventArgs e)
         {
-            string str = "enterData";
-            string nullMessage = fm.ds.sysytemsurpluslang(str, fm.dfm.systemLanguage);
+            string nullMessage = fm.ds.sysytemsurpluslang("enterData", fm.dfm.systemLanguage);
             string formatMessage = fm.ds.sysytemsurpluslang("incorrectformat", fm.dfm.systemLanguage);
             // Kept for button_save_Click, which runs after validation.
             this.returnshowDataInv = fm.epv.validatingInt(textBox_showDataInv, nullMessage, formatMessage, formatMessage);
