@@ -26,6 +26,7 @@ namespace MileRex.Tests
         }
 
         [Fact] public void ReportNewAddsAReportPage() => Check(nameof(ReportNew));
+        [Fact] public void APageAddedBeforeTheCurrentOneTakesItsPlaceAndBecomesCurrent() => Check(nameof(ReportPageBefore));
         [Fact] public void AnOpenedImageMovesToTheReport() => Check(nameof(MoveToReport));
         [Fact] public void TheReportIsSavedAsPdf() => Check(nameof(ReportPdf));
         [Fact] public void TheReportIsSavedAsDoc() => Check(nameof(ReportDoc));
@@ -94,6 +95,25 @@ namespace MileRex.Tests
                 return "Report→New showed a dialog";
             fm.Close();
             return null;
+        }
+
+        /// <summary>Of three pages, a page added before the third comes third and is the current page.</summary>
+        static string ReportPageBefore(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            Click(fm, "tSpMnu_Report_NewReportMenu_L0079", "tSpMnu_Report_New_Click");
+            var template = fm.dfm.curObject.UC_template;
+            var pages = template.dataTemplate.manageObjList.list_ReportPanel;
+            template.templateFun.addPanel(template.panel_container, P_Position.New);
+            template.templateFun.addPanel(template.panel_container, P_Position.New);
+            var added = template.templateFun.addPanel(template.panel_container, P_Position.Before);
+            if (pages.IndexOf(added) != 2 || template.dataTemplate.reportPanel != added)
+                return "the page added before the third is page " + (pages.IndexOf(added) + 1) + " of " + pages.Count + ", the current one page " + (pages.IndexOf(template.dataTemplate.reportPanel) + 1);
+            fm.Close();
+            return dialogs.Count > 0 ? "adding pages showed a dialog" : null;
         }
 
         /// <summary>The start with an opened image whose data the move-to-report dialog moves to a new report page.</summary>

@@ -66,16 +66,15 @@ namespace MileRex.Report.Business
 				break;
 			case P_Position.Before:
 				com_ReportPanel.Location = new Point(marginLeft, marginTop);
-				// With a current index of 0, or -1 when the current page is not in the list, the
-				// insert goes at that index; -1 would make Insert throw. Otherwise the new page
-				// goes one slot before the page just ahead of the current one.
+				// The new page takes the current page's index, which moves the current page one
+				// slot on; -1, when the current page is not in the list, would make Insert throw.
 				if (curIndex <= 0)
 				{
 					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
 				}
 				else
 				{
-					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex - 1, com_ReportPanel);
+					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
 				}
 				newIndex = curIndex;
 				break;
@@ -105,8 +104,7 @@ namespace MileRex.Report.Business
 			{
 				UC_template.vScrollBar_Panel.Value = 0;
 			}
-			// The current page becomes whatever now sits at newIndex, which for Before may be a page
-			// other than the one just created.
+			// The current page becomes the one just created, which now sits at newIndex.
 			UC_template.dataTemplate.reportPanel = UC_template.dataTemplate.manageObjList.list_ReportPanel[newIndex];
 			UC_template.dataTemplate.reportPanel.activedObject();
 			doScroll(com_ReportPanel, UC_template.vScrollBar_Panel.Value);
