@@ -40,6 +40,7 @@ namespace MileRex.Tests
         [Fact] public void ABatchPutsEachFilesValuesInTheTableOfItsPage() => Check(nameof(BatchTable));
         [Fact] public void ADocOfTwoPagesHoldsATwoLineTextBoxAndItsPicturesInPageOrder() => Check(nameof(ReportDocPages));
         [Fact] public void ADocOfTwoPagesHoldsThePagesHeaderAndFooter() => Check(nameof(ReportDocHeader));
+        [Fact] public void ADocOfOnePageHoldsThePagesHeaderAndFooter() => Check(nameof(ReportDocHeaderOnePage));
         [Fact] public void APictureOfTheReportHoldsNoWindowLyingOverThePageNorABarOverTheScale() => Check(nameof(PictureUncovered));
         [Fact] public void UndoAndRedoStepAPasteIntoATextBoxAndRedoBringsBackTheBox() => Check(nameof(UndoRedo));
         [Fact] public void UndoOnTheStartPageTakesBackAnOpenedImage() => Check(nameof(UndoStartPage));
@@ -472,14 +473,18 @@ printf '<values>\n<value name=""Path"" type=""string"">%s/</value>\n</values>\n'
             return null;
         }
 
-        /// <summary>The header and footer of the page settings reach a DOC of two pages, which is merged.</summary>
-        static string ReportDocHeader(List<string> dialogs)
+        /// <summary>The header and footer of the page settings reach a DOC of two pages, which is merged, and one of one page.</summary>
+        static string ReportDocHeader(List<string> dialogs) => DocHeader(dialogs, 2);
+        static string ReportDocHeaderOnePage(List<string> dialogs) => DocHeader(dialogs, 1);
+
+        static string DocHeader(List<string> dialogs, int pages)
         {
             Setup(WordSetup);
             FormMain fm = Moved(dialogs, out string failure);
             if (fm == null)
                 return failure;
-            fm.openTemplateFile.creatPage(fm.dfm.curObject.UC_template, false);
+            if (pages == 2)
+                fm.openTemplateFile.creatPage(fm.dfm.curObject.UC_template, false);
             fm.dfm.curObject.UC_template.dataTemplate.pageParameter.strPageHeader = "Site A";
             fm.dfm.curObject.UC_template.dataTemplate.pageParameter.strPageFooter = "Inspected by B";
             string file = Path.Combine(Environment.CurrentDirectory, "header.doc");

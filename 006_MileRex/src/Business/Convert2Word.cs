@@ -1164,9 +1164,9 @@ namespace MileRex.Business
                 // parsed with the same culture, so a comma decimal separator reads back correctly.
                 this.WordApp.ActiveDocument.PageSetup.HeaderDistance = this.WordApp.CentimetersToPoints(float.Parse(headerDistance.ToString(fm.cultureInfo)));
                 this.WordApp.ActiveDocument.PageSetup.FooterDistance = this.WordApp.CentimetersToPoints(float.Parse(headerDistance.ToString(fm.cultureInfo)));
-                // The active document is closed without saving, so callers must save before
-                // calling this, and it can no longer be used afterwards.
-                object paramMissing0 = WdSaveOptions.wdDoNotSaveChanges;
+                // The active document is saved with its header and footer and closed, so it can
+                // no longer be used afterwards.
+                object paramMissing0 = WdSaveOptions.wdSaveChanges;
                 ((_Document)this.WordApp.ActiveDocument).Close(ref paramMissing0, ref missing, ref missing);
             }
             #endregion
