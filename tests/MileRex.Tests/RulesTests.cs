@@ -227,6 +227,28 @@ namespace MileRex.Tests
             }
         }
 
+        // ===== Word =====
+
+        /// <summary>The stand-in's Word runs in no process of its own: one started after the InteropWord stands for it.</summary>
+        [Fact]
+        public void KillWinWordEndsItsOwnWordAndLeavesTheWordTheUserHadOpen()
+        {
+            string word = Path.Combine(temp, "winword");
+            File.Copy("/bin/sleep", word);
+            using (var user = System.Diagnostics.Process.Start(word, "30"))
+            {
+                var interop = new InteropWord();
+                using (var own = System.Diagnostics.Process.Start(word, "30"))
+                {
+                    interop.KillWinWord();
+                    Assert.True(own.WaitForExit(5000));
+                }
+                Assert.False(user.WaitForExit(500));
+                user.Kill();
+                user.WaitForExit();
+            }
+        }
+
         // ===== Undo and redo =====
 
         [Theory]

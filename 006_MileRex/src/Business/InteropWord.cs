@@ -33,10 +33,20 @@ namespace MileRex.Business
         /// </summary>
         private float _width = 29.7f;                                   //文件纸张宽度，今后可由外部属性调整
         private float _height = 21.0f;                                  //文件纸张高度，今后可由外部属性调整
+        /// <summary>
+        /// Word processes already running when this object started its own: the user's, which
+        /// KillWinWord leaves.
+        /// </summary>
+        private System.Collections.Generic.List<int> _otherWords = new System.Collections.Generic.List<int>();
 
         //公开构造函数
         public InteropWord()
         {
+            foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses())
+            {
+                if (p.ProcessName.ToLower() == "winword")
+                    _otherWords.Add(p.Id);
+            }
             // Starts a Word instance owned by this object. It stays alive until Dispose quits it.
             _oWord = new Microsoft.Office.Interop.Word.ApplicationClass();
         }
@@ -916,9 +926,10 @@ namespace MileRex.Business
             Dispose();  //关闭Word，释放对象
             System.GC.Collect();
             //进程检查将 winword 程序结束
+            // Only those started since this object was created: the user's Word processes stay.
             foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses())
             {
-                if (p.ProcessName.ToLower() == "winword")
+                if (p.ProcessName.ToLower() == "winword" && !_otherWords.Contains(p.Id))
                     p.Kill();
             }
         }
