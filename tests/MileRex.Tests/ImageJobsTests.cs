@@ -57,6 +57,7 @@ namespace MileRex.Tests
         [Fact] public void TheListsShowEachShapesCellsInItsOwnRowAndItsPointsInTheirColumns() => Run(nameof(Positions));
         [Fact] public void ThePaletteChosenInTheWizardsPaletteBoxIsTheChannels() => Run(nameof(Palette));
         [Fact] public void SwitchingToFahrenheitShowsTheTemperaturesInFahrenheit() => Run(nameof(Fahrenheit));
+        [Fact] public void AShapesTemperatureRangeOfASavedWindowComesInFahrenheitOnce() => Run(nameof(SavedShapeFahrenheit));
         [Fact] public void The3DViewOpensWithTheImagesTerrain() => Run(nameof(Terrain));
         [Fact] public void RotatingClockwiseTurnsTheImage() => Run(nameof(Rotate));
         [Fact] public void ResettingTheRotationShowsTheImageAsTheFileHoldsIt() => Run(nameof(RotateBack));
@@ -277,6 +278,32 @@ namespace MileRex.Tests
                 if (max.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) != step[1].Split(' ')[0] || scale.label_max_temp.Text != step[1] || row != step[1] || !details.StartsWith(step[1] + ","))
                     return "after " + step[0] + " the image shows max " + max + ", the scale " + scale.label_max_temp.Text + ", the list " + row + ", the details " + details;
             }
+            if (dialogs.Count > 0)
+                return "the unit switch showed a dialog";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// A rectangle's range of 30 to 40 °C, its window's data then saved as a workspace save or
+        /// a copy does (one dictionary of shapes for the channel and its drawing): after °F the
+        /// range reads 86 to 104.
+        /// </summary>
+        static string SavedShapeFahrenheit(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Data.ChartInfo chart = SelectedRectangle(fm);
+            if (chart == null)
+                return "no rectangle was drawn";
+            chart.dataImageAdjust.fMinTempRange = 30;
+            chart.dataImageAdjust.fMaxTempRange = 40;
+            fm.operateXml.saveIRData(fm.dfm.curObject.fAnalysis, false);
+            Click(fm, "tSpMnu_System_TempStandard_F_L0114", "tSpMnu_System_TempStandard_F_L0114_Click");
+            Console.WriteLine("range " + chart.dataImageAdjust.fMinTempRange + " to " + chart.dataImageAdjust.fMaxTempRange);
+            if (Math.Abs(chart.dataImageAdjust.fMinTempRange - 86) > 0.01f || Math.Abs(chart.dataImageAdjust.fMaxTempRange - 104) > 0.01f)
+                return "after °F the rectangle's range reads " + chart.dataImageAdjust.fMinTempRange + " to " + chart.dataImageAdjust.fMaxTempRange;
             if (dialogs.Count > 0)
                 return "the unit switch showed a dialog";
             fm.Close();

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing.Imaging;
 using MileRex.Data;
 using MileRex.Data.DataChannelSubItem;
@@ -354,7 +355,7 @@ namespace MileRex.UserControls.UserC_Channel
         /// <summary>
         /// Converts every stored temperature when the unit changes. The isotherm is converted only
         /// in Analysis application mode. Charts in both dcl.chartInfoDic and dg.chartInfoDic are
-        /// walked, and the channel is redrawn at the end.
+        /// walked, each chart once, and the channel is redrawn at the end.
         /// </summary>
         void aFunction_convertTempEvent(bool flag)
         {
@@ -365,7 +366,9 @@ namespace MileRex.UserControls.UserC_Channel
             }
             dcl.IrSet_DataTempRange.convertTemp(fm, flag);
             dcl.IrSet_DataImageLable.convertTemp(fm, flag);
-            foreach (var chartInfo in dcl.chartInfoDic.Values)
+            // A chart that dg holds too (one dictionary for both after a template copy or a save)
+            // is converted once, in the dg loop.
+            foreach (var chartInfo in dcl.chartInfoDic.Values.Except(dg.chartInfoDic.Values))
             {
                 chartInfo.dataImageAdjust.convertTemp(fm, flag);
                 chartInfo.dataIsotherm.convertTemp(fm, flag);
@@ -405,7 +408,7 @@ namespace MileRex.UserControls.UserC_Channel
             }
             dcl.IrSet_DataTempRange.convertTemp(fm, old_tempStander, new_tempStander);
             dcl.IrSet_DataImageLable.convertTemp(fm, old_tempStander, new_tempStander);
-            foreach (var chartInfo in dcl.chartInfoDic.Values)
+            foreach (var chartInfo in dcl.chartInfoDic.Values.Except(dg.chartInfoDic.Values))
             {
                 chartInfo.dataImageAdjust.convertTemp(fm, old_tempStander, new_tempStander);
                 chartInfo.dataIsotherm.convertTemp(fm, old_tempStander, new_tempStander);
