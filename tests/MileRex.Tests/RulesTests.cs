@@ -284,7 +284,6 @@ namespace MileRex.Tests
         [InlineData(NumberType.Integer, "４２", true)]          // full-width digits are taken as digits
         [InlineData(NumberType.Integer, "1-2", false)]
         [InlineData(NumberType.Integer, "4.2", false)]
-        [InlineData(NumberType.Integer, "100", false)]          // bounds -100 and 100 are exclusive
         [InlineData(NumberType.IsFloat, "3.5", true)]
         [InlineData(NumberType.IsFloat, "-0.25", true)]
         [InlineData(NumberType.IsFloat, "1e3", false)]
@@ -299,6 +298,17 @@ namespace MileRex.Tests
             {
                 box.Text = text;
                 Assert.Equal(accepted ? Com_TextBox.Result.isTrue : -1, box.ValidatingResult);
+            }
+        }
+
+        [Fact]
+        public void AnIntegerBoxHoldsToItsBoundsOnlyWhenTheyAreSwitchedOn()
+        {
+            using (var box = new Com_TextBox { DataType = NumberType.Integer, Text = "100" })
+            {
+                Assert.Equal(Com_TextBox.Result.isTrue, box.ValidatingResult);
+                box.Activation_max_min = true;
+                Assert.Equal(-1, box.ValidatingResult);     // bounds -100 and 100 are exclusive
             }
         }
     }

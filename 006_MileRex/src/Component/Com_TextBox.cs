@@ -314,9 +314,9 @@ namespace MileRex.Component
 							catch(Exception)
 							{	resv = false;	}
 						}
-						// Integer bounds apply even when Activation_max_min is off, and both are
+						// Integer bounds count only when Activation_max_min is set, and both are
 						// exclusive: with the defaults -100 and 100, 99 passes and 100 fails.
-						if ((resv==true) && ( ((this.max)<=int_Num) || ((this.min)>=int_Num) ))
+						if ((resv==true) && (this.activation_max_min) && ( ((this.max)<=int_Num) || ((this.min)>=int_Num) ))
 						{	resv = false;	}
 						break;
 					case global::NumberType.IsFloat:
