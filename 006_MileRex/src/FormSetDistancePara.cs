@@ -96,12 +96,12 @@ namespace MileRex
             int areaPixels = getChartAreas();
  
             float areas = 0;
-            // A line (chart_id 2) is scaled once by the side and any other shape by its square,
-            // then divided by 100 and rounded to one decimal. For example, a 150-pixel line with
-            // side 0.4 gives 0.6 cm, and 1000 pixels with side 0.3 give 0.9 cm2.
+            // A line (chart_id 2) is scaled once by the side in mm and divided by 10, any other
+            // shape by its square and divided by 100, then rounded to one decimal. For example, a
+            // 150-pixel line with side 0.4 gives 6 cm, and 1000 pixels with side 0.3 give 0.9 cm2.
             if ((int)chart.chart_id == 2) 
             {
-                areas = Convert.ToSingle(Math.Round((double)(areaPixels * fAnalysis.dcl.selectAreas / 100), 1));
+                areas = Convert.ToSingle(Math.Round((double)(areaPixels * fAnalysis.dcl.selectAreas / 10), 1));
             }
             else
             {

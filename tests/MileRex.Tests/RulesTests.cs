@@ -97,6 +97,31 @@ namespace MileRex.Tests
             Assert.Equal(10f, convert.convertLengthByUnit(32.81f, LengthStandard.Ft, true), 2);
         }
 
+        /// <summary>
+        /// The length of a line 150 pixels long (90 by 120) with a pixel side of 2 mm, as the
+        /// measurement dialog's save writes it on the line: 30 cm.
+        /// </summary>
+        [Fact]
+        public void ALinesLengthFromItsPixelSideInMillimetresIsGivenInCentimetres()
+        {
+            var analysis = (FormAnalysis)FormatterServices.GetUninitializedObject(typeof(FormAnalysis));
+            var dialog = (FormSetDistancePara)FormatterServices.GetUninitializedObject(typeof(FormSetDistancePara));
+            GC.SuppressFinalize(analysis);
+            GC.SuppressFinalize(dialog);
+            var line = new ChartInfo { chart_id = Graphic.Line, point = new[] { new Point(0, 0), new Point(90, 0), new Point(0, 120) } };
+            analysis.dcl = new DataChannel();
+            analysis.dg = new Data.DataChannelSubItem.DataGraph();
+            analysis.dg.chartInfoDic["L1"] = line;
+            var fields = new Dictionary<string, object> { { "fAnalysis", analysis }, { "chartSn", "L1" }, { "comboBox_objectName", new ComboBox { Text = "L1" } },
+                { "textBox_areas", new TextBox { Text = "2" } }, { "textBox_distance", new TextBox() }, { "textBox_lensName", new TextBox() } };
+            foreach (var f in fields)
+                typeof(FormSetDistancePara).GetField(f.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(dialog, f.Value);
+            // The label is then drawn through the older window's native layer, which is not here.
+            Assert.ThrowsAny<Exception>(() => typeof(FormSetDistancePara).GetMethod("button_save_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(dialog, new object[] { null, EventArgs.Empty }));
+            Assert.Equal("长度：30 cm", line.selectAreas);
+        }
+
         // ===== The .init settings files read at start =====
 
         [Fact]
