@@ -70,6 +70,7 @@ namespace MileRex.Tests
         [Fact] public void TheMaxAndMinButtonsMarkTheHottestAndColdestPixel() => Run(nameof(Marks));
         [Fact] public void SharpenAndSmoothChangeThePicture() => Run(nameof(SharpenSmooth));
         [Fact] public void AnEmissivityChangeShowsInTheImagesListRowAndTheScale() => Run(nameof(EmissivityScale));
+        [Fact] public void AfterIRSwitchAShapesRowShowsTheNewFilesParameters() => Run(nameof(SwitchFile));
         [Fact] public void TheParameterPageOkdUnderFahrenheitKeepsTheMaximumAndACorrectionRaisesIt() => Run(nameof(Parameters));
 
         // ===== In the child process =====
@@ -707,6 +708,30 @@ namespace MileRex.Tests
                 return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the scale " + scale + ", the channel " + max;
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity change showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Tool→IR switch to a copy of the image written with emissivity 0.8: the rectangle's row
+        /// shows 0.8, the new file's emissivity.
+        /// </summary>
+        static string SwitchFile(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            if (SelectedRectangle(fm) == null)
+                return "no rectangle drawn";
+            byte[] bytes = File.ReadAllBytes(IrSub(fm).dcl.fileFullName);
+            BitConverter.GetBytes(0.8f).CopyTo(bytes, 60);
+            string other = Path.Combine(Environment.CurrentDirectory, "other.sat");
+            File.WriteAllBytes(other, bytes);
+            fm.proFunction.switchChannelFile(IrSub(fm), other);
+            StartTests.Pump(500);
+            var row = fm.com_listView[0].Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "R1");
+            if (row == null || row.SubItems[4].Text != "0.8")
+                return "the rectangle's row shows emissivity " + row?.SubItems[4].Text;
+            fm.Close();
+            return dialogs.Count > 0 ? "the switch showed a dialog" : null;
         }
 
         /// <summary>

@@ -241,13 +241,6 @@ namespace MileRex.Business
             FrameWork.FrameWork.InitChannel(UC_IR_subwin.dcl.channel_Id, fileName);
             UC_IR_subwin.dcl.fileFullName = fileName;
             UC_IR_subwin.UC_C_subwin.UC_PS_fAnalysis.setText();
-            foreach (ChartInfo temp_chartInfo in UC_IR_subwin.dg.chartInfoDic.Values)
-            {
-                // Every existing chart takes the channel's current temperature parameters, which
-                // at this point still belong to the file loaded before InitChannel for IDE_S and
-                // IDE_D modes.
-                temp_chartInfo.dataTempParameter.tempParameterStruct = UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct;
-            }
             #region  获取机型 相机等数据,等温度计算之后设置
             object ObjChannelInfo = null;
             switch (UC_IR_subwin.dcl.channelMode)
@@ -284,6 +277,12 @@ namespace MileRex.Business
                     break;
             }
             #endregion
+            foreach (ChartInfo temp_chartInfo in UC_IR_subwin.dg.chartInfoDic.Values)
+            {
+                // Every existing chart takes the channel's temperature parameters, which for
+                // IDE_S and IDE_D modes were just read from the new file.
+                temp_chartInfo.dataTempParameter.tempParameterStruct = UC_IR_subwin.dcl.IrSet_DataTempParameter.tempParameterStruct;
+            }
             UC_IR_subwin.fAnalysis.Text = fm.aFunction.initTitle(UC_IR_subwin);
             updataChannelInfo(UC_IR_subwin);//处理列表展开数据
             //处理模板描述框
