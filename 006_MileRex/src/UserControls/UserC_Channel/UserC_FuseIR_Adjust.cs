@@ -80,7 +80,8 @@ namespace MileRex.UserControls.UserC_Channel
 
         public void initDataObject()
         {
-            fm = this.UC_IR_subwin.fm;
+            // The visible window's panel has no IR sub-window yet and takes the window's fm.
+            fm = this.fVisualImage != null ? this.fVisualImage.fm : this.UC_IR_subwin.fm;
             this.dataAssign();
         }
 
