@@ -169,6 +169,9 @@ namespace MileRex
 			this.fAnalysis_T = this.fTrend.userControl_panel_trendHelp.fAnalysis_T;
 			if (this.fAnalysis_T != null)
 			{
+				// As a click on the image in the IR list does, the reference image's formSn tags
+				// new lines, so adding one keeps the lines already listed for it.
+				this.formSn = this.fAnalysis_T.formSn;
 				uint formIndex = this.fAnalysis_T.formIndex;
 				string topNodeStr = "IR" + formIndex.ToString();
 				this.treeViewInit(topNodeStr, this.treeView_IR);
