@@ -215,6 +215,17 @@ namespace MileRex.Tests
             Assert.All(palettes, p => Assert.True(p.index >= 0));
         }
 
+        // ===== Charts =====
+
+        [Fact]
+        public void CopyingANewChartRecordIsRefusedAndLeavesTheTargetAsItWas()
+        {
+            var target = new ChartInfo { chart_name = "kept", point = new[] { new Point(1, 2) } };
+            Assert.False(target.CopyFrom(new ChartInfo { chart_name = "new" }));
+            Assert.Equal("kept", target.chart_name);
+            Assert.Equal(new[] { new Point(1, 2) }, target.point);
+        }
+
         // ===== Report as PDF (the wizard report: one picture per page) =====
 
         [Fact]

@@ -130,13 +130,14 @@ namespace MileRex.Data
         public bool chartAdjust;
 
         /// <summary>
-        /// Copies most settings from var into this record and returns false when var is null. The
-        /// point array gets a fresh copy, chartByte is cleared, and selectAreas and the delta
-        /// display fields are left untouched, so this is not a full clone.
+        /// Copies most settings from var into this record and returns false, changing nothing, when
+        /// var or its point array is null. The point array gets a fresh copy, chartByte is cleared,
+        /// and selectAreas and the delta display fields are left untouched, so this is not a full
+        /// clone.
         /// </summary>
         public bool CopyFrom(ChartInfo var)
         {
-            if (var == null)
+            if (var == null || var.point == null)
             {
                 return false;
             }
@@ -149,8 +150,6 @@ namespace MileRex.Data
             this.point_no = var.point_no;
             this.point_DB = var.point_DB;
             this.point = null;
-            // Throws NullReferenceException when var.point is null, because GetLength is called on
-            // it before any check; callers must pass a source with a point array.
             this.point = new Point[var.point.GetLength(0)];
             // The array was just created with new, so this branch never runs.
             if (this.point == null)
