@@ -226,6 +226,21 @@ namespace MileRex.Tests
             Assert.Equal(new[] { new Point(1, 2) }, target.point);
         }
 
+        [Fact]
+        public void AChartAxisWithoutXValuesIsDrawn()
+        {
+            var axis = new NGKchartAxis();
+            axis.initChartRegion(320, 240, 0, 0);
+            axis.setYAxisRange(20, 60);
+            axis.calculate();
+            using (var bitmap = new Bitmap(320, 240))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    axis.show(g);
+                Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(30, 200).ToArgb());   // the y axis
+            }
+        }
+
         // ===== Report as PDF (the wizard report: one picture per page) =====
 
         [Fact]

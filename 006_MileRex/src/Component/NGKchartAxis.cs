@@ -241,8 +241,9 @@ namespace MileRex.Component
         /**************************************************************************/
         public void show(Graphics g)
         {
-            // Nothing is drawn before calculate() has set a tick width. This method also assumes
-            // both tick position lists are non-empty.
+            // Nothing is drawn before calculate() has set a tick width. The x-axis title sits at the
+            // end of the x axis line, also when no X values were added; the Y tick list is never
+            // empty after calculate().
             if (m_TickWidthX < 1)
             {
                 return;
@@ -254,7 +255,7 @@ namespace MileRex.Component
                 g.DrawLine(m_axisPen, i, m_xTickCoorUp, i, m_xTickCoorDown);
             } //x axis ticks
             //draw x-axis title
-            g.DrawString(m_xStr, m_axisFont, m_chartBrush, new RectangleF(m_xTickPos[m_xTickPos.Count - 1] + 2, m_yTickPos[0] - 5, 35, 10));
+            g.DrawString(m_xStr, m_axisFont, m_chartBrush, new RectangleF(m_startX + m_TickNumX * m_TickWidthX + 2, m_yTickPos[0] - 5, 35, 10));
             //draw y-axis title
             g.DrawString(m_yStr, m_axisFont, m_chartBrush, new RectangleF(m_startX, m_yTickPos[m_yTickPos.Count - 1] - 2, 35, 10));
             foreach (int i in m_yTickPos)
