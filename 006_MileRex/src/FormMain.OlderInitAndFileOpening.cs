@@ -438,10 +438,10 @@ namespace MileRex
                     }
                     switch (dfm.Filter)
                     {
-                        // This mode keeps the file when its maximum is below fileMaxTemp or its
+                        // This mode keeps the file when its maximum is below fileMaxTemp and its
                         // minimum is above fileMinTemp.
                         case FileFilter.BetweenMaxAndMinTemp:
-                            if (maxTemp < dfm.fileMaxTemp || minTemp > dfm.fileMinTemp)
+                            if (maxTemp < dfm.fileMaxTemp && minTemp > dfm.fileMinTemp)
                             {
                                 isTerminate = true;
                             }
