@@ -156,6 +156,23 @@ namespace MileRex.Tests
             Assert.False(File.Exists(file));
         }
 
+        // ===== Template and workspace files (V3) =====
+
+        [Fact]
+        public void ATemplateReadsBackAndOneHoldingATypeNoTemplateHoldsIsRefused()
+        {
+            string file = Path.Combine(temp, "a.irt");
+            var config = new DataFormMainConfig { templatePageData = new TemplatePageData[1] };
+            var channel = new DataChannel();
+            config.templatePageData[0].dic_templateIrData["IR_1"] = channel;
+            new OperateFile().saveTemplateV3(file, new string[0], config);
+            Assert.True(new OperateFile().getTemplateV3Template(file).templatePageData[0].dic_templateIrData.ContainsKey("IR_1"));
+
+            channel.curvetrend = new System.Collections.ArrayList();
+            new OperateFile().saveTemplateV3(file, new string[0], config);
+            Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Template(file));
+        }
+
         // ===== The agent's ini file =====
 
         [Fact]

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -33,6 +36,7 @@ namespace MileRex.Business
             BinaryReader br = new BinaryReader(fs);
             //格式化对象
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new TemplateFileBinder();
 
             // The end flag is the formatter's form of the struct, whose length does not depend on
             // its values.
@@ -76,6 +80,7 @@ namespace MileRex.Business
             BinaryReader br = new BinaryReader(fs);
             //格式化对象
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new TemplateFileBinder();
 
             // The end flag is the formatter's form of the struct, whose length does not depend on
             // its values.
@@ -246,5 +251,71 @@ namespace MileRex.Business
         }
 
 
+    }
+
+    /// <summary>
+    /// Lets the formatter build only the types a template file holds: its end flag, its block
+    /// table and its template data with every type their serialized fields declare, the pairs and
+    /// comparers of their dictionaries, the system isotherm settings a channel may hold, and what
+    /// the framework types among them write (a bitmap for an image, a font's style and unit, a
+    /// data table's version). A file naming any other type is refused.
+    /// </summary>
+    public class TemplateFileBinder : SerializationBinder
+    {
+        private static readonly HashSet<Type> allowedTypes = getAllowedTypes();
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !allowedTypes.Contains(type))
+            {
+                throw new SerializationException("A template file holds no " + typeName);
+            }
+            return type;
+        }
+
+        private static HashSet<Type> getAllowedTypes()
+        {
+            HashSet<Type> types = new HashSet<Type>();
+            Type[] roots = { typeof(FILE_END_FLAG), typeof(EX_FILE_BLOCK[]), typeof(DataFormMainConfig), typeof(Data.DataSystemSubItem.Data_System_Isotherm),
+                typeof(Bitmap), typeof(FontStyle), typeof(GraphicsUnit), typeof(Version) };
+            foreach (Type type in roots)
+            {
+                addType(types, type);
+            }
+            return types;
+        }
+
+        private static void addType(HashSet<Type> types, Type type)
+        {
+            if (!types.Add(type))
+            {
+                return;
+            }
+            if (type.IsArray)
+            {
+                addType(types, type.GetElementType());
+            }
+            else if (type.IsGenericType)
+            {
+                Type[] arguments = type.GetGenericArguments();
+                foreach (Type argument in arguments)
+                {
+                    addType(types, argument);
+                }
+                if (type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+                {
+                    addType(types, typeof(KeyValuePair<,>).MakeGenericType(arguments).MakeArrayType());
+                    addType(types, typeof(EqualityComparer<>).MakeGenericType(arguments[0]).GetProperty("Default").GetValue(null, null).GetType());
+                }
+            }
+            else if (type.Assembly == typeof(TemplateFileBinder).Assembly && type.IsSerializable)
+            {
+                foreach (MemberInfo member in FormatterServices.GetSerializableMembers(type))
+                {
+                    addType(types, ((FieldInfo)member).FieldType);
+                }
+            }
+        }
     }
 }

@@ -1154,7 +1154,7 @@ namespace MileRex.Business
                     fs.Seek(-flagSize, SeekOrigin.End);
                     fs.Read(bytes, 0, flagSize);
                 }
-                object lastBlock = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(new MemoryStream(bytes));
+                object lastBlock = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new TemplateFileBinder() }.Deserialize(new MemoryStream(bytes));
                 return lastBlock is FILE_END_FLAG && ((FILE_END_FLAG)lastBlock).dwEndFlag == (int)operateFile.IRT_END_FLAG;
             }
             catch (Exception)
