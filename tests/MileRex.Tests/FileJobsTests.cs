@@ -50,6 +50,9 @@ namespace MileRex.Tests
         public void EveryThumbnailListAfterTheFirstShowsItsFilesToo() => Run(nameof(FileJobsThumbnails));
 
         [Fact]
+        public void TheFileOperationWindowShowsTheFramesOfTheRecordingTypedIntoItsBox() => Run(nameof(FileJobsFrameStrip));
+
+        [Fact]
         public void SubtractionAndAdditionAreOfferedWithTwoImagesAndAddThem() => Run(nameof(FileJobsSubtraction));
 
         [Fact]
@@ -478,6 +481,32 @@ namespace MileRex.Tests
             subtract.Close();
             fm.Close();
             return dialogs.Count > 0 ? "the lists showed a dialog" : null;
+        }
+
+        static string FileJobsFrameStrip(List<string> dialogs)
+        {
+            string sequence = WriteSequence();
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            // The window of tSpMnu_File_FileOperation_Click (there modal): the folder typed into
+            // its box is listed, then the recording's path is typed.
+            var edit = new FormFileEdit(fm);
+            edit.Show(fm);
+            StartTests.Pump(1500);
+            var box = edit.fOpenFile.UC_open_title.com_TextBox_Dic;
+            foreach (string path in new[] { Environment.CurrentDirectory, sequence })
+            {
+                box.Text = path;
+                Handler(edit.fOpenFile.UC_open_title, "com_TextBox_Dic_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Listed(fm);
+            }
+            var frames = edit.UC_File_edit.UC_ListView_thumbnails.listView_thumbnails.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+            edit.Close();
+            fm.Close();
+            if (!frames.SequenceEqual(new[] { "1", "2", "3", "4", "5" }))
+                return "the strip shows the frames " + string.Join(", ", frames) + ", not the recording's 1 to 5";
+            return dialogs.Count > 0 ? "the strip showed a dialog" : null;
         }
 
         static string FileJobsSubtraction(List<string> dialogs)

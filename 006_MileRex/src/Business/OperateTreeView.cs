@@ -789,9 +789,9 @@ namespace MileRex.Business
 
             int a = dfe.readIndex = getThumbnails(fileFullName, UC_listView_thumbnails.imageList_Thumbnails, frameHead, cntShow, dfe);
 
-            // Items are created only when getThumbnails returns a head above 1. Because the
-            // default case reads from frame 1, that case never fills the list here.
-            if (a > 1)
+            // getThumbnails returns the head it read from (1 for a template), or -1 when nothing
+            // was read; an item is created for each frame shown.
+            if (a > 0)
             {
                 int itemIndex = frameHead;
                 for (int i = 0; i < cntShow; i++)
