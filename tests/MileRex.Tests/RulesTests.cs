@@ -173,6 +173,20 @@ namespace MileRex.Tests
             Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Template(file));
         }
 
+        // ===== Report pages =====
+
+        [Fact]
+        public void APageHoldingAnImageCopiesItsOwnValues()
+        {
+            var page = new DataTemplatePage { lineStartP = new Point(3, 4), pointIndex = 2 };
+            var image = (FormAnalysis)FormatterServices.GetUninitializedObject(typeof(FormAnalysis));
+            GC.SuppressFinalize(image);
+            page.manageObjList.list_fAnalysis.Add(image);
+            DataTemplatePage copy = page.CopyTo();
+            Assert.Equal(new Point(3, 4), copy.lineStartP);
+            Assert.Equal(2, copy.pointIndex);
+        }
+
         // ===== The agent's ini file =====
 
         [Fact]

@@ -8,7 +8,8 @@ namespace MileRex.Report.Data
 {
     /// <summary>
     /// A deep copy is made by serialization, so every field type reachable from here has to be
-    /// serializable.
+    /// serializable. The object lists hold the page's windows and controls, which are not, so
+    /// they are left out: a copy holds default (null) lists.
     /// </summary>
     [Serializable]//序列化可以克隆
     public class DataTemplatePage
@@ -21,9 +22,11 @@ namespace MileRex.Report.Data
         public int pointIndex;
 
 
+        [NonSerialized]
         public ManageObjectList manageObjList = new ManageObjectList();
 
 
+        [NonSerialized]
         public ManageObjectList manageSelectObjList = new ManageObjectList();
         public Edit selectObjEdit = Edit.None;
 
