@@ -39,6 +39,7 @@ namespace MileRex.Tests
         [Fact] public void ATrendHoldsAsManyPointsAsItsStripSaysWhilePlaying() => Run(nameof(TrendLimit));
         [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
         [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
+        [Fact] public void AChannelTrendReadFromAWorkspaceKeepsItsEntriesInTheSavedOrder() => Run(nameof(TrendDOrder));
         [Fact] public void AChartOfTwoImagesMovesToTheReportOnce() => Run(nameof(ChartToReport));
         [Fact] public void AShapeDrawnInTheWizardAfterAVisitToTheAdvancedLayoutShowsNoError() => Run(nameof(WizardChartsAfterAdvanced));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
@@ -428,6 +429,29 @@ namespace MileRex.Tests
             return curves.Count < 2 ? "the trend holds " + curves.Count + " curves"
                 : curves.FirstOrDefault(c => !names.Contains(c + "_Forecasting")) is string bare ? "the curve " + bare + " got no forecast"
                 : dialogs.Count > 0 ? "the forecast showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A channel trend (Trend_D) of twelve charts written to a workspace's Trend section and
+        /// read back, as the older workspace save and open (IRWOperation, which makes templetFun) do.
+        /// </summary>
+        static string TrendDOrder(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new string[0], out string failure);
+            if (fm == null)
+                return failure;
+            fm.templetFun = new Business.TempletFunction(fm);
+            var charts = Enumerable.Range(1, 12).Select(i => "R" + i).ToList();
+            fm.templetFun.creatFormTrend_D(new Point(10, 10), 0).userControl_panel_trendHelp.list_ChartSn.AddRange(charts);
+            var xml = new System.Xml.XmlDocument();
+            var section = (System.Xml.XmlElement)xml.AppendChild(xml.CreateElement("Trend"));
+            fm.operateXml.addTrendFile(fm.dfm.formTrendList, xml, section);
+            fm.operateXml.openTrendFile(fm, section, null);
+            var read = fm.dfm.formTrendList.Last().userControl_panel_trendHelp.list_ChartSn.ToList();
+            fm.Close();
+            if (!read.SequenceEqual(charts))
+                return "the trend reads back the charts " + string.Join(", ", read) + ", not " + string.Join(", ", charts);
+            return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 
         /// <summary>

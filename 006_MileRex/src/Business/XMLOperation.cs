@@ -172,8 +172,8 @@ namespace MileRex.Business
                         #region Trend_D
                         case 2:
                             // Trend_D windows are built from child nodes, each holding its list
-                            // entries as attributes whose values are read in Hashtable order, not
-                            // in the "_000" key order written when saving.
+                            // entries as attributes whose values are read in the "_000" key order
+                            // written when saving.
                             MileRex.Component.FormTrend form = fm.templetFun.creatFormTrend_D(loc, _GraphFlag);
                             form.drawTools.SetGraphType(_GraphFlag);
                             form.drawTools.SetTemperatureUnit(fm.dfm.tempFormat);
@@ -209,7 +209,7 @@ namespace MileRex.Business
                                         {
                                             continue;
                                         }
-                                        foreach (string fAnalysis_Sn in attributeHashtable.Values)
+                                        foreach (string fAnalysis_Sn in new SortedList(attributeHashtable).Values)
                                         {
                                             fAnalysis_formSn = fAnalysis_Sn;
                                             if (DicfAnalysis_formSn == null)
@@ -231,7 +231,7 @@ namespace MileRex.Business
                                         {
                                             continue;
                                         }
-                                        foreach (string chartsn in attributeHashtable.Values)
+                                        foreach (string chartsn in new SortedList(attributeHashtable).Values)
                                         {
                                             form.userControl_panel_trendHelp.list_ChartSn.Add(chartsn);
                                         }
@@ -245,7 +245,7 @@ namespace MileRex.Business
                                         {
                                             continue;
                                         }
-                                        foreach (string listView in attributeHashtable.Values)
+                                        foreach (string listView in new SortedList(attributeHashtable).Values)
                                         {
                                             // Each entry is "text#tag#argb"; the tag is
                                             // "SatIndex|ChartIndex", e.g. "2|5" gives SatIndex "2"
