@@ -68,14 +68,7 @@ namespace MileRex.Report.Business
 				com_ReportPanel.Location = new Point(marginLeft, marginTop);
 				// The new page takes the current page's index, which moves the current page one
 				// slot on; -1, when the current page is not in the list, would make Insert throw.
-				if (curIndex <= 0)
-				{
-					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
-				}
-				else
-				{
-					dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
-				}
+				dataTemplate.manageObjList.list_ReportPanel.Insert(curIndex, com_ReportPanel);
 				newIndex = curIndex;
 				break;
 			case P_Position.After:
