@@ -173,6 +173,18 @@ namespace MileRex.Tests
             Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Template(file));
         }
 
+        [Fact]
+        public void ATemplateThatCannotBeWrittenFailsAndLeavesItsFileFree()
+        {
+            var config = new DataFormMainConfig { templatePageData = new TemplatePageData[1] };
+            Assert.ThrowsAny<IOException>(() => new OperateFile().saveTemplateV3(Path.Combine(temp, "none", "a.irt"), new string[0], config));
+
+            string file = Path.Combine(temp, "a.irt");
+            config.templatePageData[0].dic_templateIrData["IR_1"] = new DataChannel { curvetrend = new Pen(Color.Red) };
+            Assert.Throws<SerializationException>(() => new OperateFile().saveTemplateV3(file, new string[0], config));
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
+        }
+
         // ===== Report pages =====
 
         [Fact]

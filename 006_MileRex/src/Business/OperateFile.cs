@@ -132,9 +132,9 @@ namespace MileRex.Business
             int fileNums = picfileName.Length + 1; //图片文件 + DataFormMainConfig文件
             EX_FILE_BLOCK[] exFileBlock = new EX_FILE_BLOCK[fileNums];
             FILE_END_FLAG fileEndFlag = new FILE_END_FLAG();
+            FileStream fs = null;
             try
             {
-                FileStream fs;
                 fs = new FileStream(templateFileName, FileMode.CreateNew);
                 BinaryWriter brWriter = new BinaryWriter(fs);
                 byte[] serializationDataBytes = null;
@@ -176,8 +176,12 @@ namespace MileRex.Business
                 brWriter.Close();
                 
             }
-            catch
-            {                
+            finally
+            {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
             }
         }
 
