@@ -174,6 +174,17 @@ namespace MileRex.Tests
         }
 
         [Fact]
+        public void AFileThatIsNoTemplateIsRefusedAndLeftFree()
+        {
+            string file = Path.Combine(temp, "a.irt");
+            File.WriteAllText(file, new string('x', 1000));
+            Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Template(file));
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
+            Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Image(file));
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
+        }
+
+        [Fact]
         public void ATemplateThatCannotBeWrittenFailsAndLeavesItsFileFree()
         {
             var config = new DataFormMainConfig { templatePageData = new TemplatePageData[1] };

@@ -31,7 +31,7 @@ namespace MileRex.Business
         {
             FILE_END_FLAG file_end_flag = new FILE_END_FLAG();
             //创建文件流对象
-            FileStream fs = new FileStream(templateFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            using FileStream fs = new FileStream(templateFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             //创建二进制对象
             BinaryReader br = new BinaryReader(fs);
             //格式化对象
@@ -75,7 +75,7 @@ namespace MileRex.Business
         {
             FILE_END_FLAG file_end_flag = new FILE_END_FLAG();
             //创建文件流对象
-            FileStream fs = new FileStream(templateFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            using FileStream fs = new FileStream(templateFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             //创建二进制对象
             BinaryReader br = new BinaryReader(fs);
             //格式化对象
