@@ -30,6 +30,7 @@ namespace MileRex.Tests
         [Fact] public void AnOpenedImageMovesToTheReport() => Check(nameof(MoveToReport));
         [Fact] public void TheReportIsSavedAsPdf() => Check(nameof(ReportPdf));
         [Fact] public void TheReportIsSavedAsDoc() => Check(nameof(ReportDoc));
+        [Fact] public void APdfTableHoldsTheGridsCellsWithItsEmptyCellsEmpty() => Check(nameof(PdfTable));
         [Fact] public void TheLanguageItemRelabelsTheWindowAndIsSaved() => Check(nameof(Language));
         [Fact] public void TheLanguageItemKeepsOneGroupPerPageInTheReportsInfoList() => Check(nameof(LanguageReportInfo));
         [Fact] public void HelpAboutShowsTheAgentsPanel() => Check(nameof(About));
@@ -187,6 +188,29 @@ namespace MileRex.Tests
                 return "the PDF's text lacks the text box or the table: " + text;
             fm.Close();
             return null;
+        }
+
+        /// <summary>A page's table of two filled rows and an empty cell, as CreatPDF.insertTable writes it into a PDF.</summary>
+        static string PdfTable(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            fm.setMainInterface(ApplicationMode.Advanced);
+            Click(fm, "tSpMnu_Report_NewReportMenu_L0079", "tSpMnu_Report_New_Click");
+            var grid = (Report.Component.Com_ReportDataGridView)Put(fm, "toolStripBun_reportText_table_L0181", "toolStripBun_reportText_table_L0181_Click", new Rectangle(300, 200, 300, 100));
+            for (int row = 0; row < grid.RowCount; row++)
+                for (int column = 0; column < grid.ColumnCount; column++)
+                    grid[column, row].Value = row < 2 && column < 2 ? "r" + row + "c" + column : null;
+            string file = Path.Combine(Environment.CurrentDirectory, "table.pdf");
+            fm.creatPDF.init(file);
+            fm.creatPDF.insertTable(grid, grid.Size, grid.Location);
+            fm.creatPDF.disposeResource();
+            string text = Run("pdftotext", "\"" + file + "\" -");
+            if (!new[] { "r0c0", "r0c1", "r1c0", "r1c1" }.All(text.Contains))
+                return "the PDF of the table reads: " + text;
+            fm.Close();
+            return dialogs.Count > 0 ? "writing the table showed a dialog" : null;
         }
 
         static string ReportDoc(List<string> dialogs)

@@ -453,9 +453,9 @@ namespace MileRex.Business
                 {
                     for (int i = 0; i < rowCount; ++i)
                     {
-                        // The DataGridView indexer is [column, row]. A null cell value throws
-                        // here, and the catch below only prints it.
-                        table.AddCell(gridView[k, i].Value.ToString());
+                        // The DataGridView indexer is [column, row]. An empty cell (null value)
+                        // gives an empty PDF cell.
+                        table.AddCell(gridView[k, i].Value == null ? "" : gridView[k, i].Value.ToString());
                     }
                 }
                 MyTableEvent ev = new MyTableEvent();
@@ -468,9 +468,14 @@ namespace MileRex.Business
             {
                 Console.Error.WriteLine(e.Message);
                 Console.Error.WriteLine(e.StackTrace);
+                throw;
             }
-            // The document is closed even after an error, so this ends the PDF.
-            m_document.Close();
+            finally
+            {
+                // The document is closed even after an error, so this ends the PDF; the error
+                // still reaches the caller.
+                m_document.Close();
+            }
 
         }
 
