@@ -269,6 +269,21 @@ namespace MileRex.Tests
             Assert.All(palettes, p => Assert.True(p.index >= 0));
         }
 
+        [Fact]
+        public void AMadePaletteIsSavedInTheUserPaletteFolder()
+        {
+            DataFormMain dfm = Data();
+            dfm.filePathSystem = (DataFilePath)FormatterServices.GetUninitializedObject(typeof(DataFilePath));
+            dfm.filePathSystem.paletteUserPath = Path.Combine(temp, "UserPalette");
+            using (var source = new Bitmap(20, 256))
+            {
+                dfm.list_Palette = new List<Palette> { new Palette { image = source } };
+                new OpreateUserPallete(Unstarted(dfm)).makePallete();
+            }
+            using (var made = new Bitmap(Path.Combine(temp, "UserPalette", "11.pal")))
+                Assert.Equal(new Size(20, 256), made.Size);
+        }
+
         // ===== Charts =====
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
+using System.IO;
 using MileRex.UserControls.FileExplorer;
 
 namespace MileRex.Business
@@ -45,7 +46,8 @@ namespace MileRex.Business
                 }
             }
 
-            bitmap_palttel.Save("c:\\11.pal", ImageFormat.Bmp);
+            Directory.CreateDirectory(fm.dfm.filePathSystem.paletteUserPath);
+            bitmap_palttel.Save(Path.Combine(fm.dfm.filePathSystem.paletteUserPath, "11.pal"), ImageFormat.Bmp);
         }
 
         /// <summary>
