@@ -379,10 +379,11 @@ namespace MileRex
 
         public void SaveSAsFile(UserC_IR_SubWin UC_IR_subwin, DataSaveAs D_saveAs, String fileName)
         {
+            // A memory channel is always saved with the graph. The shared DataSaveAs gets the
+            // user's choice back at the end, so in a "save all" loop the next channel keeps it.
+            bool flag_graph = D_saveAs.flag_graph;
             if (UC_IR_subwin.dcl.channelMode == ChannelMode.S_AD_From_Memory)
             {
-                // This writes to the shared DataSaveAs. In a "save all" loop every channel after a
-                // memory channel is saved with the graph as well.
                 D_saveAs.flag_graph = true;
             }
             SaveAsStyle saveAsStyle;
@@ -416,6 +417,7 @@ namespace MileRex
                     fm.proFunction.getChannelBitmap(UC_IR_subwin.dcl.channel_Id, UC_IR_subwin.Size, false, temp_SaveAs.saveFilePath + fileName, saveAsStyle);
                 }
             }
+            D_saveAs.flag_graph = flag_graph;
         }
 
         private void SaveCCDFile()

@@ -29,6 +29,9 @@ namespace MileRex.Tests
         public void SaveAsSarWritesEveryFrameOfTheSequence() => Run(nameof(FileJobsSaveAsSar));
 
         [Fact]
+        public void SaveAllWithoutAnalysisDataSavesAnImageAfterASnapshotWithoutItsShapes() => Run(nameof(FileJobsSaveAllWithoutGraph));
+
+        [Fact]
         public void SaveWorkspaceWritesAnIrwThatOpensWithTheSameTemperaturesAndShapes() => Run(nameof(FileJobsSaveIrw));
 
         [Fact]
@@ -180,9 +183,10 @@ namespace MileRex.Tests
 
         /// <summary>
         /// Drives the save-as dialog when it shows: the path typed into its box, then OK, which
-        /// must lie inside the dialog a user sees. Whether it did is in the returned list.
+        /// must lie inside the dialog a user sees. Whether it did is in the returned list. choose,
+        /// if given, sets the dialog's other choices first.
         /// </summary>
-        static List<bool> OnSaveAs(string path)
+        static List<bool> OnSaveAs(string path, Action<FormSaveAs> choose = null)
         {
             var okShown = new List<bool>();
             var timer = new Timer { Interval = 10 };
@@ -194,6 +198,7 @@ namespace MileRex.Tests
                 timer.Stop();
                 var ok = (Button)Field(form, "button_ok_L0405");
                 okShown.Add(form.ClientRectangle.Contains(form.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
+                choose?.Invoke(form);
                 form.com_TextBox_savePath_L0895.Text = path;
                 form.GetType().GetMethod("button_ok_L0405_Click", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { ok, EventArgs.Empty });
@@ -240,6 +245,49 @@ namespace MileRex.Tests
             int frames = File.Exists(saved) ? FrameWork.FrameWork.GetFileFrameCount(saved) : 0;
             fm.Close();
             return frames == 5 ? null : "the saved sequence holds " + frames + " frames, not the file's 5";
+        }
+
+        /// <summary>
+        /// A sequence, a snapshot of it (a window held in memory) and then the image with a
+        /// rectangle: File→Save as SAT of all images as *.bmp pictures, analysis data and
+        /// temperature data unticked, saves the image's picture without the rectangle.
+        /// </summary>
+        static string FileJobsSaveAllWithoutGraph(List<string> dialogs)
+        {
+            FormMain fm = StartWithFeatures(new[] { WriteSequence() }, dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            Handler(fm, "tSpBtn_Miscellaneous_Snape_L0160_Click", fm.tSpBtn_Miscellaneous_Snape_L0160);
+            Drop(fm, StartTests.WriteImage());
+            var image = fm.dfm.curObject.fAnalysis;
+            Draw(fm, image, "toolStripBtn_drawing_Rectangle_L0139", 1, 0, 3, 2);
+            System.Drawing.Bitmap plain = null;
+            FrameWork.FrameWork.GetChannelRGB(image.UC_C_subwin.UC_IR_subwin.dcl.channel_Id, ref plain, "", SaveAsStyle.ColorImage);
+            string saved = Path.Combine(Environment.CurrentDirectory, "image.bmp");
+            File.Delete(saved);
+            // A name without a folder: "all" saves each image under its own name in the current folder.
+            OnSaveAs("x.bmp", form =>
+            {
+                var type = (UserControls.SaveAs.UserC_FileType)Field(form, "uc_FileType");
+                type.radioButton_all_L0443.Checked = true;
+                type.comboBox_fileType_L0445.SelectedIndex = 1;
+                ((CheckBox)Field(Field(form, "uc_SaveData"), "checkBox_saveTempData_L0468")).Checked = false;
+            });
+            Handler(fm, "tSpMnu_File_SaveAs_SAT_Click", fm.tSpMnu_File_SaveAs_SAT_L0008);
+            bool memory = fm.aFunction.getfAnalysisList().Any(f => f.UC_C_subwin.UC_IR_subwin.dcl.channelMode == ChannelMode.S_AD_From_Memory);
+            fm.Close();
+            if (!memory)
+                return "the snapshot opened no window of its own";
+            if (!File.Exists(saved))
+                return "no picture of the image was written to " + saved;
+            using (var picture = new System.Drawing.Bitmap(saved))
+            {
+                int differ = picture.Size != plain.Size ? -1 : Enumerable.Range(0, plain.Width * plain.Height)
+                    .Count(i => picture.GetPixel(i % plain.Width, i / plain.Width) != plain.GetPixel(i % plain.Width, i / plain.Width));
+                if (differ != 0)
+                    return "the image's picture is saved with its rectangle (" + differ + " pixels differ from the picture without it)";
+            }
+            return dialogs.Any(d => !d.StartsWith(nameof(FormSaveAs) + " ")) ? "saving showed a dialog" : null;
         }
 
         static string FileJobsSaveIrw(List<string> dialogs)
