@@ -40,6 +40,7 @@ namespace MileRex.Tests
         [Fact] public void UndoTakesBackATrendsCurveAndRedoBringsItBack() => Run(nameof(TrendUndo));
         [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
         [Fact] public void AChannelTrendReadFromAWorkspaceKeepsItsEntriesInTheSavedOrder() => Run(nameof(TrendDOrder));
+        [Fact] public void NewValuesOfALineRefreshItsMaximumMinimumAndAverageRowsInAChannelTrend() => Run(nameof(TrendDRows));
         [Fact] public void AChartOfTwoImagesMovesToTheReportOnce() => Run(nameof(ChartToReport));
         [Fact] public void AShapeDrawnInTheWizardAfterAVisitToTheAdvancedLayoutShowsNoError() => Run(nameof(WizardChartsAfterAdvanced));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
@@ -451,6 +452,27 @@ namespace MileRex.Tests
             fm.Close();
             if (!read.SequenceEqual(charts))
                 return "the trend reads back the charts " + string.Join(", ", read) + ", not " + string.Join(", ", charts);
+            return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A channel trend (Trend_D) with the rows of a line's maximum, minimum and average, as its
+        /// distribution connect makes them: the line's new values refresh all three rows.
+        /// </summary>
+        static string TrendDRows(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new string[0], out string failure);
+            if (fm == null)
+                return failure;
+            fm.templetFun = new Business.TempletFunction(fm);
+            var help = fm.templetFun.creatFormTrend_D(new Point(10, 10), 0).userControl_panel_trendHelp;
+            help.creatListViewItems(new float[] { 30, 20, 25 }, new ListViewItem("IR1_Line1") { Tag = "L1|IR1" }, -1);
+            help.upDataListViewItemData(new float[] { 40, 10, 22 }, "L1");
+            var rows = help.listView_data.Items.Cast<ListViewItem>().Skip(1).Select(i => i.SubItems[1].Text).ToList();
+            var expected = new[] { 40f, 10f, 22f }.Select(fm.proFunction.getTempDataStr).ToList();
+            fm.Close();
+            if (!rows.SequenceEqual(expected))
+                return "after new values the line's rows read " + string.Join(", ", rows) + ", not " + string.Join(", ", expected);
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
         }
 

@@ -997,23 +997,18 @@ namespace MileRex.CustomerControls
                             if (tempData.Length > 0)
                             {
                                 li.SubItems[1].Text = fm.proFunction.getTempDataStr(tempData[0]);
-                                // The method returns after the first value row it writes, so at
-                                // most one cell changes per call.
-                                return;
                             }
                             break;
                         case "minTemp":
                             if (tempData.Length > 1)
                             {
                                 li.SubItems[1].Text = fm.proFunction.getTempDataStr(tempData[1]);
-                                return;
                             }
                             break;
                         case "avgTemp":
                             if (tempData.Length > 2)
                             {
                                 li.SubItems[1].Text = fm.proFunction.getTempDataStr(tempData[2]);
-                                return;
                             }
                             break;
                         default:
