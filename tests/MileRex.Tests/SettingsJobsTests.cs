@@ -28,6 +28,7 @@ namespace MileRex.Tests
         [Fact] public void FullScreenCoversTheScreenAndGivesThePictureBack() => Check(nameof(FullScreen));
         [Fact] public void AChartFontNotInstalledHereStillLetsTheSettingsApply() => Check(nameof(ChartFont));
         [Fact] public void AReportFormatUntickedAndAppliedAgainIsNoLongerSaved() => Check(nameof(ReportFormats));
+        [Fact] public void AfterResetsTheImagePageListsEachPaletteOnce() => Check(nameof(ResetPalettes));
 
         // ===== The child process =====
 
@@ -290,6 +291,28 @@ namespace MileRex.Tests
             Console.WriteLine("applied face " + face);
             if (!new System.Drawing.Text.InstalledFontCollection().Families.Any(f => f.Name == face))
                 return "the charts' font applied is \"" + face + "\"";
+            fm.Close();
+            return null;
+        }
+
+        /// <summary>
+        /// Settings→System's Reset pressed twice: the image page's palette box for invalid
+        /// temperatures lists each palette once.
+        /// </summary>
+        static string ResetPalettes(List<string> dialogs)
+        {
+            FormMain fm = StartTests.StartBehindTheGate(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var settings = new FormSetting(fm);
+            settings.Show();
+            for (int i = 0; i < 2; i++)
+                FileJobsTests.Handler(settings.UC_System, "button_Reset_Click", Member(settings, "UC_System.button_Reset_L0291"));
+            string[] listed = ((ComboBox)Member(settings, "UC_Image.comboBox_palette")).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+            Console.WriteLine("palette box after two resets: " + string.Join(", ", listed));
+            if (listed.Length != fm.dfm.list_Palette.Count)
+                return "after two resets the palette box lists " + string.Join(", ", listed) + " for " + fm.dfm.list_Palette.Count + " palettes";
+            settings.Close();
             fm.Close();
             return null;
         }

@@ -229,6 +229,7 @@ namespace MileRex.UserControls.SystemSetting
             }
 
             //--给无效温度调色板加上数据
+            comboBox_palette.Items.Clear();
             foreach (Palette var in fm.dfm.list_Palette)
             {
                 // A null lookup means no translated name, so the raw file name is shown.
