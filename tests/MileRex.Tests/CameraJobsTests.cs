@@ -46,6 +46,9 @@ namespace MileRex.Tests
         public void ClosingTheNetworkWindowWhileItRecordsKeepsTheRecording() => Run(nameof(CameraNetRecordClosed));
 
         [Fact]
+        public void AManualRecordingsSpeedIsKeptWhenItsSettingsAreSavedAgain() => Run(nameof(CameraRecordSpeed));
+
+        [Fact]
         public void ARectangleDrawnOnTheLivePictureShowsAndItsTemperaturesMove() => Run(nameof(CameraRectangle));
 
         [Fact]
@@ -309,6 +312,44 @@ namespace MileRex.Tests
             return dialogs.Count > 0 ? "opening the recording showed a dialog" : LiveCamera(Temperatures(fm));
         }
     
+        static string CameraRecordSpeed(List<string> dialogs) => Ended(RecordSpeed, dialogs);
+
+        /// <summary>
+        /// Record settings with manual recording at 10 frames a second saved, then opened again and
+        /// saved as they show: the live window keeps recording at 10 frames a second.
+        /// </summary>
+        static string RecordSpeed(List<string> dialogs)
+        {
+            FormMain fm = ConnectUsb(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var recording = fm.dfm.curObject.fAnalysis.UC_C_subwin.UC_IR_subwin.dcl;
+            var speeds = new List<int>();
+            foreach (int speed in new[] { 10, 0 })
+            {
+                Timer t = OnDialog(f =>
+                {
+                    if (f is FormRecordOption o && o.Visible)
+                    {
+                        ((RadioButton)Field(o.UC_record.UC_record_style, "radioBtn_unSpace_L0428")).Checked = true;
+                        if (speed > 0)
+                            ((NumericUpDown)Field(o.UC_record.UC_record_unSpace, "numUpDown_speed")).Value = speed;
+                        object save = Field(o.UC_record, "UC_record_save");
+                        ((Control)Field(save, "com_TextBox_Path_L0895")).Text = Path.Combine(Environment.CurrentDirectory, "record.sar");
+                        Invoke(save, "button_save_L0907_Click", Field(save, "button_save_L0907"));
+                    }
+                });
+                Invoke(fm, "ToolStripMenuItem_Record_Click", fm.ToolStripMenuItem_Record_L0109);
+                StartTests.Pump(300);
+                t.Stop();
+                speeds.Add(recording.IrSet_DataRecording.framSpeed);
+            }
+            Console.WriteLine("speeds after each save: " + string.Join(", ", speeds));
+            if (speeds[0] != 10 || speeds[1] != 10)
+                return "manual recording at 10 frames a second, saved and saved again, records at " + string.Join(", then ", speeds);
+            return dialogs.Count > 0 ? "the record settings showed " + string.Join("; ", dialogs) : null;
+        }
+
         static string CameraRectangle(List<string> dialogs) => Ended(LiveRectangle, dialogs);
 
         /// <summary>

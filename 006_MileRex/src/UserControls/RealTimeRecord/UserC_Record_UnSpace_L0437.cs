@@ -54,6 +54,9 @@ namespace MileRex.UserControls.RealTimeRecord
             {
                 initForm();
                 initFormData();
+                // The channel's stored frame rate replaces the designer default of 25, and the
+                // rows' frame counts follow it.
+                numUpDown_speed.Value = UC_IR_subwin.dcl.IrSet_DataRecording.framSpeed;
 
                 columnHeader_endTe_L0409.Name = "endTe_L0409";
                 columnHeader_startTime_L0890.Name = "startTime_L0625";
