@@ -310,6 +310,24 @@ namespace MileRex.Tests
             }
         }
 
+        // ===== A channel's own picture =====
+
+        [Fact]
+        public void AChannelsOwnPictureComesAtTheChannelsSizeWhateverBitmapIsHandedIn()
+        {
+            const int id = 7001;
+            var layer = new LAYER_PARAM();
+            FrameWork.FrameWork.CreateChannel(id, 0, ref layer);
+            string image = Path.Combine(temp, "image.sat");
+            File.Copy(StartTests.WriteImage(), image);
+            Assert.True(FrameWork.FrameWork.InitChannel(id, image));
+            var picture = new Bitmap(16, 12);
+            int bytes = FrameWork.FrameWork.GetChannelOrgRGB(id, ref picture, null, SaveAsStyle.E_UNTEMP_GRAPH);
+            Assert.Equal(new Size(8, 6), picture.Size);
+            Assert.Equal(8 * 6 * 4, bytes);
+            Assert.NotEqual(picture.GetPixel(0, 0), picture.GetPixel(2, 1));   // the 36.5 °C pixel shows
+        }
+
         // ===== Report as PDF (the wizard report: one picture per page) =====
 
         [Fact]

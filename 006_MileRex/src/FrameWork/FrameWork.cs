@@ -2698,7 +2698,11 @@ namespace MileRex.FrameWork
             GCHandle hWarningObj = GCHandle.Alloc(color, GCHandleType.Pinned);
             IntPtr hWarning = Marshal.UnsafeAddrOfPinnedArrayElement(color, 0);
             SDKAPI.GetChannelOrgRGB(ChannelID, hWarning, BufLength);
-            channelBit = new Bitmap(channelBit.Width, channelBit.Height, PixelFormat.Format32bppRgb);
+            // The buffer holds the channel's own image, 4 bytes a pixel, so the bitmap takes that
+            // size whatever size the caller's had.
+            int width = 0, height = 0;
+            SDKAPI.GetChannelOriginalSize(ChannelID, ref width, ref height);
+            channelBit = new Bitmap(width, height, PixelFormat.Format32bppRgb);
 
             Rectangle rect = new Rectangle(0, 0, channelBit.Width, channelBit.Height);
             BitmapData bitmapData = channelBit.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format32bppRgb);
