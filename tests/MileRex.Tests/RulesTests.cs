@@ -182,6 +182,16 @@ namespace MileRex.Tests
             File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
             Assert.Throws<SerializationException>(() => new OperateFile().getTemplateV3Image(file));
             File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
+
+            DataFormMain dfm = Data();
+            dfm.systemTempDir = Directory.CreateDirectory(Path.Combine(temp, "Temp")).FullName + Path.DirectorySeparatorChar;
+            dfm.filePathSystem = (DataFilePath)FormatterServices.GetUninitializedObject(typeof(DataFilePath));
+            dfm.filePathSystem.systemLogPath = temp;
+            FormMain fm = Unstarted(dfm);
+            fm.fileIoOperate = new FileIOOperate(fm);
+            File.WriteAllText(file, "xyz");
+            Assert.Null(new XmlOperateV1(fm).decomposeFile2IRT(file));
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite).Close();
         }
 
         [Fact]

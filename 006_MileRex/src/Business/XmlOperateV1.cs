@@ -120,9 +120,9 @@ namespace MileRex.Business
         /// <returns></returns>
         public string decomposeFile2IRT(string irtFile)
         {
-            FileStream fileStream;
+            FileStream fileStream = null;
             BinaryReader reader;
-            FileStream irtXmlStream;
+            FileStream irtXmlStream = null;
             BinaryWriter writer;
             string irtXmlFile = this.fm.fileIoOperate.checkTempDir() + Path.GetFileName(irtFile);
             // The copy is written to the temp folder under the same file name; any earlier copy is
@@ -183,7 +183,10 @@ namespace MileRex.Business
             }
             catch
             {
-                // A failure to open either file is reported to the caller only as a null path.
+                // A failure to open either file, or to read its header, is reported to the caller
+                // only as a null path; the files opened so far are closed.
+                fileStream?.Dispose();
+                irtXmlStream?.Dispose();
                 irtXmlFile = null;
             }
             return irtXmlFile;
