@@ -160,7 +160,7 @@ namespace MileRex.UserControls.UserC_Channel
             }
             // The merge mode is set on the channel before the temperature panel is refreshed with
             // the same type.
-            FrameWork.FrameWork.SetMergeMode(UC_IR_subwin.dcl.channel_Id, fuseType);
+            FrameWork.FrameWork.SetMergeMode(UC_CCD_subwin.dvcl.channel_Id, UC_IR_subwin.dcl.channel_Id, (int)fuseType);
             UC_IR_subwin.UC_C_subwin.UC_fuse_temp.SetFormData(UC_IR_subwin, fuseType);
         }
 
