@@ -130,16 +130,13 @@ namespace MileRex.ReportView
         {
             // Only public fields are copied; properties and non-public state are not.
             System.Reflection.FieldInfo[] originFields = origin.GetType().GetFields();
-            System.Reflection.FieldInfo[] targetFields = target.GetType().GetFields();
-            // This overwrites the target's field list with the origin's, so each name pair matches
-            // and values go by the origin's fields.
-            originFields.CopyTo(targetFields, 0);
             for (int i = 0; i < originFields.Length; i++)
             {
-
-                if (originFields[i].Name == targetFields[i].Name)
+                // Each value goes to the target's field of the same name and type, where it has one.
+                System.Reflection.FieldInfo targetField = target.GetType().GetField(originFields[i].Name);
+                if (targetField != null && targetField.FieldType == originFields[i].FieldType)
                 {
-                    targetFields[i].SetValue(target, originFields[i].GetValue(origin));
+                    targetField.SetValue(target, originFields[i].GetValue(origin));
                 }
 
             }
