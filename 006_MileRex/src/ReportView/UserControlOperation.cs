@@ -102,21 +102,23 @@ namespace MileRex.ReportView
             ReportPanel reportPanel = fReport.reportPanel;
             ReportDataGridView dataGrid = new ReportDataGridView(reportPanel);
             dataGrid=(ReportDataGridView)CopyControlValue(m_control, dataGrid);
-            Control c=m_control;
+            // A cut control not yet put back goes back itself. A grid still on a page (copied, or
+            // already pasted) is pasted as the new grid that took its values, so each paste adds
+            // a grid of its own; any other control is put back itself.
+            Control c=m_control.Parent != null && m_control is ReportDataGridView ? dataGrid : m_control;
             IDataObject clipboardIDataObject = Clipboard.GetDataObject();
             ReportDataGridView clonedataGrid = clipboardIDataObject.GetData(m_controlType) as ReportDataGridView;
             IDataObject clipboardIDataObject2 = Clipboard.GetDataObject();
             Control cloneControl = (Control)clipboardIDataObject2.GetData(m_control.GetType());
             // clonedataGrid is null when the clipboard has no data under the stored type name.
             reportPanel.Controls.Add(clonedataGrid);     
-            // The stored control itself is re-added and moved to index 0, so it becomes the front
-            // child.
+            // The pasted control is added and moved to index 0, so it becomes the front child.
             reportPanel.Controls.Add(c);
             reportPanel.Controls.SetChildIndex( c, 0 );
             switch (m_controlType)
             {
                 case m_ReportDataGridView:
-                    reportPanel.list_DataGridList.Add(m_control as ReportDataGridView);
+                    reportPanel.list_DataGridList.Add(c as ReportDataGridView);
                     break;
             }
         }
