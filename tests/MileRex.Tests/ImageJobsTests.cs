@@ -72,6 +72,7 @@ namespace MileRex.Tests
         [Fact] public void AnEmissivityChangeShowsInTheImagesListRowAndTheScale() => Run(nameof(EmissivityScale));
         [Fact] public void AfterIRSwitchAShapesRowShowsTheNewFilesParameters() => Run(nameof(SwitchFile));
         [Fact] public void TheParameterPageOkdUnderFahrenheitKeepsTheMaximumAndACorrectionRaisesIt() => Run(nameof(Parameters));
+        [Fact] public void AClickInTheIsothermListLeavesThePageOpen() => Run(nameof(IsothermClick));
 
         // ===== In the child process =====
 
@@ -708,6 +709,31 @@ namespace MileRex.Tests
                 return "the image's row shows " + row.SubItems[1].Text + " and emissivity " + row.SubItems[4].Text + ", the scale " + scale + ", the channel " + max;
             fm.Close();
             return dialogs.Count > 0 ? "the emissivity change showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Image→Isotherm, a click on the first row's maximum: the page stays open with its 16 rows.
+        /// </summary>
+        static string IsothermClick(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            string rows = null;
+            ChartJobsTests.OnDialog<FormIRSetting>(f =>
+            {
+                var list = (ListView)Named(f, "com_listViewEditItem");
+                var cell = list.Items[0].SubItems[3].Bounds;
+                Mouse(list, "OnMouseDown", cell.Location + new Size(2, 2));
+                Mouse(list, "OnMouseUp", cell.Location + new Size(2, 2));
+                rows = list.Items.Count + " rows" + (list.Visible ? "" : ", hidden");
+                f.Close();
+            });
+            Click(fm, "tSpMnu_Img_Isothem_L0023", "tSpMnu_Img_ImageProcessing_Isothem_Click");
+            if (rows != "16 rows")
+                return "after the click the isotherm page shows " + rows;
+            fm.Close();
+            return dialogs.Count > 0 ? "the isotherm page showed a dialog" : null;
         }
 
         /// <summary>

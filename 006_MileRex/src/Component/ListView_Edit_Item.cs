@@ -129,11 +129,13 @@ namespace MileRex.Component
                     comNum++;
                 }
             }
-            this.Refresh();
+            // The position is kept before Refresh, so the paint Refresh runs (OnPaint) finds no
+            // change and does not come back here.
             if (this.Items.Count > 0)
             {
                 poinX = this.Items[0].Position;
             }
+            this.Refresh();
         }
         /// <summary>
         /// Double-click path; uses the row stored in item by OnDoubleClick. Nothing opens when no
