@@ -73,6 +73,7 @@ namespace MileRex.Tests
         [Fact] public void AfterIRSwitchAShapesRowShowsTheNewFilesParameters() => Run(nameof(SwitchFile));
         [Fact] public void TheParameterPageOkdUnderFahrenheitKeepsTheMaximumAndACorrectionRaisesIt() => Run(nameof(Parameters));
         [Fact] public void AClickInTheIsothermListLeavesThePageOpen() => Run(nameof(IsothermClick));
+        [Fact] public void ALetterTypedAsAnIsothermsMaximumIsRefusedAndTheCellKeepsItsValue() => Run(nameof(IsothermLetter));
 
         // ===== In the child process =====
 
@@ -732,6 +733,44 @@ namespace MileRex.Tests
             Click(fm, "tSpMnu_Img_Isothem_L0023", "tSpMnu_Img_ImageProcessing_Isothem_Click");
             if (rows != "16 rows")
                 return "after the click the isotherm page shows " + rows;
+            fm.Close();
+            return dialogs.Count > 0 ? "the isotherm page showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// Image→Isotherm, the first row ticked, a click on its maximum, "x" typed and the box
+        /// left: the cell keeps its temperature and the page stays open.
+        /// </summary>
+        static string IsothermLetter(List<string> dialogs)
+        {
+            FormMain fm = OpenFromAnalysis(dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            string result = null;
+            ChartJobsTests.OnDialog<FormIRSetting>(f =>
+            {
+                var list = (Component.Com_listViewEditItem)Named(f, "com_listViewEditItem");
+                var row = list.Items[0];
+                string before = row.SubItems[3].Text;
+                row.Checked = true;
+                row.Selected = true;
+                var cell = row.SubItems[3].Bounds;
+                Cursor.Position = list.PointToScreen(cell.Location + new Size(cell.Width / 2, cell.Height / 2));
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                if (!list.m_text.Visible)
+                    result = "the click opened no box on the maximum";
+                else
+                {
+                    list.m_text.Text = "x";
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list.m_text, new object[] { EventArgs.Empty });
+                    if (row.SubItems[3].Text != before)
+                        result = "the maximum " + before + " became " + row.SubItems[3].Text;
+                }
+                f.Close();
+            });
+            Click(fm, "tSpMnu_Img_Isothem_L0023", "tSpMnu_Img_ImageProcessing_Isothem_Click");
+            if (result != null)
+                return result;
             fm.Close();
             return dialogs.Count > 0 ? "the isotherm page showed a dialog" : null;
         }

@@ -502,11 +502,13 @@ namespace MileRex.Component
             // Column 3 is the maximum and column 4 the minimum temperature. A new maximum must be
             // strictly above the row's minimum, and a new minimum strictly below its maximum.
             // Example: with minimum 20, a maximum of 20 is rejected and 20.5 is accepted. Any
-            // other column returns false, and text that is not a number throws FormatException.
+            // other column returns false, and so does text that is not a number.
             if (String.IsNullOrEmpty(text))
                 return false;
             bool bFlag = false;
-            float maxT = Convert.ToSingle(text);
+            float maxT;
+            if (!float.TryParse(text, out maxT))
+                return false;
             float minT ;
             switch (index_column)
             {
