@@ -79,6 +79,9 @@ namespace MileRex.Tests
         [Fact]
         public void FusionFusesAnImageWithAVisiblePictureKeepingItsTemperatures() => Run(nameof(FileJobsFusion));
 
+        [Fact]
+        public void AFolderOpensInTheTreeAfterAnotherCouldNotBeRead() => Run(nameof(FileJobsTreeAfterGoneFolder));
+
         static void Run(string start)
         {
             var (code, output) = StartTests.Start(start);
@@ -736,6 +739,30 @@ namespace MileRex.Tests
             if (box.Text != folder || !listed.SequenceEqual(new[] { Path.Combine(folder, "image.sat") }))
                 return "the typed folder selects " + node + " showing \"" + box.Text + "\" and lists " + string.Join(", ", listed);
             return dialogs.Count > 0 ? "the typed folder showed a dialog" : null;
+        }
+
+        static string FileJobsTreeAfterGoneFolder(List<string> dialogs)
+        {
+            foreach (string name in new[] { "gone", "keep" })
+                Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, name, "sub"));
+            FormMain fm = StartWithFeatures(new string[0], dialogs, out string failure);
+            if (fm == null)
+                return failure;
+            var tree = fm.UC_tab_left.UC_file_explorer.fOpenFile.UC_tree_dir.treeView_Directory;
+            TreeNode home = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == Path.GetFileName(Environment.CurrentDirectory));
+            home.Expand();
+            StartTests.Pump(500);
+            TreeNode gone = home.Nodes.Cast<TreeNode>().First(n => n.Text == "gone"), keep = home.Nodes.Cast<TreeNode>().First(n => n.Text == "keep");
+            // The folder is removed while the tree still shows it, then both are opened.
+            Directory.Delete(Path.Combine(Environment.CurrentDirectory, "gone"), true);
+            gone.Expand();
+            keep.Expand();
+            StartTests.Pump(500);
+            var shown = keep.Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+            fm.Close();
+            if (!shown.SequenceEqual(new[] { "sub" }))
+                return "the folder opened after the removed one shows " + (shown.Count == 0 ? "nothing" : string.Join(", ", shown)) + ", not its sub-folder";
+            return dialogs.Count > 0 ? "opening the folders showed a dialog" : null;
         }
 
         static string FileJobsFusion(List<string> dialogs)

@@ -167,43 +167,40 @@ namespace MileRex.Business
             IntPtr ipEnum = IntPtr.Zero;
             try
             {
-                // Once any enumeration has failed, tree and list filling stay disabled until
-                // GetSelectFilePath sees a successful enumeration and resets the flag.
-                if (!flagToolTipShow)
+                // Every expansion enumerates its own folder; the flag only records whether the
+                // last enumeration failed, for the list fill that follows it.
+                if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
                 {
-                    if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
-                    {
-                        flagToolTipShow = false;
-                        iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
+                    flagToolTipShow = false;
+                    iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
 
-                        IntPtr pIDL;
-                        int iGot;
-                        while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
+                    IntPtr pIDL;
+                    int iGot;
+                    while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
+                    {
+                        string stringName = API.GetNameByIShell(iParent, pIDL);
+                        IShellFolder isfChild;
+                        iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
+                        ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
+                        int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
+
+                        string sFullPath = API.GetPathByIShell(iParent, pIDL);
+                        TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
+                        tn.Tag = sitem;
+                        // Folders get a placeholder only when checkShellItem reports possible
+                        // subfolders, so the expand glyph appears only where expansion can add
+                        // nodes.
+                        if (checkShellItem(sFullPath))
                         {
-                            string stringName = API.GetNameByIShell(iParent, pIDL);
-                            IShellFolder isfChild;
-                            iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
-                            ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
-                            int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
-
-                            string sFullPath = API.GetPathByIShell(iParent, pIDL);
-                            TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
-                            tn.Tag = sitem;
-                            // Folders get a placeholder only when checkShellItem reports possible
-                            // subfolders, so the expand glyph appears only where expansion can add
-                            // nodes.
-                            if (checkShellItem(sFullPath))
-                            {
-                                tn.Nodes.Add("...");
-                            }
-
-                            node.Nodes.Add(tn);
+                            tn.Nodes.Add("...");
                         }
+
+                        node.Nodes.Add(tn);
                     }
-                    else
-                    {
-                        flagToolTipShow = true;
-                    }
+                }
+                else
+                {
+                    flagToolTipShow = true;
                 }
             }
             catch (Exception err)
@@ -242,45 +239,42 @@ namespace MileRex.Business
             IntPtr ipEnum = IntPtr.Zero;
             try
             {
-                if (!flagToolTipShow)
+                if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
                 {
-                    if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
+                    flagToolTipShow = false;
+                    iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
+
+                    IntPtr pIDL;
+                    int iGot;
+                    int iCount = 0;
+
+                    lable.Text = fm.languageFun.strLoading;
+                    lable.Refresh();
+
+                    while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
                     {
-                        flagToolTipShow = false;
-                        iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
+                        string stringName = API.GetNameByIShell(iParent, pIDL);
+                        IShellFolder isfChild;
+                        iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
+                        ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
+                        int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
 
-                        IntPtr pIDL;
-                        int iGot;
-                        int iCount = 0;
-
-                        lable.Text = fm.languageFun.strLoading;
-                        lable.Refresh();
-
-                        while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
+                        string sFullPath = API.GetPathByIShell(iParent, pIDL);
+                        TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
+                        tn.Tag = sitem;
+                        if (checkShellItem(sFullPath))
                         {
-                            string stringName = API.GetNameByIShell(iParent, pIDL);
-                            IShellFolder isfChild;
-                            iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
-                            ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
-                            int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
-
-                            string sFullPath = API.GetPathByIShell(iParent, pIDL);
-                            TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
-                            tn.Tag = sitem;
-                            if (checkShellItem(sFullPath))
-                            {
-                                tn.Nodes.Add("...");
-                            }
-                            lable.Text = fm.languageFun.strExpanding + " " + iCount.ToString() + "," + fm.languageFun.strWating;
-                            lable.Refresh();
-                            e.Node.Nodes.Add(tn);
-                            iCount++;
+                            tn.Nodes.Add("...");
                         }
+                        lable.Text = fm.languageFun.strExpanding + " " + iCount.ToString() + "," + fm.languageFun.strWating;
+                        lable.Refresh();
+                        e.Node.Nodes.Add(tn);
+                        iCount++;
                     }
-                    else
-                    {
-                        flagToolTipShow = true;
-                    }
+                }
+                else
+                {
+                    flagToolTipShow = true;
                 }
             }
             catch (Exception err)
@@ -314,40 +308,37 @@ namespace MileRex.Business
             IntPtr ipEnum = IntPtr.Zero;
             try
             {
-                if (!flagToolTipShow)
+                if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
                 {
-                    if (iParent.EnumObjects(fm.Handle, SHCONTF.FOLDERS | SHCONTF.INCLUDEHIDDEN, out ipEnum) == 0)//S_OK is 0
+                    flagToolTipShow = false;
+                    iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
+
+                    IntPtr pIDL;
+                    int iGot;
+
+                    while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
                     {
-                        flagToolTipShow = false;
-                        iEnumList = (IEnumIDList)Marshal.GetObjectForIUnknown(ipEnum);
+                        string stringName = API.GetNameByIShell(iParent, pIDL);
+                        IShellFolder isfChild;
+                        iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
+                        ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
+                        int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
 
-                        IntPtr pIDL;
-                        int iGot;
-
-                        while (iEnumList.Next(1, out pIDL, out iGot) == 0 && iGot == 1)
+                        string sFullPath = API.GetPathByIShell(iParent, pIDL);
+                        TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
+                        tn.Tag = sitem;
+                        if (checkShellItem(sFullPath))
                         {
-                            string stringName = API.GetNameByIShell(iParent, pIDL);
-                            IShellFolder isfChild;
-                            iParent.BindToObject(pIDL, IntPtr.Zero, ref Guids.IID_IShellFolder, out isfChild);
-                            ShellItem sitem = new ShellItem(pIDL, isfChild, sItem);
-                            int iIndex = API.GetSmallIconIndex(sitem.PIDLFull.Ptr);
-
-                            string sFullPath = API.GetPathByIShell(iParent, pIDL);
-                            TreeNode tn = new TreeNode(stringName, iIndex, iIndex);
-                            tn.Tag = sitem;
-                            if (checkShellItem(sFullPath))
-                            {
-                                tn.Nodes.Add("...");
-                            }
-
-                            parentNode.Nodes.Add(tn);
+                            tn.Nodes.Add("...");
                         }
 
+                        parentNode.Nodes.Add(tn);
                     }
-                    else
-                    {
-                        flagToolTipShow = true;
-                    }
+
+                }
+                else
+                {
+                    flagToolTipShow = true;
                 }
             }
             catch
