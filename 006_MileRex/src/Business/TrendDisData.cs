@@ -33,9 +33,13 @@ namespace MileRex.Business
                         {
                             return 1;
                         }
-                        else
+                        else if (p.Y > myobj.p.Y)
                         {
                             return -1;
+                        }
+                        else
+                        {
+                            return 0;
                         }
                     }
                 }
