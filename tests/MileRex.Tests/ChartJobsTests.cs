@@ -42,6 +42,7 @@ namespace MileRex.Tests
         [Fact] public void EachCurveOfATrendGetsItsForecast() => Run(nameof(TrendForecast));
         [Fact] public void AChannelTrendReadFromAWorkspaceKeepsItsEntriesInTheSavedOrder() => Run(nameof(TrendDOrder));
         [Fact] public void NewValuesOfALineRefreshItsMaximumMinimumAndAverageRowsInAChannelTrend() => Run(nameof(TrendDRows));
+        [Fact] public void AChannelTrendReadFromAReportTakesTheNewSerialOfItsImageAndKeepsItsChart() => Run(nameof(TrendDSerial));
         [Fact] public void AChartOfTwoImagesMovesToTheReportOnce() => Run(nameof(ChartToReport));
         [Fact] public void AShapeDrawnInTheWizardAfterAVisitToTheAdvancedLayoutShowsNoError() => Run(nameof(WizardChartsAfterAdvanced));
         [Fact] public void AThreeDChartThatCannotBeShownEndsInTheProgramsMessage() => Run(nameof(Chart3D));
@@ -509,6 +510,29 @@ namespace MileRex.Tests
             if (!rows.SequenceEqual(expected))
                 return "after new values the line's rows read " + string.Join(", ", rows) + ", not " + string.Join(", ", expected);
             return dialogs.Count > 0 ? "the trend showed a dialog" : null;
+        }
+
+        /// <summary>
+        /// A channel trend's curve of a whole image ("-1", saved with the image's serial "1") read
+        /// back as a report is, with the image's new serial: its tag is "-1|" and that serial.
+        /// </summary>
+        static string TrendDSerial(List<string> dialogs)
+        {
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
+            if (fm == null)
+                return failure;
+            fm.templetFun = new Business.TempletFunction(fm);
+            string serial = fm.aFunction.getfAnalysisList()[0].formSn;
+            fm.templetFun.creatFormTrend_D(new Point(10, 10), 0).userControl_panel_trendHelp.list_listView_data.Add(new ListViewItem("IR1 - MaxTemp") { Tag = "-1|1", ForeColor = Color.Red });
+            var xml = new System.Xml.XmlDocument();
+            var section = (System.Xml.XmlElement)xml.AppendChild(xml.CreateElement("Trend"));
+            fm.operateXml.addTrendFile(fm.dfm.formTrendList, xml, section);
+            fm.operateXml.openTrendFile(fm, section, new Dictionary<string, string> { { "1", serial } });
+            var read = fm.dfm.formTrendList.Last().userControl_panel_trendHelp.list_listView_data.Select(i => i.Tag.ToString()).ToList();
+            fm.Close();
+            if (!read.SequenceEqual(new[] { "-1|" + serial }))
+                return "the curve reads back as " + string.Join(", ", read) + ", not -1|" + serial;
+            return dialogs.Count > 0 ? "the trend showed " + string.Join(", ", dialogs) : null;
         }
 
         /// <summary>

@@ -261,9 +261,8 @@ namespace MileRex.Business
                                             if (DicfAnalysis_formSn != null && DicfAnalysis_formSn.ContainsKey(ChartIndex))
                                             {
                                                 tempfAnalysis_formSn = DicfAnalysis_formSn[ChartIndex];
-                                                // Replace swaps every occurrence of the old serial
-                                                // in the tag, not only the part after '|'.
-                                                item.Tag = listView_data[1].Replace(ChartIndex, tempfAnalysis_formSn);
+                                                // Only the part after '|' takes the new serial.
+                                                item.Tag = SatIndex + "|" + tempfAnalysis_formSn;
                                                 ChartIndex = tempfAnalysis_formSn;
                                             }
                                             tempfAnalysis = fm.proFunction.getFormAnalysis(ChartIndex);
