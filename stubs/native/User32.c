@@ -1,11 +1,12 @@
 /*
- * Stand-in for the two user32.dll functions the program calls while the user draws on an image
- * (Windows' user32.dll does not exist under Mono): GetCursorPos reads the X pointer position on
- * the screen, GetKeyState reports whether a mouse button or a key is held down, from the X
- * server's pointer and keyboard state.
+ * Stand-in for the user32.dll functions the program calls (Windows' user32.dll does not exist
+ * under Mono): while the user draws on an image, GetCursorPos reads the X pointer position on
+ * the screen and GetKeyState reports whether a mouse button or a key is held down, from the X
+ * server's pointer and keyboard state; DestroyIcon releases an icon handle the shell handed out.
  */
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
+#include <dlfcn.h>
 #include <pthread.h>
 #include <stdint.h>
 
@@ -67,4 +68,16 @@ short GetKeyState(int vk)
     }
     pthread_mutex_unlock(&lock);
     return down ? (short)0x8000 : 0;
+}
+
+/* An icon handle under Mono (Bitmap.GetHicon, as the shell stand-in makes them) is a libgdiplus
+   image, so it is released as one; nonzero when it was. */
+int DestroyIcon(void *icon)
+{
+    static int (*dispose)(void *);
+    if (!dispose) {
+        void *gdiplus = dlopen("libgdiplus.so.0", RTLD_LAZY | RTLD_NOLOAD);
+        if (gdiplus) dispose = (int (*)(void *))dlsym(gdiplus, "GdipDisposeImage");
+    }
+    return icon && dispose && dispose(icon) == 0;
 }

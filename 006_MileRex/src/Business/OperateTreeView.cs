@@ -1559,6 +1559,9 @@ namespace MileRex.Business
         #endregion
 
         #region 取得安装图标
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public virtual System.Drawing.Icon myExtractIcon(string FileName, int iIndex)
         {
             try
@@ -1569,8 +1572,9 @@ namespace MileRex.Business
                 if (!ptr.Equals(null))//判断是否成功       
 
                 {
-                    Icon icon = Icon.FromHandle(ptr);//创建图像     
-
+                    // The copy owns its own handle, so the shell's handle is destroyed here.
+                    Icon icon = (Icon)Icon.FromHandle(ptr).Clone();//创建图像     
+                    DestroyIcon(ptr);
                     return icon;
                 }
             }
@@ -1599,6 +1603,7 @@ namespace MileRex.Business
                     {
                         Icon icon = System.Drawing.Icon.FromHandle(info.hIcon);
                         imageList.Images.Add(icon);
+                        DestroyIcon(info.hIcon);
                     }
                 }
                 catch (Exception e)
@@ -1618,6 +1623,7 @@ namespace MileRex.Business
                     {
                         Icon icon = System.Drawing.Icon.FromHandle(info.hIcon);
                         imageList.Images.Add(icon);
+                        DestroyIcon(info.hIcon);
                     }
                 }
                 catch (Exception e)
