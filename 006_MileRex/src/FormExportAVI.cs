@@ -556,15 +556,17 @@ namespace MileRex
         private void button_cancel_Click(object sender, System.EventArgs e)
         {
             // Cancel during a conversion stops it as the window's record stop button does (it
-            // asks first), then puts the window's timers back as pause leaves them.
+            // asks first; No keeps the conversion and this dialog), then puts the window's timers
+            // back as pause leaves them.
             if (this.timer_progress.Enabled)
             {
                 fAnalysis.tSBtn_shortCut_record_stop_Click(null, null);
-                if (!fAnalysis.dcl.isRecording)
+                if (fAnalysis.dcl.isRecording)
                 {
-                    this.timer_progress.Enabled = false;
-                    fAnalysis.tSBtn_shortCut_analysis_pause_Click(null, null);
+                    return;
                 }
+                this.timer_progress.Enabled = false;
+                fAnalysis.tSBtn_shortCut_analysis_pause_Click(null, null);
             }
             this.Close();
         }
