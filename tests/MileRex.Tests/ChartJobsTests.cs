@@ -189,9 +189,9 @@ namespace MileRex.Tests
             return all(StartTests.Descendants(ftc).OfType<TreeView>().First().Nodes);
         }
 
-        static string Chart(List<string> dialogs, string button, string handler, Func<TreeNode, bool> pick, Action<FormMain> before, Func<List<(double x, double[] y, string label)>, bool> expected)
+        static string Chart(List<string> dialogs, string button, string handler, Func<TreeNode, bool> pick, Action<FormMain> before, Func<List<(double x, double[] y, string label)>, bool> expected, int width = 8, int height = 6)
         {
-            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage() }, out string failure);
+            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage(width, height) }, out string failure);
             if (fm == null)
                 return failure;
             before?.Invoke(fm);
@@ -228,35 +228,25 @@ namespace MileRex.Tests
         /// A polyline along row 1 of a 16 x 12 image, out to its last column and back: the chart
         /// holds the 31 pixels it passes, ordered by column, with 36.5 at (2,1) on both ways.
         /// </summary>
-        static string DistributionThereAndBack(List<string> dialogs)
-        {
-            FormMain fm = Open(dialogs, new[] { StartTests.WriteImage(16, 12) }, out string failure);
-            if (fm == null)
-                return failure;
-            Control panel = IrSub(fm).Panel_Ir_subwin;
-            Point P(int x, int y) => new Point((2 * x + 1) * panel.Width / 32, (2 * y + 1) * panel.Height / 24);
-            Click(fm, "toolStripBtn_drawing_Polyline_L0141", "toolStripBtn_drawing_Polyline_L0141_Click");
-            foreach (var p in new[] { P(0, 1), P(15, 1), P(0, 1) })
+        static string DistributionThereAndBack(List<string> dialogs) => Chart(dialogs, "tootSpBtn_chart_Distribution_L0150", "tootSpBtn_chart_Distribution_Click",
+            n => n.Nodes.Count == 0 && n.Parent != null && n.Parent.Parent != null, fm =>
             {
-                Mouse(panel, "OnMouseMove", p, MouseButtons.None);
-                Mouse(panel, "OnMouseDown", p);
-                Mouse(panel, "OnMouseUp", p);
-            }
-            Mouse(panel, "OnMouseDoubleClick", P(0, 1));
-            OnDialog<FormTrendConnect>(f => Connect(f, n => n.Nodes.Count == 0 && n.Parent != null && n.Parent.Parent != null));
-            Click(fm, "tootSpBtn_chart_Distribution_L0150", "tootSpBtn_chart_Distribution_Click");
-            StartTests.Pump(1000);
-            var series = TrendSeries(fm);
-            if (series == null)
-                return "no trend window";
-            foreach (var s in series)
-                Console.WriteLine(s.name + ": " + string.Join(" ", s.points.Select(q => q.x + ":" + string.Join("/", q.y))));
-            var t = series.Count == 1 ? series[0].points.Select(q => Math.Round(q.y[0], 2)).ToList() : new List<double>();
-            fm.Close();
-            if (t.Count != 31 || t[4] != 36.5 || t[5] != 36.5 || t.Count(v => v == 20) != 29)
-                return "the chart holds " + string.Join(" ", t) + ", not the 31 pixels of the polyline";
-            return dialogs.Count > 0 ? "the chart showed " + string.Join(", ", dialogs) : null;
-        }
+                Control panel = IrSub(fm).Panel_Ir_subwin;
+                Point P(int x, int y) => new Point((2 * x + 1) * panel.Width / 32, (2 * y + 1) * panel.Height / 24);
+                Click(fm, "toolStripBtn_drawing_Polyline_L0141", "toolStripBtn_drawing_Polyline_L0141_Click");
+                foreach (var p in new[] { P(0, 1), P(15, 1), P(0, 1) })
+                {
+                    Mouse(panel, "OnMouseMove", p, MouseButtons.None);
+                    Mouse(panel, "OnMouseDown", p);
+                    Mouse(panel, "OnMouseUp", p);
+                }
+                Mouse(panel, "OnMouseDoubleClick", P(0, 1));
+            },
+            p =>
+            {
+                var t = p.Select(q => Math.Round(q.y[0], 2)).ToList();
+                return t.Count == 31 && t[4] == 36.5 && t[5] == 36.5 && t.Count(v => v == 20) == 29;
+            }, 16, 12);
 
         static string Ratio(List<string> dialogs) => Chart(dialogs, "tSpBtn_chart_Ratio_L0149", "tSpBtn_chart_Ratio_Click",
             n => n.Nodes.Count == 0 && n.Parent != null && n.Parent.Parent != null, null,
